@@ -1,0 +1,373 @@
+using System;
+using Behave.Runtime;
+
+	/// <summary>
+	/// Sequence tree "CAT/FollowPlayer": action 21 plays "RunInPlace", then action 19 runs with
+	/// float parameter 15. It has the same sequence, reset and forward rules as the evade tree;
+	/// only the second action id and its parameter differ.
+	/// </summary>
+	public class BTBehaviourLibraryPetsT16 : Behave.Runtime.Tree
+	{
+		private int activeComponent = -1;
+		private int activeID = -1;
+		private string activeStringParameter = System.String.Empty;
+		private BLBehaviourLibraryPets.ContextType activeContext = BLBehaviourLibraryPets.ContextType.Unknown;
+		private float activeFloatParameter = 0;
+		private IAgent activeAgent = null;
+		private object activeData = null;
+		#pragma warning disable 0219
+		private Tree activeReferenceTree = null;
+		#pragma warning restore 0219
+		private float lastTickTime = -1;
+		private int lastTicked = -1;
+		private BLBehaviourLibraryPets.ActionType lastTickedAction = BLBehaviourLibraryPets.ActionType.Unknown;
+		private BLBehaviourLibraryPets.DecoratorType lastTickedDecorator = BLBehaviourLibraryPets.DecoratorType.Unknown;
+		private bool tickActive = false;
+		private bool resetRequest = false;
+		private bool init = false;
+		private TickForward AIFStartAnimation = null;
+		private TickForward ATFStartAnimation = null;
+		private ResetForward ARFStartAnimation = null;
+		private TickForward AIFSeekPlayer = null;
+		private TickForward ATFSeekPlayer = null;
+		private ResetForward ARFSeekPlayer = null;
+		private int idx0;
+		#pragma warning disable 0219
+		private bool rst0;
+		private bool rst1;
+		private bool rst2;
+		#pragma warning restore 0219
+		/// <summary>
+		/// One init flag per leaf. It stays false only while that leaf keeps returning Running, so
+		/// the init forward runs once for each fresh start of the step.
+		/// </summary>
+		private bool init1 = true;
+		private bool init2 = true;
+
+		internal BTBehaviourLibraryPetsT16(IAgent agent, bool reflectAgent)
+		{
+			Behave.Runtime.Core.Init();
+			if (this.resetRequest) { };
+			base.Init(agent);
+			if (reflectAgent)
+			{
+				this.ReflectForwards(agent);
+			}
+		}
+
+		internal BTBehaviourLibraryPetsT16(IAgent agent) : this(agent, true) {}
+
+		internal BTBehaviourLibraryPetsT16()
+		{
+			Behave.Runtime.Core.Init();
+		}
+
+		public override Type LibraryActions { get { return typeof(BLBehaviourLibraryPets.ActionType); } }
+		public override bool TickActive { get { return this.tickActive; } }
+		public override int ActiveContext { get { return (int)this.activeContext; } set { this.activeContext = (BLBehaviourLibraryPets.ContextType)value; } }
+		public override float Frequency { get { return 3f; } }
+		public override int ActiveID { get { return this.activeID; } }
+		public override string ActiveStringParameter { get { return this.activeStringParameter; } }
+		public override float ActiveFloatParameter { get { return this.activeFloatParameter; } }
+		public override IAgent ActiveAgent { get { return this.activeAgent; } }
+		public override object ActiveData { get { return this.activeData; } }
+		public override int LastTicked { get { return this.lastTicked; } }
+		public override int LastTickedAction { get { return (int)this.lastTickedAction; } set { this.lastTickedAction = (BLBehaviourLibraryPets.ActionType)value; this.lastTicked = (int)this.lastTickedAction; } }
+		public override int LastTickedDecorator { get { return (int)this.lastTickedDecorator; } set { this.lastTickedDecorator = (BLBehaviourLibraryPets.DecoratorType)value; this.lastTicked = (int)this.lastTickedDecorator; } }
+		public override float LastTickTime { get { return this.lastTickTime; } }
+		public override string Name { get { return "CAT/FollowPlayer"; } }
+		public override string ToString()
+		{
+			return this.Name;
+		}
+
+		public override int ActiveComponent { get { return this.activeComponent; } }
+		public override bool TickInit { get { return this.init; } }
+		public override Tree ActiveReferenceTree { get { return this.activeReferenceTree; } }
+		public override int DataSize { get { return 46; } }
+		public override bool DebugAvailable { get { return false; } }
+		public override byte[] AssetData { get { return null; } }
+		public override bool Plugged { get { return true; } set { } }
+
+		private void SetActiveComponent(int id)
+		{
+			this.activeComponent = id;
+			switch (id)
+			{
+				default:
+					this.activeReferenceTree = null;
+					break;
+			}
+		}
+
+		public override BehaveResult Tick(IAgent agent, Tree sender, object data)
+		{
+			this.tickActive = true;
+			this.activeAgent = agent;
+			this.activeData = data;
+			this.lastTickTime = Resources.Time;
+			BehaveResult result = this.Tick0(sender);
+			this.activeData = null;
+			this.activeAgent = null;
+			this.tickActive = false;
+			// A reset requested during the tick runs here, after the state cleanup, and uses the
+			// same agent and data as the tick.
+			if (this.resetRequest) { this.Reset(agent, sender, data); };
+			return result;
+		}
+
+		public override void Reset(IAgent agent, Tree sender, object data)
+		{
+			// Calling Reset inside a tick only defers it. The current tick still finishes and
+			// returns its result first.
+			if (this.tickActive) { this.resetRequest = true; return; }
+			this.resetRequest = false;
+			this.activeAgent = agent;
+			this.activeData = data;
+			this.Reset0(sender);
+			this.activeData = null;
+			this.activeAgent = null;
+			this.lastTickedAction = BLBehaviourLibraryPets.ActionType.Unknown;
+			this.lastTickedDecorator = BLBehaviourLibraryPets.DecoratorType.Unknown;
+			this.activeContext = BLBehaviourLibraryPets.ContextType.Unknown;
+		}
+
+		/// <summary>
+		/// The init forward can only veto a step; a Failure from it skips the tick forward for that
+		/// call. Without a tick forward, sender.ActiveAgent.Tick handles id 21 or 19. Any other id
+		/// logs an error and fails.
+		/// </summary>
+		public override BehaveResult TickAgent(int id, bool init, Tree sender, string stringParameter, float floatParameter)
+		{
+			BehaveResult result = BehaveResult.Success;
+			this.activeID = id;
+			this.init = init;
+			this.activeStringParameter = stringParameter;
+			this.activeFloatParameter = floatParameter;
+			switch (id)
+			{
+				case 21:
+					if (init && this.AIFStartAnimation != null && this.AIFStartAnimation(sender) == BehaveResult.Failure) { result = BehaveResult.Failure; break; }
+					else if (this.ATFStartAnimation != null) { result = this.ATFStartAnimation(sender); }
+					else { result = sender.ActiveAgent.Tick(sender); }
+					break;
+				case 19:
+					if (init && this.AIFSeekPlayer != null && this.AIFSeekPlayer(sender) == BehaveResult.Failure) { result = BehaveResult.Failure; break; }
+					else if (this.ATFSeekPlayer != null) { result = this.ATFSeekPlayer(sender); }
+					else { result = sender.ActiveAgent.Tick(sender); }
+					break;
+				default:
+					Resources.LogError($"Tree evaluation error: Invalid ID: {id}");
+					result = BehaveResult.Failure;
+					break;
+			}
+			this.activeID = -1;
+			this.activeStringParameter = System.String.Empty;
+			this.activeFloatParameter = 0;
+			return result;
+		}
+
+		public override void ResetAgent(int id, Tree sender, string stringParameter, float floatParameter)
+		{
+			this.activeID = id;
+			this.activeStringParameter = stringParameter;
+			this.activeFloatParameter = floatParameter;
+			switch (id)
+			{
+				case 21:
+					if (this.ARFStartAnimation != null) { this.ARFStartAnimation(sender); this.activeID = -1; return; }
+					else { break; }
+				// Without a reset forward for 19, control leaves the switch and the agent's
+				// generic Reset runs instead.
+				case 19:
+					if (this.ARFSeekPlayer != null) { this.ARFSeekPlayer(sender); this.activeID = -1; return; }
+					else { break; }
+			}
+			sender.ActiveAgent.Reset(sender);
+			this.activeID = -1;
+			this.activeStringParameter = System.String.Empty;
+			this.activeFloatParameter = 0;
+		}
+
+		public override bool SetInitForward(int id, TickForward init)
+		{
+			switch (id)
+			{
+				case 21:
+					this.AIFStartAnimation = init;
+					break;
+				case 19:
+					this.AIFSeekPlayer = init;
+					break;
+				default:
+					return false;
+			}
+			return true;
+		}
+
+		public override bool SetTickForward(int id, TickForward tick)
+		{
+			switch (id)
+			{
+				case 21:
+					this.ATFStartAnimation = tick;
+					break;
+				case 19:
+					this.ATFSeekPlayer = tick;
+					break;
+				default:
+					return false;
+			}
+			return true;
+		}
+
+		public override bool SetResetForward(int id, ResetForward reset)
+		{
+			switch (id)
+			{
+				case 21:
+					this.ARFStartAnimation = reset;
+					break;
+				case 19:
+					this.ARFSeekPlayer = reset;
+					break;
+				default:
+					return false;
+			}
+			return true;
+		}
+
+		public override void ReflectForwards(object target)
+		{
+			if (target != null)
+			{
+				// Action ids 21 and 19 must match the cases in TickAgent and ResetAgent. Renaming
+				// the action methods on the agent leaves that forward unbound.
+				this.ReflectForwards(target, 21, "StartAnimationAction");
+				this.ReflectForwards(target, 19, "SeekPlayerAction");
+			}
+		}
+
+		public override void ResetForwards(object target)
+		{
+			Resources.ClearDelegate<TickForward>(ref this.AIFStartAnimation, target);
+			Resources.ClearDelegate<TickForward>(ref this.ATFStartAnimation, target);
+			Resources.ClearDelegate<ResetForward>(ref this.ARFStartAnimation, target);
+			Resources.ClearDelegate<TickForward>(ref this.AIFSeekPlayer, target);
+			Resources.ClearDelegate<TickForward>(ref this.ATFSeekPlayer, target);
+			Resources.ClearDelegate<ResetForward>(ref this.ARFSeekPlayer, target);
+		}
+
+
+		/// <summary>
+		/// Two-step sequence. A Failure at either step rewinds to the animation, and Running keeps
+		/// idx0 so the same step resumes on the next tick.
+		/// </summary>
+		private BehaveResult Tick0(Tree sender)
+		{
+			this.rst0 = true;
+			this.SetActiveComponent(0);
+			BehaveResult try1;
+			switch (this.idx0)
+			{
+				case 0: try1 = this.Tick1(sender); break;
+				case 1: try1 = this.Tick2(sender); break;
+				default: this.Reset0(sender); return BehaveResult.Success;
+			}
+			switch (try1)
+			{
+				case BehaveResult.Success:
+					this.idx0++;
+					if (this.idx0 >= 2) { this.Reset0(sender); return BehaveResult.Success; }
+					switch (this.idx0)
+					{
+						// Success of step 0 runs step 1 within the same tick. The seek action
+						// therefore starts on the tick the animation finishes.
+						case 0 + 1: return this.Tick0(sender);
+					}
+					return BehaveResult.Running;
+				case BehaveResult.Failure:
+					this.Reset0(sender);
+					return BehaveResult.Failure;
+				default:
+					return BehaveResult.Running;
+			}
+		}
+
+		/// <summary>
+		/// Clears idx0 and both leaves. Each leaf reset is skipped if that leaf has not been ticked
+		/// since its last reset.
+		/// </summary>
+		private void Reset0(Tree sender)
+		{
+			if (rst0 == false) { return; }
+			this.idx0 = 0;
+			this.Reset1(sender);
+			this.Reset2(sender);
+			this.rst0 = false;
+		}
+		private BehaveResult Tick1(Tree sender)
+		{
+			this.rst1 = true;
+			SetActiveComponent(1);
+			BehaveResult result = sender.TickAgent(21, init1, sender, @"RunInPlace", 0);
+			sender.LastTickedAction = 21;
+			this.init1 = result != BehaveResult.Running;
+			if (result == BehaveResult.Success)
+			{
+				Reset1(sender);
+				return BehaveResult.Success;
+			}
+			else if (result == BehaveResult.Failure)
+			{
+				Reset1(sender);
+				return BehaveResult.Failure;
+			}
+			else
+			{
+				return BehaveResult.Running;
+			}
+		}
+
+		private void Reset1(Tree sender)
+		{
+			if (rst1 == false) { return; }
+			this.init1 = true;
+			sender.ResetAgent(21, sender, @"RunInPlace", 0);
+			rst1 = false;
+		}
+		private BehaveResult Tick2(Tree sender)
+		{
+			this.rst2 = true;
+			SetActiveComponent(2);
+			// The float parameter 15 is handed to the seek action. Reset2 sends the same 15, so
+			// the two must stay in step.
+			BehaveResult result = sender.TickAgent(19, init2, sender, System.String.Empty, 15);
+			sender.LastTickedAction = 19;
+			// The seek action returning Running keeps init2 false, so a continuing follow does not
+			// re-run the init forward.
+			this.init2 = result != BehaveResult.Running;
+			if (result == BehaveResult.Success)
+			{
+				Reset2(sender);
+				return BehaveResult.Success;
+			}
+			else if (result == BehaveResult.Failure)
+			{
+				Reset2(sender);
+				return BehaveResult.Failure;
+			}
+			else
+			{
+				return BehaveResult.Running;
+			}
+		}
+
+		private void Reset2(Tree sender)
+		{
+			if (rst2 == false) { return; }
+			this.init2 = true;
+			sender.ResetAgent(19, sender, System.String.Empty, 15);
+			rst2 = false;
+		}
+	}

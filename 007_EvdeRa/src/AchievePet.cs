@@ -1,0 +1,6 @@
+/// <summary>
+/// Has no members and adds no condition.
+/// </summary>
+public class AchievePet {
+
+}

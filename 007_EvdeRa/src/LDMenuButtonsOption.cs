@@ -1,0 +1,8 @@
+using UnityEngine;
+
+/// <summary>
+/// Empty behaviour. Attaching it has no effect.
+/// </summary>
+public class LDMenuButtonsOption : MonoBehaviour {
+
+}
