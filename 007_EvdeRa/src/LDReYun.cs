@@ -1,5 +1,4 @@
 using UnityEngine;
-using BlockStory;
 
 //注册 登录 支付 任务 自定义事件
 public class LDReYun : ReYun

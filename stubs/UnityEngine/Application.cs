@@ -51,8 +51,9 @@ namespace UnityEngine
         public static void RegisterLogCallbackThreaded(LogCallback handler) { registered = handler; }
         internal static void Report(string condition, string stackTrace, LogType type)
         {
-            registered?.Invoke(condition, stackTrace, type);
-            logMessageReceived?.Invoke(condition, stackTrace, type);
+            // the engine ignores what a log handler throws
+            try { registered?.Invoke(condition, stackTrace, type); logMessageReceived?.Invoke(condition, stackTrace, type); }
+            catch (Exception) { }
         }
     }
 }
