@@ -6,8 +6,6 @@ using System;
 using EvdeRa.Stream;
 using System.IO;
 using System.Collections.Generic;
-using Boxit.Dev;
-using LuaInterface;
 
 public class BSClient : MonoBehaviour
 {

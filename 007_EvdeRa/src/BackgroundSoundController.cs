@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using UnityEngine;
-using Syravia.PreSdk;
 using Syravia.MathLib;
 using Syravia.Terrain;
 using Syravia.Terrain.chunk;

@@ -6,19 +6,6 @@ using System.Linq;
 using Behave.Runtime;
 using Syravia.MathLib;
 using Syravia.Terrain.chunk;
-using AIBehaviourTrees.Dtmmo;
-using BLBehaviourLibrary;
-using BLBehaviourLibraryWater;
-using BLBehaviourLibraryEpic;
-using BLBehaviourLibraryWild;
-using BLBehaviourLibraryNPC;
-using BLBehaviourLibraryPrehistoric;
-using BLBehaviourLibraryCountryside;
-using BLBehaviourLibraryWildAngry;
-using BLBehaviourLibraryByrds;
-using BLBehaviourLibraryFantasy;
-using BLBehaviourLibraryPets;
-using BLBehaviourLibraryDragonLord;
 
 //Implementation of the behaviour tree callbacks used by the game's creatures
 [RequireComponent(typeof(Health))]

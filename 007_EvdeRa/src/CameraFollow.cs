@@ -2,8 +2,6 @@ using Syravia.Terrain;
 using Syravia.Terrain.chunk;
 using UnityEngine;
 using Syravia.Terrain.collider;
-using ItemAsset;
-using BlockgameNcrm;
 
 /// <summary>
 /// 第三人称相机控制

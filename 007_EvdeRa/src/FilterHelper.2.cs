@@ -27,9 +27,6 @@ public sealed partial class FilterHelper {
 	//通用过滤规则，所有渠道平台都需要自行进行判断检测
 	public static BadWordsFilter bwFilter;
 	
-	//UC定制的一套规则，也需要检测
-	private static string[] pattens;
-	
 	private static string ucPattern;
 	
 	/****由玩家昵称需求导致的特殊需求*****/

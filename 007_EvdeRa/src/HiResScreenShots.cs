@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using SA.Android.Camera;
 using Syravia.Terrain;
 using Syravia.MathLib;
-using BlocksterBlockEnums;
 using Syravia.Terrain.chunk;
 using ZXing;
 using ZXing.QrCode;

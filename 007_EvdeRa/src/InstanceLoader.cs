@@ -1,8 +1,7 @@
 using UnityEngine;
 using System;
 using System.Collections;
-using LITJson;
-using BlockStory.MiniJSON;
+using MiniJSON;
 using System.Collections.Generic;
 using Syravia.Terrain.chunk;
 

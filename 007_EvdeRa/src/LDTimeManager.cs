@@ -2,7 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
-using BlockStory.MiniJSON;
+using MiniJSON;
 
 /// <summary>
 /// Keeps a clock seeded from the server and advanced by unscaled frame time, so pausing or slow

@@ -1,10 +1,9 @@
 using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
-using BlockStory.MiniJSON;
+using MiniJSON;
 using System.Text.RegularExpressions;
 using System.IO;
-using AssetBundles;
 
 /// <summary>
 /// Account screen: on enable, restores the stored account or registers or logs in a new one, then

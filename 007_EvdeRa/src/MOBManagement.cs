@@ -1,10 +1,5 @@
-using Syravia.Logger.code;
 using Syravia.MathLib;
-using Syravia.Performance.Utility;
 using Syravia.Terrain.chunk;
-using BlocksterLib.Guid;
-using LogicData;
-using Models.chunk;
 using System;
 using System.Collections;
 using System.Collections.Generic;

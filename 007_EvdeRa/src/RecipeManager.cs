@@ -9,8 +9,6 @@ using System.Xml.Serialization;
 
 using UnityEngine;
 
-using Syravia.PreSdk;
-using Syravia.NetworkLib.Mpi;
 
 using Behave.Runtime;
 

@@ -3,9 +3,7 @@ using System.Collections.Generic;
 using Syravia.Terrain.collider;
 using Syravia.Terrain;
 using System;
-using ItemAsset;
 using Syravia.Terrain.chunk;
-using BlockgameNcrm;
 
 /// <summary>
 /// 角色手持挖掘工具类

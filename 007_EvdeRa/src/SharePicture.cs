@@ -2,7 +2,7 @@ using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
 using System;
-using BlockStory.MiniJSON;
+using MiniJSON;
 
 /// <summary>
 /// 图片的文件名和路径由截图模块处理

@@ -1,5 +1,4 @@
 using UnityEngine;
-using UI;
 
 /// <summary>
 /// Opens the shop and selects a tab. Each Show method activates this object before checking a tab,

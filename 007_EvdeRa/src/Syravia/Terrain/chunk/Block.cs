@@ -2,7 +2,6 @@ using System;
 using UnityEngine;
 using Syravia.MathLib;
 
-using Syravia.TerrainGeneration;
 
 namespace Syravia.Terrain.chunk {
 	/// <summary>
