@@ -1,11 +1,6 @@
 using System;
 
 using Behave.Runtime;
-using Behave.Runtime.Decorator.Reversible;
-using Behave.Runtime.Action;
-using Behave.Runtime.Decorator.Active;
-using Behave.Runtime.Decorator.Passive;
-using Behave.Runtime.Action.Slice;
 
 /// <summary>
 /// Tree named "FLYING/WrenBehaviour". The root sequence runs the alive branch (decorator 19) and

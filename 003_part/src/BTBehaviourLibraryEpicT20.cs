@@ -726,8 +726,8 @@ public class BTBehaviourLibraryEpicT20 : Tree
 	sender.Plugged = false;
 	if (p) return BehaveResult.Running;
 }
-		BehaveResult result2 = sender.TickAgent((int)BLBehaviourLibraryEpic.ActionType.StopAction, init2, sender, string.Empty, 0);
-		sender.LastTickedAction = (int)BLBehaviourLibraryEpic.ActionType.StopAction;
+		BehaveResult result2 = sender.TickAgent((int)BLBehaviourLibraryEpic.ActionType.Stop, init2, sender, string.Empty, 0);
+		sender.LastTickedAction = (int)BLBehaviourLibraryEpic.ActionType.Stop;
 		// init2 stays true after any finished result, so the next tick of this action passes init
 		// again and the init forward runs again. While Running it is false, so a running action is
 		// not re-initialised.
@@ -749,7 +749,7 @@ public class BTBehaviourLibraryEpicT20 : Tree
 	{
 		if(!rst2) return;
 		init2 = true;
-		sender.ResetAgent((int)BLBehaviourLibraryEpic.ActionType.StopAction, sender, string.Empty, 0);
+		sender.ResetAgent((int)BLBehaviourLibraryEpic.ActionType.Stop, sender, string.Empty, 0);
 		rst2 = false;
 	}
 	
@@ -885,8 +885,8 @@ public class BTBehaviourLibraryEpicT20 : Tree
 	sender.Plugged = false;
 	if (p) return BehaveResult.Running;
 }
-		BehaveResult result5 = sender.TickAgent((int)BLBehaviourLibraryEpic.ActionType.StartAnimationAction, init5, sender, "Eat", 0);
-		sender.LastTickedAction = (int)BLBehaviourLibraryEpic.ActionType.StartAnimationAction;
+		BehaveResult result5 = sender.TickAgent((int)BLBehaviourLibraryEpic.ActionType.StartAnimation, init5, sender, "Eat", 0);
+		sender.LastTickedAction = (int)BLBehaviourLibraryEpic.ActionType.StartAnimation;
 		init5 = (result5 != BehaveResult.Running);
 		switch(result5)
 		{
@@ -905,7 +905,7 @@ public class BTBehaviourLibraryEpicT20 : Tree
 	{
 		if(!rst5) return;
 		init5 = true;
-		sender.ResetAgent((int)BLBehaviourLibraryEpic.ActionType.StartAnimationAction, sender, "Eat", 0);
+		sender.ResetAgent((int)BLBehaviourLibraryEpic.ActionType.StartAnimation, sender, "Eat", 0);
 		rst5 = false;
 	}
 	
@@ -920,8 +920,8 @@ public class BTBehaviourLibraryEpicT20 : Tree
 	sender.Plugged = false;
 	if (p) return BehaveResult.Running;
 }
-		BehaveResult result6 = sender.TickAgent((int)BLBehaviourLibraryEpic.ActionType.WaitAction, init6, sender, string.Empty, 1);
-		sender.LastTickedAction = (int)BLBehaviourLibraryEpic.ActionType.WaitAction;
+		BehaveResult result6 = sender.TickAgent((int)BLBehaviourLibraryEpic.ActionType.Wait, init6, sender, string.Empty, 1);
+		sender.LastTickedAction = (int)BLBehaviourLibraryEpic.ActionType.Wait;
 		init6 = (result6 != BehaveResult.Running);
 		switch(result6)
 		{
@@ -940,7 +940,7 @@ public class BTBehaviourLibraryEpicT20 : Tree
 	{
 		if(!rst6) return;
 		init6 = true;
-		sender.ResetAgent((int)BLBehaviourLibraryEpic.ActionType.WaitAction, sender, string.Empty, 1);
+		sender.ResetAgent((int)BLBehaviourLibraryEpic.ActionType.Wait, sender, string.Empty, 1);
 		rst6 = false;
 	}
 	
@@ -1070,8 +1070,8 @@ public class BTBehaviourLibraryEpicT20 : Tree
 	sender.Plugged = false;
 	if (p) return BehaveResult.Running;
 }
-		BehaveResult result9 = sender.TickAgent((int)BLBehaviourLibraryEpic.ActionType.StartAnimationAction, init9, sender, "Idle", 0);
-		sender.LastTickedAction = (int)BLBehaviourLibraryEpic.ActionType.StartAnimationAction;
+		BehaveResult result9 = sender.TickAgent((int)BLBehaviourLibraryEpic.ActionType.StartAnimation, init9, sender, "Idle", 0);
+		sender.LastTickedAction = (int)BLBehaviourLibraryEpic.ActionType.StartAnimation;
 		init9 = (result9 != BehaveResult.Running);
 		switch(result9)
 		{
@@ -1090,7 +1090,7 @@ public class BTBehaviourLibraryEpicT20 : Tree
 	{
 		if(!rst9) return;
 		init9 = true;
-		sender.ResetAgent((int)BLBehaviourLibraryEpic.ActionType.StartAnimationAction, sender, "Idle", 0);
+		sender.ResetAgent((int)BLBehaviourLibraryEpic.ActionType.StartAnimation, sender, "Idle", 0);
 		rst9 = false;
 	}
 	
@@ -1105,8 +1105,8 @@ public class BTBehaviourLibraryEpicT20 : Tree
 	sender.Plugged = false;
 	if (p) return BehaveResult.Running;
 }
-		BehaveResult result10 = sender.TickAgent((int)BLBehaviourLibraryEpic.ActionType.StartAnimationAction, init10, sender, "Idle2", 0);
-		sender.LastTickedAction = (int)BLBehaviourLibraryEpic.ActionType.StartAnimationAction;
+		BehaveResult result10 = sender.TickAgent((int)BLBehaviourLibraryEpic.ActionType.StartAnimation, init10, sender, "Idle2", 0);
+		sender.LastTickedAction = (int)BLBehaviourLibraryEpic.ActionType.StartAnimation;
 		init10 = (result10 != BehaveResult.Running);
 		switch(result10)
 		{
@@ -1125,7 +1125,7 @@ public class BTBehaviourLibraryEpicT20 : Tree
 	{
 		if(!rst10) return;
 		init10 = true;
-		sender.ResetAgent((int)BLBehaviourLibraryEpic.ActionType.StartAnimationAction, sender, "Idle2", 0);
+		sender.ResetAgent((int)BLBehaviourLibraryEpic.ActionType.StartAnimation, sender, "Idle2", 0);
 		rst10 = false;
 	}
 	
@@ -1142,8 +1142,8 @@ public class BTBehaviourLibraryEpicT20 : Tree
 }
 		// The wait's float parameter is 7 here, compared with 1 after eating. It is handed to the
 		// wait handler as ActiveFloatParameter.
-		BehaveResult result11 = sender.TickAgent((int)BLBehaviourLibraryEpic.ActionType.WaitAction, init11, sender, string.Empty, 7);
-		sender.LastTickedAction = (int)BLBehaviourLibraryEpic.ActionType.WaitAction;
+		BehaveResult result11 = sender.TickAgent((int)BLBehaviourLibraryEpic.ActionType.Wait, init11, sender, string.Empty, 7);
+		sender.LastTickedAction = (int)BLBehaviourLibraryEpic.ActionType.Wait;
 		init11 = (result11 != BehaveResult.Running);
 		switch(result11)
 		{
@@ -1162,7 +1162,7 @@ public class BTBehaviourLibraryEpicT20 : Tree
 	{
 		if(!rst11) return;
 		init11 = true;
-		sender.ResetAgent((int)BLBehaviourLibraryEpic.ActionType.WaitAction, sender, string.Empty, 7);
+		sender.ResetAgent((int)BLBehaviourLibraryEpic.ActionType.Wait, sender, string.Empty, 7);
 		rst11 = false;
 	}
 	
@@ -1234,8 +1234,8 @@ public class BTBehaviourLibraryEpicT20 : Tree
 	sender.Plugged = false;
 	if (p) return BehaveResult.Running;
 }
-		BehaveResult result13 = sender.TickAgent((int)BLBehaviourLibraryEpic.ActionType.StartAnimationAction, init13, sender, "Walk", 0);
-		sender.LastTickedAction = (int)BLBehaviourLibraryEpic.ActionType.StartAnimationAction;
+		BehaveResult result13 = sender.TickAgent((int)BLBehaviourLibraryEpic.ActionType.StartAnimation, init13, sender, "Walk", 0);
+		sender.LastTickedAction = (int)BLBehaviourLibraryEpic.ActionType.StartAnimation;
 		init13 = (result13 != BehaveResult.Running);
 		switch(result13)
 		{
@@ -1254,7 +1254,7 @@ public class BTBehaviourLibraryEpicT20 : Tree
 	{
 		if(!rst13) return;
 		init13 = true;
-		sender.ResetAgent((int)BLBehaviourLibraryEpic.ActionType.StartAnimationAction, sender, "Walk", 0);
+		sender.ResetAgent((int)BLBehaviourLibraryEpic.ActionType.StartAnimation, sender, "Walk", 0);
 		rst13 = false;
 	}
 	
@@ -1269,8 +1269,8 @@ public class BTBehaviourLibraryEpicT20 : Tree
 	sender.Plugged = false;
 	if (p) return BehaveResult.Running;
 }
-		BehaveResult result14 = sender.TickAgent((int)BLBehaviourLibraryEpic.DecoratorType.DurationDecorator, init14, sender, string.Empty, 1);
-		sender.LastTickedDecorator = (int)BLBehaviourLibraryEpic.DecoratorType.DurationDecorator;
+		BehaveResult result14 = sender.TickAgent((int)BLBehaviourLibraryEpic.DecoratorType.Duration, init14, sender, string.Empty, 1);
+		sender.LastTickedDecorator = (int)BLBehaviourLibraryEpic.DecoratorType.Duration;
 		switch(result14)
 		{
 			// When the decorator reports Success, the child is ticked once more and its result
@@ -1318,7 +1318,7 @@ public class BTBehaviourLibraryEpicT20 : Tree
 	{
 		if(!rst14) return;
 		init14 = true;
-		sender.ResetAgent((int)BLBehaviourLibraryEpic.DecoratorType.DurationDecorator, sender, string.Empty, 1);
+		sender.ResetAgent((int)BLBehaviourLibraryEpic.DecoratorType.Duration, sender, string.Empty, 1);
 		Reset15(sender);
 		// Resetting the decorator must also reset its walk child, because the decorator's own
 		// reset path does not tick the child to completion.
@@ -1338,8 +1338,8 @@ public class BTBehaviourLibraryEpicT20 : Tree
 }
 		// The float parameter .33 is passed through as ActiveFloatParameter; the action forward or
 		// agent decides what it means.
-		BehaveResult result15 = sender.TickAgent((int)BLBehaviourLibraryEpic.ActionType.WalkRandomDirAction, init15, sender, string.Empty, .33f);
-		sender.LastTickedAction = (int)BLBehaviourLibraryEpic.ActionType.WalkRandomDirAction;
+		BehaveResult result15 = sender.TickAgent((int)BLBehaviourLibraryEpic.ActionType.WalkRandomDir, init15, sender, string.Empty, .33f);
+		sender.LastTickedAction = (int)BLBehaviourLibraryEpic.ActionType.WalkRandomDir;
 		init15 = (result15 != BehaveResult.Running);
 		switch(result15)
 		{
@@ -1358,7 +1358,7 @@ public class BTBehaviourLibraryEpicT20 : Tree
 	{
 		if(!rst15) return;
 		init15 = true;
-		sender.ResetAgent((int)BLBehaviourLibraryEpic.ActionType.WalkRandomDirAction, sender, string.Empty, .33f);
+		sender.ResetAgent((int)BLBehaviourLibraryEpic.ActionType.WalkRandomDir, sender, string.Empty, .33f);
 		rst15 = false;
 	}
 	
@@ -1373,8 +1373,8 @@ public class BTBehaviourLibraryEpicT20 : Tree
 	sender.Plugged = false;
 	if (p) return BehaveResult.Running;
 }
-		BehaveResult result16 = sender.TickAgent((int)BLBehaviourLibraryEpic.ActionType.StopAction, init16, sender, string.Empty, 0);
-		sender.LastTickedAction = (int)BLBehaviourLibraryEpic.ActionType.StopAction;
+		BehaveResult result16 = sender.TickAgent((int)BLBehaviourLibraryEpic.ActionType.Stop, init16, sender, string.Empty, 0);
+		sender.LastTickedAction = (int)BLBehaviourLibraryEpic.ActionType.Stop;
 		init16 = (result16 != BehaveResult.Running);
 		switch(result16)
 		{
@@ -1393,7 +1393,7 @@ public class BTBehaviourLibraryEpicT20 : Tree
 	{
 		if(!rst16) return;
 		init16 = true;
-		sender.ResetAgent((int)BLBehaviourLibraryEpic.ActionType.StopAction, sender, string.Empty, 0);
+		sender.ResetAgent((int)BLBehaviourLibraryEpic.ActionType.Stop, sender, string.Empty, 0);
 		rst16 = false;
 	}
 	/// <summary>

@@ -402,7 +402,7 @@ public class BTBehaviourLibraryEpicT21 : Tree
         BehaveResult __result2=sender.TickAgent(13, init2, sender, "attack2", 0);
         // Records the last action ticked for the debugger; the setter also sets LastTicked to the
         // same value.
-        sender.LastTickedAction = (int)(BLBehaviourLibraryEpic.ActionType.StartAnimationAction);
+        sender.LastTickedAction = (int)(BLBehaviourLibraryEpic.ActionType.StartAnimation);
         // init stays false only while the action keeps Running, so the init handler runs again on
         // the next fresh start.
         init2 = !(__result2 == BehaveResult.Running);
@@ -439,7 +439,7 @@ public class BTBehaviourLibraryEpicT21 : Tree
                 return BehaveResult.Running;
         }
         BehaveResult __result3=sender.TickAgent(13, init3, sender, "attack1", 0);
-        sender.LastTickedAction = (int)(BLBehaviourLibraryEpic.ActionType.StartAnimationAction);
+        sender.LastTickedAction = (int)(BLBehaviourLibraryEpic.ActionType.StartAnimation);
         init3 = !(__result3 == BehaveResult.Running);
         //	ID: 3 Action
         if (__result3 == BehaveResult.Success)
@@ -474,7 +474,7 @@ public class BTBehaviourLibraryEpicT21 : Tree
                 return BehaveResult.Running;
         }
         BehaveResult __result4=sender.TickAgent(2, init4, sender, string.Empty, 0);
-        sender.LastTickedAction = (int)(BLBehaviourLibraryEpic.ActionType.AttackAction);
+        sender.LastTickedAction = (int)(BLBehaviourLibraryEpic.ActionType.Attack);
         init4 = !(__result4 == BehaveResult.Running);
         //	ID: 4 Action
         if (__result4 == BehaveResult.Success)

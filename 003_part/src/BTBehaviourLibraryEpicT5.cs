@@ -275,7 +275,7 @@ public class BTBehaviourLibraryEpicT5 : Tree
     {
         get
         {
-            return BLBehaviourLibraryEpic.TreeAssetData(BLBehaviourLibraryEpic.TreeType.AragogSpecialAttack, this);
+            return BLBehaviourLibraryEpic.TreeAssetData((int)BLBehaviourLibraryEpic.TreeType.EPIC_AragogSpecialAttack, this);
         }
     }
     public override bool Plugged

@@ -183,7 +183,7 @@ public class BTBehaviourLibraryEpicT6 : Behave.Runtime.Tree
 		activeFloatParameter=floatParameter;
 		switch (id)
 		{
-		case (int)BLBehaviourLibraryEpic.ActionType.StartAnimationAction:
+		case (int)BLBehaviourLibraryEpic.ActionType.StartAnimation:
 		{
 			// Init delegate runs only on the first tick of a run. If it returns Failure the tick
 			// delegate is skipped, and any other result goes on to the tick delegate in the same
@@ -202,7 +202,7 @@ public class BTBehaviourLibraryEpicT6 : Behave.Runtime.Tree
 			}
 		}
 		break;
-		case (int)BLBehaviourLibraryEpic.ActionType.StopAction:
+		case (int)BLBehaviourLibraryEpic.ActionType.Stop:
 		{
 			if (init && AIFStop != null && AIFStop(sender)==Behave.Runtime.BehaveResult.Failure)
 			{
@@ -218,7 +218,7 @@ public class BTBehaviourLibraryEpicT6 : Behave.Runtime.Tree
 			}
 		}
 		break;
-		case (int)BLBehaviourLibraryEpic.ActionType.WaitAction:
+		case (int)BLBehaviourLibraryEpic.ActionType.Wait:
 		{
 			if (init && AIFWait != null && AIFWait(sender)==Behave.Runtime.BehaveResult.Failure)
 			{
@@ -234,7 +234,7 @@ public class BTBehaviourLibraryEpicT6 : Behave.Runtime.Tree
 			}
 		}
 		break;
-		case (int)BLBehaviourLibraryEpic.ActionType.WalkRandomDirAction:
+		case (int)BLBehaviourLibraryEpic.ActionType.WalkRandomDir:
 		{
 			if (init && AIFWalkRandomDir != null && AIFWalkRandomDir(sender)==Behave.Runtime.BehaveResult.Failure)
 			{
@@ -250,7 +250,7 @@ public class BTBehaviourLibraryEpicT6 : Behave.Runtime.Tree
 			}
 		}
 		break;
-		case (int)BLBehaviourLibraryEpic.DecoratorType.DurationDecorator:
+		case (int)BLBehaviourLibraryEpic.DecoratorType.Duration:
 		{
 			if (init && DIFDuration != null && DIFDuration(sender)==Behave.Runtime.BehaveResult.Failure)
 			{
@@ -296,7 +296,7 @@ public class BTBehaviourLibraryEpicT6 : Behave.Runtime.Tree
 		activeFloatParameter=floatParameter;
 		switch (id)
 		{
-		case (int)BLBehaviourLibraryEpic.ActionType.StartAnimationAction:
+		case (int)BLBehaviourLibraryEpic.ActionType.StartAnimation:
 		{
 			// With a reset delegate set, the method returns early. The string and float parameters
 			// are then left at this call's values and the agent is not reset.
@@ -308,7 +308,7 @@ public class BTBehaviourLibraryEpicT6 : Behave.Runtime.Tree
 			}
 		}
 		break;
-		case (int)BLBehaviourLibraryEpic.ActionType.StopAction:
+		case (int)BLBehaviourLibraryEpic.ActionType.Stop:
 		{
 			if (ARFStop!=null)
 			{
@@ -318,7 +318,7 @@ public class BTBehaviourLibraryEpicT6 : Behave.Runtime.Tree
 			}
 		}
 		break;
-		case (int)BLBehaviourLibraryEpic.ActionType.WaitAction:
+		case (int)BLBehaviourLibraryEpic.ActionType.Wait:
 		{
 			if (ARFWait!=null)
 			{
@@ -328,7 +328,7 @@ public class BTBehaviourLibraryEpicT6 : Behave.Runtime.Tree
 			}
 		}
 		break;
-		case (int)BLBehaviourLibraryEpic.ActionType.WalkRandomDirAction:
+		case (int)BLBehaviourLibraryEpic.ActionType.WalkRandomDir:
 		{
 			if (ARFWalkRandomDir!=null)
 			{
@@ -338,7 +338,7 @@ public class BTBehaviourLibraryEpicT6 : Behave.Runtime.Tree
 			}
 		}
 		break;
-		case (int)BLBehaviourLibraryEpic.DecoratorType.DurationDecorator:
+		case (int)BLBehaviourLibraryEpic.DecoratorType.Duration:
 		{
 			if (DRFDuration!=null)
 			{
@@ -363,19 +363,19 @@ public class BTBehaviourLibraryEpicT6 : Behave.Runtime.Tree
 	{
 		switch (id)
 		{
-		case (int)BLBehaviourLibraryEpic.ActionType.StartAnimationAction:
+		case (int)BLBehaviourLibraryEpic.ActionType.StartAnimation:
 			AIFStartAnimation=init;
 			break;
-		case (int)BLBehaviourLibraryEpic.ActionType.StopAction:
+		case (int)BLBehaviourLibraryEpic.ActionType.Stop:
 			AIFStop=init;
 			break;
-		case (int)BLBehaviourLibraryEpic.ActionType.WaitAction:
+		case (int)BLBehaviourLibraryEpic.ActionType.Wait:
 			AIFWait=init;
 			break;
-		case (int)BLBehaviourLibraryEpic.ActionType.WalkRandomDirAction:
+		case (int)BLBehaviourLibraryEpic.ActionType.WalkRandomDir:
 			AIFWalkRandomDir=init;
 			break;
-		case (int)BLBehaviourLibraryEpic.DecoratorType.DurationDecorator:
+		case (int)BLBehaviourLibraryEpic.DecoratorType.Duration:
 			DIFDuration=init;
 			break;
 		default:
@@ -387,19 +387,19 @@ public class BTBehaviourLibraryEpicT6 : Behave.Runtime.Tree
 	{
 		switch (id)
 		{
-		case (int)BLBehaviourLibraryEpic.ActionType.StartAnimationAction:
+		case (int)BLBehaviourLibraryEpic.ActionType.StartAnimation:
 			ATFStartAnimation=tick;
 			break;
-		case (int)BLBehaviourLibraryEpic.ActionType.StopAction:
+		case (int)BLBehaviourLibraryEpic.ActionType.Stop:
 			ATFStop=tick;
 			break;
-		case (int)BLBehaviourLibraryEpic.ActionType.WaitAction:
+		case (int)BLBehaviourLibraryEpic.ActionType.Wait:
 			ATFWait=tick;
 			break;
-		case (int)BLBehaviourLibraryEpic.ActionType.WalkRandomDirAction:
+		case (int)BLBehaviourLibraryEpic.ActionType.WalkRandomDir:
 			ATFWalkRandomDir=tick;
 			break;
-		case (int)BLBehaviourLibraryEpic.DecoratorType.DurationDecorator:
+		case (int)BLBehaviourLibraryEpic.DecoratorType.Duration:
 			DTFDuration=tick;
 			break;
 		default:
@@ -411,19 +411,19 @@ public class BTBehaviourLibraryEpicT6 : Behave.Runtime.Tree
 	{
 		switch (id)
 		{
-		case (int)BLBehaviourLibraryEpic.ActionType.StartAnimationAction:
+		case (int)BLBehaviourLibraryEpic.ActionType.StartAnimation:
 			ARFStartAnimation=reset;
 			break;
-		case (int)BLBehaviourLibraryEpic.ActionType.StopAction:
+		case (int)BLBehaviourLibraryEpic.ActionType.Stop:
 			ARFStop=reset;
 			break;
-		case (int)BLBehaviourLibraryEpic.ActionType.WaitAction:
+		case (int)BLBehaviourLibraryEpic.ActionType.Wait:
 			ARFWait=reset;
 			break;
-		case (int)BLBehaviourLibraryEpic.ActionType.WalkRandomDirAction:
+		case (int)BLBehaviourLibraryEpic.ActionType.WalkRandomDir:
 			ARFWalkRandomDir=reset;
 			break;
-		case (int)BLBehaviourLibraryEpic.DecoratorType.DurationDecorator:
+		case (int)BLBehaviourLibraryEpic.DecoratorType.Duration:
 			DRFDuration=reset;
 			break;
 		default:
@@ -435,11 +435,11 @@ public class BTBehaviourLibraryEpicT6 : Behave.Runtime.Tree
 	{
 		if (target != null)
 		{
-			base.ReflectForwards(target, (int)BLBehaviourLibraryEpic.ActionType.StartAnimationAction, "StartAnimationAction");
-			base.ReflectForwards(target, (int)BLBehaviourLibraryEpic.ActionType.StopAction, "StopAction");
-			base.ReflectForwards(target, (int)BLBehaviourLibraryEpic.ActionType.WaitAction, "WaitAction");
-			base.ReflectForwards(target, (int)BLBehaviourLibraryEpic.ActionType.WalkRandomDirAction, "WalkRandomDirAction");
-			base.ReflectForwards(target, (int)BLBehaviourLibraryEpic.DecoratorType.DurationDecorator, "DurationDecorator");
+			base.ReflectForwards(target, (int)BLBehaviourLibraryEpic.ActionType.StartAnimation, "StartAnimationAction");
+			base.ReflectForwards(target, (int)BLBehaviourLibraryEpic.ActionType.Stop, "StopAction");
+			base.ReflectForwards(target, (int)BLBehaviourLibraryEpic.ActionType.Wait, "WaitAction");
+			base.ReflectForwards(target, (int)BLBehaviourLibraryEpic.ActionType.WalkRandomDir, "WalkRandomDirAction");
+			base.ReflectForwards(target, (int)BLBehaviourLibraryEpic.DecoratorType.Duration, "DurationDecorator");
 		}
 	}
 	/// <summary>
@@ -604,8 +604,8 @@ public class BTBehaviourLibraryEpicT6 : Behave.Runtime.Tree
 				return Behave.Runtime.BehaveResult.Running;
 			}
 		}
-		Behave.Runtime.BehaveResult result=sender.TickAgent((int)BLBehaviourLibraryEpic.ActionType.StopAction, init2, sender, string.Empty, 0);
-		sender.LastTickedAction = (int)BLBehaviourLibraryEpic.ActionType.StopAction;
+		Behave.Runtime.BehaveResult result=sender.TickAgent((int)BLBehaviourLibraryEpic.ActionType.Stop, init2, sender, string.Empty, 0);
+		sender.LastTickedAction = (int)BLBehaviourLibraryEpic.ActionType.Stop;
 		// init2 is true again after any finished result, so the next run sends init to the action
 		// once more.
 		init2 = result!=Behave.Runtime.BehaveResult.Running;
@@ -624,7 +624,7 @@ public class BTBehaviourLibraryEpicT6 : Behave.Runtime.Tree
 	{
 		if (!rst2) return;
 		init2 = true;
-		sender.ResetAgent((int)BLBehaviourLibraryEpic.ActionType.StopAction, sender, string.Empty, 0);
+		sender.ResetAgent((int)BLBehaviourLibraryEpic.ActionType.Stop, sender, string.Empty, 0);
 		rst2 = false;
 	}
 	private Behave.Runtime.BehaveResult Tick3(Behave.Runtime.Tree sender)
@@ -758,8 +758,8 @@ public class BTBehaviourLibraryEpicT6 : Behave.Runtime.Tree
 				return Behave.Runtime.BehaveResult.Running;
 			}
 		}
-		Behave.Runtime.BehaveResult result=sender.TickAgent((int)BLBehaviourLibraryEpic.ActionType.StartAnimationAction, init5, sender, "taunt", 0);
-		sender.LastTickedAction = (int)BLBehaviourLibraryEpic.ActionType.StartAnimationAction;
+		Behave.Runtime.BehaveResult result=sender.TickAgent((int)BLBehaviourLibraryEpic.ActionType.StartAnimation, init5, sender, "taunt", 0);
+		sender.LastTickedAction = (int)BLBehaviourLibraryEpic.ActionType.StartAnimation;
 		init5 = result!=Behave.Runtime.BehaveResult.Running;
 		switch (result)
 		{
@@ -776,7 +776,7 @@ public class BTBehaviourLibraryEpicT6 : Behave.Runtime.Tree
 	{
 		if (!rst5) return;
 		init5 = true;
-		sender.ResetAgent((int)BLBehaviourLibraryEpic.ActionType.StartAnimationAction, sender, "taunt", 0);
+		sender.ResetAgent((int)BLBehaviourLibraryEpic.ActionType.StartAnimation, sender, "taunt", 0);
 		rst5 = false;
 	}
 	private Behave.Runtime.BehaveResult Tick6(Behave.Runtime.Tree sender)
@@ -792,8 +792,8 @@ public class BTBehaviourLibraryEpicT6 : Behave.Runtime.Tree
 				return Behave.Runtime.BehaveResult.Running;
 			}
 		}
-		Behave.Runtime.BehaveResult result=sender.TickAgent((int)BLBehaviourLibraryEpic.ActionType.WaitAction, init6, sender, string.Empty, 1);
-		sender.LastTickedAction = (int)BLBehaviourLibraryEpic.ActionType.WaitAction;
+		Behave.Runtime.BehaveResult result=sender.TickAgent((int)BLBehaviourLibraryEpic.ActionType.Wait, init6, sender, string.Empty, 1);
+		sender.LastTickedAction = (int)BLBehaviourLibraryEpic.ActionType.Wait;
 		init6 = result!=Behave.Runtime.BehaveResult.Running;
 		switch (result)
 		{
@@ -810,7 +810,7 @@ public class BTBehaviourLibraryEpicT6 : Behave.Runtime.Tree
 	{
 		if (!rst6) return;
 		init6 = true;
-		sender.ResetAgent((int)BLBehaviourLibraryEpic.ActionType.WaitAction, sender, string.Empty, 1);
+		sender.ResetAgent((int)BLBehaviourLibraryEpic.ActionType.Wait, sender, string.Empty, 1);
 		rst6 = false;
 	}
 	private Behave.Runtime.BehaveResult Tick7(Behave.Runtime.Tree sender)
@@ -877,8 +877,8 @@ public class BTBehaviourLibraryEpicT6 : Behave.Runtime.Tree
 				return Behave.Runtime.BehaveResult.Running;
 			}
 		}
-		Behave.Runtime.BehaveResult result=sender.TickAgent((int)BLBehaviourLibraryEpic.ActionType.StartAnimationAction, init8, sender, "idle", 0);
-		sender.LastTickedAction = (int)BLBehaviourLibraryEpic.ActionType.StartAnimationAction;
+		Behave.Runtime.BehaveResult result=sender.TickAgent((int)BLBehaviourLibraryEpic.ActionType.StartAnimation, init8, sender, "idle", 0);
+		sender.LastTickedAction = (int)BLBehaviourLibraryEpic.ActionType.StartAnimation;
 		init8 = result!=Behave.Runtime.BehaveResult.Running;
 		switch (result)
 		{
@@ -895,7 +895,7 @@ public class BTBehaviourLibraryEpicT6 : Behave.Runtime.Tree
 	{
 		if (!rst8) return;
 		init8 = true;
-		sender.ResetAgent((int)BLBehaviourLibraryEpic.ActionType.StartAnimationAction, sender, "idle", 0);
+		sender.ResetAgent((int)BLBehaviourLibraryEpic.ActionType.StartAnimation, sender, "idle", 0);
 		rst8 = false;
 	}
 	private Behave.Runtime.BehaveResult Tick9(Behave.Runtime.Tree sender)
@@ -911,8 +911,8 @@ public class BTBehaviourLibraryEpicT6 : Behave.Runtime.Tree
 				return Behave.Runtime.BehaveResult.Running;
 			}
 		}
-		Behave.Runtime.BehaveResult result=sender.TickAgent((int)BLBehaviourLibraryEpic.ActionType.WaitAction, init9, sender, string.Empty, 7);
-		sender.LastTickedAction = (int)BLBehaviourLibraryEpic.ActionType.WaitAction;
+		Behave.Runtime.BehaveResult result=sender.TickAgent((int)BLBehaviourLibraryEpic.ActionType.Wait, init9, sender, string.Empty, 7);
+		sender.LastTickedAction = (int)BLBehaviourLibraryEpic.ActionType.Wait;
 		init9 = result!=Behave.Runtime.BehaveResult.Running;
 		switch (result)
 		{
@@ -929,7 +929,7 @@ public class BTBehaviourLibraryEpicT6 : Behave.Runtime.Tree
 	{
 		if (!rst9) return;
 		init9 = true;
-		sender.ResetAgent((int)BLBehaviourLibraryEpic.ActionType.WaitAction, sender, string.Empty, 7);
+		sender.ResetAgent((int)BLBehaviourLibraryEpic.ActionType.Wait, sender, string.Empty, 7);
 		rst9 = false;
 	}
 	private Behave.Runtime.BehaveResult Tick10(Behave.Runtime.Tree sender)
@@ -1001,8 +1001,8 @@ public class BTBehaviourLibraryEpicT6 : Behave.Runtime.Tree
 				return Behave.Runtime.BehaveResult.Running;
 			}
 		}
-		Behave.Runtime.BehaveResult result=sender.TickAgent((int)BLBehaviourLibraryEpic.ActionType.StartAnimationAction, init11, sender, "walk", 0);
-		sender.LastTickedAction = (int)BLBehaviourLibraryEpic.ActionType.StartAnimationAction;
+		Behave.Runtime.BehaveResult result=sender.TickAgent((int)BLBehaviourLibraryEpic.ActionType.StartAnimation, init11, sender, "walk", 0);
+		sender.LastTickedAction = (int)BLBehaviourLibraryEpic.ActionType.StartAnimation;
 		init11 = result!=Behave.Runtime.BehaveResult.Running;
 		switch (result)
 		{
@@ -1019,7 +1019,7 @@ public class BTBehaviourLibraryEpicT6 : Behave.Runtime.Tree
 	{
 		if (!rst11) return;
 		init11 = true;
-		sender.ResetAgent((int)BLBehaviourLibraryEpic.ActionType.StartAnimationAction, sender, "walk", 0);
+		sender.ResetAgent((int)BLBehaviourLibraryEpic.ActionType.StartAnimation, sender, "walk", 0);
 		rst11 = false;
 	}
 	private Behave.Runtime.BehaveResult Tick12(Behave.Runtime.Tree sender)
@@ -1035,8 +1035,8 @@ public class BTBehaviourLibraryEpicT6 : Behave.Runtime.Tree
 				return Behave.Runtime.BehaveResult.Running;
 			}
 		}
-		Behave.Runtime.BehaveResult result=sender.TickAgent((int)BLBehaviourLibraryEpic.DecoratorType.DurationDecorator, init12, sender, string.Empty, 1);
-		sender.LastTickedDecorator = (int)BLBehaviourLibraryEpic.DecoratorType.DurationDecorator;
+		Behave.Runtime.BehaveResult result=sender.TickAgent((int)BLBehaviourLibraryEpic.DecoratorType.Duration, init12, sender, string.Empty, 1);
+		sender.LastTickedDecorator = (int)BLBehaviourLibraryEpic.DecoratorType.Duration;
 		switch (result)
 		{
 		case Behave.Runtime.BehaveResult.Success:
@@ -1078,7 +1078,7 @@ public class BTBehaviourLibraryEpicT6 : Behave.Runtime.Tree
 	{
 		if (!rst12) return;
 		init12 = true;
-		sender.ResetAgent((int)BLBehaviourLibraryEpic.DecoratorType.DurationDecorator, sender, string.Empty, 1);
+		sender.ResetAgent((int)BLBehaviourLibraryEpic.DecoratorType.Duration, sender, string.Empty, 1);
 		// The walk child is reset together with the decorator, so a run that starts again begins
 		// with a fresh walk.
 		Reset13(sender);
@@ -1099,8 +1099,8 @@ public class BTBehaviourLibraryEpicT6 : Behave.Runtime.Tree
 		}
 		// The float 0.33 is passed through to the WalkRandomDir action as its parameter, and
 		// Reset13 passes the same value to ResetAgent.
-		Behave.Runtime.BehaveResult result=sender.TickAgent((int)BLBehaviourLibraryEpic.ActionType.WalkRandomDirAction, init13, sender, string.Empty, 0.33f);
-		sender.LastTickedAction = (int)BLBehaviourLibraryEpic.ActionType.WalkRandomDirAction;
+		Behave.Runtime.BehaveResult result=sender.TickAgent((int)BLBehaviourLibraryEpic.ActionType.WalkRandomDir, init13, sender, string.Empty, 0.33f);
+		sender.LastTickedAction = (int)BLBehaviourLibraryEpic.ActionType.WalkRandomDir;
 		init13 = result!=Behave.Runtime.BehaveResult.Running;
 		switch (result)
 		{
@@ -1117,7 +1117,7 @@ public class BTBehaviourLibraryEpicT6 : Behave.Runtime.Tree
 	{
 		if (!rst13) return;
 		init13 = true;
-		sender.ResetAgent((int)BLBehaviourLibraryEpic.ActionType.WalkRandomDirAction, sender, string.Empty, 0.33f);
+		sender.ResetAgent((int)BLBehaviourLibraryEpic.ActionType.WalkRandomDir, sender, string.Empty, 0.33f);
 		rst13 = false;
 	}
 	private Behave.Runtime.BehaveResult Tick14(Behave.Runtime.Tree sender)
@@ -1133,8 +1133,8 @@ public class BTBehaviourLibraryEpicT6 : Behave.Runtime.Tree
 				return Behave.Runtime.BehaveResult.Running;
 			}
 		}
-		Behave.Runtime.BehaveResult result=sender.TickAgent((int)BLBehaviourLibraryEpic.ActionType.StopAction, init14, sender, string.Empty, 0);
-		sender.LastTickedAction = (int)BLBehaviourLibraryEpic.ActionType.StopAction;
+		Behave.Runtime.BehaveResult result=sender.TickAgent((int)BLBehaviourLibraryEpic.ActionType.Stop, init14, sender, string.Empty, 0);
+		sender.LastTickedAction = (int)BLBehaviourLibraryEpic.ActionType.Stop;
 		init14 = result!=Behave.Runtime.BehaveResult.Running;
 		switch (result)
 		{
@@ -1151,7 +1151,7 @@ public class BTBehaviourLibraryEpicT6 : Behave.Runtime.Tree
 	{
 		if (!rst14) return;
 		init14 = true;
-		sender.ResetAgent((int)BLBehaviourLibraryEpic.ActionType.StopAction, sender, string.Empty, 0);
+		sender.ResetAgent((int)BLBehaviourLibraryEpic.ActionType.Stop, sender, string.Empty, 0);
 		rst14 = false;
 	}
 }

@@ -1,4 +1,3 @@
-using BLBehaviourLibraryEpic = BehaviourLibraryEpic;
 /// <summary>
 /// Tree "EPIC/BarlogBehaviour": a two-step root sequence whose first step is guarded by decorator
 /// 21 and whose second step is reference tree ref14. The tree keeps its own progress in idxN, initN
@@ -117,7 +116,7 @@ public class BTBehaviourLibraryEpicT7 : Behave.Runtime.Tree {
 	internal BTBehaviourLibraryEpicT7() {
 		Behave.Runtime.Core.Init();
 	}
-	public override System.Type LibraryActions { get { return typeof(BehaviourLibraryEpic.ActionType); } }
+	public override System.Type LibraryActions { get { return typeof(BLBehaviourLibraryEpic.ActionType); } }
 	public override bool TickActive { get { return tickActive; } }
 	public override int ActiveContext { get { return (int)activeContext; } set { activeContext = (BLBehaviourLibraryEpic.ContextType)value; } }
 	/// <summary>

@@ -1364,8 +1364,8 @@ public class BTBehaviourLibraryPetsT75: Behave.Runtime.Tree
         // The pet's whole behaviour is gated on WhileAliveDecorator. If that decorator returns
         // Failure, this node reports Success rather than Failure, so the root sequence moves on to
         // ref34 on its next tick.
-        BehaveResult _r = sender.TickAgent(Convert.ToInt32(BLBehaviourLibraryPets.DecoratorType.WhileAliveDecorator), this.init1, sender, string.Empty, 0);
-        sender.LastTickedDecorator = Convert.ToInt32(BLBehaviourLibraryPets.DecoratorType.WhileAliveDecorator);
+        BehaveResult _r = sender.TickAgent(Convert.ToInt32(BLBehaviourLibraryPets.DecoratorType.WhileAlive), this.init1, sender, string.Empty, 0);
+        sender.LastTickedDecorator = Convert.ToInt32(BLBehaviourLibraryPets.DecoratorType.WhileAlive);
         switch(_r)
         {
             case Behave.Runtime.BehaveResult.Success:
@@ -1414,7 +1414,7 @@ public class BTBehaviourLibraryPetsT75: Behave.Runtime.Tree
         this.init1 = true;
         // The decorator's reset forward, or the agent's Reset, is called on every reset of this
         // node, including after a normal Success or Failure of the branch.
-        sender.ResetAgent(Convert.ToInt32(BLBehaviourLibraryPets.DecoratorType.WhileAliveDecorator), sender, string.Empty, 0);
+        sender.ResetAgent(Convert.ToInt32(BLBehaviourLibraryPets.DecoratorType.WhileAlive), sender, string.Empty, 0);
         Reset2(sender);
         rst1 = false;
     }
@@ -1486,8 +1486,8 @@ public class BTBehaviourLibraryPetsT75: Behave.Runtime.Tree
         // 20f is passed as the float parameter. The decorator handler reads it through
         // ActiveFloatParameter while TickAgent runs, because it is cleared to 0 afterwards. The
         // same 20f is used again on reset so the handler sees matching values.
-        BehaveResult _r = sender.TickAgent(Convert.ToInt32(BLBehaviourLibraryPets.DecoratorType.WhilePlayerInRangeDecorator), this.init3, sender, string.Empty, 20f);
-        sender.LastTickedDecorator = Convert.ToInt32(BLBehaviourLibraryPets.DecoratorType.WhilePlayerInRangeDecorator);
+        BehaveResult _r = sender.TickAgent(Convert.ToInt32(BLBehaviourLibraryPets.DecoratorType.WhilePlayerInRange), this.init3, sender, string.Empty, 20f);
+        sender.LastTickedDecorator = Convert.ToInt32(BLBehaviourLibraryPets.DecoratorType.WhilePlayerInRange);
         switch(_r)
         {
             case Behave.Runtime.BehaveResult.Success:
@@ -1529,7 +1529,7 @@ public class BTBehaviourLibraryPetsT75: Behave.Runtime.Tree
         this.init3 = true;
         // The reset passes the same parameter as the tick, so a reset forward that reads
         // ActiveFloatParameter sees 20f.
-        sender.ResetAgent(Convert.ToInt32(BLBehaviourLibraryPets.DecoratorType.WhilePlayerInRangeDecorator), sender, string.Empty, 20f);
+        sender.ResetAgent(Convert.ToInt32(BLBehaviourLibraryPets.DecoratorType.WhilePlayerInRange), sender, string.Empty, 20f);
         Reset4(sender);
         rst3 = false;
     }
@@ -1597,8 +1597,8 @@ public class BTBehaviourLibraryPetsT75: Behave.Runtime.Tree
         // This pairs with WhileTargetInRangeDecorator in Tick14, which uses the same 20f. Exactly
         // one of the two branches is expected to pass on a given tick, but that depends on the
         // game handlers.
-        BehaveResult _r = sender.TickAgent(Convert.ToInt32(BLBehaviourLibraryPets.DecoratorType.WhileTargetNotInRangeDecorator), this.init5, sender, string.Empty, 20f);
-        sender.LastTickedDecorator = Convert.ToInt32(BLBehaviourLibraryPets.DecoratorType.WhileTargetNotInRangeDecorator);
+        BehaveResult _r = sender.TickAgent(Convert.ToInt32(BLBehaviourLibraryPets.DecoratorType.WhileTargetNotInRange), this.init5, sender, string.Empty, 20f);
+        sender.LastTickedDecorator = Convert.ToInt32(BLBehaviourLibraryPets.DecoratorType.WhileTargetNotInRange);
         switch(_r)
         {
             case Behave.Runtime.BehaveResult.Success:
@@ -1638,7 +1638,7 @@ public class BTBehaviourLibraryPetsT75: Behave.Runtime.Tree
             return;
         }
         this.init5 = true;
-        sender.ResetAgent(Convert.ToInt32(BLBehaviourLibraryPets.DecoratorType.WhileTargetNotInRangeDecorator), sender, string.Empty, 20f);
+        sender.ResetAgent(Convert.ToInt32(BLBehaviourLibraryPets.DecoratorType.WhileTargetNotInRange), sender, string.Empty, 20f);
         Reset6(sender);
         rst5 = false;
     }
@@ -1705,8 +1705,8 @@ public class BTBehaviourLibraryPetsT75: Behave.Runtime.Tree
         SetActiveComponent(7);
         // 6f is the inner radius, nested inside the 20f check in Tick3. It only applies when the
         // player has already passed the outer check.
-        BehaveResult _r = sender.TickAgent(Convert.ToInt32(BLBehaviourLibraryPets.DecoratorType.WhilePlayerInRangeDecorator), this.init7, sender, string.Empty, 6f);
-        sender.LastTickedDecorator = Convert.ToInt32(BLBehaviourLibraryPets.DecoratorType.WhilePlayerInRangeDecorator);
+        BehaveResult _r = sender.TickAgent(Convert.ToInt32(BLBehaviourLibraryPets.DecoratorType.WhilePlayerInRange), this.init7, sender, string.Empty, 6f);
+        sender.LastTickedDecorator = Convert.ToInt32(BLBehaviourLibraryPets.DecoratorType.WhilePlayerInRange);
         switch(_r)
         {
             case Behave.Runtime.BehaveResult.Success:
@@ -1746,7 +1746,7 @@ public class BTBehaviourLibraryPetsT75: Behave.Runtime.Tree
             return;
         }
         this.init7 = true;
-        sender.ResetAgent(Convert.ToInt32(BLBehaviourLibraryPets.DecoratorType.WhilePlayerInRangeDecorator), sender, string.Empty, 6f);
+        sender.ResetAgent(Convert.ToInt32(BLBehaviourLibraryPets.DecoratorType.WhilePlayerInRange), sender, string.Empty, 6f);
         Reset8(sender);
         rst7 = false;
     }
@@ -1827,8 +1827,8 @@ public class BTBehaviourLibraryPetsT75: Behave.Runtime.Tree
     {
         rst9 = true;
         SetActiveComponent(9);
-        BehaveResult _r = sender.TickAgent(Convert.ToInt32(BLBehaviourLibraryPets.ActionType.StopAction), this.init9, sender, string.Empty, 0);
-        sender.LastTickedAction = Convert.ToInt32(BLBehaviourLibraryPets.ActionType.StopAction);
+        BehaveResult _r = sender.TickAgent(Convert.ToInt32(BLBehaviourLibraryPets.ActionType.Stop), this.init9, sender, string.Empty, 0);
+        sender.LastTickedAction = Convert.ToInt32(BLBehaviourLibraryPets.ActionType.Stop);
         // An action is given init=true again after it finishes. A Running action keeps init=false,
         // so its init forward is called only once per run.
         this.init9 = (_r != Behave.Runtime.BehaveResult.Running);
@@ -1852,7 +1852,7 @@ public class BTBehaviourLibraryPetsT75: Behave.Runtime.Tree
             return;
         }
         this.init9 = true;
-        sender.ResetAgent(Convert.ToInt32(BLBehaviourLibraryPets.ActionType.StopAction), sender, string.Empty, 0);
+        sender.ResetAgent(Convert.ToInt32(BLBehaviourLibraryPets.ActionType.Stop), sender, string.Empty, 0);
         rst9 = false;
     }
 
@@ -1863,8 +1863,8 @@ public class BTBehaviourLibraryPetsT75: Behave.Runtime.Tree
         SetActiveComponent(10);
         // "Idle" is the string parameter seen by StartAnimationAction through
         // ActiveStringParameter. The same string is passed on reset.
-        BehaveResult _r = sender.TickAgent(Convert.ToInt32(BLBehaviourLibraryPets.ActionType.StartAnimationAction), this.init10, sender, "Idle", 0);
-        sender.LastTickedAction = Convert.ToInt32(BLBehaviourLibraryPets.ActionType.StartAnimationAction);
+        BehaveResult _r = sender.TickAgent(Convert.ToInt32(BLBehaviourLibraryPets.ActionType.StartAnimation), this.init10, sender, "Idle", 0);
+        sender.LastTickedAction = Convert.ToInt32(BLBehaviourLibraryPets.ActionType.StartAnimation);
         this.init10 = (_r != Behave.Runtime.BehaveResult.Running);
         if(_r == Behave.Runtime.BehaveResult.Success)
         {
@@ -1886,7 +1886,7 @@ public class BTBehaviourLibraryPetsT75: Behave.Runtime.Tree
             return;
         }
         this.init10 = true;
-        sender.ResetAgent(Convert.ToInt32(BLBehaviourLibraryPets.ActionType.StartAnimationAction), sender, "Idle", 0);
+        sender.ResetAgent(Convert.ToInt32(BLBehaviourLibraryPets.ActionType.StartAnimation), sender, "Idle", 0);
         rst10 = false;
     }
 
@@ -1895,8 +1895,8 @@ public class BTBehaviourLibraryPetsT75: Behave.Runtime.Tree
     {
         rst11 = true;
         SetActiveComponent(11);
-        BehaveResult _r = sender.TickAgent(Convert.ToInt32(BLBehaviourLibraryPets.ActionType.FacePlayerAction), this.init11, sender, string.Empty, 0);
-        sender.LastTickedAction = Convert.ToInt32(BLBehaviourLibraryPets.ActionType.FacePlayerAction);
+        BehaveResult _r = sender.TickAgent(Convert.ToInt32(BLBehaviourLibraryPets.ActionType.FacePlayer), this.init11, sender, string.Empty, 0);
+        sender.LastTickedAction = Convert.ToInt32(BLBehaviourLibraryPets.ActionType.FacePlayer);
         this.init11 = (_r != Behave.Runtime.BehaveResult.Running);
         if(_r == Behave.Runtime.BehaveResult.Success)
         {
@@ -1918,7 +1918,7 @@ public class BTBehaviourLibraryPetsT75: Behave.Runtime.Tree
             return;
         }
         this.init11 = true;
-        sender.ResetAgent(Convert.ToInt32(BLBehaviourLibraryPets.ActionType.FacePlayerAction), sender, string.Empty, 0);
+        sender.ResetAgent(Convert.ToInt32(BLBehaviourLibraryPets.ActionType.FacePlayer), sender, string.Empty, 0);
         rst11 = false;
     }
 
@@ -1929,8 +1929,8 @@ public class BTBehaviourLibraryPetsT75: Behave.Runtime.Tree
         SetActiveComponent(12);
         // WhilePlayerNotInRangeDecorator with 6f is the complement of Tick7. It runs ref13 when
         // the player is outside 6, while still inside the outer 20.
-        BehaveResult _r = sender.TickAgent(Convert.ToInt32(BLBehaviourLibraryPets.DecoratorType.WhilePlayerNotInRangeDecorator), this.init12, sender, string.Empty, 6f);
-        sender.LastTickedDecorator = Convert.ToInt32(BLBehaviourLibraryPets.DecoratorType.WhilePlayerNotInRangeDecorator);
+        BehaveResult _r = sender.TickAgent(Convert.ToInt32(BLBehaviourLibraryPets.DecoratorType.WhilePlayerNotInRange), this.init12, sender, string.Empty, 6f);
+        sender.LastTickedDecorator = Convert.ToInt32(BLBehaviourLibraryPets.DecoratorType.WhilePlayerNotInRange);
         switch(_r)
         {
             case Behave.Runtime.BehaveResult.Success:
@@ -1970,7 +1970,7 @@ public class BTBehaviourLibraryPetsT75: Behave.Runtime.Tree
             return;
         }
         this.init12 = true;
-        sender.ResetAgent(Convert.ToInt32(BLBehaviourLibraryPets.DecoratorType.WhilePlayerNotInRangeDecorator), sender, string.Empty, 6f);
+        sender.ResetAgent(Convert.ToInt32(BLBehaviourLibraryPets.DecoratorType.WhilePlayerNotInRange), sender, string.Empty, 6f);
         Reset13(sender);
         rst12 = false;
     }
@@ -2014,8 +2014,8 @@ public class BTBehaviourLibraryPetsT75: Behave.Runtime.Tree
         SetActiveComponent(14);
         // This uses the same 20f as Tick5. With a target within 20, the pet chooses between the
         // loot behaviour and the mob behaviour.
-        BehaveResult _r = sender.TickAgent(Convert.ToInt32(BLBehaviourLibraryPets.DecoratorType.WhileTargetInRangeDecorator), this.init14, sender, string.Empty, 20f);
-        sender.LastTickedDecorator = Convert.ToInt32(BLBehaviourLibraryPets.DecoratorType.WhileTargetInRangeDecorator);
+        BehaveResult _r = sender.TickAgent(Convert.ToInt32(BLBehaviourLibraryPets.DecoratorType.WhileTargetInRange), this.init14, sender, string.Empty, 20f);
+        sender.LastTickedDecorator = Convert.ToInt32(BLBehaviourLibraryPets.DecoratorType.WhileTargetInRange);
         switch(_r)
         {
             case Behave.Runtime.BehaveResult.Success:
@@ -2055,7 +2055,7 @@ public class BTBehaviourLibraryPetsT75: Behave.Runtime.Tree
             return;
         }
         this.init14 = true;
-        sender.ResetAgent(Convert.ToInt32(BLBehaviourLibraryPets.DecoratorType.WhileTargetInRangeDecorator), sender, string.Empty, 20f);
+        sender.ResetAgent(Convert.ToInt32(BLBehaviourLibraryPets.DecoratorType.WhileTargetInRange), sender, string.Empty, 20f);
         Reset15(sender);
         rst14 = false;
     }
@@ -2122,8 +2122,8 @@ public class BTBehaviourLibraryPetsT75: Behave.Runtime.Tree
         SetActiveComponent(16);
         // If the decorator fails, the whole subtree in Tick17 is skipped as a Success. The
         // sequence in Tick15 then moves on to Tick25.
-        BehaveResult _r = sender.TickAgent(Convert.ToInt32(BLBehaviourLibraryPets.DecoratorType.WhileNotCreativeDecorator), this.init16, sender, string.Empty, 0);
-        sender.LastTickedDecorator = Convert.ToInt32(BLBehaviourLibraryPets.DecoratorType.WhileNotCreativeDecorator);
+        BehaveResult _r = sender.TickAgent(Convert.ToInt32(BLBehaviourLibraryPets.DecoratorType.WhileNotCreative), this.init16, sender, string.Empty, 0);
+        sender.LastTickedDecorator = Convert.ToInt32(BLBehaviourLibraryPets.DecoratorType.WhileNotCreative);
         switch(_r)
         {
             case Behave.Runtime.BehaveResult.Success:
@@ -2163,7 +2163,7 @@ public class BTBehaviourLibraryPetsT75: Behave.Runtime.Tree
             return;
         }
         this.init16 = true;
-        sender.ResetAgent(Convert.ToInt32(BLBehaviourLibraryPets.DecoratorType.WhileNotCreativeDecorator), sender, string.Empty, 0);
+        sender.ResetAgent(Convert.ToInt32(BLBehaviourLibraryPets.DecoratorType.WhileNotCreative), sender, string.Empty, 0);
         Reset17(sender);
         rst16 = false;
     }
@@ -2228,8 +2228,8 @@ public class BTBehaviourLibraryPetsT75: Behave.Runtime.Tree
     {
         rst18 = true;
         SetActiveComponent(18);
-        BehaveResult _r = sender.TickAgent(Convert.ToInt32(BLBehaviourLibraryPets.DecoratorType.WhileTargetIsLootDecorator), this.init18, sender, string.Empty, 0);
-        sender.LastTickedDecorator = Convert.ToInt32(BLBehaviourLibraryPets.DecoratorType.WhileTargetIsLootDecorator);
+        BehaveResult _r = sender.TickAgent(Convert.ToInt32(BLBehaviourLibraryPets.DecoratorType.WhileTargetIsLoot), this.init18, sender, string.Empty, 0);
+        sender.LastTickedDecorator = Convert.ToInt32(BLBehaviourLibraryPets.DecoratorType.WhileTargetIsLoot);
         switch(_r)
         {
             case Behave.Runtime.BehaveResult.Success:
@@ -2269,7 +2269,7 @@ public class BTBehaviourLibraryPetsT75: Behave.Runtime.Tree
             return;
         }
         this.init18 = true;
-        sender.ResetAgent(Convert.ToInt32(BLBehaviourLibraryPets.DecoratorType.WhileTargetIsLootDecorator), sender, string.Empty, 0);
+        sender.ResetAgent(Convert.ToInt32(BLBehaviourLibraryPets.DecoratorType.WhileTargetIsLoot), sender, string.Empty, 0);
         Reset19(sender);
         rst18 = false;
     }
@@ -2310,8 +2310,8 @@ public class BTBehaviourLibraryPetsT75: Behave.Runtime.Tree
     {
         rst20 = true;
         SetActiveComponent(20);
-        BehaveResult _r = sender.TickAgent(Convert.ToInt32(BLBehaviourLibraryPets.DecoratorType.WhileTargetIsMobDecorator), this.init20, sender, string.Empty, 0);
-        sender.LastTickedDecorator = Convert.ToInt32(BLBehaviourLibraryPets.DecoratorType.WhileTargetIsMobDecorator);
+        BehaveResult _r = sender.TickAgent(Convert.ToInt32(BLBehaviourLibraryPets.DecoratorType.WhileTargetIsMob), this.init20, sender, string.Empty, 0);
+        sender.LastTickedDecorator = Convert.ToInt32(BLBehaviourLibraryPets.DecoratorType.WhileTargetIsMob);
         switch(_r)
         {
             case Behave.Runtime.BehaveResult.Success:
@@ -2351,7 +2351,7 @@ public class BTBehaviourLibraryPetsT75: Behave.Runtime.Tree
             return;
         }
         this.init20 = true;
-        sender.ResetAgent(Convert.ToInt32(BLBehaviourLibraryPets.DecoratorType.WhileTargetIsMobDecorator), sender, string.Empty, 0);
+        sender.ResetAgent(Convert.ToInt32(BLBehaviourLibraryPets.DecoratorType.WhileTargetIsMob), sender, string.Empty, 0);
         Reset21(sender);
         rst20 = false;
     }
@@ -2418,8 +2418,8 @@ public class BTBehaviourLibraryPetsT75: Behave.Runtime.Tree
         SetActiveComponent(22);
         // 0.1f is passed to both WhileHealthDecorator and WhileNotHealthDecorator, so the two
         // checks split on the same value. How the value is compared is up to the game handler.
-        BehaveResult _r = sender.TickAgent(Convert.ToInt32(BLBehaviourLibraryPets.DecoratorType.WhileHealthDecorator), this.init22, sender, string.Empty, 0.1f);
-        sender.LastTickedDecorator = Convert.ToInt32(BLBehaviourLibraryPets.DecoratorType.WhileHealthDecorator);
+        BehaveResult _r = sender.TickAgent(Convert.ToInt32(BLBehaviourLibraryPets.DecoratorType.WhileHealth), this.init22, sender, string.Empty, 0.1f);
+        sender.LastTickedDecorator = Convert.ToInt32(BLBehaviourLibraryPets.DecoratorType.WhileHealth);
         switch(_r)
         {
             case Behave.Runtime.BehaveResult.Success:
@@ -2461,7 +2461,7 @@ public class BTBehaviourLibraryPetsT75: Behave.Runtime.Tree
             return;
         }
         this.init22 = true;
-        sender.ResetAgent(Convert.ToInt32(BLBehaviourLibraryPets.DecoratorType.WhileHealthDecorator), sender, string.Empty, 0.1f);
+        sender.ResetAgent(Convert.ToInt32(BLBehaviourLibraryPets.DecoratorType.WhileHealth), sender, string.Empty, 0.1f);
         Reset35(sender);
         rst22 = false;
     }
@@ -2471,8 +2471,8 @@ public class BTBehaviourLibraryPetsT75: Behave.Runtime.Tree
     {
         rst23 = true;
         SetActiveComponent(23);
-        BehaveResult _r = sender.TickAgent(Convert.ToInt32(BLBehaviourLibraryPets.DecoratorType.WhileNotHealthDecorator), this.init23, sender, string.Empty, 0.1f);
-        sender.LastTickedDecorator = Convert.ToInt32(BLBehaviourLibraryPets.DecoratorType.WhileNotHealthDecorator);
+        BehaveResult _r = sender.TickAgent(Convert.ToInt32(BLBehaviourLibraryPets.DecoratorType.WhileNotHealth), this.init23, sender, string.Empty, 0.1f);
+        sender.LastTickedDecorator = Convert.ToInt32(BLBehaviourLibraryPets.DecoratorType.WhileNotHealth);
         switch(_r)
         {
             case Behave.Runtime.BehaveResult.Success:
@@ -2512,7 +2512,7 @@ public class BTBehaviourLibraryPetsT75: Behave.Runtime.Tree
             return;
         }
         this.init23 = true;
-        sender.ResetAgent(Convert.ToInt32(BLBehaviourLibraryPets.DecoratorType.WhileNotHealthDecorator), sender, string.Empty, 0.1f);
+        sender.ResetAgent(Convert.ToInt32(BLBehaviourLibraryPets.DecoratorType.WhileNotHealth), sender, string.Empty, 0.1f);
         Reset24(sender);
         rst23 = false;
     }
@@ -2606,8 +2606,8 @@ public class BTBehaviourLibraryPetsT75: Behave.Runtime.Tree
     {
         rst26 = true;
         SetActiveComponent(26);
-        BehaveResult _r = sender.TickAgent(Convert.ToInt32(BLBehaviourLibraryPets.DecoratorType.WhileTargetIsLootDecorator), this.init26, sender, string.Empty, 0);
-        sender.LastTickedDecorator = Convert.ToInt32(BLBehaviourLibraryPets.DecoratorType.WhileTargetIsLootDecorator);
+        BehaveResult _r = sender.TickAgent(Convert.ToInt32(BLBehaviourLibraryPets.DecoratorType.WhileTargetIsLoot), this.init26, sender, string.Empty, 0);
+        sender.LastTickedDecorator = Convert.ToInt32(BLBehaviourLibraryPets.DecoratorType.WhileTargetIsLoot);
         switch(_r)
         {
             case Behave.Runtime.BehaveResult.Success:
@@ -2647,7 +2647,7 @@ public class BTBehaviourLibraryPetsT75: Behave.Runtime.Tree
             return;
         }
         this.init26 = true;
-        sender.ResetAgent(Convert.ToInt32(BLBehaviourLibraryPets.DecoratorType.WhileTargetIsLootDecorator), sender, string.Empty, 0);
+        sender.ResetAgent(Convert.ToInt32(BLBehaviourLibraryPets.DecoratorType.WhileTargetIsLoot), sender, string.Empty, 0);
         Reset27(sender);
         rst26 = false;
     }
@@ -2714,8 +2714,8 @@ public class BTBehaviourLibraryPetsT75: Behave.Runtime.Tree
         rst29 = true;
         SetActiveComponent(29);
         // This is the outer "player beyond 20" branch, the complement of Tick3 with the same 20f.
-        BehaveResult _r = sender.TickAgent(Convert.ToInt32(BLBehaviourLibraryPets.DecoratorType.WhilePlayerNotInRangeDecorator), this.init29, sender, string.Empty, 20f);
-        sender.LastTickedDecorator = Convert.ToInt32(BLBehaviourLibraryPets.DecoratorType.WhilePlayerNotInRangeDecorator);
+        BehaveResult _r = sender.TickAgent(Convert.ToInt32(BLBehaviourLibraryPets.DecoratorType.WhilePlayerNotInRange), this.init29, sender, string.Empty, 20f);
+        sender.LastTickedDecorator = Convert.ToInt32(BLBehaviourLibraryPets.DecoratorType.WhilePlayerNotInRange);
         switch(_r)
         {
             case Behave.Runtime.BehaveResult.Success:
@@ -2755,7 +2755,7 @@ public class BTBehaviourLibraryPetsT75: Behave.Runtime.Tree
             return;
         }
         this.init29 = true;
-        sender.ResetAgent(Convert.ToInt32(BLBehaviourLibraryPets.DecoratorType.WhilePlayerNotInRangeDecorator), sender, string.Empty, 20f);
+        sender.ResetAgent(Convert.ToInt32(BLBehaviourLibraryPets.DecoratorType.WhilePlayerNotInRange), sender, string.Empty, 20f);
         Reset30(sender);
         rst29 = false;
     }
@@ -2822,8 +2822,8 @@ public class BTBehaviourLibraryPetsT75: Behave.Runtime.Tree
         SetActiveComponent(31);
         // 30f is the only range above 20. It is reached only when the player is beyond 20, so
         // ref32 covers players between 20 and 30.
-        BehaveResult _r = sender.TickAgent(Convert.ToInt32(BLBehaviourLibraryPets.DecoratorType.WhilePlayerInRangeDecorator), this.init31, sender, string.Empty, 30f);
-        sender.LastTickedDecorator = Convert.ToInt32(BLBehaviourLibraryPets.DecoratorType.WhilePlayerInRangeDecorator);
+        BehaveResult _r = sender.TickAgent(Convert.ToInt32(BLBehaviourLibraryPets.DecoratorType.WhilePlayerInRange), this.init31, sender, string.Empty, 30f);
+        sender.LastTickedDecorator = Convert.ToInt32(BLBehaviourLibraryPets.DecoratorType.WhilePlayerInRange);
         switch(_r)
         {
             case Behave.Runtime.BehaveResult.Success:
@@ -2863,7 +2863,7 @@ public class BTBehaviourLibraryPetsT75: Behave.Runtime.Tree
             return;
         }
         this.init31 = true;
-        sender.ResetAgent(Convert.ToInt32(BLBehaviourLibraryPets.DecoratorType.WhilePlayerInRangeDecorator), sender, string.Empty, 30f);
+        sender.ResetAgent(Convert.ToInt32(BLBehaviourLibraryPets.DecoratorType.WhilePlayerInRange), sender, string.Empty, 30f);
         Reset32(sender);
         rst31 = false;
     }
@@ -3016,8 +3016,8 @@ public class BTBehaviourLibraryPetsT75: Behave.Runtime.Tree
         SetActiveComponent(36);
         // 10f is a tighter radius nested inside the 20f target check. ref38 runs only for a target
         // within 10.
-        BehaveResult _r = sender.TickAgent(Convert.ToInt32(BLBehaviourLibraryPets.DecoratorType.WhileTargetInRangeDecorator), this.init36, sender, string.Empty, 10f);
-        sender.LastTickedDecorator = Convert.ToInt32(BLBehaviourLibraryPets.DecoratorType.WhileTargetInRangeDecorator);
+        BehaveResult _r = sender.TickAgent(Convert.ToInt32(BLBehaviourLibraryPets.DecoratorType.WhileTargetInRange), this.init36, sender, string.Empty, 10f);
+        sender.LastTickedDecorator = Convert.ToInt32(BLBehaviourLibraryPets.DecoratorType.WhileTargetInRange);
         switch(_r)
         {
             case Behave.Runtime.BehaveResult.Success:
@@ -3057,7 +3057,7 @@ public class BTBehaviourLibraryPetsT75: Behave.Runtime.Tree
             return;
         }
         this.init36 = true;
-        sender.ResetAgent(Convert.ToInt32(BLBehaviourLibraryPets.DecoratorType.WhileTargetInRangeDecorator), sender, string.Empty, 10f);
+        sender.ResetAgent(Convert.ToInt32(BLBehaviourLibraryPets.DecoratorType.WhileTargetInRange), sender, string.Empty, 10f);
         Reset38(sender);
         rst36 = false;
     }
@@ -3069,8 +3069,8 @@ public class BTBehaviourLibraryPetsT75: Behave.Runtime.Tree
         SetActiveComponent(37);
         // For a target beyond 10 but still counted in range by the outer 20f check, the rocket
         // branch in Tick40 runs.
-        BehaveResult _r = sender.TickAgent(Convert.ToInt32(BLBehaviourLibraryPets.DecoratorType.WhileTargetNotInRangeDecorator), this.init37, sender, string.Empty, 10f);
-        sender.LastTickedDecorator = Convert.ToInt32(BLBehaviourLibraryPets.DecoratorType.WhileTargetNotInRangeDecorator);
+        BehaveResult _r = sender.TickAgent(Convert.ToInt32(BLBehaviourLibraryPets.DecoratorType.WhileTargetNotInRange), this.init37, sender, string.Empty, 10f);
+        sender.LastTickedDecorator = Convert.ToInt32(BLBehaviourLibraryPets.DecoratorType.WhileTargetNotInRange);
         switch(_r)
         {
             case Behave.Runtime.BehaveResult.Success:
@@ -3110,7 +3110,7 @@ public class BTBehaviourLibraryPetsT75: Behave.Runtime.Tree
             return;
         }
         this.init37 = true;
-        sender.ResetAgent(Convert.ToInt32(BLBehaviourLibraryPets.DecoratorType.WhileTargetNotInRangeDecorator), sender, string.Empty, 10f);
+        sender.ResetAgent(Convert.ToInt32(BLBehaviourLibraryPets.DecoratorType.WhileTargetNotInRange), sender, string.Empty, 10f);
         Reset40(sender);
         rst37 = false;
     }
@@ -3232,8 +3232,8 @@ public class BTBehaviourLibraryPetsT75: Behave.Runtime.Tree
         SetActiveComponent(41);
         // Tick39 is reached only through this decorator. With no rockets, this node succeeds
         // without running ref39, and the sequence proceeds to ref42.
-        BehaveResult _r = sender.TickAgent(Convert.ToInt32(BLBehaviourLibraryPets.DecoratorType.WhileHaveRocketsDecorator), this.init41, sender, string.Empty, 0);
-        sender.LastTickedDecorator = Convert.ToInt32(BLBehaviourLibraryPets.DecoratorType.WhileHaveRocketsDecorator);
+        BehaveResult _r = sender.TickAgent(Convert.ToInt32(BLBehaviourLibraryPets.DecoratorType.WhileHaveRockets), this.init41, sender, string.Empty, 0);
+        sender.LastTickedDecorator = Convert.ToInt32(BLBehaviourLibraryPets.DecoratorType.WhileHaveRockets);
         switch(_r)
         {
             case Behave.Runtime.BehaveResult.Success:
@@ -3273,7 +3273,7 @@ public class BTBehaviourLibraryPetsT75: Behave.Runtime.Tree
             return;
         }
         this.init41 = true;
-        sender.ResetAgent(Convert.ToInt32(BLBehaviourLibraryPets.DecoratorType.WhileHaveRocketsDecorator), sender, string.Empty, 0);
+        sender.ResetAgent(Convert.ToInt32(BLBehaviourLibraryPets.DecoratorType.WhileHaveRockets), sender, string.Empty, 0);
         // Reset39 is chained here because Tick39 has no other parent.
         Reset39(sender);
         rst41 = false;

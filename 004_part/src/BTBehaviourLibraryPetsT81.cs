@@ -171,7 +171,7 @@ public class BTBehaviourLibraryPetsT81 : Tree
         activeFloatParameter = floatParameter;
         switch (id)
         {
-            case (int)BLBehaviourLibraryPets.ActionType.StartAnimationAction:
+            case (int)BLBehaviourLibraryPets.ActionType.StartAnimation:
                 if (init && AIFStartAnimation != null && AIFStartAnimation(sender) == BehaveResult.Failure)
                     result = BehaveResult.Failure;
                 else if (ATFStartAnimation != null)
@@ -179,7 +179,7 @@ public class BTBehaviourLibraryPetsT81 : Tree
                 else
                     result = sender.ActiveAgent.Tick(sender);
                 break;
-            case (int)BLBehaviourLibraryPets.ActionType.SeekTargetAction:
+            case (int)BLBehaviourLibraryPets.ActionType.SeekTarget:
                 if (init && AIFSeekTarget != null && AIFSeekTarget(sender) == BehaveResult.Failure)
                     result = BehaveResult.Failure;
                 else if (ATFSeekTarget != null)
@@ -187,7 +187,7 @@ public class BTBehaviourLibraryPetsT81 : Tree
                 else
                     result = sender.ActiveAgent.Tick(sender);
                 break;
-            case (int)BLBehaviourLibraryPets.ActionType.StopFlyingAction:
+            case (int)BLBehaviourLibraryPets.ActionType.StopFlying:
                 if (init && AIFStopFlying != null && AIFStopFlying(sender) == BehaveResult.Failure)
                     result = BehaveResult.Failure;
                 else if (ATFStopFlying != null)
@@ -195,7 +195,7 @@ public class BTBehaviourLibraryPetsT81 : Tree
                 else
                     result = sender.ActiveAgent.Tick(sender);
                 break;
-            case (int)BLBehaviourLibraryPets.ActionType.StopAction:
+            case (int)BLBehaviourLibraryPets.ActionType.Stop:
                 if (init && AIFStop != null && AIFStop(sender) == BehaveResult.Failure)
                     result = BehaveResult.Failure;
                 else if (ATFStop != null)
@@ -203,7 +203,7 @@ public class BTBehaviourLibraryPetsT81 : Tree
                 else
                     result = sender.ActiveAgent.Tick(sender);
                 break;
-            case (int)BLBehaviourLibraryPets.ActionType.WaitAction:
+            case (int)BLBehaviourLibraryPets.ActionType.Wait:
                 if (init && AIFWait != null && AIFWait(sender) == BehaveResult.Failure)
                     result = BehaveResult.Failure;
                 else if (ATFWait != null)
@@ -211,7 +211,7 @@ public class BTBehaviourLibraryPetsT81 : Tree
                 else
                     result = sender.ActiveAgent.Tick(sender);
                 break;
-            case (int)BLBehaviourLibraryPets.ActionType.DieEffectAction:
+            case (int)BLBehaviourLibraryPets.ActionType.DieEffect:
                 if (init && AIFDieEffect != null && AIFDieEffect(sender) == BehaveResult.Failure)
                     result = BehaveResult.Failure;
                 else if (ATFDieEffect != null)
@@ -219,7 +219,7 @@ public class BTBehaviourLibraryPetsT81 : Tree
                 else
                     result = sender.ActiveAgent.Tick(sender);
                 break;
-            case (int)BLBehaviourLibraryPets.ActionType.NotifyDeathAction:
+            case (int)BLBehaviourLibraryPets.ActionType.NotifyDeath:
                 if (init && AIFNotifyDeath != null && AIFNotifyDeath(sender) == BehaveResult.Failure)
                     result = BehaveResult.Failure;
                 else if (ATFNotifyDeath != null)
@@ -227,7 +227,7 @@ public class BTBehaviourLibraryPetsT81 : Tree
                 else
                     result = sender.ActiveAgent.Tick(sender);
                 break;
-            case (int)BLBehaviourLibraryPets.ActionType.PetLoseExperienceAction:
+            case (int)BLBehaviourLibraryPets.ActionType.PetLoseExperience:
                 if (init && AIFPetLoseExperience != null && AIFPetLoseExperience(sender) == BehaveResult.Failure)
                     result = BehaveResult.Failure;
                 else if (ATFPetLoseExperience != null)
@@ -235,7 +235,7 @@ public class BTBehaviourLibraryPetsT81 : Tree
                 else
                     result = sender.ActiveAgent.Tick(sender);
                 break;
-            case (int)BLBehaviourLibraryPets.ActionType.DestroyAction:
+            case (int)BLBehaviourLibraryPets.ActionType.Destroy:
                 if (init && AIFDestroy != null && AIFDestroy(sender) == BehaveResult.Failure)
                     result = BehaveResult.Failure;
                 else if (ATFDestroy != null)
@@ -243,7 +243,7 @@ public class BTBehaviourLibraryPetsT81 : Tree
                 else
                     result = sender.ActiveAgent.Tick(sender);
                 break;
-            case (int)BLBehaviourLibraryPets.ActionType.FacePlayerAction:
+            case (int)BLBehaviourLibraryPets.ActionType.FacePlayer:
                 if (init && AIFFacePlayer != null && AIFFacePlayer(sender) == BehaveResult.Failure)
                     result = BehaveResult.Failure;
                 else if (ATFFacePlayer != null)
@@ -251,7 +251,7 @@ public class BTBehaviourLibraryPetsT81 : Tree
                 else
                     result = sender.ActiveAgent.Tick(sender);
                 break;
-            case (int)BLBehaviourLibraryPets.ActionType.JumpAction:
+            case (int)BLBehaviourLibraryPets.ActionType.Jump:
                 if (init && AIFJump != null && AIFJump(sender) == BehaveResult.Failure)
                     result = BehaveResult.Failure;
                 else if (ATFJump != null)
@@ -259,7 +259,7 @@ public class BTBehaviourLibraryPetsT81 : Tree
                 else
                     result = sender.ActiveAgent.Tick(sender);
                 break;
-            case (int)BLBehaviourLibraryPets.ActionType.FlyAction:
+            case (int)BLBehaviourLibraryPets.ActionType.Fly:
                 if (init && AIFFly != null && AIFFly(sender) == BehaveResult.Failure)
                     result = BehaveResult.Failure;
                 else if (ATFFly != null)
@@ -267,7 +267,7 @@ public class BTBehaviourLibraryPetsT81 : Tree
                 else
                     result = sender.ActiveAgent.Tick(sender);
                 break;
-            case (int)BLBehaviourLibraryPets.ActionType.SeekPlayerAction:
+            case (int)BLBehaviourLibraryPets.ActionType.SeekPlayer:
                 if (init && AIFSeekPlayer != null && AIFSeekPlayer(sender) == BehaveResult.Failure)
                     result = BehaveResult.Failure;
                 else if (ATFSeekPlayer != null)
@@ -275,7 +275,7 @@ public class BTBehaviourLibraryPetsT81 : Tree
                 else
                     result = sender.ActiveAgent.Tick(sender);
                 break;
-            case (int)BLBehaviourLibraryPets.ActionType.TeleportToPlayerAction:
+            case (int)BLBehaviourLibraryPets.ActionType.TeleportToPlayer:
                 if (init && AIFTeleportToPlayer != null && AIFTeleportToPlayer(sender) == BehaveResult.Failure)
                     result = BehaveResult.Failure;
                 else if (ATFTeleportToPlayer != null)
@@ -283,7 +283,7 @@ public class BTBehaviourLibraryPetsT81 : Tree
                 else
                     result = sender.ActiveAgent.Tick(sender);
                 break;
-            case (int)BLBehaviourLibraryPets.ActionType.FlyRandomDirAction:
+            case (int)BLBehaviourLibraryPets.ActionType.FlyRandomDir:
                 if (init && AIFFlyRandomDir != null && AIFFlyRandomDir(sender) == BehaveResult.Failure)
                     result = BehaveResult.Failure;
                 else if (ATFFlyRandomDir != null)
@@ -291,7 +291,7 @@ public class BTBehaviourLibraryPetsT81 : Tree
                 else
                     result = sender.ActiveAgent.Tick(sender);
                 break;
-            case (int)BLBehaviourLibraryPets.ActionType.FlyRandomDirHorisontalAction:
+            case (int)BLBehaviourLibraryPets.ActionType.FlyRandomDirHorisontal:
                 if (init && AIFFlyRandomDirHorisontal != null && AIFFlyRandomDirHorisontal(sender) == BehaveResult.Failure)
                     result = BehaveResult.Failure;
                 else if (ATFFlyRandomDirHorisontal != null)
@@ -299,7 +299,7 @@ public class BTBehaviourLibraryPetsT81 : Tree
                 else
                     result = sender.ActiveAgent.Tick(sender);
                 break;
-            case (int)BLBehaviourLibraryPets.ActionType.LookAtTargetAction:
+            case (int)BLBehaviourLibraryPets.ActionType.LookAtTarget:
                 if (init && AIFLookAtTarget != null && AIFLookAtTarget(sender) == BehaveResult.Failure)
                     result = BehaveResult.Failure;
                 else if (ATFLookAtTarget != null)
@@ -307,7 +307,7 @@ public class BTBehaviourLibraryPetsT81 : Tree
                 else
                     result = sender.ActiveAgent.Tick(sender);
                 break;
-            case (int)BLBehaviourLibraryPets.ActionType.EvadeTargetAction:
+            case (int)BLBehaviourLibraryPets.ActionType.EvadeTarget:
                 if (init && AIFEvadeTarget != null && AIFEvadeTarget(sender) == BehaveResult.Failure)
                     result = BehaveResult.Failure;
                 else if (ATFEvadeTarget != null)
@@ -315,7 +315,7 @@ public class BTBehaviourLibraryPetsT81 : Tree
                 else
                     result = sender.ActiveAgent.Tick(sender);
                 break;
-            case (int)BLBehaviourLibraryPets.ActionType.AttackSnowballsAction:
+            case (int)BLBehaviourLibraryPets.ActionType.AttackSnowballs:
                 if (init && AIFAttackSnowballs != null && AIFAttackSnowballs(sender) == BehaveResult.Failure)
                     result = BehaveResult.Failure;
                 else if (ATFAttackSnowballs != null)
@@ -323,7 +323,7 @@ public class BTBehaviourLibraryPetsT81 : Tree
                 else
                     result = sender.ActiveAgent.Tick(sender);
                 break;
-            case (int)BLBehaviourLibraryPets.DecoratorType.IfGroundedDecorator:
+            case (int)BLBehaviourLibraryPets.DecoratorType.IfGrounded:
                 if (init && DIFIfGrounded != null && DIFIfGrounded(sender) == BehaveResult.Failure)
                     result = BehaveResult.Failure;
                 else if (DTFIfGrounded != null)
@@ -331,7 +331,7 @@ public class BTBehaviourLibraryPetsT81 : Tree
                 else
                     result = sender.ActiveAgent.Tick(sender);
                 break;
-            case (int)BLBehaviourLibraryPets.DecoratorType.IfNotFlyingDecorator:
+            case (int)BLBehaviourLibraryPets.DecoratorType.IfNotFlying:
                 if (init && DIFIfNotFlying != null && DIFIfNotFlying(sender) == BehaveResult.Failure)
                     result = BehaveResult.Failure;
                 else if (DTFIfNotFlying != null)
@@ -339,7 +339,7 @@ public class BTBehaviourLibraryPetsT81 : Tree
                 else
                     result = sender.ActiveAgent.Tick(sender);
                 break;
-            case (int)BLBehaviourLibraryPets.DecoratorType.IfFlyingDecorator:
+            case (int)BLBehaviourLibraryPets.DecoratorType.IfFlying:
                 if (init && DIFIfFlying != null && DIFIfFlying(sender) == BehaveResult.Failure)
                     result = BehaveResult.Failure;
                 else if (DTFIfFlying != null)
@@ -347,7 +347,7 @@ public class BTBehaviourLibraryPetsT81 : Tree
                 else
                     result = sender.ActiveAgent.Tick(sender);
                 break;
-            case (int)BLBehaviourLibraryPets.DecoratorType.WhilePlayerInRangeDecorator:
+            case (int)BLBehaviourLibraryPets.DecoratorType.WhilePlayerInRange:
                 if (init && DIFWhilePlayerInRange != null && DIFWhilePlayerInRange(sender) == BehaveResult.Failure)
                     result = BehaveResult.Failure;
                 else if (DTFWhilePlayerInRange != null)
@@ -355,7 +355,7 @@ public class BTBehaviourLibraryPetsT81 : Tree
                 else
                     result = sender.ActiveAgent.Tick(sender);
                 break;
-            case (int)BLBehaviourLibraryPets.DecoratorType.WhilePlayerNotInRangeDecorator:
+            case (int)BLBehaviourLibraryPets.DecoratorType.WhilePlayerNotInRange:
                 if (init && DIFWhilePlayerNotInRange != null && DIFWhilePlayerNotInRange(sender) == BehaveResult.Failure)
                     result = BehaveResult.Failure;
                 else if (DTFWhilePlayerNotInRange != null)
@@ -363,7 +363,7 @@ public class BTBehaviourLibraryPetsT81 : Tree
                 else
                     result = sender.ActiveAgent.Tick(sender);
                 break;
-            case (int)BLBehaviourLibraryPets.DecoratorType.IfRandomDecorator:
+            case (int)BLBehaviourLibraryPets.DecoratorType.IfRandom:
                 if (init && DIFIfRandom != null && DIFIfRandom(sender) == BehaveResult.Failure)
                     result = BehaveResult.Failure;
                 else if (DTFIfRandom != null)
@@ -371,7 +371,7 @@ public class BTBehaviourLibraryPetsT81 : Tree
                 else
                     result = sender.ActiveAgent.Tick(sender);
                 break;
-            case (int)BLBehaviourLibraryPets.DecoratorType.WhileHealthDecorator:
+            case (int)BLBehaviourLibraryPets.DecoratorType.WhileHealth:
                 if (init && DIFWhileHealth != null && DIFWhileHealth(sender) == BehaveResult.Failure)
                     result = BehaveResult.Failure;
                 else if (DTFWhileHealth != null)
@@ -379,7 +379,7 @@ public class BTBehaviourLibraryPetsT81 : Tree
                 else
                     result = sender.ActiveAgent.Tick(sender);
                 break;
-            case (int)BLBehaviourLibraryPets.DecoratorType.WhileNotHealthDecorator:
+            case (int)BLBehaviourLibraryPets.DecoratorType.WhileNotHealth:
                 if (init && DIFWhileNotHealth != null && DIFWhileNotHealth(sender) == BehaveResult.Failure)
                     result = BehaveResult.Failure;
                 else if (DTFWhileNotHealth != null)
@@ -387,7 +387,7 @@ public class BTBehaviourLibraryPetsT81 : Tree
                 else
                     result = sender.ActiveAgent.Tick(sender);
                 break;
-            case (int)BLBehaviourLibraryPets.DecoratorType.DurationDecorator:
+            case (int)BLBehaviourLibraryPets.DecoratorType.Duration:
                 if (init && DIFDuration != null && DIFDuration(sender) == BehaveResult.Failure)
                     result = BehaveResult.Failure;
                 else if (DTFDuration != null)
@@ -395,7 +395,7 @@ public class BTBehaviourLibraryPetsT81 : Tree
                 else
                     result = sender.ActiveAgent.Tick(sender);
                 break;
-            case (int)BLBehaviourLibraryPets.DecoratorType.WhileTargetNotInRangeDecorator:
+            case (int)BLBehaviourLibraryPets.DecoratorType.WhileTargetNotInRange:
                 if (init && DIFWhileTargetNotInRange != null && DIFWhileTargetNotInRange(sender) == BehaveResult.Failure)
                     result = BehaveResult.Failure;
                 else if (DTFWhileTargetNotInRange != null)
@@ -403,7 +403,7 @@ public class BTBehaviourLibraryPetsT81 : Tree
                 else
                     result = sender.ActiveAgent.Tick(sender);
                 break;
-            case (int)BLBehaviourLibraryPets.DecoratorType.WhileTargetInRangeDecorator:
+            case (int)BLBehaviourLibraryPets.DecoratorType.WhileTargetInRange:
                 if (init && DIFWhileTargetInRange != null && DIFWhileTargetInRange(sender) == BehaveResult.Failure)
                     result = BehaveResult.Failure;
                 else if (DTFWhileTargetInRange != null)
@@ -411,7 +411,7 @@ public class BTBehaviourLibraryPetsT81 : Tree
                 else
                     result = sender.ActiveAgent.Tick(sender);
                 break;
-            case (int)BLBehaviourLibraryPets.DecoratorType.WhileNotCreativeDecorator:
+            case (int)BLBehaviourLibraryPets.DecoratorType.WhileNotCreative:
                 if (init && DIFWhileNotCreative != null && DIFWhileNotCreative(sender) == BehaveResult.Failure)
                     result = BehaveResult.Failure;
                 else if (DTFWhileNotCreative != null)
@@ -419,7 +419,7 @@ public class BTBehaviourLibraryPetsT81 : Tree
                 else
                     result = sender.ActiveAgent.Tick(sender);
                 break;
-            case (int)BLBehaviourLibraryPets.DecoratorType.WhileTargetIsLootDecorator:
+            case (int)BLBehaviourLibraryPets.DecoratorType.WhileTargetIsLoot:
                 if (init && DIFWhileTargetIsLoot != null && DIFWhileTargetIsLoot(sender) == BehaveResult.Failure)
                     result = BehaveResult.Failure;
                 else if (DTFWhileTargetIsLoot != null)
@@ -427,7 +427,7 @@ public class BTBehaviourLibraryPetsT81 : Tree
                 else
                     result = sender.ActiveAgent.Tick(sender);
                 break;
-            case (int)BLBehaviourLibraryPets.DecoratorType.WhileTargetIsMobDecorator:
+            case (int)BLBehaviourLibraryPets.DecoratorType.WhileTargetIsMob:
                 if (init && DIFWhileTargetIsMob != null && DIFWhileTargetIsMob(sender) == BehaveResult.Failure)
                     result = BehaveResult.Failure;
                 else if (DTFWhileTargetIsMob != null)
@@ -435,7 +435,7 @@ public class BTBehaviourLibraryPetsT81 : Tree
                 else
                     result = sender.ActiveAgent.Tick(sender);
                 break;
-            case (int)BLBehaviourLibraryPets.DecoratorType.WhileAliveDecorator:
+            case (int)BLBehaviourLibraryPets.DecoratorType.WhileAlive:
                 if (init && DIFWhileAlive != null && DIFWhileAlive(sender) == BehaveResult.Failure)
                     result = BehaveResult.Failure;
                 else if (DTFWhileAlive != null)
@@ -462,106 +462,106 @@ public class BTBehaviourLibraryPetsT81 : Tree
         activeFloatParameter = floatParameter;
         switch (id)
         {
-            case (int)BLBehaviourLibraryPets.ActionType.StartAnimationAction:
+            case (int)BLBehaviourLibraryPets.ActionType.StartAnimation:
                 if (ARFStartAnimation != null) { ARFStartAnimation(sender); activeID = -1; return; }
                 break;
-            case (int)BLBehaviourLibraryPets.ActionType.SeekTargetAction:
+            case (int)BLBehaviourLibraryPets.ActionType.SeekTarget:
                 if (ARFSeekTarget != null) { ARFSeekTarget(sender); activeID = -1; return; }
                 break;
-            case (int)BLBehaviourLibraryPets.ActionType.StopFlyingAction:
+            case (int)BLBehaviourLibraryPets.ActionType.StopFlying:
                 if (ARFStopFlying != null) { ARFStopFlying(sender); activeID = -1; return; }
                 break;
-            case (int)BLBehaviourLibraryPets.ActionType.StopAction:
+            case (int)BLBehaviourLibraryPets.ActionType.Stop:
                 if (ARFStop != null) { ARFStop(sender); activeID = -1; return; }
                 break;
-            case (int)BLBehaviourLibraryPets.ActionType.WaitAction:
+            case (int)BLBehaviourLibraryPets.ActionType.Wait:
                 if (ARFWait != null) { ARFWait(sender); activeID = -1; return; }
                 break;
-            case (int)BLBehaviourLibraryPets.ActionType.DieEffectAction:
+            case (int)BLBehaviourLibraryPets.ActionType.DieEffect:
                 if (ARFDieEffect != null) { ARFDieEffect(sender); activeID = -1; return; }
                 break;
-            case (int)BLBehaviourLibraryPets.ActionType.NotifyDeathAction:
+            case (int)BLBehaviourLibraryPets.ActionType.NotifyDeath:
                 if (ARFNotifyDeath != null) { ARFNotifyDeath(sender); activeID = -1; return; }
                 break;
-            case (int)BLBehaviourLibraryPets.ActionType.PetLoseExperienceAction:
+            case (int)BLBehaviourLibraryPets.ActionType.PetLoseExperience:
                 if (ARFPetLoseExperience != null) { ARFPetLoseExperience(sender); activeID = -1; return; }
                 break;
-            case (int)BLBehaviourLibraryPets.ActionType.DestroyAction:
+            case (int)BLBehaviourLibraryPets.ActionType.Destroy:
                 if (ARFDestroy != null) { ARFDestroy(sender); activeID = -1; return; }
                 break;
-            case (int)BLBehaviourLibraryPets.ActionType.FacePlayerAction:
+            case (int)BLBehaviourLibraryPets.ActionType.FacePlayer:
                 if (ARFFacePlayer != null) { ARFFacePlayer(sender); activeID = -1; return; }
                 break;
-            case (int)BLBehaviourLibraryPets.ActionType.JumpAction:
+            case (int)BLBehaviourLibraryPets.ActionType.Jump:
                 if (ARFJump != null) { ARFJump(sender); activeID = -1; return; }
                 break;
-            case (int)BLBehaviourLibraryPets.ActionType.FlyAction:
+            case (int)BLBehaviourLibraryPets.ActionType.Fly:
                 if (ARFFly != null) { ARFFly(sender); activeID = -1; return; }
                 break;
-            case (int)BLBehaviourLibraryPets.ActionType.SeekPlayerAction:
+            case (int)BLBehaviourLibraryPets.ActionType.SeekPlayer:
                 if (ARFSeekPlayer != null) { ARFSeekPlayer(sender); activeID = -1; return; }
                 break;
-            case (int)BLBehaviourLibraryPets.ActionType.TeleportToPlayerAction:
+            case (int)BLBehaviourLibraryPets.ActionType.TeleportToPlayer:
                 if (ARFTeleportToPlayer != null) { ARFTeleportToPlayer(sender); activeID = -1; return; }
                 break;
-            case (int)BLBehaviourLibraryPets.ActionType.FlyRandomDirAction:
+            case (int)BLBehaviourLibraryPets.ActionType.FlyRandomDir:
                 if (ARFFlyRandomDir != null) { ARFFlyRandomDir(sender); activeID = -1; return; }
                 break;
-            case (int)BLBehaviourLibraryPets.ActionType.FlyRandomDirHorisontalAction:
+            case (int)BLBehaviourLibraryPets.ActionType.FlyRandomDirHorisontal:
                 if (ARFFlyRandomDirHorisontal != null) { ARFFlyRandomDirHorisontal(sender); activeID = -1; return; }
                 break;
-            case (int)BLBehaviourLibraryPets.ActionType.LookAtTargetAction:
+            case (int)BLBehaviourLibraryPets.ActionType.LookAtTarget:
                 if (ARFLookAtTarget != null) { ARFLookAtTarget(sender); activeID = -1; return; }
                 break;
-            case (int)BLBehaviourLibraryPets.ActionType.EvadeTargetAction:
+            case (int)BLBehaviourLibraryPets.ActionType.EvadeTarget:
                 if (ARFEvadeTarget != null) { ARFEvadeTarget(sender); activeID = -1; return; }
                 break;
-            case (int)BLBehaviourLibraryPets.ActionType.AttackSnowballsAction:
+            case (int)BLBehaviourLibraryPets.ActionType.AttackSnowballs:
                 if (ARFAttackSnowballs != null) { ARFAttackSnowballs(sender); activeID = -1; return; }
                 break;
-            case (int)BLBehaviourLibraryPets.DecoratorType.IfGroundedDecorator:
+            case (int)BLBehaviourLibraryPets.DecoratorType.IfGrounded:
                 if (DRFIfGrounded != null) { DRFIfGrounded(sender); activeID = -1; return; }
                 break;
-            case (int)BLBehaviourLibraryPets.DecoratorType.IfNotFlyingDecorator:
+            case (int)BLBehaviourLibraryPets.DecoratorType.IfNotFlying:
                 if (DRFIfNotFlying != null) { DRFIfNotFlying(sender); activeID = -1; return; }
                 break;
-            case (int)BLBehaviourLibraryPets.DecoratorType.IfFlyingDecorator:
+            case (int)BLBehaviourLibraryPets.DecoratorType.IfFlying:
                 if (DRFIfFlying != null) { DRFIfFlying(sender); activeID = -1; return; }
                 break;
-            case (int)BLBehaviourLibraryPets.DecoratorType.WhilePlayerInRangeDecorator:
+            case (int)BLBehaviourLibraryPets.DecoratorType.WhilePlayerInRange:
                 if (DRFWhilePlayerInRange != null) { DRFWhilePlayerInRange(sender); activeID = -1; return; }
                 break;
-            case (int)BLBehaviourLibraryPets.DecoratorType.WhilePlayerNotInRangeDecorator:
+            case (int)BLBehaviourLibraryPets.DecoratorType.WhilePlayerNotInRange:
                 if (DRFWhilePlayerNotInRange != null) { DRFWhilePlayerNotInRange(sender); activeID = -1; return; }
                 break;
-            case (int)BLBehaviourLibraryPets.DecoratorType.IfRandomDecorator:
+            case (int)BLBehaviourLibraryPets.DecoratorType.IfRandom:
                 if (DRFIfRandom != null) { DRFIfRandom(sender); activeID = -1; return; }
                 break;
-            case (int)BLBehaviourLibraryPets.DecoratorType.WhileHealthDecorator:
+            case (int)BLBehaviourLibraryPets.DecoratorType.WhileHealth:
                 if (DRFWhileHealth != null) { DRFWhileHealth(sender); activeID = -1; return; }
                 break;
-            case (int)BLBehaviourLibraryPets.DecoratorType.WhileNotHealthDecorator:
+            case (int)BLBehaviourLibraryPets.DecoratorType.WhileNotHealth:
                 if (DRFWhileNotHealth != null) { DRFWhileNotHealth(sender); activeID = -1; return; }
                 break;
-            case (int)BLBehaviourLibraryPets.DecoratorType.DurationDecorator:
+            case (int)BLBehaviourLibraryPets.DecoratorType.Duration:
                 if (DRFDuration != null) { DRFDuration(sender); activeID = -1; return; }
                 break;
-            case (int)BLBehaviourLibraryPets.DecoratorType.WhileTargetNotInRangeDecorator:
+            case (int)BLBehaviourLibraryPets.DecoratorType.WhileTargetNotInRange:
                 if (DRFWhileTargetNotInRange != null) { DRFWhileTargetNotInRange(sender); activeID = -1; return; }
                 break;
-            case (int)BLBehaviourLibraryPets.DecoratorType.WhileTargetInRangeDecorator:
+            case (int)BLBehaviourLibraryPets.DecoratorType.WhileTargetInRange:
                 if (DRFWhileTargetInRange != null) { DRFWhileTargetInRange(sender); activeID = -1; return; }
                 break;
-            case (int)BLBehaviourLibraryPets.DecoratorType.WhileNotCreativeDecorator:
+            case (int)BLBehaviourLibraryPets.DecoratorType.WhileNotCreative:
                 if (DRFWhileNotCreative != null) { DRFWhileNotCreative(sender); activeID = -1; return; }
                 break;
-            case (int)BLBehaviourLibraryPets.DecoratorType.WhileTargetIsLootDecorator:
+            case (int)BLBehaviourLibraryPets.DecoratorType.WhileTargetIsLoot:
                 if (DRFWhileTargetIsLoot != null) { DRFWhileTargetIsLoot(sender); activeID = -1; return; }
                 break;
-            case (int)BLBehaviourLibraryPets.DecoratorType.WhileTargetIsMobDecorator:
+            case (int)BLBehaviourLibraryPets.DecoratorType.WhileTargetIsMob:
                 if (DRFWhileTargetIsMob != null) { DRFWhileTargetIsMob(sender); activeID = -1; return; }
                 break;
-            case (int)BLBehaviourLibraryPets.DecoratorType.WhileAliveDecorator:
+            case (int)BLBehaviourLibraryPets.DecoratorType.WhileAlive:
                 if (DRFWhileAlive != null) { DRFWhileAlive(sender); activeID = -1; return; }
                 break;
         }
@@ -578,40 +578,40 @@ public class BTBehaviourLibraryPetsT81 : Tree
     {
         switch (id)
         {
-            case (int)BLBehaviourLibraryPets.ActionType.StartAnimationAction: AIFStartAnimation = init; break;
-            case (int)BLBehaviourLibraryPets.ActionType.SeekTargetAction: AIFSeekTarget = init; break;
-            case (int)BLBehaviourLibraryPets.ActionType.StopFlyingAction: AIFStopFlying = init; break;
-            case (int)BLBehaviourLibraryPets.ActionType.StopAction: AIFStop = init; break;
-            case (int)BLBehaviourLibraryPets.ActionType.WaitAction: AIFWait = init; break;
-            case (int)BLBehaviourLibraryPets.ActionType.DieEffectAction: AIFDieEffect = init; break;
-            case (int)BLBehaviourLibraryPets.ActionType.NotifyDeathAction: AIFNotifyDeath = init; break;
-            case (int)BLBehaviourLibraryPets.ActionType.PetLoseExperienceAction: AIFPetLoseExperience = init; break;
-            case (int)BLBehaviourLibraryPets.ActionType.DestroyAction: AIFDestroy = init; break;
-            case (int)BLBehaviourLibraryPets.ActionType.FacePlayerAction: AIFFacePlayer = init; break;
-            case (int)BLBehaviourLibraryPets.ActionType.JumpAction: AIFJump = init; break;
-            case (int)BLBehaviourLibraryPets.ActionType.FlyAction: AIFFly = init; break;
-            case (int)BLBehaviourLibraryPets.ActionType.SeekPlayerAction: AIFSeekPlayer = init; break;
-            case (int)BLBehaviourLibraryPets.ActionType.TeleportToPlayerAction: AIFTeleportToPlayer = init; break;
-            case (int)BLBehaviourLibraryPets.ActionType.FlyRandomDirAction: AIFFlyRandomDir = init; break;
-            case (int)BLBehaviourLibraryPets.ActionType.FlyRandomDirHorisontalAction: AIFFlyRandomDirHorisontal = init; break;
-            case (int)BLBehaviourLibraryPets.ActionType.LookAtTargetAction: AIFLookAtTarget = init; break;
-            case (int)BLBehaviourLibraryPets.ActionType.EvadeTargetAction: AIFEvadeTarget = init; break;
-            case (int)BLBehaviourLibraryPets.ActionType.AttackSnowballsAction: AIFAttackSnowballs = init; break;
-            case (int)BLBehaviourLibraryPets.DecoratorType.IfGroundedDecorator: DIFIfGrounded = init; break;
-            case (int)BLBehaviourLibraryPets.DecoratorType.IfNotFlyingDecorator: DIFIfNotFlying = init; break;
-            case (int)BLBehaviourLibraryPets.DecoratorType.IfFlyingDecorator: DIFIfFlying = init; break;
-            case (int)BLBehaviourLibraryPets.DecoratorType.WhilePlayerInRangeDecorator: DIFWhilePlayerInRange = init; break;
-            case (int)BLBehaviourLibraryPets.DecoratorType.WhilePlayerNotInRangeDecorator: DIFWhilePlayerNotInRange = init; break;
-            case (int)BLBehaviourLibraryPets.DecoratorType.IfRandomDecorator: DIFIfRandom = init; break;
-            case (int)BLBehaviourLibraryPets.DecoratorType.WhileHealthDecorator: DIFWhileHealth = init; break;
-            case (int)BLBehaviourLibraryPets.DecoratorType.WhileNotHealthDecorator: DIFWhileNotHealth = init; break;
-            case (int)BLBehaviourLibraryPets.DecoratorType.DurationDecorator: DIFDuration = init; break;
-            case (int)BLBehaviourLibraryPets.DecoratorType.WhileTargetNotInRangeDecorator: DIFWhileTargetNotInRange = init; break;
-            case (int)BLBehaviourLibraryPets.DecoratorType.WhileTargetInRangeDecorator: DIFWhileTargetInRange = init; break;
-            case (int)BLBehaviourLibraryPets.DecoratorType.WhileNotCreativeDecorator: DIFWhileNotCreative = init; break;
-            case (int)BLBehaviourLibraryPets.DecoratorType.WhileTargetIsLootDecorator: DIFWhileTargetIsLoot = init; break;
-            case (int)BLBehaviourLibraryPets.DecoratorType.WhileTargetIsMobDecorator: DIFWhileTargetIsMob = init; break;
-            case (int)BLBehaviourLibraryPets.DecoratorType.WhileAliveDecorator: DIFWhileAlive = init; break;
+            case (int)BLBehaviourLibraryPets.ActionType.StartAnimation: AIFStartAnimation = init; break;
+            case (int)BLBehaviourLibraryPets.ActionType.SeekTarget: AIFSeekTarget = init; break;
+            case (int)BLBehaviourLibraryPets.ActionType.StopFlying: AIFStopFlying = init; break;
+            case (int)BLBehaviourLibraryPets.ActionType.Stop: AIFStop = init; break;
+            case (int)BLBehaviourLibraryPets.ActionType.Wait: AIFWait = init; break;
+            case (int)BLBehaviourLibraryPets.ActionType.DieEffect: AIFDieEffect = init; break;
+            case (int)BLBehaviourLibraryPets.ActionType.NotifyDeath: AIFNotifyDeath = init; break;
+            case (int)BLBehaviourLibraryPets.ActionType.PetLoseExperience: AIFPetLoseExperience = init; break;
+            case (int)BLBehaviourLibraryPets.ActionType.Destroy: AIFDestroy = init; break;
+            case (int)BLBehaviourLibraryPets.ActionType.FacePlayer: AIFFacePlayer = init; break;
+            case (int)BLBehaviourLibraryPets.ActionType.Jump: AIFJump = init; break;
+            case (int)BLBehaviourLibraryPets.ActionType.Fly: AIFFly = init; break;
+            case (int)BLBehaviourLibraryPets.ActionType.SeekPlayer: AIFSeekPlayer = init; break;
+            case (int)BLBehaviourLibraryPets.ActionType.TeleportToPlayer: AIFTeleportToPlayer = init; break;
+            case (int)BLBehaviourLibraryPets.ActionType.FlyRandomDir: AIFFlyRandomDir = init; break;
+            case (int)BLBehaviourLibraryPets.ActionType.FlyRandomDirHorisontal: AIFFlyRandomDirHorisontal = init; break;
+            case (int)BLBehaviourLibraryPets.ActionType.LookAtTarget: AIFLookAtTarget = init; break;
+            case (int)BLBehaviourLibraryPets.ActionType.EvadeTarget: AIFEvadeTarget = init; break;
+            case (int)BLBehaviourLibraryPets.ActionType.AttackSnowballs: AIFAttackSnowballs = init; break;
+            case (int)BLBehaviourLibraryPets.DecoratorType.IfGrounded: DIFIfGrounded = init; break;
+            case (int)BLBehaviourLibraryPets.DecoratorType.IfNotFlying: DIFIfNotFlying = init; break;
+            case (int)BLBehaviourLibraryPets.DecoratorType.IfFlying: DIFIfFlying = init; break;
+            case (int)BLBehaviourLibraryPets.DecoratorType.WhilePlayerInRange: DIFWhilePlayerInRange = init; break;
+            case (int)BLBehaviourLibraryPets.DecoratorType.WhilePlayerNotInRange: DIFWhilePlayerNotInRange = init; break;
+            case (int)BLBehaviourLibraryPets.DecoratorType.IfRandom: DIFIfRandom = init; break;
+            case (int)BLBehaviourLibraryPets.DecoratorType.WhileHealth: DIFWhileHealth = init; break;
+            case (int)BLBehaviourLibraryPets.DecoratorType.WhileNotHealth: DIFWhileNotHealth = init; break;
+            case (int)BLBehaviourLibraryPets.DecoratorType.Duration: DIFDuration = init; break;
+            case (int)BLBehaviourLibraryPets.DecoratorType.WhileTargetNotInRange: DIFWhileTargetNotInRange = init; break;
+            case (int)BLBehaviourLibraryPets.DecoratorType.WhileTargetInRange: DIFWhileTargetInRange = init; break;
+            case (int)BLBehaviourLibraryPets.DecoratorType.WhileNotCreative: DIFWhileNotCreative = init; break;
+            case (int)BLBehaviourLibraryPets.DecoratorType.WhileTargetIsLoot: DIFWhileTargetIsLoot = init; break;
+            case (int)BLBehaviourLibraryPets.DecoratorType.WhileTargetIsMob: DIFWhileTargetIsMob = init; break;
+            case (int)BLBehaviourLibraryPets.DecoratorType.WhileAlive: DIFWhileAlive = init; break;
             default: return false;
         }
         return true;
@@ -622,40 +622,40 @@ public class BTBehaviourLibraryPetsT81 : Tree
         switch (id)
         {
 
-            case (int)BLBehaviourLibraryPets.ActionType.StartAnimationAction: ATFStartAnimation = tick; break;
-            case (int)BLBehaviourLibraryPets.ActionType.SeekTargetAction: ATFSeekTarget = tick; break;
-            case (int)BLBehaviourLibraryPets.ActionType.StopFlyingAction: ATFStopFlying = tick; break;
-            case (int)BLBehaviourLibraryPets.ActionType.StopAction: ATFStop = tick; break;
-            case (int)BLBehaviourLibraryPets.ActionType.WaitAction: ATFWait = tick; break;
-            case (int)BLBehaviourLibraryPets.ActionType.DieEffectAction: ATFDieEffect = tick; break;
-            case (int)BLBehaviourLibraryPets.ActionType.NotifyDeathAction: ATFNotifyDeath = tick; break;
-            case (int)BLBehaviourLibraryPets.ActionType.PetLoseExperienceAction: ATFPetLoseExperience = tick; break;
-            case (int)BLBehaviourLibraryPets.ActionType.DestroyAction: ATFDestroy = tick; break;
-            case (int)BLBehaviourLibraryPets.ActionType.FacePlayerAction: ATFFacePlayer = tick; break;
-            case (int)BLBehaviourLibraryPets.ActionType.JumpAction: ATFJump = tick; break;
-            case (int)BLBehaviourLibraryPets.ActionType.FlyAction: ATFFly = tick; break;
-            case (int)BLBehaviourLibraryPets.ActionType.SeekPlayerAction: ATFSeekPlayer = tick; break;
-            case (int)BLBehaviourLibraryPets.ActionType.TeleportToPlayerAction: ATFTeleportToPlayer = tick; break;
-            case (int)BLBehaviourLibraryPets.ActionType.FlyRandomDirAction: ATFFlyRandomDir = tick; break;
-            case (int)BLBehaviourLibraryPets.ActionType.FlyRandomDirHorisontalAction: ATFFlyRandomDirHorisontal = tick; break;
-            case (int)BLBehaviourLibraryPets.ActionType.LookAtTargetAction: ATFLookAtTarget = tick; break;
-            case (int)BLBehaviourLibraryPets.ActionType.EvadeTargetAction: ATFEvadeTarget = tick; break;
-            case (int)BLBehaviourLibraryPets.ActionType.AttackSnowballsAction: ATFAttackSnowballs = tick; break;
-            case (int)BLBehaviourLibraryPets.DecoratorType.IfGroundedDecorator: DTFIfGrounded = tick; break;
-            case (int)BLBehaviourLibraryPets.DecoratorType.IfNotFlyingDecorator: DTFIfNotFlying = tick; break;
-            case (int)BLBehaviourLibraryPets.DecoratorType.IfFlyingDecorator: DTFIfFlying = tick; break;
-            case (int)BLBehaviourLibraryPets.DecoratorType.WhilePlayerInRangeDecorator: DTFWhilePlayerInRange = tick; break;
-            case (int)BLBehaviourLibraryPets.DecoratorType.WhilePlayerNotInRangeDecorator: DTFWhilePlayerNotInRange = tick; break;
-            case (int)BLBehaviourLibraryPets.DecoratorType.IfRandomDecorator: DTFIfRandom = tick; break;
-            case (int)BLBehaviourLibraryPets.DecoratorType.WhileHealthDecorator: DTFWhileHealth = tick; break;
-            case (int)BLBehaviourLibraryPets.DecoratorType.WhileNotHealthDecorator: DTFWhileNotHealth = tick; break;
-            case (int)BLBehaviourLibraryPets.DecoratorType.DurationDecorator: DTFDuration = tick; break;
-            case (int)BLBehaviourLibraryPets.DecoratorType.WhileTargetNotInRangeDecorator: DTFWhileTargetNotInRange = tick; break;
-            case (int)BLBehaviourLibraryPets.DecoratorType.WhileTargetInRangeDecorator: DTFWhileTargetInRange = tick; break;
-            case (int)BLBehaviourLibraryPets.DecoratorType.WhileNotCreativeDecorator: DTFWhileNotCreative = tick; break;
-            case (int)BLBehaviourLibraryPets.DecoratorType.WhileTargetIsLootDecorator: DTFWhileTargetIsLoot = tick; break;
-            case (int)BLBehaviourLibraryPets.DecoratorType.WhileTargetIsMobDecorator: DTFWhileTargetIsMob = tick; break;
-            case (int)BLBehaviourLibraryPets.DecoratorType.WhileAliveDecorator: DTFWhileAlive = tick; break;
+            case (int)BLBehaviourLibraryPets.ActionType.StartAnimation: ATFStartAnimation = tick; break;
+            case (int)BLBehaviourLibraryPets.ActionType.SeekTarget: ATFSeekTarget = tick; break;
+            case (int)BLBehaviourLibraryPets.ActionType.StopFlying: ATFStopFlying = tick; break;
+            case (int)BLBehaviourLibraryPets.ActionType.Stop: ATFStop = tick; break;
+            case (int)BLBehaviourLibraryPets.ActionType.Wait: ATFWait = tick; break;
+            case (int)BLBehaviourLibraryPets.ActionType.DieEffect: ATFDieEffect = tick; break;
+            case (int)BLBehaviourLibraryPets.ActionType.NotifyDeath: ATFNotifyDeath = tick; break;
+            case (int)BLBehaviourLibraryPets.ActionType.PetLoseExperience: ATFPetLoseExperience = tick; break;
+            case (int)BLBehaviourLibraryPets.ActionType.Destroy: ATFDestroy = tick; break;
+            case (int)BLBehaviourLibraryPets.ActionType.FacePlayer: ATFFacePlayer = tick; break;
+            case (int)BLBehaviourLibraryPets.ActionType.Jump: ATFJump = tick; break;
+            case (int)BLBehaviourLibraryPets.ActionType.Fly: ATFFly = tick; break;
+            case (int)BLBehaviourLibraryPets.ActionType.SeekPlayer: ATFSeekPlayer = tick; break;
+            case (int)BLBehaviourLibraryPets.ActionType.TeleportToPlayer: ATFTeleportToPlayer = tick; break;
+            case (int)BLBehaviourLibraryPets.ActionType.FlyRandomDir: ATFFlyRandomDir = tick; break;
+            case (int)BLBehaviourLibraryPets.ActionType.FlyRandomDirHorisontal: ATFFlyRandomDirHorisontal = tick; break;
+            case (int)BLBehaviourLibraryPets.ActionType.LookAtTarget: ATFLookAtTarget = tick; break;
+            case (int)BLBehaviourLibraryPets.ActionType.EvadeTarget: ATFEvadeTarget = tick; break;
+            case (int)BLBehaviourLibraryPets.ActionType.AttackSnowballs: ATFAttackSnowballs = tick; break;
+            case (int)BLBehaviourLibraryPets.DecoratorType.IfGrounded: DTFIfGrounded = tick; break;
+            case (int)BLBehaviourLibraryPets.DecoratorType.IfNotFlying: DTFIfNotFlying = tick; break;
+            case (int)BLBehaviourLibraryPets.DecoratorType.IfFlying: DTFIfFlying = tick; break;
+            case (int)BLBehaviourLibraryPets.DecoratorType.WhilePlayerInRange: DTFWhilePlayerInRange = tick; break;
+            case (int)BLBehaviourLibraryPets.DecoratorType.WhilePlayerNotInRange: DTFWhilePlayerNotInRange = tick; break;
+            case (int)BLBehaviourLibraryPets.DecoratorType.IfRandom: DTFIfRandom = tick; break;
+            case (int)BLBehaviourLibraryPets.DecoratorType.WhileHealth: DTFWhileHealth = tick; break;
+            case (int)BLBehaviourLibraryPets.DecoratorType.WhileNotHealth: DTFWhileNotHealth = tick; break;
+            case (int)BLBehaviourLibraryPets.DecoratorType.Duration: DTFDuration = tick; break;
+            case (int)BLBehaviourLibraryPets.DecoratorType.WhileTargetNotInRange: DTFWhileTargetNotInRange = tick; break;
+            case (int)BLBehaviourLibraryPets.DecoratorType.WhileTargetInRange: DTFWhileTargetInRange = tick; break;
+            case (int)BLBehaviourLibraryPets.DecoratorType.WhileNotCreative: DTFWhileNotCreative = tick; break;
+            case (int)BLBehaviourLibraryPets.DecoratorType.WhileTargetIsLoot: DTFWhileTargetIsLoot = tick; break;
+            case (int)BLBehaviourLibraryPets.DecoratorType.WhileTargetIsMob: DTFWhileTargetIsMob = tick; break;
+            case (int)BLBehaviourLibraryPets.DecoratorType.WhileAlive: DTFWhileAlive = tick; break;
             default: return false;
         }
         return true;
@@ -665,40 +665,40 @@ public class BTBehaviourLibraryPetsT81 : Tree
     {
         switch (id)
         {
-            case (int)BLBehaviourLibraryPets.ActionType.StartAnimationAction: ARFStartAnimation = reset; break;
-            case (int)BLBehaviourLibraryPets.ActionType.SeekTargetAction: ARFSeekTarget = reset; break;
-            case (int)BLBehaviourLibraryPets.ActionType.StopFlyingAction: ARFStopFlying = reset; break;
-            case (int)BLBehaviourLibraryPets.ActionType.StopAction: ARFStop = reset; break;
-            case (int)BLBehaviourLibraryPets.ActionType.WaitAction: ARFWait = reset; break;
-            case (int)BLBehaviourLibraryPets.ActionType.DieEffectAction: ARFDieEffect = reset; break;
-            case (int)BLBehaviourLibraryPets.ActionType.NotifyDeathAction: ARFNotifyDeath = reset; break;
-            case (int)BLBehaviourLibraryPets.ActionType.PetLoseExperienceAction: ARFPetLoseExperience = reset; break;
-            case (int)BLBehaviourLibraryPets.ActionType.DestroyAction: ARFDestroy = reset; break;
-            case (int)BLBehaviourLibraryPets.ActionType.FacePlayerAction: ARFFacePlayer = reset; break;
-            case (int)BLBehaviourLibraryPets.ActionType.JumpAction: ARFJump = reset; break;
-            case (int)BLBehaviourLibraryPets.ActionType.FlyAction: ARFFly = reset; break;
-            case (int)BLBehaviourLibraryPets.ActionType.SeekPlayerAction: ARFSeekPlayer = reset; break;
-            case (int)BLBehaviourLibraryPets.ActionType.TeleportToPlayerAction: ARFTeleportToPlayer = reset; break;
-            case (int)BLBehaviourLibraryPets.ActionType.FlyRandomDirAction: ARFFlyRandomDir = reset; break;
-            case (int)BLBehaviourLibraryPets.ActionType.FlyRandomDirHorisontalAction: ARFFlyRandomDirHorisontal = reset; break;
-            case (int)BLBehaviourLibraryPets.ActionType.LookAtTargetAction: ARFLookAtTarget = reset; break;
-            case (int)BLBehaviourLibraryPets.ActionType.EvadeTargetAction: ARFEvadeTarget = reset; break;
-            case (int)BLBehaviourLibraryPets.ActionType.AttackSnowballsAction: ARFAttackSnowballs = reset; break;
-            case (int)BLBehaviourLibraryPets.DecoratorType.IfGroundedDecorator: DRFIfGrounded = reset; break;
-            case (int)BLBehaviourLibraryPets.DecoratorType.IfNotFlyingDecorator: DRFIfNotFlying = reset; break;
-            case (int)BLBehaviourLibraryPets.DecoratorType.IfFlyingDecorator: DRFIfFlying = reset; break;
-            case (int)BLBehaviourLibraryPets.DecoratorType.WhilePlayerInRangeDecorator: DRFWhilePlayerInRange = reset; break;
-            case (int)BLBehaviourLibraryPets.DecoratorType.WhilePlayerNotInRangeDecorator: DRFWhilePlayerNotInRange = reset; break;
-            case (int)BLBehaviourLibraryPets.DecoratorType.IfRandomDecorator: DRFIfRandom = reset; break;
-            case (int)BLBehaviourLibraryPets.DecoratorType.WhileHealthDecorator: DRFWhileHealth = reset; break;
-            case (int)BLBehaviourLibraryPets.DecoratorType.WhileNotHealthDecorator: DRFWhileNotHealth = reset; break;
-            case (int)BLBehaviourLibraryPets.DecoratorType.DurationDecorator: DRFDuration = reset; break;
-            case (int)BLBehaviourLibraryPets.DecoratorType.WhileTargetNotInRangeDecorator: DRFWhileTargetNotInRange = reset; break;
-            case (int)BLBehaviourLibraryPets.DecoratorType.WhileTargetInRangeDecorator: DRFWhileTargetInRange = reset; break;
-            case (int)BLBehaviourLibraryPets.DecoratorType.WhileNotCreativeDecorator: DRFWhileNotCreative = reset; break;
-            case (int)BLBehaviourLibraryPets.DecoratorType.WhileTargetIsLootDecorator: DRFWhileTargetIsLoot = reset; break;
-            case (int)BLBehaviourLibraryPets.DecoratorType.WhileTargetIsMobDecorator: DRFWhileTargetIsMob = reset; break;
-            case (int)BLBehaviourLibraryPets.DecoratorType.WhileAliveDecorator: DRFWhileAlive = reset; break;
+            case (int)BLBehaviourLibraryPets.ActionType.StartAnimation: ARFStartAnimation = reset; break;
+            case (int)BLBehaviourLibraryPets.ActionType.SeekTarget: ARFSeekTarget = reset; break;
+            case (int)BLBehaviourLibraryPets.ActionType.StopFlying: ARFStopFlying = reset; break;
+            case (int)BLBehaviourLibraryPets.ActionType.Stop: ARFStop = reset; break;
+            case (int)BLBehaviourLibraryPets.ActionType.Wait: ARFWait = reset; break;
+            case (int)BLBehaviourLibraryPets.ActionType.DieEffect: ARFDieEffect = reset; break;
+            case (int)BLBehaviourLibraryPets.ActionType.NotifyDeath: ARFNotifyDeath = reset; break;
+            case (int)BLBehaviourLibraryPets.ActionType.PetLoseExperience: ARFPetLoseExperience = reset; break;
+            case (int)BLBehaviourLibraryPets.ActionType.Destroy: ARFDestroy = reset; break;
+            case (int)BLBehaviourLibraryPets.ActionType.FacePlayer: ARFFacePlayer = reset; break;
+            case (int)BLBehaviourLibraryPets.ActionType.Jump: ARFJump = reset; break;
+            case (int)BLBehaviourLibraryPets.ActionType.Fly: ARFFly = reset; break;
+            case (int)BLBehaviourLibraryPets.ActionType.SeekPlayer: ARFSeekPlayer = reset; break;
+            case (int)BLBehaviourLibraryPets.ActionType.TeleportToPlayer: ARFTeleportToPlayer = reset; break;
+            case (int)BLBehaviourLibraryPets.ActionType.FlyRandomDir: ARFFlyRandomDir = reset; break;
+            case (int)BLBehaviourLibraryPets.ActionType.FlyRandomDirHorisontal: ARFFlyRandomDirHorisontal = reset; break;
+            case (int)BLBehaviourLibraryPets.ActionType.LookAtTarget: ARFLookAtTarget = reset; break;
+            case (int)BLBehaviourLibraryPets.ActionType.EvadeTarget: ARFEvadeTarget = reset; break;
+            case (int)BLBehaviourLibraryPets.ActionType.AttackSnowballs: ARFAttackSnowballs = reset; break;
+            case (int)BLBehaviourLibraryPets.DecoratorType.IfGrounded: DRFIfGrounded = reset; break;
+            case (int)BLBehaviourLibraryPets.DecoratorType.IfNotFlying: DRFIfNotFlying = reset; break;
+            case (int)BLBehaviourLibraryPets.DecoratorType.IfFlying: DRFIfFlying = reset; break;
+            case (int)BLBehaviourLibraryPets.DecoratorType.WhilePlayerInRange: DRFWhilePlayerInRange = reset; break;
+            case (int)BLBehaviourLibraryPets.DecoratorType.WhilePlayerNotInRange: DRFWhilePlayerNotInRange = reset; break;
+            case (int)BLBehaviourLibraryPets.DecoratorType.IfRandom: DRFIfRandom = reset; break;
+            case (int)BLBehaviourLibraryPets.DecoratorType.WhileHealth: DRFWhileHealth = reset; break;
+            case (int)BLBehaviourLibraryPets.DecoratorType.WhileNotHealth: DRFWhileNotHealth = reset; break;
+            case (int)BLBehaviourLibraryPets.DecoratorType.Duration: DRFDuration = reset; break;
+            case (int)BLBehaviourLibraryPets.DecoratorType.WhileTargetNotInRange: DRFWhileTargetNotInRange = reset; break;
+            case (int)BLBehaviourLibraryPets.DecoratorType.WhileTargetInRange: DRFWhileTargetInRange = reset; break;
+            case (int)BLBehaviourLibraryPets.DecoratorType.WhileNotCreative: DRFWhileNotCreative = reset; break;
+            case (int)BLBehaviourLibraryPets.DecoratorType.WhileTargetIsLoot: DRFWhileTargetIsLoot = reset; break;
+            case (int)BLBehaviourLibraryPets.DecoratorType.WhileTargetIsMob: DRFWhileTargetIsMob = reset; break;
+            case (int)BLBehaviourLibraryPets.DecoratorType.WhileAlive: DRFWhileAlive = reset; break;
             default: return false;
         }
         return true;
@@ -711,40 +711,40 @@ public class BTBehaviourLibraryPetsT81 : Tree
     public override void ReflectForwards(object target)
     {
         if (target == null) return;
-            ReflectForwards(target, (int)BLBehaviourLibraryPets.ActionType.StartAnimationAction, "StartAnimationAction");
-            ReflectForwards(target, (int)BLBehaviourLibraryPets.ActionType.SeekTargetAction, "SeekTargetAction");
-            ReflectForwards(target, (int)BLBehaviourLibraryPets.ActionType.StopFlyingAction, "StopFlyingAction");
-            ReflectForwards(target, (int)BLBehaviourLibraryPets.ActionType.StopAction, "StopAction");
-            ReflectForwards(target, (int)BLBehaviourLibraryPets.ActionType.WaitAction, "WaitAction");
-            ReflectForwards(target, (int)BLBehaviourLibraryPets.ActionType.DieEffectAction, "DieEffectAction");
-            ReflectForwards(target, (int)BLBehaviourLibraryPets.ActionType.NotifyDeathAction, "NotifyDeathAction");
-            ReflectForwards(target, (int)BLBehaviourLibraryPets.ActionType.PetLoseExperienceAction, "PetLoseExperienceAction");
-            ReflectForwards(target, (int)BLBehaviourLibraryPets.ActionType.DestroyAction, "DestroyAction");
-            ReflectForwards(target, (int)BLBehaviourLibraryPets.ActionType.FacePlayerAction, "FacePlayerAction");
-            ReflectForwards(target, (int)BLBehaviourLibraryPets.ActionType.JumpAction, "JumpAction");
-            ReflectForwards(target, (int)BLBehaviourLibraryPets.ActionType.FlyAction, "FlyAction");
-            ReflectForwards(target, (int)BLBehaviourLibraryPets.ActionType.SeekPlayerAction, "SeekPlayerAction");
-            ReflectForwards(target, (int)BLBehaviourLibraryPets.ActionType.TeleportToPlayerAction, "TeleportToPlayerAction");
-            ReflectForwards(target, (int)BLBehaviourLibraryPets.ActionType.FlyRandomDirAction, "FlyRandomDirAction");
-            ReflectForwards(target, (int)BLBehaviourLibraryPets.ActionType.FlyRandomDirHorisontalAction, "FlyRandomDirHorisontalAction");
-            ReflectForwards(target, (int)BLBehaviourLibraryPets.ActionType.LookAtTargetAction, "LookAtTargetAction");
-            ReflectForwards(target, (int)BLBehaviourLibraryPets.ActionType.EvadeTargetAction, "EvadeTargetAction");
-            ReflectForwards(target, (int)BLBehaviourLibraryPets.ActionType.AttackSnowballsAction, "AttackSnowballsAction");
-            ReflectForwards(target, (int)BLBehaviourLibraryPets.DecoratorType.IfGroundedDecorator, "IfGroundedDecorator");
-            ReflectForwards(target, (int)BLBehaviourLibraryPets.DecoratorType.IfNotFlyingDecorator, "IfNotFlyingDecorator");
-            ReflectForwards(target, (int)BLBehaviourLibraryPets.DecoratorType.IfFlyingDecorator, "IfFlyingDecorator");
-            ReflectForwards(target, (int)BLBehaviourLibraryPets.DecoratorType.WhilePlayerInRangeDecorator, "WhilePlayerInRangeDecorator");
-            ReflectForwards(target, (int)BLBehaviourLibraryPets.DecoratorType.WhilePlayerNotInRangeDecorator, "WhilePlayerNotInRangeDecorator");
-            ReflectForwards(target, (int)BLBehaviourLibraryPets.DecoratorType.IfRandomDecorator, "IfRandomDecorator");
-            ReflectForwards(target, (int)BLBehaviourLibraryPets.DecoratorType.WhileHealthDecorator, "WhileHealthDecorator");
-            ReflectForwards(target, (int)BLBehaviourLibraryPets.DecoratorType.WhileNotHealthDecorator, "WhileNotHealthDecorator");
-            ReflectForwards(target, (int)BLBehaviourLibraryPets.DecoratorType.DurationDecorator, "DurationDecorator");
-            ReflectForwards(target, (int)BLBehaviourLibraryPets.DecoratorType.WhileTargetNotInRangeDecorator, "WhileTargetNotInRangeDecorator");
-            ReflectForwards(target, (int)BLBehaviourLibraryPets.DecoratorType.WhileTargetInRangeDecorator, "WhileTargetInRangeDecorator");
-            ReflectForwards(target, (int)BLBehaviourLibraryPets.DecoratorType.WhileNotCreativeDecorator, "WhileNotCreativeDecorator");
-            ReflectForwards(target, (int)BLBehaviourLibraryPets.DecoratorType.WhileTargetIsLootDecorator, "WhileTargetIsLootDecorator");
-            ReflectForwards(target, (int)BLBehaviourLibraryPets.DecoratorType.WhileTargetIsMobDecorator, "WhileTargetIsMobDecorator");
-            ReflectForwards(target, (int)BLBehaviourLibraryPets.DecoratorType.WhileAliveDecorator, "WhileAliveDecorator");
+            ReflectForwards(target, (int)BLBehaviourLibraryPets.ActionType.StartAnimation, "StartAnimationAction");
+            ReflectForwards(target, (int)BLBehaviourLibraryPets.ActionType.SeekTarget, "SeekTargetAction");
+            ReflectForwards(target, (int)BLBehaviourLibraryPets.ActionType.StopFlying, "StopFlyingAction");
+            ReflectForwards(target, (int)BLBehaviourLibraryPets.ActionType.Stop, "StopAction");
+            ReflectForwards(target, (int)BLBehaviourLibraryPets.ActionType.Wait, "WaitAction");
+            ReflectForwards(target, (int)BLBehaviourLibraryPets.ActionType.DieEffect, "DieEffectAction");
+            ReflectForwards(target, (int)BLBehaviourLibraryPets.ActionType.NotifyDeath, "NotifyDeathAction");
+            ReflectForwards(target, (int)BLBehaviourLibraryPets.ActionType.PetLoseExperience, "PetLoseExperienceAction");
+            ReflectForwards(target, (int)BLBehaviourLibraryPets.ActionType.Destroy, "DestroyAction");
+            ReflectForwards(target, (int)BLBehaviourLibraryPets.ActionType.FacePlayer, "FacePlayerAction");
+            ReflectForwards(target, (int)BLBehaviourLibraryPets.ActionType.Jump, "JumpAction");
+            ReflectForwards(target, (int)BLBehaviourLibraryPets.ActionType.Fly, "FlyAction");
+            ReflectForwards(target, (int)BLBehaviourLibraryPets.ActionType.SeekPlayer, "SeekPlayerAction");
+            ReflectForwards(target, (int)BLBehaviourLibraryPets.ActionType.TeleportToPlayer, "TeleportToPlayerAction");
+            ReflectForwards(target, (int)BLBehaviourLibraryPets.ActionType.FlyRandomDir, "FlyRandomDirAction");
+            ReflectForwards(target, (int)BLBehaviourLibraryPets.ActionType.FlyRandomDirHorisontal, "FlyRandomDirHorisontalAction");
+            ReflectForwards(target, (int)BLBehaviourLibraryPets.ActionType.LookAtTarget, "LookAtTargetAction");
+            ReflectForwards(target, (int)BLBehaviourLibraryPets.ActionType.EvadeTarget, "EvadeTargetAction");
+            ReflectForwards(target, (int)BLBehaviourLibraryPets.ActionType.AttackSnowballs, "AttackSnowballsAction");
+            ReflectForwards(target, (int)BLBehaviourLibraryPets.DecoratorType.IfGrounded, "IfGroundedDecorator");
+            ReflectForwards(target, (int)BLBehaviourLibraryPets.DecoratorType.IfNotFlying, "IfNotFlyingDecorator");
+            ReflectForwards(target, (int)BLBehaviourLibraryPets.DecoratorType.IfFlying, "IfFlyingDecorator");
+            ReflectForwards(target, (int)BLBehaviourLibraryPets.DecoratorType.WhilePlayerInRange, "WhilePlayerInRangeDecorator");
+            ReflectForwards(target, (int)BLBehaviourLibraryPets.DecoratorType.WhilePlayerNotInRange, "WhilePlayerNotInRangeDecorator");
+            ReflectForwards(target, (int)BLBehaviourLibraryPets.DecoratorType.IfRandom, "IfRandomDecorator");
+            ReflectForwards(target, (int)BLBehaviourLibraryPets.DecoratorType.WhileHealth, "WhileHealthDecorator");
+            ReflectForwards(target, (int)BLBehaviourLibraryPets.DecoratorType.WhileNotHealth, "WhileNotHealthDecorator");
+            ReflectForwards(target, (int)BLBehaviourLibraryPets.DecoratorType.Duration, "DurationDecorator");
+            ReflectForwards(target, (int)BLBehaviourLibraryPets.DecoratorType.WhileTargetNotInRange, "WhileTargetNotInRangeDecorator");
+            ReflectForwards(target, (int)BLBehaviourLibraryPets.DecoratorType.WhileTargetInRange, "WhileTargetInRangeDecorator");
+            ReflectForwards(target, (int)BLBehaviourLibraryPets.DecoratorType.WhileNotCreative, "WhileNotCreativeDecorator");
+            ReflectForwards(target, (int)BLBehaviourLibraryPets.DecoratorType.WhileTargetIsLoot, "WhileTargetIsLootDecorator");
+            ReflectForwards(target, (int)BLBehaviourLibraryPets.DecoratorType.WhileTargetIsMob, "WhileTargetIsMobDecorator");
+            ReflectForwards(target, (int)BLBehaviourLibraryPets.DecoratorType.WhileAlive, "WhileAliveDecorator");
     }
     public override void ResetForwards(object target)
     {
@@ -1049,8 +1049,8 @@ public class BTBehaviourLibraryPetsT81 : Tree
         rst1 = true;
         SetActiveComponent(1);
         BehaveResult r; 
-                r = sender.TickAgent((int)BLBehaviourLibraryPets.ActionType.FlyAction, init1, sender, string.Empty, 0.000000f);
-                sender.LastTickedAction = (int)BLBehaviourLibraryPets.ActionType.FlyAction;
+                r = sender.TickAgent((int)BLBehaviourLibraryPets.ActionType.Fly, init1, sender, string.Empty, 0.000000f);
+                sender.LastTickedAction = (int)BLBehaviourLibraryPets.ActionType.Fly;
         init1 = r == BehaveResult.Running ? false : true;
         switch (r)
         { 
@@ -1068,15 +1068,15 @@ public class BTBehaviourLibraryPetsT81 : Tree
     {
         if (rst1 == false) return;
         init1 = true;
-        sender.ResetAgent((int)BLBehaviourLibraryPets.ActionType.FlyAction, sender, string.Empty, 0.000000f);
+        sender.ResetAgent((int)BLBehaviourLibraryPets.ActionType.Fly, sender, string.Empty, 0.000000f);
         rst1 = false;
     }
     private BehaveResult Tick2(Tree sender) // Decorator
     {
         rst2 = true;
         SetActiveComponent(2);
-        BehaveResult r = sender.TickAgent((int)BLBehaviourLibraryPets.DecoratorType.WhileAliveDecorator, init2, sender, string.Empty, 0.000000f);
-                sender.LastTickedDecorator = (int)BLBehaviourLibraryPets.DecoratorType.WhileAliveDecorator;
+        BehaveResult r = sender.TickAgent((int)BLBehaviourLibraryPets.DecoratorType.WhileAlive, init2, sender, string.Empty, 0.000000f);
+                sender.LastTickedDecorator = (int)BLBehaviourLibraryPets.DecoratorType.WhileAlive;
         switch (r)
         {
             case BehaveResult.Success:
@@ -1112,7 +1112,7 @@ public class BTBehaviourLibraryPetsT81 : Tree
     private void Reset2(Tree sender)
     {    if (rst2 == false) return;
         init2 = true;
-        sender.ResetAgent((int)BLBehaviourLibraryPets.DecoratorType.WhileAliveDecorator, sender, string.Empty, 0.000000f);
+        sender.ResetAgent((int)BLBehaviourLibraryPets.DecoratorType.WhileAlive, sender, string.Empty, 0.000000f);
         Reset3(sender);
         rst2 = false;
     }
@@ -1156,8 +1156,8 @@ public class BTBehaviourLibraryPetsT81 : Tree
         rst4 = true;
         SetActiveComponent(4);
         BehaveResult r; 
-                r = sender.TickAgent((int)BLBehaviourLibraryPets.DecoratorType.WhilePlayerInRangeDecorator, init4, sender, string.Empty, 20.000000f);
-                sender.LastTickedDecorator = (int)BLBehaviourLibraryPets.DecoratorType.WhilePlayerInRangeDecorator;
+                r = sender.TickAgent((int)BLBehaviourLibraryPets.DecoratorType.WhilePlayerInRange, init4, sender, string.Empty, 20.000000f);
+                sender.LastTickedDecorator = (int)BLBehaviourLibraryPets.DecoratorType.WhilePlayerInRange;
         switch (r)
         { 
             case BehaveResult.Success:
@@ -1192,7 +1192,7 @@ public class BTBehaviourLibraryPetsT81 : Tree
     {
         if (rst4 == false) return;
         init4 = true;
-        sender.ResetAgent((int)BLBehaviourLibraryPets.DecoratorType.WhilePlayerInRangeDecorator, sender, string.Empty, 20.000000f);
+        sender.ResetAgent((int)BLBehaviourLibraryPets.DecoratorType.WhilePlayerInRange, sender, string.Empty, 20.000000f);
         Reset5(sender);
         rst4 = false;
     }
@@ -1236,8 +1236,8 @@ public class BTBehaviourLibraryPetsT81 : Tree
         rst6 = true;
         SetActiveComponent(6);
         BehaveResult r; 
-                r = sender.TickAgent((int)BLBehaviourLibraryPets.DecoratorType.WhileTargetNotInRangeDecorator, init6, sender, string.Empty, 15.000000f);
-                sender.LastTickedDecorator = (int)BLBehaviourLibraryPets.DecoratorType.WhileTargetNotInRangeDecorator;
+                r = sender.TickAgent((int)BLBehaviourLibraryPets.DecoratorType.WhileTargetNotInRange, init6, sender, string.Empty, 15.000000f);
+                sender.LastTickedDecorator = (int)BLBehaviourLibraryPets.DecoratorType.WhileTargetNotInRange;
         switch (r)
         { 
             case BehaveResult.Success:
@@ -1272,7 +1272,7 @@ public class BTBehaviourLibraryPetsT81 : Tree
     {
         if (rst6 == false) return;
         init6 = true;
-        sender.ResetAgent((int)BLBehaviourLibraryPets.DecoratorType.WhileTargetNotInRangeDecorator, sender, string.Empty, 15.000000f);
+        sender.ResetAgent((int)BLBehaviourLibraryPets.DecoratorType.WhileTargetNotInRange, sender, string.Empty, 15.000000f);
         Reset23(sender);
         rst6 = false;
     }
@@ -1281,8 +1281,8 @@ public class BTBehaviourLibraryPetsT81 : Tree
         rst7 = true;
         SetActiveComponent(7);
         BehaveResult r; 
-                r = sender.TickAgent((int)BLBehaviourLibraryPets.DecoratorType.WhileTargetInRangeDecorator, init7, sender, string.Empty, 15.000000f);
-                sender.LastTickedDecorator = (int)BLBehaviourLibraryPets.DecoratorType.WhileTargetInRangeDecorator;
+                r = sender.TickAgent((int)BLBehaviourLibraryPets.DecoratorType.WhileTargetInRange, init7, sender, string.Empty, 15.000000f);
+                sender.LastTickedDecorator = (int)BLBehaviourLibraryPets.DecoratorType.WhileTargetInRange;
         switch (r)
         { 
             case BehaveResult.Success:
@@ -1317,7 +1317,7 @@ public class BTBehaviourLibraryPetsT81 : Tree
     {
         if (rst7 == false) return;
         init7 = true;
-        sender.ResetAgent((int)BLBehaviourLibraryPets.DecoratorType.WhileTargetInRangeDecorator, sender, string.Empty, 15.000000f);
+        sender.ResetAgent((int)BLBehaviourLibraryPets.DecoratorType.WhileTargetInRange, sender, string.Empty, 15.000000f);
         Reset8(sender);
         rst7 = false;
     }
@@ -1361,8 +1361,8 @@ public class BTBehaviourLibraryPetsT81 : Tree
         rst9 = true;
         SetActiveComponent(9);
         BehaveResult r; 
-                r = sender.TickAgent((int)BLBehaviourLibraryPets.DecoratorType.WhileNotCreativeDecorator, init9, sender, string.Empty, 0.000000f);
-                sender.LastTickedDecorator = (int)BLBehaviourLibraryPets.DecoratorType.WhileNotCreativeDecorator;
+                r = sender.TickAgent((int)BLBehaviourLibraryPets.DecoratorType.WhileNotCreative, init9, sender, string.Empty, 0.000000f);
+                sender.LastTickedDecorator = (int)BLBehaviourLibraryPets.DecoratorType.WhileNotCreative;
         switch (r)
         { 
             case BehaveResult.Success:
@@ -1397,7 +1397,7 @@ public class BTBehaviourLibraryPetsT81 : Tree
     {
         if (rst9 == false) return;
         init9 = true;
-        sender.ResetAgent((int)BLBehaviourLibraryPets.DecoratorType.WhileNotCreativeDecorator, sender, string.Empty, 0.000000f);
+        sender.ResetAgent((int)BLBehaviourLibraryPets.DecoratorType.WhileNotCreative, sender, string.Empty, 0.000000f);
         Reset10(sender);
         rst9 = false;
     }
@@ -1441,8 +1441,8 @@ public class BTBehaviourLibraryPetsT81 : Tree
         rst11 = true;
         SetActiveComponent(11);
         BehaveResult r; 
-                r = sender.TickAgent((int)BLBehaviourLibraryPets.DecoratorType.WhileTargetIsLootDecorator, init11, sender, string.Empty, 0.000000f);
-                sender.LastTickedDecorator = (int)BLBehaviourLibraryPets.DecoratorType.WhileTargetIsLootDecorator;
+                r = sender.TickAgent((int)BLBehaviourLibraryPets.DecoratorType.WhileTargetIsLoot, init11, sender, string.Empty, 0.000000f);
+                sender.LastTickedDecorator = (int)BLBehaviourLibraryPets.DecoratorType.WhileTargetIsLoot;
         switch (r)
         { 
             case BehaveResult.Success:
@@ -1477,7 +1477,7 @@ public class BTBehaviourLibraryPetsT81 : Tree
     {
         if (rst11 == false) return;
         init11 = true;
-        sender.ResetAgent((int)BLBehaviourLibraryPets.DecoratorType.WhileTargetIsLootDecorator, sender, string.Empty, 0.000000f);
+        sender.ResetAgent((int)BLBehaviourLibraryPets.DecoratorType.WhileTargetIsLoot, sender, string.Empty, 0.000000f);
         Reset12(sender);
         rst11 = false;
     }
@@ -1542,8 +1542,8 @@ public class BTBehaviourLibraryPetsT81 : Tree
         rst14 = true;
         SetActiveComponent(14);
         BehaveResult r; 
-                r = sender.TickAgent((int)BLBehaviourLibraryPets.DecoratorType.WhileTargetIsMobDecorator, init14, sender, string.Empty, 0.000000f);
-                sender.LastTickedDecorator = (int)BLBehaviourLibraryPets.DecoratorType.WhileTargetIsMobDecorator;
+                r = sender.TickAgent((int)BLBehaviourLibraryPets.DecoratorType.WhileTargetIsMob, init14, sender, string.Empty, 0.000000f);
+                sender.LastTickedDecorator = (int)BLBehaviourLibraryPets.DecoratorType.WhileTargetIsMob;
         switch (r)
         { 
             case BehaveResult.Success:
@@ -1578,7 +1578,7 @@ public class BTBehaviourLibraryPetsT81 : Tree
     {
         if (rst14 == false) return;
         init14 = true;
-        sender.ResetAgent((int)BLBehaviourLibraryPets.DecoratorType.WhileTargetIsMobDecorator, sender, string.Empty, 0.000000f);
+        sender.ResetAgent((int)BLBehaviourLibraryPets.DecoratorType.WhileTargetIsMob, sender, string.Empty, 0.000000f);
         Reset25(sender);
         rst14 = false;
     }
@@ -1622,8 +1622,8 @@ public class BTBehaviourLibraryPetsT81 : Tree
         rst16 = true;
         SetActiveComponent(16);
         BehaveResult r; 
-                r = sender.TickAgent((int)BLBehaviourLibraryPets.DecoratorType.WhileTargetIsLootDecorator, init16, sender, string.Empty, 0.000000f);
-                sender.LastTickedDecorator = (int)BLBehaviourLibraryPets.DecoratorType.WhileTargetIsLootDecorator;
+                r = sender.TickAgent((int)BLBehaviourLibraryPets.DecoratorType.WhileTargetIsLoot, init16, sender, string.Empty, 0.000000f);
+                sender.LastTickedDecorator = (int)BLBehaviourLibraryPets.DecoratorType.WhileTargetIsLoot;
         switch (r)
         { 
             case BehaveResult.Success:
@@ -1658,7 +1658,7 @@ public class BTBehaviourLibraryPetsT81 : Tree
     {
         if (rst16 == false) return;
         init16 = true;
-        sender.ResetAgent((int)BLBehaviourLibraryPets.DecoratorType.WhileTargetIsLootDecorator, sender, string.Empty, 0.000000f);
+        sender.ResetAgent((int)BLBehaviourLibraryPets.DecoratorType.WhileTargetIsLoot, sender, string.Empty, 0.000000f);
         Reset17(sender);
         rst16 = false;
     }
@@ -1701,8 +1701,8 @@ public class BTBehaviourLibraryPetsT81 : Tree
         rst18 = true;
         SetActiveComponent(18);
         BehaveResult r; 
-                r = sender.TickAgent((int)BLBehaviourLibraryPets.DecoratorType.WhilePlayerNotInRangeDecorator, init18, sender, string.Empty, 20.000000f);
-                sender.LastTickedDecorator = (int)BLBehaviourLibraryPets.DecoratorType.WhilePlayerNotInRangeDecorator;
+                r = sender.TickAgent((int)BLBehaviourLibraryPets.DecoratorType.WhilePlayerNotInRange, init18, sender, string.Empty, 20.000000f);
+                sender.LastTickedDecorator = (int)BLBehaviourLibraryPets.DecoratorType.WhilePlayerNotInRange;
         switch (r)
         { 
             case BehaveResult.Success:
@@ -1737,7 +1737,7 @@ public class BTBehaviourLibraryPetsT81 : Tree
     {
         if (rst18 == false) return;
         init18 = true;
-        sender.ResetAgent((int)BLBehaviourLibraryPets.DecoratorType.WhilePlayerNotInRangeDecorator, sender, string.Empty, 20.000000f);
+        sender.ResetAgent((int)BLBehaviourLibraryPets.DecoratorType.WhilePlayerNotInRange, sender, string.Empty, 20.000000f);
         Reset19(sender);
         rst18 = false;
     }
@@ -1781,8 +1781,8 @@ public class BTBehaviourLibraryPetsT81 : Tree
         rst20 = true;
         SetActiveComponent(20);
         BehaveResult r; 
-                r = sender.TickAgent((int)BLBehaviourLibraryPets.DecoratorType.WhilePlayerInRangeDecorator, init20, sender, string.Empty, 30.000000f);
-                sender.LastTickedDecorator = (int)BLBehaviourLibraryPets.DecoratorType.WhilePlayerInRangeDecorator;
+                r = sender.TickAgent((int)BLBehaviourLibraryPets.DecoratorType.WhilePlayerInRange, init20, sender, string.Empty, 30.000000f);
+                sender.LastTickedDecorator = (int)BLBehaviourLibraryPets.DecoratorType.WhilePlayerInRange;
         switch (r)
         { 
             case BehaveResult.Success:
@@ -1817,7 +1817,7 @@ public class BTBehaviourLibraryPetsT81 : Tree
     {
         if (rst20 == false) return;
         init20 = true;
-        sender.ResetAgent((int)BLBehaviourLibraryPets.DecoratorType.WhilePlayerInRangeDecorator, sender, string.Empty, 30.000000f);
+        sender.ResetAgent((int)BLBehaviourLibraryPets.DecoratorType.WhilePlayerInRange, sender, string.Empty, 30.000000f);
         Reset21(sender);
         rst20 = false;
     }
@@ -1902,8 +1902,8 @@ public class BTBehaviourLibraryPetsT81 : Tree
         rst24 = true;
         SetActiveComponent(24);
         BehaveResult r; 
-                r = sender.TickAgent((int)BLBehaviourLibraryPets.ActionType.FlyAction, init24, sender, string.Empty, 0.000000f);
-                sender.LastTickedAction = (int)BLBehaviourLibraryPets.ActionType.FlyAction;
+                r = sender.TickAgent((int)BLBehaviourLibraryPets.ActionType.Fly, init24, sender, string.Empty, 0.000000f);
+                sender.LastTickedAction = (int)BLBehaviourLibraryPets.ActionType.Fly;
         init24 = r == BehaveResult.Running ? false : true;
         switch (r)
         { 
@@ -1921,7 +1921,7 @@ public class BTBehaviourLibraryPetsT81 : Tree
     {
         if (rst24 == false) return;
         init24 = true;
-        sender.ResetAgent((int)BLBehaviourLibraryPets.ActionType.FlyAction, sender, string.Empty, 0.000000f);
+        sender.ResetAgent((int)BLBehaviourLibraryPets.ActionType.Fly, sender, string.Empty, 0.000000f);
         rst24 = false;
     }
     private BehaveResult Tick25(Tree sender) // Call
@@ -1950,8 +1950,8 @@ public class BTBehaviourLibraryPetsT81 : Tree
         rst26 = true;
         SetActiveComponent(26);
         BehaveResult r; 
-                r = sender.TickAgent((int)BLBehaviourLibraryPets.ActionType.FlyAction, init26, sender, string.Empty, 0.000000f);
-                sender.LastTickedAction = (int)BLBehaviourLibraryPets.ActionType.FlyAction;
+                r = sender.TickAgent((int)BLBehaviourLibraryPets.ActionType.Fly, init26, sender, string.Empty, 0.000000f);
+                sender.LastTickedAction = (int)BLBehaviourLibraryPets.ActionType.Fly;
         init26 = r == BehaveResult.Running ? false : true;
         switch (r)
         { 
@@ -1969,7 +1969,7 @@ public class BTBehaviourLibraryPetsT81 : Tree
     {
         if (rst26 == false) return;
         init26 = true;
-        sender.ResetAgent((int)BLBehaviourLibraryPets.ActionType.FlyAction, sender, string.Empty, 0.000000f);
+        sender.ResetAgent((int)BLBehaviourLibraryPets.ActionType.Fly, sender, string.Empty, 0.000000f);
         rst26 = false;
     }
     private BehaveResult Tick27(Tree sender) // Call
@@ -2019,8 +2019,8 @@ public class BTBehaviourLibraryPetsT81 : Tree
         rst29 = true;
         SetActiveComponent(29);
         BehaveResult r; 
-                r = sender.TickAgent((int)BLBehaviourLibraryPets.ActionType.FlyAction, init29, sender, string.Empty, 0.000000f);
-                sender.LastTickedAction = (int)BLBehaviourLibraryPets.ActionType.FlyAction;
+                r = sender.TickAgent((int)BLBehaviourLibraryPets.ActionType.Fly, init29, sender, string.Empty, 0.000000f);
+                sender.LastTickedAction = (int)BLBehaviourLibraryPets.ActionType.Fly;
         init29 = r == BehaveResult.Running ? false : true;
         switch (r)
         { 
@@ -2038,7 +2038,7 @@ public class BTBehaviourLibraryPetsT81 : Tree
     {
         if (rst29 == false) return;
         init29 = true;
-        sender.ResetAgent((int)BLBehaviourLibraryPets.ActionType.FlyAction, sender, string.Empty, 0.000000f);
+        sender.ResetAgent((int)BLBehaviourLibraryPets.ActionType.Fly, sender, string.Empty, 0.000000f);
         rst29 = false;
     }
     private BehaveResult Tick30(Tree sender) // Call

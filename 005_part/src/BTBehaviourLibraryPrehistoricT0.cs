@@ -744,7 +744,7 @@ public class BTBehaviourLibraryPrehistoricT0 : Tree
 		//  Decorator WhileAliveDecorator 
 		rst1 = true;
 		SetActiveComponent(1);
-		var dret = sender.TickAgent((int)BLBehaviourLibraryPrehistoric.DecoratorType.WhileAliveDecorator, init1, sender, String.Empty, 0f);
+		var dret = sender.TickAgent((int)BLBehaviourLibraryPrehistoric.DecoratorType.WhileAlive, init1, sender, String.Empty, 0f);
 		sender.LastTickedDecorator = 31;
 		switch (dret)
 		{
@@ -785,7 +785,7 @@ public class BTBehaviourLibraryPrehistoricT0 : Tree
 		init1 = true;
 		// The decorator gets its reset forward, or the agent's Reset if none is bound, before its
 		// child is reset. The float parameter is passed again to match the one used in the tick.
-		sender.ResetAgent((int)BLBehaviourLibraryPrehistoric.DecoratorType.WhileAliveDecorator, sender, String.Empty, 0f);
+		sender.ResetAgent((int)BLBehaviourLibraryPrehistoric.DecoratorType.WhileAlive, sender, String.Empty, 0f);
 		Reset2(sender);
 		rst1 = false;
 	}
@@ -861,7 +861,7 @@ public class BTBehaviourLibraryPrehistoricT0 : Tree
 		//  Decorator WhileNotCreativeDecorator 
 		rst3 = true;
 		SetActiveComponent(3);
-		var dret = sender.TickAgent((int)BLBehaviourLibraryPrehistoric.DecoratorType.WhileNotCreativeDecorator, init3, sender, String.Empty, 0f);
+		var dret = sender.TickAgent((int)BLBehaviourLibraryPrehistoric.DecoratorType.WhileNotCreative, init3, sender, String.Empty, 0f);
 		sender.LastTickedDecorator = 33;
 		switch (dret)
 		{
@@ -891,7 +891,7 @@ public class BTBehaviourLibraryPrehistoricT0 : Tree
 	{
 		if (!rst3) return;
 		init3 = true;
-		sender.ResetAgent((int)BLBehaviourLibraryPrehistoric.DecoratorType.WhileNotCreativeDecorator, sender, String.Empty, 0f);
+		sender.ResetAgent((int)BLBehaviourLibraryPrehistoric.DecoratorType.WhileNotCreative, sender, String.Empty, 0f);
 		Reset4(sender);
 		rst3 = false;
 	}
@@ -955,7 +955,7 @@ public class BTBehaviourLibraryPrehistoricT0 : Tree
 		// decorator in Tick9 and the resets in Reset5 and Reset9 use the same value, so the two
 		// range checks stay in step. Changing it in one place and not the others would let the two
 		// branches disagree.
-		var dret = sender.TickAgent((int)BLBehaviourLibraryPrehistoric.DecoratorType.WhileTargetNotInRangeDecorator, init5, sender, String.Empty, 15f);
+		var dret = sender.TickAgent((int)BLBehaviourLibraryPrehistoric.DecoratorType.WhileTargetNotInRange, init5, sender, String.Empty, 15f);
 		sender.LastTickedDecorator = 36;
 		switch (dret)
 		{
@@ -985,7 +985,7 @@ public class BTBehaviourLibraryPrehistoricT0 : Tree
 	{
 		if (!rst5) return;
 		init5 = true;
-		sender.ResetAgent((int)BLBehaviourLibraryPrehistoric.DecoratorType.WhileTargetNotInRangeDecorator, sender, String.Empty, 15f);
+		sender.ResetAgent((int)BLBehaviourLibraryPrehistoric.DecoratorType.WhileTargetNotInRange, sender, String.Empty, 15f);
 		Reset6(sender);
 		rst5 = false;
 	}
@@ -1043,7 +1043,7 @@ public class BTBehaviourLibraryPrehistoricT0 : Tree
 		//  Action FlyAction
 		rst7 = true;
 		SetActiveComponent(7);
-		var alife = sender.TickAgent((int)BLBehaviourLibraryPrehistoric.ActionType.FlyAction, init7, sender, String.Empty, 0f);
+		var alife = sender.TickAgent((int)BLBehaviourLibraryPrehistoric.ActionType.Fly, init7, sender, String.Empty, 0f);
 		sender.LastTickedAction = 10;
 		// init7 stays false only while the action keeps returning Running. When it returns Success
 		// or Failure, the next tick starts the action again with its init forward.
@@ -1065,7 +1065,7 @@ public class BTBehaviourLibraryPrehistoricT0 : Tree
 	{
 		if (!rst7) return;
 		init7 = true;
-		sender.ResetAgent((int)BLBehaviourLibraryPrehistoric.ActionType.FlyAction, sender, String.Empty, 0f);
+		sender.ResetAgent((int)BLBehaviourLibraryPrehistoric.ActionType.Fly, sender, String.Empty, 0f);
 		rst7 = false;
 	}
 	
@@ -1109,7 +1109,7 @@ public class BTBehaviourLibraryPrehistoricT0 : Tree
 		//  Decorator WhileTargetInRangeDecorator 
 		rst9 = true;
 		SetActiveComponent(9);
-		var dret = sender.TickAgent((int)BLBehaviourLibraryPrehistoric.DecoratorType.WhileTargetInRangeDecorator, init9, sender, String.Empty, 15f);
+		var dret = sender.TickAgent((int)BLBehaviourLibraryPrehistoric.DecoratorType.WhileTargetInRange, init9, sender, String.Empty, 15f);
 		sender.LastTickedDecorator = 35;
 		switch (dret)
 		{
@@ -1139,7 +1139,7 @@ public class BTBehaviourLibraryPrehistoricT0 : Tree
 	{
 		if (!rst9) return;
 		init9 = true;
-		sender.ResetAgent((int)BLBehaviourLibraryPrehistoric.DecoratorType.WhileTargetInRangeDecorator, sender, String.Empty, 15f);
+		sender.ResetAgent((int)BLBehaviourLibraryPrehistoric.DecoratorType.WhileTargetInRange, sender, String.Empty, 15f);
 		Reset10(sender);
 		rst9 = false;
 	}
@@ -1212,7 +1212,7 @@ public class BTBehaviourLibraryPrehistoricT0 : Tree
 		//  Action FlyAction
 		rst11 = true;
 		SetActiveComponent(11);
-		var alife = sender.TickAgent((int)BLBehaviourLibraryPrehistoric.ActionType.FlyAction, init11, sender, String.Empty, 0f);
+		var alife = sender.TickAgent((int)BLBehaviourLibraryPrehistoric.ActionType.Fly, init11, sender, String.Empty, 0f);
 		sender.LastTickedAction = 10;
 		init11 = !(alife == BehaveResult.Running);
 		if (alife == BehaveResult.Success)
@@ -1232,7 +1232,7 @@ public class BTBehaviourLibraryPrehistoricT0 : Tree
 	{
 		if (!rst11) return;
 		init11 = true;
-		sender.ResetAgent((int)BLBehaviourLibraryPrehistoric.ActionType.FlyAction, sender, String.Empty, 0f);
+		sender.ResetAgent((int)BLBehaviourLibraryPrehistoric.ActionType.Fly, sender, String.Empty, 0f);
 		rst11 = false;
 	}
 	
@@ -1243,7 +1243,7 @@ public class BTBehaviourLibraryPrehistoricT0 : Tree
 		SetActiveComponent(12);
 		// 0.3f goes to WhileHealthDecorator through ActiveFloatParameter. Tick14 and both resets
 		// use the same value, and they must match.
-		var dret = sender.TickAgent((int)BLBehaviourLibraryPrehistoric.DecoratorType.WhileHealthDecorator, init12, sender, String.Empty, 0.3f);
+		var dret = sender.TickAgent((int)BLBehaviourLibraryPrehistoric.DecoratorType.WhileHealth, init12, sender, String.Empty, 0.3f);
 		sender.LastTickedDecorator = 32;
 		switch (dret)
 		{
@@ -1273,7 +1273,7 @@ public class BTBehaviourLibraryPrehistoricT0 : Tree
 	{
 		if (!rst12) return;
 		init12 = true;
-		sender.ResetAgent((int)BLBehaviourLibraryPrehistoric.DecoratorType.WhileHealthDecorator, sender, String.Empty, 0.3f);
+		sender.ResetAgent((int)BLBehaviourLibraryPrehistoric.DecoratorType.WhileHealth, sender, String.Empty, 0.3f);
 		Reset13(sender);
 		rst12 = false;
 	}
@@ -1314,7 +1314,7 @@ public class BTBehaviourLibraryPrehistoricT0 : Tree
 		SetActiveComponent(14);
 		// This uses the same 0.3f as the WhileHealth check above. If the two drift apart, a health
 		// value can fall between them so that neither body runs, or both do.
-		var dret = sender.TickAgent((int)BLBehaviourLibraryPrehistoric.DecoratorType.WhileNotHealthDecorator, init14, sender, String.Empty, 0.3f);
+		var dret = sender.TickAgent((int)BLBehaviourLibraryPrehistoric.DecoratorType.WhileNotHealth, init14, sender, String.Empty, 0.3f);
 		sender.LastTickedDecorator = 34;
 		switch (dret)
 		{
@@ -1344,7 +1344,7 @@ public class BTBehaviourLibraryPrehistoricT0 : Tree
 	{
 		if (!rst14) return;
 		init14 = true;
-		sender.ResetAgent((int)BLBehaviourLibraryPrehistoric.DecoratorType.WhileNotHealthDecorator, sender, String.Empty, 0.3f);
+		sender.ResetAgent((int)BLBehaviourLibraryPrehistoric.DecoratorType.WhileNotHealth, sender, String.Empty, 0.3f);
 		Reset15(sender);
 		rst14 = false;
 	}
@@ -1383,7 +1383,7 @@ public class BTBehaviourLibraryPrehistoricT0 : Tree
 		//  Action FlyAction
 		rst16 = true;
 		SetActiveComponent(16);
-		var alife = sender.TickAgent((int)BLBehaviourLibraryPrehistoric.ActionType.FlyAction, init16, sender, String.Empty, 0f);
+		var alife = sender.TickAgent((int)BLBehaviourLibraryPrehistoric.ActionType.Fly, init16, sender, String.Empty, 0f);
 		sender.LastTickedAction = 10;
 		init16 = !(alife == BehaveResult.Running);
 		if (alife == BehaveResult.Success)
@@ -1403,7 +1403,7 @@ public class BTBehaviourLibraryPrehistoricT0 : Tree
 	{
 		if (!rst16) return;
 		init16 = true;
-		sender.ResetAgent((int)BLBehaviourLibraryPrehistoric.ActionType.FlyAction, sender, String.Empty, 0f);
+		sender.ResetAgent((int)BLBehaviourLibraryPrehistoric.ActionType.Fly, sender, String.Empty, 0f);
 		rst16 = false;
 	}
 	

@@ -252,7 +252,7 @@ public class BTBehaviourLibraryPrehistoricT23 : Tree
     	// unknown ID is logged and reported as Failure.
     	switch(id)
    		{
-   		case (int)BLBehaviourLibraryPrehistoric.ActionType.StopAction:
+   		case (int)BLBehaviourLibraryPrehistoric.ActionType.Stop:
     		{
     			
     			// The init forward runs only on the first tick of a run. If it fails, the tick
@@ -266,7 +266,7 @@ public class BTBehaviourLibraryPrehistoricT23 : Tree
     					result = sender.ActiveAgent.Tick(sender);
     			break;
     		}
-   		case (int)BLBehaviourLibraryPrehistoric.ActionType.StartAnimationAction:
+   		case (int)BLBehaviourLibraryPrehistoric.ActionType.StartAnimation:
     		{
     			
     			if (init && AIFStartAnimation != null && AIFStartAnimation(sender) == BehaveResult.Failure)
@@ -277,7 +277,7 @@ public class BTBehaviourLibraryPrehistoricT23 : Tree
     					result = sender.ActiveAgent.Tick(sender);
     			break;
     		}
-   		case (int)BLBehaviourLibraryPrehistoric.ActionType.WaitAction:
+   		case (int)BLBehaviourLibraryPrehistoric.ActionType.Wait:
     		{
     			
     			if (init && AIFWait != null && AIFWait(sender) == BehaveResult.Failure)
@@ -288,7 +288,7 @@ public class BTBehaviourLibraryPrehistoricT23 : Tree
     					result = sender.ActiveAgent.Tick(sender);
     			break;
     		}
-   		case (int)BLBehaviourLibraryPrehistoric.ActionType.StopFlyingAction:
+   		case (int)BLBehaviourLibraryPrehistoric.ActionType.StopFlying:
     		{
     			
     			if (init && AIFStopFlying != null && AIFStopFlying(sender) == BehaveResult.Failure)
@@ -299,7 +299,7 @@ public class BTBehaviourLibraryPrehistoricT23 : Tree
     					result = sender.ActiveAgent.Tick(sender);
     			break;
     		}
-   		case (int)BLBehaviourLibraryPrehistoric.ActionType.DieEffectAction:
+   		case (int)BLBehaviourLibraryPrehistoric.ActionType.DieEffect:
     		{
     			
     			if (init && AIFDieEffect != null && AIFDieEffect(sender) == BehaveResult.Failure)
@@ -310,7 +310,7 @@ public class BTBehaviourLibraryPrehistoricT23 : Tree
     					result = sender.ActiveAgent.Tick(sender);
     			break;
     		}
-   		case (int)BLBehaviourLibraryPrehistoric.ActionType.NotifyDeathAction:
+   		case (int)BLBehaviourLibraryPrehistoric.ActionType.NotifyDeath:
     		{
     			
     			if (init && AIFNotifyDeath != null && AIFNotifyDeath(sender) == BehaveResult.Failure)
@@ -321,7 +321,7 @@ public class BTBehaviourLibraryPrehistoricT23 : Tree
     					result = sender.ActiveAgent.Tick(sender);
     			break;
     		}
-   		case (int)BLBehaviourLibraryPrehistoric.ActionType.AdjustExperienceAction:
+   		case (int)BLBehaviourLibraryPrehistoric.ActionType.AdjustExperience:
     		{
     			
     			if (init && AIFAdjustExperience != null && AIFAdjustExperience(sender) == BehaveResult.Failure)
@@ -332,7 +332,7 @@ public class BTBehaviourLibraryPrehistoricT23 : Tree
     					result = sender.ActiveAgent.Tick(sender);
     			break;
     		}
-   		case (int)BLBehaviourLibraryPrehistoric.ActionType.DestroyAction:
+   		case (int)BLBehaviourLibraryPrehistoric.ActionType.Destroy:
     		{
     			
     			if (init && AIFDestroy != null && AIFDestroy(sender) == BehaveResult.Failure)
@@ -343,7 +343,7 @@ public class BTBehaviourLibraryPrehistoricT23 : Tree
     					result = sender.ActiveAgent.Tick(sender);
     			break;
     		}
-   		case (int)BLBehaviourLibraryPrehistoric.DecoratorType.IfNotFlyingDecorator:
+   		case (int)BLBehaviourLibraryPrehistoric.DecoratorType.IfNotFlying:
     		{
     			
     			if (init && DIFIfNotFlying != null && DIFIfNotFlying(sender) == BehaveResult.Failure)
@@ -354,7 +354,7 @@ public class BTBehaviourLibraryPrehistoricT23 : Tree
     					result = sender.ActiveAgent.Tick(sender);
     			break;
     		}
-   		case (int)BLBehaviourLibraryPrehistoric.DecoratorType.IfFlyingDecorator:
+   		case (int)BLBehaviourLibraryPrehistoric.DecoratorType.IfFlying:
     		{
     			
     			if (init && DIFIfFlying != null && DIFIfFlying(sender) == BehaveResult.Failure)
@@ -386,7 +386,7 @@ public class BTBehaviourLibraryPrehistoricT23 : Tree
 		activeFloatParameter = floatParameter;
 		switch(id)
    		{
-   		case (int)BLBehaviourLibraryPrehistoric.ActionType.StopAction:
+   		case (int)BLBehaviourLibraryPrehistoric.ActionType.Stop:
     		
     			// A registered reset forward replaces the agent's generic Reset for this ID. Only
     			// when none is set does execution fall through to sender.ActiveAgent.Reset below.
@@ -397,7 +397,7 @@ public class BTBehaviourLibraryPrehistoricT23 : Tree
 				return;
     			}
     			break;
-   		case (int)BLBehaviourLibraryPrehistoric.ActionType.StartAnimationAction:
+   		case (int)BLBehaviourLibraryPrehistoric.ActionType.StartAnimation:
     		
     			if (ARFStartAnimation != null)
     			{
@@ -406,7 +406,7 @@ public class BTBehaviourLibraryPrehistoricT23 : Tree
 				return;
     			}
     			break;
-   		case (int)BLBehaviourLibraryPrehistoric.ActionType.WaitAction:
+   		case (int)BLBehaviourLibraryPrehistoric.ActionType.Wait:
     		
     			if (ARFWait != null)
     			{
@@ -415,7 +415,7 @@ public class BTBehaviourLibraryPrehistoricT23 : Tree
 				return;
     			}
     			break;
-   		case (int)BLBehaviourLibraryPrehistoric.ActionType.StopFlyingAction:
+   		case (int)BLBehaviourLibraryPrehistoric.ActionType.StopFlying:
     		
     			if (ARFStopFlying != null)
     			{
@@ -424,7 +424,7 @@ public class BTBehaviourLibraryPrehistoricT23 : Tree
 				return;
     			}
     			break;
-   		case (int)BLBehaviourLibraryPrehistoric.ActionType.DieEffectAction:
+   		case (int)BLBehaviourLibraryPrehistoric.ActionType.DieEffect:
     		
     			if (ARFDieEffect != null)
     			{
@@ -433,7 +433,7 @@ public class BTBehaviourLibraryPrehistoricT23 : Tree
 				return;
     			}
     			break;
-   		case (int)BLBehaviourLibraryPrehistoric.ActionType.NotifyDeathAction:
+   		case (int)BLBehaviourLibraryPrehistoric.ActionType.NotifyDeath:
     		
     			if (ARFNotifyDeath != null)
     			{
@@ -442,7 +442,7 @@ public class BTBehaviourLibraryPrehistoricT23 : Tree
 				return;
     			}
     			break;
-   		case (int)BLBehaviourLibraryPrehistoric.ActionType.AdjustExperienceAction:
+   		case (int)BLBehaviourLibraryPrehistoric.ActionType.AdjustExperience:
     		
     			if (ARFAdjustExperience != null)
     			{
@@ -451,7 +451,7 @@ public class BTBehaviourLibraryPrehistoricT23 : Tree
 				return;
     			}
     			break;
-   		case (int)BLBehaviourLibraryPrehistoric.ActionType.DestroyAction:
+   		case (int)BLBehaviourLibraryPrehistoric.ActionType.Destroy:
     		
     			if (ARFDestroy != null)
     			{
@@ -460,7 +460,7 @@ public class BTBehaviourLibraryPrehistoricT23 : Tree
 				return;
     			}
     			break;
-   		case (int)BLBehaviourLibraryPrehistoric.DecoratorType.IfNotFlyingDecorator:
+   		case (int)BLBehaviourLibraryPrehistoric.DecoratorType.IfNotFlying:
     		
     			if (DRFIfNotFlying != null)
     			{
@@ -469,7 +469,7 @@ public class BTBehaviourLibraryPrehistoricT23 : Tree
 				return;
     			}
     			break;
-   		case (int)BLBehaviourLibraryPrehistoric.DecoratorType.IfFlyingDecorator:
+   		case (int)BLBehaviourLibraryPrehistoric.DecoratorType.IfFlying:
     		
     			if (DRFIfFlying != null)
     			{
@@ -498,34 +498,34 @@ public class BTBehaviourLibraryPrehistoricT23 : Tree
 	{
 		switch(id)
    		{
-		case (int)BLBehaviourLibraryPrehistoric.ActionType.StopAction:
+		case (int)BLBehaviourLibraryPrehistoric.ActionType.Stop:
 			AIFStop = init;
 			break;
-		case (int)BLBehaviourLibraryPrehistoric.ActionType.StartAnimationAction:
+		case (int)BLBehaviourLibraryPrehistoric.ActionType.StartAnimation:
 			AIFStartAnimation = init;
 			break;
-		case (int)BLBehaviourLibraryPrehistoric.ActionType.WaitAction:
+		case (int)BLBehaviourLibraryPrehistoric.ActionType.Wait:
 			AIFWait = init;
 			break;
-		case (int)BLBehaviourLibraryPrehistoric.ActionType.StopFlyingAction:
+		case (int)BLBehaviourLibraryPrehistoric.ActionType.StopFlying:
 			AIFStopFlying = init;
 			break;
-		case (int)BLBehaviourLibraryPrehistoric.ActionType.DieEffectAction:
+		case (int)BLBehaviourLibraryPrehistoric.ActionType.DieEffect:
 			AIFDieEffect = init;
 			break;
-		case (int)BLBehaviourLibraryPrehistoric.ActionType.NotifyDeathAction:
+		case (int)BLBehaviourLibraryPrehistoric.ActionType.NotifyDeath:
 			AIFNotifyDeath = init;
 			break;
-		case (int)BLBehaviourLibraryPrehistoric.ActionType.AdjustExperienceAction:
+		case (int)BLBehaviourLibraryPrehistoric.ActionType.AdjustExperience:
 			AIFAdjustExperience = init;
 			break;
-		case (int)BLBehaviourLibraryPrehistoric.ActionType.DestroyAction:
+		case (int)BLBehaviourLibraryPrehistoric.ActionType.Destroy:
 			AIFDestroy = init;
 			break;
-		case (int)BLBehaviourLibraryPrehistoric.DecoratorType.IfNotFlyingDecorator:
+		case (int)BLBehaviourLibraryPrehistoric.DecoratorType.IfNotFlying:
 			DIFIfNotFlying = init;
 			break;
-		case (int)BLBehaviourLibraryPrehistoric.DecoratorType.IfFlyingDecorator:
+		case (int)BLBehaviourLibraryPrehistoric.DecoratorType.IfFlying:
 			DIFIfFlying = init;
 			break;
 		default: return false;
@@ -537,34 +537,34 @@ public class BTBehaviourLibraryPrehistoricT23 : Tree
 	{
 		switch(id)
    		{
-		case (int)BLBehaviourLibraryPrehistoric.ActionType.StopAction:
+		case (int)BLBehaviourLibraryPrehistoric.ActionType.Stop:
 			ATFStop = tick;
 			break;
-		case (int)BLBehaviourLibraryPrehistoric.ActionType.StartAnimationAction:
+		case (int)BLBehaviourLibraryPrehistoric.ActionType.StartAnimation:
 			ATFStartAnimation = tick;
 			break;
-		case (int)BLBehaviourLibraryPrehistoric.ActionType.WaitAction:
+		case (int)BLBehaviourLibraryPrehistoric.ActionType.Wait:
 			ATFWait = tick;
 			break;
-		case (int)BLBehaviourLibraryPrehistoric.ActionType.StopFlyingAction:
+		case (int)BLBehaviourLibraryPrehistoric.ActionType.StopFlying:
 			ATFStopFlying = tick;
 			break;
-		case (int)BLBehaviourLibraryPrehistoric.ActionType.DieEffectAction:
+		case (int)BLBehaviourLibraryPrehistoric.ActionType.DieEffect:
 			ATFDieEffect = tick;
 			break;
-		case (int)BLBehaviourLibraryPrehistoric.ActionType.NotifyDeathAction:
+		case (int)BLBehaviourLibraryPrehistoric.ActionType.NotifyDeath:
 			ATFNotifyDeath = tick;
 			break;
-		case (int)BLBehaviourLibraryPrehistoric.ActionType.AdjustExperienceAction:
+		case (int)BLBehaviourLibraryPrehistoric.ActionType.AdjustExperience:
 			ATFAdjustExperience = tick;
 			break;
-		case (int)BLBehaviourLibraryPrehistoric.ActionType.DestroyAction:
+		case (int)BLBehaviourLibraryPrehistoric.ActionType.Destroy:
 			ATFDestroy = tick;
 			break;
-		case (int)BLBehaviourLibraryPrehistoric.DecoratorType.IfNotFlyingDecorator:
+		case (int)BLBehaviourLibraryPrehistoric.DecoratorType.IfNotFlying:
 			DTFIfNotFlying = tick;
 			break;
-		case (int)BLBehaviourLibraryPrehistoric.DecoratorType.IfFlyingDecorator:
+		case (int)BLBehaviourLibraryPrehistoric.DecoratorType.IfFlying:
 			DTFIfFlying = tick;
 			break;
 		default: return false;
@@ -576,34 +576,34 @@ public class BTBehaviourLibraryPrehistoricT23 : Tree
 	{
 		switch(id)
    		{
-		case (int)BLBehaviourLibraryPrehistoric.ActionType.StopAction:
+		case (int)BLBehaviourLibraryPrehistoric.ActionType.Stop:
 			ARFStop = reset;
 			break;
-		case (int)BLBehaviourLibraryPrehistoric.ActionType.StartAnimationAction:
+		case (int)BLBehaviourLibraryPrehistoric.ActionType.StartAnimation:
 			ARFStartAnimation = reset;
 			break;
-		case (int)BLBehaviourLibraryPrehistoric.ActionType.WaitAction:
+		case (int)BLBehaviourLibraryPrehistoric.ActionType.Wait:
 			ARFWait = reset;
 			break;
-		case (int)BLBehaviourLibraryPrehistoric.ActionType.StopFlyingAction:
+		case (int)BLBehaviourLibraryPrehistoric.ActionType.StopFlying:
 			ARFStopFlying = reset;
 			break;
-		case (int)BLBehaviourLibraryPrehistoric.ActionType.DieEffectAction:
+		case (int)BLBehaviourLibraryPrehistoric.ActionType.DieEffect:
 			ARFDieEffect = reset;
 			break;
-		case (int)BLBehaviourLibraryPrehistoric.ActionType.NotifyDeathAction:
+		case (int)BLBehaviourLibraryPrehistoric.ActionType.NotifyDeath:
 			ARFNotifyDeath = reset;
 			break;
-		case (int)BLBehaviourLibraryPrehistoric.ActionType.AdjustExperienceAction:
+		case (int)BLBehaviourLibraryPrehistoric.ActionType.AdjustExperience:
 			ARFAdjustExperience = reset;
 			break;
-		case (int)BLBehaviourLibraryPrehistoric.ActionType.DestroyAction:
+		case (int)BLBehaviourLibraryPrehistoric.ActionType.Destroy:
 			ARFDestroy = reset;
 			break;
-		case (int)BLBehaviourLibraryPrehistoric.DecoratorType.IfNotFlyingDecorator:
+		case (int)BLBehaviourLibraryPrehistoric.DecoratorType.IfNotFlying:
 			DRFIfNotFlying = reset;
 			break;
-		case (int)BLBehaviourLibraryPrehistoric.DecoratorType.IfFlyingDecorator:
+		case (int)BLBehaviourLibraryPrehistoric.DecoratorType.IfFlying:
 			DRFIfFlying = reset;
 			break;
 		default: return false;
@@ -622,16 +622,16 @@ public class BTBehaviourLibraryPrehistoricT23 : Tree
 			return;
 		}
 		
-		base.ReflectForwards(target, (int)BLBehaviourLibraryPrehistoric.ActionType.StopAction, "StopAction");
-		base.ReflectForwards(target, (int)BLBehaviourLibraryPrehistoric.ActionType.StartAnimationAction, "StartAnimationAction");
-		base.ReflectForwards(target, (int)BLBehaviourLibraryPrehistoric.ActionType.WaitAction, "WaitAction");
-		base.ReflectForwards(target, (int)BLBehaviourLibraryPrehistoric.ActionType.StopFlyingAction, "StopFlyingAction");
-		base.ReflectForwards(target, (int)BLBehaviourLibraryPrehistoric.ActionType.DieEffectAction, "DieEffectAction");
-		base.ReflectForwards(target, (int)BLBehaviourLibraryPrehistoric.ActionType.NotifyDeathAction, "NotifyDeathAction");
-		base.ReflectForwards(target, (int)BLBehaviourLibraryPrehistoric.ActionType.AdjustExperienceAction, "AdjustExperienceAction");
-		base.ReflectForwards(target, (int)BLBehaviourLibraryPrehistoric.ActionType.DestroyAction, "DestroyAction");
-		base.ReflectForwards(target, (int)BLBehaviourLibraryPrehistoric.DecoratorType.IfNotFlyingDecorator, "IfNotFlyingDecorator");
-		base.ReflectForwards(target, (int)BLBehaviourLibraryPrehistoric.DecoratorType.IfFlyingDecorator, "IfFlyingDecorator");
+		base.ReflectForwards(target, (int)BLBehaviourLibraryPrehistoric.ActionType.Stop, "StopAction");
+		base.ReflectForwards(target, (int)BLBehaviourLibraryPrehistoric.ActionType.StartAnimation, "StartAnimationAction");
+		base.ReflectForwards(target, (int)BLBehaviourLibraryPrehistoric.ActionType.Wait, "WaitAction");
+		base.ReflectForwards(target, (int)BLBehaviourLibraryPrehistoric.ActionType.StopFlying, "StopFlyingAction");
+		base.ReflectForwards(target, (int)BLBehaviourLibraryPrehistoric.ActionType.DieEffect, "DieEffectAction");
+		base.ReflectForwards(target, (int)BLBehaviourLibraryPrehistoric.ActionType.NotifyDeath, "NotifyDeathAction");
+		base.ReflectForwards(target, (int)BLBehaviourLibraryPrehistoric.ActionType.AdjustExperience, "AdjustExperienceAction");
+		base.ReflectForwards(target, (int)BLBehaviourLibraryPrehistoric.ActionType.Destroy, "DestroyAction");
+		base.ReflectForwards(target, (int)BLBehaviourLibraryPrehistoric.DecoratorType.IfNotFlying, "IfNotFlyingDecorator");
+		base.ReflectForwards(target, (int)BLBehaviourLibraryPrehistoric.DecoratorType.IfFlying, "IfFlyingDecorator");
 	}
 	/// <summary>
 	/// Removes only the forwards that belong to the given target, so handlers from other targets
@@ -769,8 +769,8 @@ public class BTBehaviourLibraryPrehistoricT23 : Tree
 	   	rst1 = true;
 		SetActiveComponent(1);
 		
-   		BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryPrehistoric.ActionType.StopAction, init1, sender, "", 0);
-   		sender.LastTickedAction = (int)BLBehaviourLibraryPrehistoric.ActionType.StopAction;
+   		BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryPrehistoric.ActionType.Stop, init1, sender, "", 0);
+   		sender.LastTickedAction = (int)BLBehaviourLibraryPrehistoric.ActionType.Stop;
    		
    		// init stays true until an action returns Running. That way the init forward runs on the
    		// first tick of each new run of the action, and again after it completes or is reset.
@@ -799,7 +799,7 @@ public class BTBehaviourLibraryPrehistoricT23 : Tree
 		
 		init1 = true;
 		
-		sender.ResetAgent((int)BLBehaviourLibraryPrehistoric.ActionType.StopAction, sender, "", 0);
+		sender.ResetAgent((int)BLBehaviourLibraryPrehistoric.ActionType.Stop, sender, "", 0);
 		rst1 = false;
 	}
 	BehaveResult Tick2(Tree sender)
@@ -807,8 +807,8 @@ public class BTBehaviourLibraryPrehistoricT23 : Tree
 	   	rst2 = true;
 		SetActiveComponent(2);
 		
-   		BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryPrehistoric.DecoratorType.IfNotFlyingDecorator, init2, sender, "", 0);
-   		sender.LastTickedDecorator = (int)BLBehaviourLibraryPrehistoric.DecoratorType.IfNotFlyingDecorator;
+   		BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryPrehistoric.DecoratorType.IfNotFlying, init2, sender, "", 0);
+   		sender.LastTickedDecorator = (int)BLBehaviourLibraryPrehistoric.DecoratorType.IfNotFlying;
    		
    		switch (result) {
    		case BehaveResult.Success:
@@ -861,7 +861,7 @@ public class BTBehaviourLibraryPrehistoricT23 : Tree
 		
 		init2 = true;
 		
-		sender.ResetAgent((int)BLBehaviourLibraryPrehistoric.DecoratorType.IfNotFlyingDecorator, sender, "", 0);
+		sender.ResetAgent((int)BLBehaviourLibraryPrehistoric.DecoratorType.IfNotFlying, sender, "", 0);
 		Reset3(sender);
 		rst2 = false;
 	}
@@ -873,8 +873,8 @@ public class BTBehaviourLibraryPrehistoricT23 : Tree
 		
    		// The string parameter selects the ground death animation. The in-air branch passes its
    		// own name in Tick7.
-   		BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryPrehistoric.ActionType.StartAnimationAction, init3, sender, "Death", 0);
-   		sender.LastTickedAction = (int)BLBehaviourLibraryPrehistoric.ActionType.StartAnimationAction;
+   		BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryPrehistoric.ActionType.StartAnimation, init3, sender, "Death", 0);
+   		sender.LastTickedAction = (int)BLBehaviourLibraryPrehistoric.ActionType.StartAnimation;
    		
    		init3 = (result != BehaveResult.Running);
    		
@@ -901,7 +901,7 @@ public class BTBehaviourLibraryPrehistoricT23 : Tree
 		
 		init3 = true;
 		
-		sender.ResetAgent((int)BLBehaviourLibraryPrehistoric.ActionType.StartAnimationAction, sender, "Death", 0);
+		sender.ResetAgent((int)BLBehaviourLibraryPrehistoric.ActionType.StartAnimation, sender, "Death", 0);
 		rst3 = false;
 	}
 	
@@ -910,8 +910,8 @@ public class BTBehaviourLibraryPrehistoricT23 : Tree
 	   	rst4 = true;
 		SetActiveComponent(4);
 		
-   		BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryPrehistoric.DecoratorType.IfFlyingDecorator, init4, sender, "", 0);
-   		sender.LastTickedDecorator = (int)BLBehaviourLibraryPrehistoric.DecoratorType.IfFlyingDecorator;
+   		BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryPrehistoric.DecoratorType.IfFlying, init4, sender, "", 0);
+   		sender.LastTickedDecorator = (int)BLBehaviourLibraryPrehistoric.DecoratorType.IfFlying;
    		
    		switch (result) {
    		case BehaveResult.Success:
@@ -962,7 +962,7 @@ public class BTBehaviourLibraryPrehistoricT23 : Tree
 		
 		init4 = true;
 		
-		sender.ResetAgent((int)BLBehaviourLibraryPrehistoric.DecoratorType.IfFlyingDecorator, sender, "", 0);
+		sender.ResetAgent((int)BLBehaviourLibraryPrehistoric.DecoratorType.IfFlying, sender, "", 0);
 		Reset5(sender);
 		rst4 = false;
 	}
@@ -1032,8 +1032,8 @@ public class BTBehaviourLibraryPrehistoricT23 : Tree
 	   	rst6 = true;
 		SetActiveComponent(6);
 		
-   		BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryPrehistoric.ActionType.StopFlyingAction, init6, sender, "", 0);
-   		sender.LastTickedAction = (int)BLBehaviourLibraryPrehistoric.ActionType.StopFlyingAction;
+   		BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryPrehistoric.ActionType.StopFlying, init6, sender, "", 0);
+   		sender.LastTickedAction = (int)BLBehaviourLibraryPrehistoric.ActionType.StopFlying;
    		
    		init6 = (result != BehaveResult.Running);
    		
@@ -1060,7 +1060,7 @@ public class BTBehaviourLibraryPrehistoricT23 : Tree
 		
 		init6 = true;
 		
-		sender.ResetAgent((int)BLBehaviourLibraryPrehistoric.ActionType.StopFlyingAction, sender, "", 0);
+		sender.ResetAgent((int)BLBehaviourLibraryPrehistoric.ActionType.StopFlying, sender, "", 0);
 		rst6 = false;
 	}
 	
@@ -1069,8 +1069,8 @@ public class BTBehaviourLibraryPrehistoricT23 : Tree
 	   	rst7 = true;
 		SetActiveComponent(7);
 		
-   		BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryPrehistoric.ActionType.StartAnimationAction, init7, sender, "Fly death", 0);
-   		sender.LastTickedAction = (int)BLBehaviourLibraryPrehistoric.ActionType.StartAnimationAction;
+   		BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryPrehistoric.ActionType.StartAnimation, init7, sender, "Fly death", 0);
+   		sender.LastTickedAction = (int)BLBehaviourLibraryPrehistoric.ActionType.StartAnimation;
    		
    		init7 = (result != BehaveResult.Running);
    		
@@ -1097,7 +1097,7 @@ public class BTBehaviourLibraryPrehistoricT23 : Tree
 		
 		init7 = true;
 		
-		sender.ResetAgent((int)BLBehaviourLibraryPrehistoric.ActionType.StartAnimationAction, sender, "Fly death", 0);
+		sender.ResetAgent((int)BLBehaviourLibraryPrehistoric.ActionType.StartAnimation, sender, "Fly death", 0);
 		rst7 = false;
 	}
 	
@@ -1106,8 +1106,8 @@ public class BTBehaviourLibraryPrehistoricT23 : Tree
 	   	rst8 = true;
 		SetActiveComponent(8);
 		
-   		BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryPrehistoric.ActionType.DieEffectAction, init8, sender, "", 0);
-   		sender.LastTickedAction = (int)BLBehaviourLibraryPrehistoric.ActionType.DieEffectAction;
+   		BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryPrehistoric.ActionType.DieEffect, init8, sender, "", 0);
+   		sender.LastTickedAction = (int)BLBehaviourLibraryPrehistoric.ActionType.DieEffect;
    		
    		init8 = (result != BehaveResult.Running);
    		
@@ -1134,7 +1134,7 @@ public class BTBehaviourLibraryPrehistoricT23 : Tree
 		
 		init8 = true;
 		
-		sender.ResetAgent((int)BLBehaviourLibraryPrehistoric.ActionType.DieEffectAction, sender, "", 0);
+		sender.ResetAgent((int)BLBehaviourLibraryPrehistoric.ActionType.DieEffect, sender, "", 0);
 		rst8 = false;
 	}
 	
@@ -1143,8 +1143,8 @@ public class BTBehaviourLibraryPrehistoricT23 : Tree
 	   	rst9 = true;
 		SetActiveComponent(9);
 		
-   		BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryPrehistoric.ActionType.NotifyDeathAction, init9, sender, "", 0);
-   		sender.LastTickedAction = (int)BLBehaviourLibraryPrehistoric.ActionType.NotifyDeathAction;
+   		BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryPrehistoric.ActionType.NotifyDeath, init9, sender, "", 0);
+   		sender.LastTickedAction = (int)BLBehaviourLibraryPrehistoric.ActionType.NotifyDeath;
    		
    		init9 = (result != BehaveResult.Running);
    		
@@ -1171,7 +1171,7 @@ public class BTBehaviourLibraryPrehistoricT23 : Tree
 		
 		init9 = true;
 		
-		sender.ResetAgent((int)BLBehaviourLibraryPrehistoric.ActionType.NotifyDeathAction, sender, "", 0);
+		sender.ResetAgent((int)BLBehaviourLibraryPrehistoric.ActionType.NotifyDeath, sender, "", 0);
 		rst9 = false;
 	}
 	
@@ -1180,8 +1180,8 @@ public class BTBehaviourLibraryPrehistoricT23 : Tree
 	   	rst10 = true;
 		SetActiveComponent(10);
 		
-   		BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryPrehistoric.ActionType.AdjustExperienceAction, init10, sender, "", 0);
-   		sender.LastTickedAction = (int)BLBehaviourLibraryPrehistoric.ActionType.AdjustExperienceAction;
+   		BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryPrehistoric.ActionType.AdjustExperience, init10, sender, "", 0);
+   		sender.LastTickedAction = (int)BLBehaviourLibraryPrehistoric.ActionType.AdjustExperience;
    		
    		init10 = (result != BehaveResult.Running);
    		
@@ -1208,7 +1208,7 @@ public class BTBehaviourLibraryPrehistoricT23 : Tree
 		
 		init10 = true;
 		
-		sender.ResetAgent((int)BLBehaviourLibraryPrehistoric.ActionType.AdjustExperienceAction, sender, "", 0);
+		sender.ResetAgent((int)BLBehaviourLibraryPrehistoric.ActionType.AdjustExperience, sender, "", 0);
 		rst10 = false;
 	}
 	
@@ -1219,8 +1219,8 @@ public class BTBehaviourLibraryPrehistoricT23 : Tree
 		
    		// The float parameter 5 is passed to the wait action. The reset on the matching line must
    		// use the same value.
-   		BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryPrehistoric.ActionType.WaitAction, init11, sender, "", 5);
-   		sender.LastTickedAction = (int)BLBehaviourLibraryPrehistoric.ActionType.WaitAction;
+   		BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryPrehistoric.ActionType.Wait, init11, sender, "", 5);
+   		sender.LastTickedAction = (int)BLBehaviourLibraryPrehistoric.ActionType.Wait;
    		
    		init11 = (result != BehaveResult.Running);
    		
@@ -1247,7 +1247,7 @@ public class BTBehaviourLibraryPrehistoricT23 : Tree
 		
 		init11 = true;
 		
-		sender.ResetAgent((int)BLBehaviourLibraryPrehistoric.ActionType.WaitAction, sender, "", 5);
+		sender.ResetAgent((int)BLBehaviourLibraryPrehistoric.ActionType.Wait, sender, "", 5);
 		rst11 = false;
 	}
 	
@@ -1256,8 +1256,8 @@ public class BTBehaviourLibraryPrehistoricT23 : Tree
 	   	rst12 = true;
 		SetActiveComponent(12);
 		
-   		BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryPrehistoric.ActionType.DestroyAction, init12, sender, "", 0);
-   		sender.LastTickedAction = (int)BLBehaviourLibraryPrehistoric.ActionType.DestroyAction;
+   		BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryPrehistoric.ActionType.Destroy, init12, sender, "", 0);
+   		sender.LastTickedAction = (int)BLBehaviourLibraryPrehistoric.ActionType.Destroy;
    		
    		init12 = (result != BehaveResult.Running);
    		
@@ -1284,7 +1284,7 @@ public class BTBehaviourLibraryPrehistoricT23 : Tree
 		
 		init12 = true;
 		
-		sender.ResetAgent((int)BLBehaviourLibraryPrehistoric.ActionType.DestroyAction, sender, "", 0);
+		sender.ResetAgent((int)BLBehaviourLibraryPrehistoric.ActionType.Destroy, sender, "", 0);
 		rst12 = false;
 	}
 	

@@ -350,7 +350,7 @@ public class BTBehaviourLibraryPrehistoricT33 : Tree
 				}
 			break;
 			
-			case BLBehaviourLibraryPrehistoric.ActionType.DurationDecorator:
+			case (BLBehaviourLibraryPrehistoric.ActionType)BLBehaviourLibraryPrehistoric.DecoratorType.Duration:
 				if (init && DIFDuration != null && DIFDuration(sender) == BehaveResult.Failure)
 				{
 					__result = BehaveResult.Failure;
@@ -425,7 +425,7 @@ public class BTBehaviourLibraryPrehistoricT33 : Tree
 				}
 			break;
 			
-			case BLBehaviourLibraryPrehistoric.ActionType.DurationDecorator:
+			case (BLBehaviourLibraryPrehistoric.ActionType)BLBehaviourLibraryPrehistoric.DecoratorType.Duration:
 				if (DRFDuration != null)
 				{
 					DRFDuration(sender);
@@ -464,7 +464,7 @@ public class BTBehaviourLibraryPrehistoricT33 : Tree
 				AIFFlyRandomDir = init;
 			break;
 			
-			case BLBehaviourLibraryPrehistoric.ActionType.DurationDecorator:
+			case (BLBehaviourLibraryPrehistoric.ActionType)BLBehaviourLibraryPrehistoric.DecoratorType.Duration:
 				DIFDuration = init;
 			break;
 			
@@ -496,7 +496,7 @@ public class BTBehaviourLibraryPrehistoricT33 : Tree
 				ATFFlyRandomDir = tick;
 			break;
 			
-			case BLBehaviourLibraryPrehistoric.ActionType.DurationDecorator:
+			case (BLBehaviourLibraryPrehistoric.ActionType)BLBehaviourLibraryPrehistoric.DecoratorType.Duration:
 				DTFDuration = tick;
 			break;
 			
@@ -528,7 +528,7 @@ public class BTBehaviourLibraryPrehistoricT33 : Tree
 				ARFFlyRandomDir = reset;
 			break;
 			
-			case BLBehaviourLibraryPrehistoric.ActionType.DurationDecorator:
+			case (BLBehaviourLibraryPrehistoric.ActionType)BLBehaviourLibraryPrehistoric.DecoratorType.Duration:
 				DRFDuration = reset;
 			break;
 			

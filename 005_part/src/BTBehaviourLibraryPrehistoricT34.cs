@@ -33,9 +33,9 @@ public class BTBehaviourLibraryPrehistoricT34 : Behave.Runtime.Tree
 	private int activeComponent = -1;
 	private int activeID = -1;
 	private string activeStringParameter = string.Empty;
-	private BehaviourLibraryPrehistoricBuild.BLBehaviourLibraryPrehistoric.ContextType activeContext = BehaviourLibraryPrehistoricBuild.BLBehaviourLibraryPrehistoric.ContextType.Unknown;
-	private BehaviourLibraryPrehistoricBuild.BLBehaviourLibraryPrehistoric.ActionType lastTickedAction = BehaviourLibraryPrehistoricBuild.BLBehaviourLibraryPrehistoric.ActionType.Unknown;
-	private BehaviourLibraryPrehistoricBuild.BLBehaviourLibraryPrehistoric.DecoratorType lastTickedDecorator = BehaviourLibraryPrehistoricBuild.BLBehaviourLibraryPrehistoric.DecoratorType.Unknown;
+	private BLBehaviourLibraryPrehistoric.ContextType activeContext = BLBehaviourLibraryPrehistoric.ContextType.Unknown;
+	private BLBehaviourLibraryPrehistoric.ActionType lastTickedAction = BLBehaviourLibraryPrehistoric.ActionType.Unknown;
+	private BLBehaviourLibraryPrehistoric.DecoratorType lastTickedDecorator = BLBehaviourLibraryPrehistoric.DecoratorType.Unknown;
 	private int idx0;
 	private bool rst0;
 	private bool rst1;
@@ -62,14 +62,14 @@ public class BTBehaviourLibraryPrehistoricT34 : Behave.Runtime.Tree
 	}
 
 	internal BTBehaviourLibraryPrehistoricT34(Behave.Runtime.IAgent agent) : this(agent, true) { }
-	public BehaviourLibraryPrehistoricBuild.BLBehaviourLibraryPrehistoric.ContextType c17p0 = BehaviourLibraryPrehistoricBuild.BLBehaviourLibraryPrehistoric.ContextType.Unknown;
+	public BLBehaviourLibraryPrehistoric.ContextType c17p0 = BLBehaviourLibraryPrehistoric.ContextType.Unknown;
 	private bool init1 = true;
 	private bool init12 = true;
 	private bool init13 = true;
 	private bool init14 = true;
 	private bool init15 = true;
 	private bool init16 = true;
-	private BehaviourLibraryPrehistoricBuild.BTBehaviourLibraryPrehistoricT40 ref17 = new BehaviourLibraryPrehistoricBuild.BTBehaviourLibraryPrehistoricT40();
+	private BTBehaviourLibraryPrehistoricT40 ref17 = new BTBehaviourLibraryPrehistoricT40();
 
 
 	/// <summary>
@@ -80,7 +80,7 @@ public class BTBehaviourLibraryPrehistoricT34 : Behave.Runtime.Tree
 		Behave.Runtime.Core.Init();
 	}
 
-	public override System.Type LibraryActions { get { return typeof(BehaviourLibraryPrehistoricBuild.BLBehaviourLibraryPrehistoric.ActionType); } }
+	public override System.Type LibraryActions { get { return typeof(BLBehaviourLibraryPrehistoric.ActionType); } }
 
 	public override bool TickActive { get { return this.tickActive; } }
 
@@ -88,7 +88,7 @@ public class BTBehaviourLibraryPrehistoricT34 : Behave.Runtime.Tree
 	{
 		get { return (int)activeContext; }
 
-		set { this.activeContext = (BehaviourLibraryPrehistoricBuild.BLBehaviourLibraryPrehistoric.ContextType)value; }
+		set { this.activeContext = (BLBehaviourLibraryPrehistoric.ContextType)value; }
 	}
 
 	/// <summary>
@@ -113,14 +113,14 @@ public class BTBehaviourLibraryPrehistoricT34 : Behave.Runtime.Tree
 
 		// Setting the last ticked action also overwrites lastTicked. Setting the last ticked
 		// decorator does the same, so lastTicked holds whichever was set most recently.
-		set { this.lastTickedAction = (BehaviourLibraryPrehistoricBuild.BLBehaviourLibraryPrehistoric.ActionType)value; this.lastTicked = (int)lastTickedAction; }
+		set { this.lastTickedAction = (BLBehaviourLibraryPrehistoric.ActionType)value; this.lastTicked = (int)lastTickedAction; }
 	}
 
 	public override int LastTickedDecorator
 	{
 		get { return (int)lastTickedDecorator; }
 
-		set { this.lastTickedDecorator = (BehaviourLibraryPrehistoricBuild.BLBehaviourLibraryPrehistoric.DecoratorType)value; this.lastTicked = (int)lastTickedDecorator; }
+		set { this.lastTickedDecorator = (BLBehaviourLibraryPrehistoric.DecoratorType)value; this.lastTicked = (int)lastTickedDecorator; }
 	}
 
 	public override float LastTickTime { get { return this.lastTickTime; } }
@@ -227,12 +227,12 @@ public class BTBehaviourLibraryPrehistoricT34 : Behave.Runtime.Tree
 		this.activeAgent = null;
 		// Reset0 has already run, so the cleared action, decorator and context only affect what is
 		// reported after the reset.
-		this.lastTickedAction = BehaviourLibraryPrehistoricBuild.BLBehaviourLibraryPrehistoric.ActionType.Unknown;
-	this.lastTickedDecorator = BehaviourLibraryPrehistoricBuild.BLBehaviourLibraryPrehistoric.DecoratorType.Unknown;
-	this.activeContext = BehaviourLibraryPrehistoricBuild.BLBehaviourLibraryPrehistoric.ContextType.Unknown;
+		this.lastTickedAction = BLBehaviourLibraryPrehistoric.ActionType.Unknown;
+	this.lastTickedDecorator = BLBehaviourLibraryPrehistoric.DecoratorType.Unknown;
+	this.activeContext = BLBehaviourLibraryPrehistoric.ContextType.Unknown;
 	// Clearing c17p0 means the follow-up tree is ticked with an Unknown context unless it is set
 	// again before the next Tick17.
-	this.c17p0 = BehaviourLibraryPrehistoricBuild.BLBehaviourLibraryPrehistoric.ContextType.Unknown;
+	this.c17p0 = BLBehaviourLibraryPrehistoric.ContextType.Unknown;
 	}
 
 	/// <summary>
@@ -812,8 +812,8 @@ public class BTBehaviourLibraryPrehistoricT34 : Behave.Runtime.Tree
 		this.SetActiveComponent(1);
 		// The tree is both the sender and the library, so TickAgent on the sender dispatches the
 		// Stop ID through the switch above.
-		var tRes = sender.TickAgent((int)BehaviourLibraryPrehistoricBuild.BLBehaviourLibraryPrehistoric.ActionType.StopAction, this.init1, sender, string.Empty, 0f);
-		sender.LastTickedAction = (int)BehaviourLibraryPrehistoricBuild.BLBehaviourLibraryPrehistoric.ActionType.StopAction;
+		var tRes = sender.TickAgent((int)BLBehaviourLibraryPrehistoric.ActionType.Stop, this.init1, sender, string.Empty, 0f);
+		sender.LastTickedAction = (int)BLBehaviourLibraryPrehistoric.ActionType.Stop;
 		// Init stays false only while the action keeps returning Running. The init forward
 		// therefore runs once per attempt, and again after any Success, Failure or reset.
 		this.init1 = (tRes != Behave.Runtime.BehaveResult.Running);
@@ -837,7 +837,7 @@ public class BTBehaviourLibraryPrehistoricT34 : Behave.Runtime.Tree
 			return;
 		}
 		this.init1 = true;
-		sender.ResetAgent((int)BehaviourLibraryPrehistoricBuild.BLBehaviourLibraryPrehistoric.ActionType.StopAction, sender, string.Empty, 0f);
+		sender.ResetAgent((int)BLBehaviourLibraryPrehistoric.ActionType.Stop, sender, string.Empty, 0f);
 		this.rst1 = false;
 	}
 
@@ -933,8 +933,8 @@ public class BTBehaviourLibraryPrehistoricT34 : Behave.Runtime.Tree
 		this.SetActiveComponent(12);
 		// The animation name is passed as the string parameter. The agent reads it through
 		// ActiveStringParameter during this TickAgent call.
-		var tRes = sender.TickAgent((int)BehaviourLibraryPrehistoricBuild.BLBehaviourLibraryPrehistoric.ActionType.StartAnimationAction, this.init12, sender, @"Fly attack", 0f);
-		sender.LastTickedAction = (int)BehaviourLibraryPrehistoricBuild.BLBehaviourLibraryPrehistoric.ActionType.StartAnimationAction;
+		var tRes = sender.TickAgent((int)BLBehaviourLibraryPrehistoric.ActionType.StartAnimation, this.init12, sender, @"Fly attack", 0f);
+		sender.LastTickedAction = (int)BLBehaviourLibraryPrehistoric.ActionType.StartAnimation;
 		this.init12 = (tRes != Behave.Runtime.BehaveResult.Running);
 		switch (tRes)
 		{
@@ -956,7 +956,7 @@ public class BTBehaviourLibraryPrehistoricT34 : Behave.Runtime.Tree
 			return;
 		}
 		this.init12 = true;
-		sender.ResetAgent((int)BehaviourLibraryPrehistoricBuild.BLBehaviourLibraryPrehistoric.ActionType.StartAnimationAction, sender, @"Fly attack", 0f);
+		sender.ResetAgent((int)BLBehaviourLibraryPrehistoric.ActionType.StartAnimation, sender, @"Fly attack", 0f);
 		this.rst12 = false;
 	}
 
@@ -969,8 +969,8 @@ public class BTBehaviourLibraryPrehistoricT34 : Behave.Runtime.Tree
 		this.SetActiveComponent(13);
 		// The float parameter 0.1 is the short wait's value, read through ActiveFloatParameter.
 		// Reset13 must pass the same value.
-		var tRes = sender.TickAgent((int)BehaviourLibraryPrehistoricBuild.BLBehaviourLibraryPrehistoric.ActionType.WaitAction, this.init13, sender, string.Empty, 0.1f);
-		sender.LastTickedAction = (int)BehaviourLibraryPrehistoricBuild.BLBehaviourLibraryPrehistoric.ActionType.WaitAction;
+		var tRes = sender.TickAgent((int)BLBehaviourLibraryPrehistoric.ActionType.Wait, this.init13, sender, string.Empty, 0.1f);
+		sender.LastTickedAction = (int)BLBehaviourLibraryPrehistoric.ActionType.Wait;
 		this.init13 = (tRes != Behave.Runtime.BehaveResult.Running);
 		switch (tRes)
 		{
@@ -992,7 +992,7 @@ public class BTBehaviourLibraryPrehistoricT34 : Behave.Runtime.Tree
 			return;
 		}
 		this.init13 = true;
-		sender.ResetAgent((int)BehaviourLibraryPrehistoricBuild.BLBehaviourLibraryPrehistoric.ActionType.WaitAction, sender, string.Empty, 0.1f);
+		sender.ResetAgent((int)BLBehaviourLibraryPrehistoric.ActionType.Wait, sender, string.Empty, 0.1f);
 		this.rst13 = false;
 	}
 
@@ -1003,8 +1003,8 @@ public class BTBehaviourLibraryPrehistoricT34 : Behave.Runtime.Tree
 			this.rst14 = true;
 		}
 		this.SetActiveComponent(14);
-		var tRes = sender.TickAgent((int)BehaviourLibraryPrehistoricBuild.BLBehaviourLibraryPrehistoric.ActionType.AttackSnowballsAction, this.init14, sender, string.Empty, 0f);
-		sender.LastTickedAction = (int)BehaviourLibraryPrehistoricBuild.BLBehaviourLibraryPrehistoric.ActionType.AttackSnowballsAction;
+		var tRes = sender.TickAgent((int)BLBehaviourLibraryPrehistoric.ActionType.AttackSnowballs, this.init14, sender, string.Empty, 0f);
+		sender.LastTickedAction = (int)BLBehaviourLibraryPrehistoric.ActionType.AttackSnowballs;
 		this.init14 = (tRes != Behave.Runtime.BehaveResult.Running);
 		switch (tRes)
 		{
@@ -1026,7 +1026,7 @@ public class BTBehaviourLibraryPrehistoricT34 : Behave.Runtime.Tree
 			return;
 		}
 		this.init14 = true;
-		sender.ResetAgent((int)BehaviourLibraryPrehistoricBuild.BLBehaviourLibraryPrehistoric.ActionType.AttackSnowballsAction, sender, string.Empty, 0f);
+		sender.ResetAgent((int)BLBehaviourLibraryPrehistoric.ActionType.AttackSnowballs, sender, string.Empty, 0f);
 		this.rst14 = false;
 	}
 
@@ -1037,8 +1037,8 @@ public class BTBehaviourLibraryPrehistoricT34 : Behave.Runtime.Tree
 			this.rst15 = true;
 		}
 		this.SetActiveComponent(15);
-		var tRes = sender.TickAgent((int)BehaviourLibraryPrehistoricBuild.BLBehaviourLibraryPrehistoric.ActionType.AttackAction, this.init15, sender, string.Empty, 0f);
-		sender.LastTickedAction = (int)BehaviourLibraryPrehistoricBuild.BLBehaviourLibraryPrehistoric.ActionType.AttackAction;
+		var tRes = sender.TickAgent((int)BLBehaviourLibraryPrehistoric.ActionType.Attack, this.init15, sender, string.Empty, 0f);
+		sender.LastTickedAction = (int)BLBehaviourLibraryPrehistoric.ActionType.Attack;
 		this.init15 = (tRes != Behave.Runtime.BehaveResult.Running);
 		switch (tRes)
 		{
@@ -1060,7 +1060,7 @@ public class BTBehaviourLibraryPrehistoricT34 : Behave.Runtime.Tree
 			return;
 		}
 		this.init15 = true;
-		sender.ResetAgent((int)BehaviourLibraryPrehistoricBuild.BLBehaviourLibraryPrehistoric.ActionType.AttackAction, sender, string.Empty, 0f);
+		sender.ResetAgent((int)BLBehaviourLibraryPrehistoric.ActionType.Attack, sender, string.Empty, 0f);
 		this.rst15 = false;
 	}
 
@@ -1073,8 +1073,8 @@ public class BTBehaviourLibraryPrehistoricT34 : Behave.Runtime.Tree
 		this.SetActiveComponent(16);
 		// The float parameter 1 is the wait before the follow-up tree. Reset16 passes the same
 		// value.
-		var tRes = sender.TickAgent((int)BehaviourLibraryPrehistoricBuild.BLBehaviourLibraryPrehistoric.ActionType.WaitAction, this.init16, sender, string.Empty, 1f);
-		sender.LastTickedAction = (int)BehaviourLibraryPrehistoricBuild.BLBehaviourLibraryPrehistoric.ActionType.WaitAction;
+		var tRes = sender.TickAgent((int)BLBehaviourLibraryPrehistoric.ActionType.Wait, this.init16, sender, string.Empty, 1f);
+		sender.LastTickedAction = (int)BLBehaviourLibraryPrehistoric.ActionType.Wait;
 		this.init16 = (tRes != Behave.Runtime.BehaveResult.Running);
 		switch (tRes)
 		{
@@ -1096,7 +1096,7 @@ public class BTBehaviourLibraryPrehistoricT34 : Behave.Runtime.Tree
 			return;
 		}
 		this.init16 = true;
-		sender.ResetAgent((int)BehaviourLibraryPrehistoricBuild.BLBehaviourLibraryPrehistoric.ActionType.WaitAction, sender, string.Empty, 1f);
+		sender.ResetAgent((int)BLBehaviourLibraryPrehistoric.ActionType.Wait, sender, string.Empty, 1f);
 		this.rst16 = false;
 	}
 

@@ -317,7 +317,7 @@ public class BTBehaviourLibraryPrehistoricT4 : Tree
         // Tick node
         switch ((BLBehaviourLibraryPrehistoric.ActionType)id)
         {
-            case BLBehaviourLibraryPrehistoric.ActionType.StopAction:
+            case BLBehaviourLibraryPrehistoric.ActionType.Stop:
             { // Calls forward [AIFStop, ATFStop]
                 // The init handler runs only on the first tick of a node's run. If it fails, the
                 // tick handler is skipped and the node fails.
@@ -336,7 +336,7 @@ public class BTBehaviourLibraryPrehistoricT4 : Tree
                 }
                 break;
             }
-            case BLBehaviourLibraryPrehistoric.ActionType.StartAnimationAction:
+            case BLBehaviourLibraryPrehistoric.ActionType.StartAnimation:
             { // Calls forward [AIFStartAnimation, ATFStartAnimation]
                 if (init && AIFStartAnimation != null && AIFStartAnimation(sender) == BehaveResult.Failure)
                 {
@@ -352,7 +352,7 @@ public class BTBehaviourLibraryPrehistoricT4 : Tree
                 }
                 break;
             }
-            case BLBehaviourLibraryPrehistoric.ActionType.WaitAction:
+            case BLBehaviourLibraryPrehistoric.ActionType.Wait:
             { // Calls forward [AIFWait, ATFWait]
                 if (init && AIFWait != null && AIFWait(sender) == BehaveResult.Failure)
                 {
@@ -368,7 +368,7 @@ public class BTBehaviourLibraryPrehistoricT4 : Tree
                 }
                 break;
             }
-            case BLBehaviourLibraryPrehistoric.ActionType.FlyRandomDirAction:
+            case BLBehaviourLibraryPrehistoric.ActionType.FlyRandomDir:
             { // Calls forward [AIFFlyRandomDir, ATFFlyRandomDir]
                 if (init && AIFFlyRandomDir != null && AIFFlyRandomDir(sender) == BehaveResult.Failure)
                 {
@@ -384,7 +384,7 @@ public class BTBehaviourLibraryPrehistoricT4 : Tree
                 }
                 break;
             }
-            case BLBehaviourLibraryPrehistoric.ActionType.DurationDecorator:
+            case (BLBehaviourLibraryPrehistoric.ActionType)BLBehaviourLibraryPrehistoric.DecoratorType.Duration:
             { // Calls forward [DIFDuration, DTFDuration]
                 if (init && DIFDuration != null && DIFDuration(sender) == BehaveResult.Failure)
                 {
@@ -427,7 +427,7 @@ public class BTBehaviourLibraryPrehistoricT4 : Tree
         // Reset node
         switch ((BLBehaviourLibraryPrehistoric.ActionType)id)
         {
-            case BLBehaviourLibraryPrehistoric.ActionType.StopAction:
+            case BLBehaviourLibraryPrehistoric.ActionType.Stop:
             { // Calls forward [ARFStop]
                 // A plugged reset handler replaces the agent's Reset for this action and returns
                 // at once.
@@ -439,7 +439,7 @@ public class BTBehaviourLibraryPrehistoricT4 : Tree
                 }
                 break;
             }
-            case BLBehaviourLibraryPrehistoric.ActionType.StartAnimationAction:
+            case BLBehaviourLibraryPrehistoric.ActionType.StartAnimation:
             { // Calls forward [ARFStartAnimation]
                 if (ARFStartAnimation != null)
                 {
@@ -449,7 +449,7 @@ public class BTBehaviourLibraryPrehistoricT4 : Tree
                 }
                 break;
             }
-            case BLBehaviourLibraryPrehistoric.ActionType.WaitAction:
+            case BLBehaviourLibraryPrehistoric.ActionType.Wait:
             { // Calls forward [ARFWait]
                 if (ARFWait != null)
                 {
@@ -459,7 +459,7 @@ public class BTBehaviourLibraryPrehistoricT4 : Tree
                 }
                 break;
             }
-            case BLBehaviourLibraryPrehistoric.ActionType.FlyRandomDirAction:
+            case BLBehaviourLibraryPrehistoric.ActionType.FlyRandomDir:
             { // Calls forward [ARFFlyRandomDir]
                 if (ARFFlyRandomDir != null)
                 {
@@ -469,7 +469,7 @@ public class BTBehaviourLibraryPrehistoricT4 : Tree
                 }
                 break;
             }
-            case BLBehaviourLibraryPrehistoric.ActionType.DurationDecorator:
+            case (BLBehaviourLibraryPrehistoric.ActionType)BLBehaviourLibraryPrehistoric.DecoratorType.Duration:
             { // Calls forward [DRFDuration]
                 if (DRFDuration != null)
                 {
@@ -494,11 +494,11 @@ public class BTBehaviourLibraryPrehistoricT4 : Tree
     {
         switch ((BLBehaviourLibraryPrehistoric.ActionType)id)
         {
-            case BLBehaviourLibraryPrehistoric.ActionType.StopAction: { AIFStop = init; break; }
-            case BLBehaviourLibraryPrehistoric.ActionType.StartAnimationAction: { AIFStartAnimation = init; break; }
-            case BLBehaviourLibraryPrehistoric.ActionType.WaitAction: { AIFWait = init; break; }
-            case BLBehaviourLibraryPrehistoric.ActionType.FlyRandomDirAction: { AIFFlyRandomDir = init; break; }
-            case BLBehaviourLibraryPrehistoric.ActionType.DurationDecorator: { DIFDuration = init; break; }
+            case BLBehaviourLibraryPrehistoric.ActionType.Stop: { AIFStop = init; break; }
+            case BLBehaviourLibraryPrehistoric.ActionType.StartAnimation: { AIFStartAnimation = init; break; }
+            case BLBehaviourLibraryPrehistoric.ActionType.Wait: { AIFWait = init; break; }
+            case BLBehaviourLibraryPrehistoric.ActionType.FlyRandomDir: { AIFFlyRandomDir = init; break; }
+            case (BLBehaviourLibraryPrehistoric.ActionType)BLBehaviourLibraryPrehistoric.DecoratorType.Duration: { DIFDuration = init; break; }
             // Ids outside the library return false and store nothing.
             default: return false;
         }
@@ -509,11 +509,11 @@ public class BTBehaviourLibraryPrehistoricT4 : Tree
     {
         switch ((BLBehaviourLibraryPrehistoric.ActionType)id)
         {
-            case BLBehaviourLibraryPrehistoric.ActionType.StopAction: { ATFStop = tick; break; }
-            case BLBehaviourLibraryPrehistoric.ActionType.StartAnimationAction: { ATFStartAnimation = tick; break; }
-            case BLBehaviourLibraryPrehistoric.ActionType.WaitAction: { ATFWait = tick; break; }
-            case BLBehaviourLibraryPrehistoric.ActionType.FlyRandomDirAction: { ATFFlyRandomDir = tick; break; }
-            case BLBehaviourLibraryPrehistoric.ActionType.DurationDecorator: { DTFDuration = tick; break; }
+            case BLBehaviourLibraryPrehistoric.ActionType.Stop: { ATFStop = tick; break; }
+            case BLBehaviourLibraryPrehistoric.ActionType.StartAnimation: { ATFStartAnimation = tick; break; }
+            case BLBehaviourLibraryPrehistoric.ActionType.Wait: { ATFWait = tick; break; }
+            case BLBehaviourLibraryPrehistoric.ActionType.FlyRandomDir: { ATFFlyRandomDir = tick; break; }
+            case (BLBehaviourLibraryPrehistoric.ActionType)BLBehaviourLibraryPrehistoric.DecoratorType.Duration: { DTFDuration = tick; break; }
             default: return false;
         }
         return true;
@@ -523,11 +523,11 @@ public class BTBehaviourLibraryPrehistoricT4 : Tree
     {
         switch ((BLBehaviourLibraryPrehistoric.ActionType)id)
         {
-            case BLBehaviourLibraryPrehistoric.ActionType.StopAction: { ARFStop = reset; break; }
-            case BLBehaviourLibraryPrehistoric.ActionType.StartAnimationAction: { ARFStartAnimation = reset; break; }
-            case BLBehaviourLibraryPrehistoric.ActionType.WaitAction: { ARFWait = reset; break; }
-            case BLBehaviourLibraryPrehistoric.ActionType.FlyRandomDirAction: { ARFFlyRandomDir = reset; break; }
-            case BLBehaviourLibraryPrehistoric.ActionType.DurationDecorator: { DRFDuration = reset; break; }
+            case BLBehaviourLibraryPrehistoric.ActionType.Stop: { ARFStop = reset; break; }
+            case BLBehaviourLibraryPrehistoric.ActionType.StartAnimation: { ARFStartAnimation = reset; break; }
+            case BLBehaviourLibraryPrehistoric.ActionType.Wait: { ARFWait = reset; break; }
+            case BLBehaviourLibraryPrehistoric.ActionType.FlyRandomDir: { ARFFlyRandomDir = reset; break; }
+            case (BLBehaviourLibraryPrehistoric.ActionType)BLBehaviourLibraryPrehistoric.DecoratorType.Duration: { DRFDuration = reset; break; }
             default: return false;
         }
         return true;
@@ -540,11 +540,11 @@ public class BTBehaviourLibraryPrehistoricT4 : Tree
         {
             // Each call looks the target up by the action's name string. Renaming an action type
             // needs these names kept in step.
-            ReflectForwards(target, (int)BLBehaviourLibraryPrehistoric.ActionType.StopAction, "StopAction");
-            ReflectForwards(target, (int)BLBehaviourLibraryPrehistoric.ActionType.StartAnimationAction, "StartAnimationAction");
-            ReflectForwards(target, (int)BLBehaviourLibraryPrehistoric.ActionType.WaitAction, "WaitAction");
-            ReflectForwards(target, (int)BLBehaviourLibraryPrehistoric.ActionType.FlyRandomDirAction, "FlyRandomDirAction");
-            ReflectForwards(target, (int)BLBehaviourLibraryPrehistoric.ActionType.DurationDecorator, "DurationDecorator");
+            ReflectForwards(target, (int)BLBehaviourLibraryPrehistoric.ActionType.Stop, "StopAction");
+            ReflectForwards(target, (int)BLBehaviourLibraryPrehistoric.ActionType.StartAnimation, "StartAnimationAction");
+            ReflectForwards(target, (int)BLBehaviourLibraryPrehistoric.ActionType.Wait, "WaitAction");
+            ReflectForwards(target, (int)BLBehaviourLibraryPrehistoric.ActionType.FlyRandomDir, "FlyRandomDirAction");
+            ReflectForwards(target, (int)BLBehaviourLibraryPrehistoric.DecoratorType.Duration, "DurationDecorator");
         }
     }
 
@@ -805,8 +805,8 @@ public class BTBehaviourLibraryPrehistoricT4 : Tree
     {
         rst2 = true;
         SetActiveComponent(2);
-        BehaveResult result = (BehaveResult)sender.TickAgent((int)BLBehaviourLibraryPrehistoric.ActionType.StopAction, init2, sender, string.Empty, 0);
-        sender.LastTickedAction = (int)BLBehaviourLibraryPrehistoric.ActionType.StopAction;
+        BehaveResult result = (BehaveResult)sender.TickAgent((int)BLBehaviourLibraryPrehistoric.ActionType.Stop, init2, sender, string.Empty, 0);
+        sender.LastTickedAction = (int)BLBehaviourLibraryPrehistoric.ActionType.Stop;
         // init2 stays false only while the action is Running, so the init handler fires again on
         // the next fresh start.
         init2 = result != BehaveResult.Running;
@@ -830,7 +830,7 @@ public class BTBehaviourLibraryPrehistoricT4 : Tree
             return;
         }
         init2 = true;
-        sender.ResetAgent((int)BLBehaviourLibraryPrehistoric.ActionType.StopAction, sender, string.Empty, 0);
+        sender.ResetAgent((int)BLBehaviourLibraryPrehistoric.ActionType.Stop, sender, string.Empty, 0);
         rst2 = false;
     }
 
@@ -926,8 +926,8 @@ public class BTBehaviourLibraryPrehistoricT4 : Tree
         rst4 = true;
         SetActiveComponent(4);
         // The string parameter names the animation passed to the handlers.
-        BehaveResult result = (BehaveResult)sender.TickAgent((int)BLBehaviourLibraryPrehistoric.ActionType.StartAnimationAction, init4, sender, "Fly in place", 0);
-        sender.LastTickedAction = (int)BLBehaviourLibraryPrehistoric.ActionType.StartAnimationAction;
+        BehaveResult result = (BehaveResult)sender.TickAgent((int)BLBehaviourLibraryPrehistoric.ActionType.StartAnimation, init4, sender, "Fly in place", 0);
+        sender.LastTickedAction = (int)BLBehaviourLibraryPrehistoric.ActionType.StartAnimation;
         init4 = result != BehaveResult.Running;
         if (result == BehaveResult.Success)
         {
@@ -949,7 +949,7 @@ public class BTBehaviourLibraryPrehistoricT4 : Tree
             return;
         }
         init4 = true;
-        sender.ResetAgent((int)BLBehaviourLibraryPrehistoric.ActionType.StartAnimationAction, sender, "Fly in place", 0);
+        sender.ResetAgent((int)BLBehaviourLibraryPrehistoric.ActionType.StartAnimation, sender, "Fly in place", 0);
         rst4 = false;
     }
 
@@ -959,8 +959,8 @@ public class BTBehaviourLibraryPrehistoricT4 : Tree
     {
         rst5 = true;
         SetActiveComponent(5);
-        BehaveResult result = (BehaveResult)sender.TickAgent((int)BLBehaviourLibraryPrehistoric.ActionType.StartAnimationAction, init5, sender, "Roar", 0);
-        sender.LastTickedAction = (int)BLBehaviourLibraryPrehistoric.ActionType.StartAnimationAction;
+        BehaveResult result = (BehaveResult)sender.TickAgent((int)BLBehaviourLibraryPrehistoric.ActionType.StartAnimation, init5, sender, "Roar", 0);
+        sender.LastTickedAction = (int)BLBehaviourLibraryPrehistoric.ActionType.StartAnimation;
         init5 = result != BehaveResult.Running;
         if (result == BehaveResult.Success)
         {
@@ -982,7 +982,7 @@ public class BTBehaviourLibraryPrehistoricT4 : Tree
             return;
         }
         init5 = true;
-        sender.ResetAgent((int)BLBehaviourLibraryPrehistoric.ActionType.StartAnimationAction, sender, "Roar", 0);
+        sender.ResetAgent((int)BLBehaviourLibraryPrehistoric.ActionType.StartAnimation, sender, "Roar", 0);
         rst5 = false;
     }
 
@@ -993,8 +993,8 @@ public class BTBehaviourLibraryPrehistoricT4 : Tree
         rst6 = true;
         SetActiveComponent(6);
         // The float parameter, 0.5, is passed to the wait handlers as ActiveFloatParameter.
-        BehaveResult result = (BehaveResult)sender.TickAgent((int)BLBehaviourLibraryPrehistoric.ActionType.WaitAction, init6, sender, string.Empty, 0.5f);
-        sender.LastTickedAction = (int)BLBehaviourLibraryPrehistoric.ActionType.WaitAction;
+        BehaveResult result = (BehaveResult)sender.TickAgent((int)BLBehaviourLibraryPrehistoric.ActionType.Wait, init6, sender, string.Empty, 0.5f);
+        sender.LastTickedAction = (int)BLBehaviourLibraryPrehistoric.ActionType.Wait;
         init6 = result != BehaveResult.Running;
         if (result == BehaveResult.Success)
         {
@@ -1016,7 +1016,7 @@ public class BTBehaviourLibraryPrehistoricT4 : Tree
             return;
         }
         init6 = true;
-        sender.ResetAgent((int)BLBehaviourLibraryPrehistoric.ActionType.WaitAction, sender, string.Empty, 0.5f);
+        sender.ResetAgent((int)BLBehaviourLibraryPrehistoric.ActionType.Wait, sender, string.Empty, 0.5f);
         rst6 = false;
     }
 
@@ -1211,8 +1211,8 @@ public class BTBehaviourLibraryPrehistoricT4 : Tree
     {
         rst8 = true;
         SetActiveComponent(8);
-        BehaveResult result = (BehaveResult)sender.TickAgent((int)BLBehaviourLibraryPrehistoric.ActionType.StopAction, init8, sender, string.Empty, 0);
-        sender.LastTickedAction = (int)BLBehaviourLibraryPrehistoric.ActionType.StopAction;
+        BehaveResult result = (BehaveResult)sender.TickAgent((int)BLBehaviourLibraryPrehistoric.ActionType.Stop, init8, sender, string.Empty, 0);
+        sender.LastTickedAction = (int)BLBehaviourLibraryPrehistoric.ActionType.Stop;
         init8 = result != BehaveResult.Running;
         if (result == BehaveResult.Success)
         {
@@ -1234,7 +1234,7 @@ public class BTBehaviourLibraryPrehistoricT4 : Tree
             return;
         }
         init8 = true;
-        sender.ResetAgent((int)BLBehaviourLibraryPrehistoric.ActionType.StopAction, sender, string.Empty, 0);
+        sender.ResetAgent((int)BLBehaviourLibraryPrehistoric.ActionType.Stop, sender, string.Empty, 0);
         rst8 = false;
     }
 
@@ -1244,8 +1244,8 @@ public class BTBehaviourLibraryPrehistoricT4 : Tree
     {
         rst9 = true;
         SetActiveComponent(9);
-        BehaveResult result = (BehaveResult)sender.TickAgent((int)BLBehaviourLibraryPrehistoric.ActionType.StartAnimationAction, init9, sender, "Fly forward", 0);
-        sender.LastTickedAction = (int)BLBehaviourLibraryPrehistoric.ActionType.StartAnimationAction;
+        BehaveResult result = (BehaveResult)sender.TickAgent((int)BLBehaviourLibraryPrehistoric.ActionType.StartAnimation, init9, sender, "Fly forward", 0);
+        sender.LastTickedAction = (int)BLBehaviourLibraryPrehistoric.ActionType.StartAnimation;
         init9 = result != BehaveResult.Running;
         if (result == BehaveResult.Success)
         {
@@ -1267,7 +1267,7 @@ public class BTBehaviourLibraryPrehistoricT4 : Tree
             return;
         }
         init9 = true;
-        sender.ResetAgent((int)BLBehaviourLibraryPrehistoric.ActionType.StartAnimationAction, sender, "Fly forward", 0);
+        sender.ResetAgent((int)BLBehaviourLibraryPrehistoric.ActionType.StartAnimation, sender, "Fly forward", 0);
         rst9 = false;
     }
 
@@ -1279,8 +1279,8 @@ public class BTBehaviourLibraryPrehistoricT4 : Tree
         SetActiveComponent(10);
         // The duration decorator is ticked through TickAgent like an action, with 1.5 as its float
         // parameter.
-        BehaveResult result = (BehaveResult)sender.TickAgent((int)BLBehaviourLibraryPrehistoric.ActionType.DurationDecorator, init10, sender, string.Empty, 1.5f);
-        sender.LastTickedDecorator = (int)BLBehaviourLibraryPrehistoric.ActionType.DurationDecorator;
+        BehaveResult result = (BehaveResult)sender.TickAgent((int)BLBehaviourLibraryPrehistoric.DecoratorType.Duration, init10, sender, string.Empty, 1.5f);
+        sender.LastTickedDecorator = (int)BLBehaviourLibraryPrehistoric.DecoratorType.Duration;
         // Success from the duration handler means the decorator is still open, so its child is
         // ticked and the child's result becomes the result.
         switch (result)
@@ -1346,7 +1346,7 @@ public class BTBehaviourLibraryPrehistoricT4 : Tree
             return;
         }
         init10 = true;
-        sender.ResetAgent((int)BLBehaviourLibraryPrehistoric.ActionType.DurationDecorator, sender, string.Empty, 1.5f);
+        sender.ResetAgent((int)BLBehaviourLibraryPrehistoric.DecoratorType.Duration, sender, string.Empty, 1.5f);
         // The child is reset together with the decorator, so a later run restarts the fly action
         // with init set.
         Reset11(sender);
@@ -1360,8 +1360,8 @@ public class BTBehaviourLibraryPrehistoricT4 : Tree
         rst11 = true;
         SetActiveComponent(11);
         // Passes 0.7 as the float parameter to the random-direction fly handlers.
-        BehaveResult result = (BehaveResult)sender.TickAgent((int)BLBehaviourLibraryPrehistoric.ActionType.FlyRandomDirAction, init11, sender, string.Empty, 0.7f);
-        sender.LastTickedAction = (int)BLBehaviourLibraryPrehistoric.ActionType.FlyRandomDirAction;
+        BehaveResult result = (BehaveResult)sender.TickAgent((int)BLBehaviourLibraryPrehistoric.ActionType.FlyRandomDir, init11, sender, string.Empty, 0.7f);
+        sender.LastTickedAction = (int)BLBehaviourLibraryPrehistoric.ActionType.FlyRandomDir;
         init11 = result != BehaveResult.Running;
         if (result == BehaveResult.Success)
         {
@@ -1383,7 +1383,7 @@ public class BTBehaviourLibraryPrehistoricT4 : Tree
             return;
         }
         init11 = true;
-        sender.ResetAgent((int)BLBehaviourLibraryPrehistoric.ActionType.FlyRandomDirAction, sender, string.Empty, 0.7f);
+        sender.ResetAgent((int)BLBehaviourLibraryPrehistoric.ActionType.FlyRandomDir, sender, string.Empty, 0.7f);
         rst11 = false;
     }
 
@@ -1393,8 +1393,8 @@ public class BTBehaviourLibraryPrehistoricT4 : Tree
     {
         rst12 = true;
         SetActiveComponent(12);
-        BehaveResult result = (BehaveResult)sender.TickAgent((int)BLBehaviourLibraryPrehistoric.ActionType.StopAction, init12, sender, string.Empty, 0);
-        sender.LastTickedAction = (int)BLBehaviourLibraryPrehistoric.ActionType.StopAction;
+        BehaveResult result = (BehaveResult)sender.TickAgent((int)BLBehaviourLibraryPrehistoric.ActionType.Stop, init12, sender, string.Empty, 0);
+        sender.LastTickedAction = (int)BLBehaviourLibraryPrehistoric.ActionType.Stop;
         init12 = result != BehaveResult.Running;
         if (result == BehaveResult.Success)
         {
@@ -1416,7 +1416,7 @@ public class BTBehaviourLibraryPrehistoricT4 : Tree
             return;
         }
         init12 = true;
-        sender.ResetAgent((int)BLBehaviourLibraryPrehistoric.ActionType.StopAction, sender, string.Empty, 0);
+        sender.ResetAgent((int)BLBehaviourLibraryPrehistoric.ActionType.Stop, sender, string.Empty, 0);
         rst12 = false;
     }
 }
