@@ -3,15 +3,16 @@ using System.Collections;
 using System.Threading;
 using System.Net.Sockets;
 using System;
+using EvdeRa;
 using EvdeRa.Stream;
 using System.IO;
 using System.Collections.Generic;
 
 public class BSClient : MonoBehaviour
 {
-    public static string ipaddress = "server.example";
+    public static string ipaddress = Environment.GetEnvironmentVariable("GAME_SOCKET_HOST") ?? "server.example";
 
-    public static   int port =10086;
+    public static   int port = int.Parse(Environment.GetEnvironmentVariable("GAME_SOCKET_PORT") ?? "10086");
     /**
     * 接收消息缓冲区大小
     **/
@@ -595,8 +596,8 @@ public class BSClient : MonoBehaviour
         for (int i = 0; i < tempSendBuffCount; i++)
         {
             // The length slot is written as 0 first and patched after the body is serialized,
-            // because the body size is only known after RebuildCMD. The patched value is the end
-            // position minus the slot's start position.
+            // because the body size is only known after RebuildCMD. The patched value counts the
+            // bytes after the slot, as the receive side reads it.
             int lengthPosition = sendToServerMessage.getWriterIndex();
             sendToServerMessage.markWriterIndex();
             sendToServerMessage.startWrite();
@@ -607,9 +608,7 @@ public class BSClient : MonoBehaviour
             cmdUp.RebuildCMD(sendToServerMessage);
             int forCurrIndex = sendToServerMessage.getWriterIndex();
             sendToServerMessage.resetWriterIndex();
-            // This length includes its own 4 bytes, while the receive side treats the prefix as
-            // excluding itself.
-            sendToServerMessage.WriteInt(forCurrIndex - lengthPosition);
+            sendToServerMessage.WriteInt(forCurrIndex - lengthPosition - 4);
             sendToServerMessage.setWriterIndex(forCurrIndex);
         }
         sendToServerMessage.startRead();

@@ -3,6 +3,7 @@ using System;
 using System.Collections;
 using MiniJSON;
 using System.Collections.Generic;
+using EvdeRa;
 using Syravia.Terrain.chunk;
 
 public class InstanceLoader : MonoBehaviour {

@@ -14,6 +14,21 @@ public class LDUtil : MonoBehaviour
 		set { PlayerPrefs.SetString("AccountID", value); }
 	}
 
+	/// <summary>This device's id, made once and kept in the prefs.</summary>
+	public static string UID
+	{
+		get
+		{
+			if (!PlayerPrefs.HasKey("DeviceUID")) PlayerPrefs.SetString("DeviceUID", UIInputSeed.GetUniqueKey(32));
+			return PlayerPrefs.GetString("DeviceUID");
+		}
+	}
+
+	public static bool HasNet()
+	{
+		return Application.internetReachability != NetworkReachability.NotReachable;
+	}
+
 	void Awake()
 	{
 		instance = this;

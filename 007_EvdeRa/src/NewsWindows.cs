@@ -1,5 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
+using EvdeRa;
 
 public class NewsWindows : MonoBehaviour {
     public UILabel content;

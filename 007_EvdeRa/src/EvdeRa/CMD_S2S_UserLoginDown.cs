@@ -1,5 +1,4 @@
 using System;
-using EvdeRa.Cache;
 using EvdeRa.Stream;
 namespace EvdeRa
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using EvdeRa.Cache;
 using EvdeRa.Stream;
 namespace EvdeRa
 {

@@ -51,10 +51,8 @@ namespace EvdeRa
         public const Int32 CONST_CMD_MAX = 61;
         private static CmdMaker instance;
         /// <summary>
-        /// Index 0 is NONE so that each name lines up with its id for ids 0 through 34. Past index
-        /// 34 the table holds placeholder NONE entries and names with no constant in this class, so
-        /// an index beyond 34 need not match that command's name. The table also has fewer than
-        /// CONST_CMD_MAX entries, so indexing it directly with 60 can run past its end.
+        /// Index 0 is NONE so that each name lines up with its id, for ids 0 through 60. Past index
+        /// 34 the table holds placeholder NONE entries and names with no constant in this class.
         /// </summary>
         public static String[] CmdName = new String[] {
 	          "NONE", 
@@ -114,6 +112,9 @@ namespace EvdeRa
 	          "CMD_Avatar_Getachievelist", 
             "CMD_Avatar_GetAchieveReward",
               "CMD_Diamond_ModifyName",
+	          "NONE",
+	          "NONE",
+	          "NONE",
               "CMD_User_LockForAlter"
         };
         public CmdMaker()
@@ -157,7 +158,7 @@ namespace EvdeRa
                 case CMD_Diamond_UseDiamond:
                     return new CMD_Diamond_UseDiamondUp();
                 case CMD_Diamond_UseDiamondResult:
-                    return new CMD_Diamond_UseDiamondResultUp();
+                    return new CMD_Diamond_CheckResultUp();
                 case CMD_Diamond_AddMapDiamond:
                     return new CMD_Diamond_AddMapDiamondUp();
                 case CMD_Instance_GetTime:
@@ -238,7 +239,7 @@ namespace EvdeRa
                 case CMD_Diamond_UseDiamond:
                     return new CMD_Diamond_UseDiamondDown();
                 case CMD_Diamond_UseDiamondResult:
-                    return new CMD_Diamond_UseDiamondResultDown();
+                    return new CMD_Diamond_CheckResultDown();
                 case CMD_Diamond_AddMapDiamond:
                     return new CMD_Diamond_AddMapDiamondDown();
                 case CMD_Instance_GetTime:

@@ -2,9 +2,7 @@ using System;
 using System.Text;
 namespace EvdeRa
 {
-    using EvdeRa.Cache;
     using EvdeRa.Stream;
-    using blocky.data.pack;
     /// <summary>
     /// One instance entry within the command 7 reply, with a variable length that depends on
     /// remainTime.

@@ -2,9 +2,7 @@ using System;
 using System.Text;
 namespace EvdeRa
 {
-    using EvdeRa.Cache;
     using EvdeRa.Stream;
-    using blocky.data.pack;
     /// <summary>
     /// One mail summary within the command 29 reply; pack and unpack must keep the same field
     /// order.

@@ -1,0 +1,22 @@
+using UnityEngine;
+
+/// <summary>
+/// The signed-in user's own saved values.
+/// </summary>
+public class UserDataPrefs
+{
+	static UserDataPrefs instance;
+
+	public static UserDataPrefs GetInstance()
+	{
+		if (instance == null) instance = new UserDataPrefs();
+		return instance;
+	}
+
+	/// <summary>Keeps the block-coin balance the server gave and makes it BlockCoinManager's count.</summary>
+	public void SetBlackCoin(int value)
+	{
+		PlayerPrefs.SetInt(LDUtil.UserID + "BlackCoin", value);
+		BlockCoinManager.blockCoinCount = value;
+	}
+}

@@ -1,0 +1,21 @@
+// Stand-in for the game's servers: starts them on 127.0.0.1 and runs until Ctrl+C.
+using System;
+using System.Threading;
+
+namespace Server
+{
+    public static class Program
+    {
+        public static void Main()
+        {
+            ServerData data = ServerData.Load();
+            var socket = new SocketServer(data);
+            socket.Start(int.Parse(Environment.GetEnvironmentVariable("GAME_SOCKET_PORT") ?? "10086"));
+            Console.WriteLine("socket server on 127.0.0.1:" + socket.Port);
+            var stop = new ManualResetEvent(false);
+            Console.CancelKeyPress += (s, e) => { e.Cancel = true; stop.Set(); };
+            stop.WaitOne();
+            socket.Stop();
+        }
+    }
+}
