@@ -1,0 +1,114 @@
+using System;
+using System.Collections.Generic;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using EvdeRa;
+using EvdeRa.Stream;
+using Server;
+using UnityEngine;
+using Xunit;
+
+public class ProtocolTests : GameTest, IDisposable
+{
+    readonly SocketServer server = new SocketServer(ServerData.Load());
+
+    public ProtocolTests()
+    {
+        LDUtil.UserID = "1001";
+        server.Start(0);
+        BSClient.ipaddress = "127.0.0.1";
+        BSClient.port = server.Port;
+    }
+
+    public new void Dispose()
+    {
+        BSClient.getInstance().disconnect();
+        server.Stop();
+        base.Dispose();
+    }
+
+    static void Set(object cmd, string field, object value) { cmd.GetType().GetField(field).SetValue(cmd, value); }
+
+    static void StepUntil(Func<bool> done)
+    {
+        for (int i = 0; i < 300 && !done(); i++) { Host.Step(0.05f); Thread.Sleep(10); }
+        Assert.True(done());
+    }
+
+    static T Ask<T>(BaseUpCMD up) where T : BaseDownCMD
+    {
+        T reply = null;
+        BSClient.getInstance().AddToCommandList(up, d => reply = (T)d);
+        StepUntil(() => reply != null);
+        return reply;
+    }
+
+    [Fact]
+    public void EveryCommandsUpAndDownReadWhatTheOtherSideWrites()
+    {
+        server.Data.SendMail(7, 0, "system", "Welcome", "hello", 5);
+        for (int id = 0; id < CmdMaker.CONST_CMD_MAX; id++)
+        {
+            BaseUpCMD up = CmdMaker.getUpCmd(id);
+            if (up == null) { Assert.Null(CmdMaker.getDownCmd(id)); continue; }
+            up.GetType().GetField("userId")?.SetValue(up, 7);
+            var sent = new DataStream();
+            up.RebuildCMD(sent);
+            var request = new Body(sent.ToArray());
+            byte[] reply = server.Answer(id, request);
+            Assert.Equal(0, request.Left);
+
+            var received = new DataStream();
+            received.Write(reply, 0, reply.Length);
+            received.startRead();
+            BaseDownCMD down = CmdMaker.getDownCmd(id);
+            down.AnalyzeCMD(received);
+            Assert.Equal(0, received.readableBytes());
+            Assert.Equal(new[] { id, id }, new[] { up.CMDID, down.CMDID });
+        }
+    }
+
+    [Fact]
+    public void ClientConnectsPingsAndFetchesNewsAndMails()
+    {
+        server.Data.SendMail(1001, 0, "system", "Welcome", "hello", 100);
+        BSClient client = BSClient.getInstance();
+        client.ping = -1;
+        client.reconnect();
+        StepUntil(() => client.ping >= 0);
+        StepUntil(() => LDLogin.getInstance().loginResult != null);
+        Assert.True(server.Data.Users[1001].Online);
+
+        var news = Ask<CMD_Server_GetNewsDown>(CmdMaker.getUpCmd(CmdMaker.CMD_Server_GetNews));
+        Assert.Equal(server.Data.News, news.content);
+
+        BaseUpCMD mailsUp = CmdMaker.getUpCmd(CmdMaker.CMD_Mail_GetMailList);
+        Set(mailsUp, "userId", 1001);
+        var mails = Ask<CMD_Mail_GetMailListDown>(mailsUp);
+        Assert.Equal("Welcome", Assert.Single(mails.Mail_gml_array).title);
+    }
+
+    [Fact]
+    public void AnUnknownCommandFromTheServerIsReportedAndTheClientReconnects()
+    {
+        var listener = new TcpListener(IPAddress.Loopback, 0);
+        listener.Start();
+        BSClient.port = ((IPEndPoint)listener.LocalEndpoint).Port;
+        var logs = new List<string>();
+        Application.LogCallback log = (text, stack, type) => { lock (logs) logs.Add(text); };
+        Application.logMessageReceived += log;
+        try
+        {
+            BSClient.getInstance().reconnect();
+            using (TcpClient first = listener.AcceptTcpClient())
+            {
+                first.GetStream().Write(new byte[] { 0, 0, 0, 5, 0, 0, 0, 99, 0 });
+                var second = listener.AcceptTcpClientAsync();
+                StepUntil(() => second.IsCompleted);
+            }
+            lock (logs) Assert.Contains(logs, l => l.StartsWith("NullReferenceException"));
+        }
+        finally { Application.logMessageReceived -= log; listener.Stop(); }
+    }
+}
