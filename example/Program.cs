@@ -1,6 +1,9 @@
 // The start: Unity is the host and is not here, so this program plays its part for the first scene.
 using System;
 using System.IO;
+using System.Threading;
+using EvdeRa;
+using Server;
 using UnityEngine;
 
 class Program
@@ -20,5 +23,51 @@ class Program
         Console.WriteLine("debug level: " + Dbg.debugLevel + ", current order: " + LDGameState.CurrentOrder
             + ", server time fetched: " + LDGameState.hasGetServerTime);
         Console.WriteLine("frames run: " + Time.frameCount + ", game time: " + Time.time.ToString("F2") + " s");
+
+        // The socket server: the stand-in, in this process, unless GAME_SOCKET_HOST names one already running.
+        SocketServer server = null;
+        if (Environment.GetEnvironmentVariable("GAME_SOCKET_HOST") == null)
+        {
+            server = new SocketServer(ServerData.Load());
+            server.Start(0);
+            server.Data.SendMail(1001, 0, "system", "Welcome", "Your first reward", 100);
+            Environment.SetEnvironmentVariable("GAME_SOCKET_HOST", "127.0.0.1");
+            Environment.SetEnvironmentVariable("GAME_SOCKET_PORT", server.Port.ToString());
+        }
+        if (string.IsNullOrEmpty(LDUtil.UserID)) LDUtil.UserID = "1001";
+        BSClient client = BSClient.getInstance();
+        client.ping = -1;
+        client.reconnect();
+        RunUntil(() => client.ping >= 0 && LDLogin.getInstance().loginResult != null);
+        Console.WriteLine("socket " + BSClient.ipaddress + ":" + BSClient.port + ", login: " + LDLogin.getInstance().loginResult?.isOk + ", ping: " + client.ping + " ms");
+        var news = (CMD_Server_GetNewsDown)Ask(CmdMaker.getUpCmd(CmdMaker.CMD_Server_GetNews));
+        Console.WriteLine("news: " + news?.content);
+        var mails = (CMD_Mail_GetMailListDown)Ask(Up(CmdMaker.CMD_Mail_GetMailList));
+        foreach (Mail_gml mail in mails?.Mail_gml_array ?? new System.Collections.Generic.List<Mail_gml>())
+            Console.WriteLine("mail " + mail.mailId + " from " + mail.fromUserNickname + ": " + mail.title);
+        client.disconnect();
+        server?.Stop();
+    }
+
+    // A command for the signed-in user (the commands' classes are the game's own, reached through CmdMaker).
+    static BaseUpCMD Up(int id)
+    {
+        BaseUpCMD up = CmdMaker.getUpCmd(id);
+        up.GetType().GetField("userId").SetValue(up, Convert.ToInt32(LDUtil.UserID));
+        return up;
+    }
+
+    static BaseDownCMD Ask(BaseUpCMD up)
+    {
+        BaseDownCMD reply = null;
+        BSClient.getInstance().AddToCommandList(up, d => reply = d);
+        RunUntil(() => reply != null);
+        return reply;
+    }
+
+    // Runs frames (at most 10 s) until done.
+    static void RunUntil(Func<bool> done)
+    {
+        for (int i = 0; i < 200 && !done(); i++) { Host.Step(0.05f); Thread.Sleep(50); }
     }
 }
