@@ -27,6 +27,9 @@ namespace UnityEngine
 
         public Transform transform { get { return (Transform)components[0]; } }
         public GameObject gameObject { get { return this; } }
+        public AudioSource audio { get { return GetComponent<AudioSource>(); } }
+        public GUITexture guiTexture { get { return GetComponent<GUITexture>(); } }
+        public ParticleEmitter particleEmitter { get { return GetComponent<ParticleEmitter>(); } }
 
         public bool activeSelf { get { return activeSelfFlag; } }
         public bool activeInHierarchy

@@ -27,6 +27,8 @@ namespace UnityEngine
         /// <summary>The live GameObjects, in the order they were made.</summary>
         public static IEnumerable<GameObject> Objects { get { return objects.Where(g => !g.destroyed).ToArray(); } }
         internal static void Register(GameObject go) { objects.Add(go); }
+        /// <summary>A GameObject kept out of the scene, as an asset (a prefab) is: not run, not found, copied by Instantiate.</summary>
+        internal static GameObject Prefab(string name) { var go = new GameObject(name); objects.Remove(go); return go; }
 
         /// <summary>Runs one frame: Start, FixedUpdate, Update, Invoke, coroutines, LateUpdate, then end-of-frame destroys.</summary>
         public static void Step(float deltaTime)
