@@ -25,8 +25,8 @@ public class AccountModel
 	{
 	}
 	private static AccountModel _inst = null;
-	public static string userId = PlayerPrefs.GetString("userId", string.Empty);
-	public static string password = PlayerPrefs.GetString("Secret", string.Empty);
+	public static string userId = PlayerPrefs.GetString("AccountID", string.Empty);
+	public static string password = PlayerPrefs.GetString("AccountSecret", string.Empty);
 	/// <summary>
 	/// 返回操作对象.
 	/// </summary>
@@ -95,8 +95,8 @@ public class AccountModel
 			this.isLogin = value;
 			if (value)
 			{
-				PlayerPrefs.SetString("userId", userId);
-				PlayerPrefs.SetString("Secret", password);
+				PlayerPrefs.SetString("AccountID", userId);
+				PlayerPrefs.SetString("AccountSecret", password);
 				if(LoginSuccessDelegate!=null)
 				{
 					LoginSuccessDelegate();
@@ -117,18 +117,28 @@ public class AccountModel
 	/// </summary>
 	public void Login(Action SuccessFunc, Action FailFunc)
 	{
-		Login(LDUtil.UserID, LDUtil.UID, PlayerPrefs.GetString("Secret", string.Empty), SuccessFunc, FailFunc);
+		Login(LDUtil.UserID, LDUtil.UID, PlayerPrefs.GetString("AccountSecret", string.Empty), SuccessFunc, FailFunc);
 	}
 
 	public void Login(string userId, string uid, string pwd, Action SuccessFunc, Action FailFunc)
 	{
+		AccountModel.userId = userId;
+		password = pwd;
 		string url = URLs.AccountLogin + "?";
 		url = url + "userId=" + userId;
+		url = url + "&uid=" + uid;
 		url = url + "&pwd=" + Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes(password));
 		url += "&protocal=279";
 		url += "&ver=13.5.1";
 		
-		LoginView._inst.NetResquest(url, LoginResult, GameCommon.TIMEOUT);
+		LoginView._inst.NetResquest(url, table => {
+			LoginResult(table);
+			Action done = table["result"].ToString() == "1" ? SuccessFunc : FailFunc;
+			if (done != null)
+			{
+				done();
+			}
+		}, GameCommon.TIMEOUT);
 	}
 
 	private void LoginResult(Dictionary<string, object> table)
@@ -163,8 +173,8 @@ public class AccountModel
 			LoginView._inst.loginingPanel.SetActive(false);
 			LoginView._inst.notificationPanel.SetActive(true);
 			LoginView._inst.getWorldListFailPanel.SetActive(true);
-			userId = PlayerPrefs.GetString("userId", string.Empty);
-			password = PlayerPrefs.GetString("Secret", string.Empty);
+			userId = PlayerPrefs.GetString("AccountID", string.Empty);
+			password = PlayerPrefs.GetString("AccountSecret", string.Empty);
 			LoginView._inst.getWorldListFailTitle.text = "切换账号失败";
 			switch (result)
 			{

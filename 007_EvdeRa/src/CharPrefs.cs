@@ -61,6 +61,12 @@ public class CharPrefs
 		return current;
 	}
 
+	/// <summary>The MD5 of the bytes as 32 lowercase hex digits (how the cloud server names a save's checksum).</summary>
+	public static string GetMD5HashFromByte(byte[] data)
+	{
+		return System.Convert.ToHexStringLower(System.Security.Cryptography.MD5.HashData(data));
+	}
+
 	public bool HasKey(string key) { return values.ContainsKey(key); }
 	public void DeleteKey(string key) { values.Remove(key); }
 	public int GetInt(string key, int defaultValue = 0)

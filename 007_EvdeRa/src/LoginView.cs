@@ -547,7 +547,7 @@ public class LoginView : MonoBehaviour {
 			AccountModel.GetInstance().getUploadRecord(getUploadRecordResult);
 			notificationPanel.SetActive (true);
 			setSecretSuccessPanel.SetActive (true);
-			// The success text shows the "AccountSecret" pref, which this class never writes.
+			// The success text shows the "AccountSecret" pref, which LoginSuccess has just written.
 			setSecretSuccessUilabel.text = "设置成功，请牢记密码：\n" + PlayerPrefs.GetString("AccountSecret", string.Empty);
 		}else {
 			changeAccountIDPanel.SetActive (false);
@@ -649,7 +649,7 @@ public class LoginView : MonoBehaviour {
 	/// With no network, the notify panels are hidden and no coroutine starts, so ncb is never
 	/// called.
 	/// </summary>
-	public void NetResquest(string url, NetCallBack ncb, float waitSeconds, bool showNotifys, WWWForm form = null, bool clearUI = false, byte[] postData = null, bool isDownload = false){
+	public void NetResquest(string url, NetCallBack ncb, float waitSeconds, bool showNotifys = false, WWWForm form = null, bool clearUI = false, byte[] postData = null, bool isDownload = false){
 		if (LDUtil.HasNet())
 		{
 			StartCoroutine(GetJson(url, ncb, waitSeconds, showNotifys, form, clearUI, postData, isDownload));

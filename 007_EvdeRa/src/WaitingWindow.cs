@@ -31,6 +31,11 @@ public class WaitingWindow : MonoBehaviour
 		Debug.Log(text);
 	}
 
+	public void stop()
+	{
+		gameObject.SetActive(false);
+	}
+
 	void Update()
 	{
 		if (Time.time >= hideTime) gameObject.SetActive(false);

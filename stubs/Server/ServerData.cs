@@ -1,4 +1,4 @@
-// Stand-in for the game's servers' store: what they hold (users, mails, chat, orders, dungeon timers) and the config from server-data.json.
+// Stand-in for the game's servers' store: what they hold (users and their accounts and backups, mails, chat, orders, dungeon timers, redeemed gift codes) and the config from server-data.json (news, shop, gift codes).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -21,6 +21,17 @@ namespace Server
         public double[] InstanceLeft;
         public DateTime[] InstanceRefresh;
         public DateTime?[] InstanceSince;
+        // the web side: a registered account, its password (as the game sends it), its cloud backup zip
+        public bool Registered;
+        public string Password = "", BackupMd5 = "", UploadTime = "";
+        public byte[] Backup;
+        public long LastDownload;
+    }
+
+    public class GiftCode
+    {
+        public string Batch = "", UsedBy;
+        public string[] Awards = { };
     }
 
     public class Mail
@@ -50,6 +61,9 @@ namespace Server
         public int ServerId = 1, InstanceCost = 50;
         public int[] InstanceSeconds = { 1800, 1800 };
         public List<ShopItem> Shop = new List<ShopItem>();
+        public int Protocol = 279, DailyDeal = -1;
+        public Dictionary<string, GiftCode> GiftCodes = new Dictionary<string, GiftCode>();
+        public readonly HashSet<string> RedeemedBatches = new HashSet<string>();
 
         public readonly Dictionary<int, User> Users = new Dictionary<int, User>();
         public readonly List<Mail> Mails = new List<Mail>();

@@ -1,0 +1,10 @@
+/// <summary>
+/// String helpers.
+/// </summary>
+public class StringUtil
+{
+	public static bool isEmpty(string s)
+	{
+		return string.IsNullOrEmpty(s);
+	}
+}
