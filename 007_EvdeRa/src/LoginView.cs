@@ -134,6 +134,7 @@ public class LoginView : MonoBehaviour {
 		}
 		
 		LDUtil.UserID = table["userId"].ToString();
+		userId = LDUtil.UserID;
 		AccountSystem.IsLogin = true;
 		AccountSystem.isLoginning = false;
 		currentAccountID.text = LDUtil.UserID;

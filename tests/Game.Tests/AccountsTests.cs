@@ -1,0 +1,114 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Reflection;
+using System.Threading;
+using Server;
+using UnityEngine;
+using Xunit;
+
+/// <summary>The account screens, news, cloud backup and gift codes against the stand-in web server in this process.</summary>
+public class AccountsTests : GameTest, IDisposable
+{
+    readonly HttpServer server = new HttpServer(ServerData.Load());
+    readonly List<string> log = new List<string>();
+
+    public AccountsTests()
+    {
+        server.Start(0);
+        Environment.SetEnvironmentVariable("GAME_SERVER_URL", "http://127.0.0.1:" + server.Port + "/");
+        Application.logMessageReceived += Log;
+        AccountSystem.IsLogin = false;
+    }
+
+    void Log(string text, string stackTrace, LogType type) { log.Add(text); }
+
+    public new void Dispose()
+    {
+        Application.logMessageReceived -= Log;
+        server.Stop();
+        base.Dispose();
+    }
+
+    static void StepUntil(Func<bool> done)
+    {
+        for (int i = 0; i < 300 && !done(); i++) { Host.Step(0.05f); Thread.Sleep(10); }
+        Assert.True(done());
+    }
+
+    /// <summary>A scene object with a T whose empty public fields (objects, components, lists of 5) are filled, as a scene would wire them.</summary>
+    static T Make<T>() where T : MonoBehaviour
+    {
+        var go = new GameObject(typeof(T).Name);
+        go.SetActive(false);
+        T c = go.AddComponent<T>();
+        foreach (FieldInfo f in typeof(T).GetFields(BindingFlags.Public | BindingFlags.Instance))
+            if (f.GetValue(c) == null) f.SetValue(c, New(f.FieldType, f.Name));
+        go.SetActive(true);
+        return c;
+    }
+
+    static object New(Type t, string name)
+    {
+        if (t == typeof(GameObject)) return new GameObject(name);
+        if (t.IsGenericType && t.GetGenericTypeDefinition() == typeof(List<>))
+        {
+            var list = (IList)Activator.CreateInstance(t);
+            for (int i = 0; i < 5 && New(t.GetGenericArguments()[0], name + i) is object item; i++) list.Add(item);
+            return list;
+        }
+        if (!typeof(Component).IsAssignableFrom(t) || t.IsAbstract) return null;
+        Component c = new GameObject(name).AddComponent(t);
+        if (c is UIInput input) input.label = new GameObject(name + "Label").AddComponent<UILabel>();
+        return c;
+    }
+
+    [Fact]
+    public void AFreshStartRegistersSetsAPasswordAndTheNextStartLogsInWithTheStoredAccount()
+    {
+        LoginView view = Make<LoginView>();
+        StepUntil(() => AccountSystem.IsLogin);
+        string id = LDUtil.UserID;
+        Assert.Equal(id, view.currentAccountID.text);
+        Assert.True(server.Data.Users[int.Parse(id)].Registered);
+        Assert.True(view.setSecretPanel.activeSelf);
+
+        view.secretInput.label.text = view.secretVerifyInput.label.text = "secret7";
+        view.SendMessage("SetSecretFunc");
+        StepUntil(() => LDUtil.Pwd == "secret7");
+
+        Host.Reset();
+        AccountSystem.IsLogin = false;
+        view = Make<LoginView>();
+        StepUntil(() => AccountSystem.IsLogin);
+        Assert.Equal(id, view.currentAccountID.text);
+        Assert.True(view.changeSecretBtn.activeSelf);
+        Assert.Single(server.Data.Users);
+    }
+
+    [Fact]
+    public void AWrongPasswordIsRefusedAndTheAccountStays()
+    {
+        LoginView view = Make<LoginView>();
+        StepUntil(() => AccountSystem.IsLogin);
+        string id = LDUtil.UserID;
+        User other = server.Data.User(int.Parse(id) + 1);
+        other.Registered = true;
+        other.Password = Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes("right1"));
+
+        view.changeAccountId.label.text = other.Id.ToString();
+        view.changeAccountScret.label.text = "wrong1";
+        view.SendMessage("ChangeAccountID");
+        StepUntil(() => log.Contains("Notify: 登录账号失败，请稍候再试"));
+        Assert.Equal(id, LDUtil.UserID);
+    }
+
+    [Fact]
+    public void TheNewsWindowShowsTheServersNews()
+    {
+        MessageWindow.hasShowed = false;
+        NewsWindows news = Make<NewsWindows>();
+        StepUntil(() => news.content.text != "");
+        Assert.Equal(server.Data.News, news.content.text);
+    }
+}
