@@ -37,11 +37,12 @@ public class AccountsTests : GameTest, IDisposable
     }
 
     /// <summary>A scene object with a T whose empty public fields (objects, components, lists of 5) are filled, as a scene would wire them.</summary>
-    static T Make<T>() where T : MonoBehaviour
+    static T Make<T>(Action<T> wire = null) where T : MonoBehaviour
     {
         var go = new GameObject(typeof(T).Name);
         go.SetActive(false);
         T c = go.AddComponent<T>();
+        if (wire != null) wire(c);
         foreach (FieldInfo f in typeof(T).GetFields(BindingFlags.Public | BindingFlags.Instance))
             if (f.GetValue(c) == null) f.SetValue(c, New(f.FieldType, f.Name));
         go.SetActive(true);
@@ -101,6 +102,36 @@ public class AccountsTests : GameTest, IDisposable
         view.SendMessage("ChangeAccountID");
         StepUntil(() => log.Contains("Notify: 登录账号失败，请稍候再试"));
         Assert.Equal(id, LDUtil.UserID);
+    }
+
+    [Fact]
+    public void TheAccountListLogsInWithAnAccountWithoutPasswordAndRefusesOneWithAPassword()
+    {
+        foreach (int id in new[] { 100001, 100002 })
+        {
+            User u = server.Data.User(id);
+            u.Registered = true;
+            u.Uid = LDUtil.UID;
+        }
+        server.Data.Users[100001].Password = "cGFzczE=";
+        AccountSystem.account_List = null;
+        UIAccountStorage storage = Make<UIAccountStorage>(s =>
+        {
+            var slot = new GameObject("slot");
+            slot.AddComponent<UIAutoButtonKey>();
+            slot.AddComponent<ReferenceObject>().reference = slot;
+            s.template = s.newAccountTemplate = slot.AddComponent<AccountDisplay>();
+            s.template.label = slot.AddComponent<UILabel>();
+        });
+        StepUntil(() => storage.slots.Count == 3);
+        Assert.Equal("100001", LDUtil.UserID);
+
+        storage.slots[0].GetComponent<AccountDisplay>().OnAccountClick();
+        StepUntil(() => log.Contains("Notify: 账号或密码错误"));
+        Assert.False(AccountSystem.IsLogin);
+        storage.slots[1].GetComponent<AccountDisplay>().OnAccountClick();
+        StepUntil(() => AccountSystem.IsLogin);
+        Assert.Equal("100002", LDUtil.UserID);
     }
 
     [Fact]

@@ -1,0 +1,18 @@
+using UnityEngine;
+
+/// <summary>
+/// Moves the key (controller) focus between buttons: the buttons above, below and left of this one.
+/// </summary>
+public class UIAutoButtonKey : MonoBehaviour
+{
+	/// <summary>The button that has the focus.</summary>
+	public static UIAutoButtonKey currentDefault;
+	public UIAutoButtonKey upTarget, downTarget, leftTarget;
+
+	/// <summary>Gives this button the focus.</summary>
+	public void Select()
+	{
+		currentDefault = this;
+		UICamera.selectedObject = gameObject;
+	}
+}
