@@ -6,6 +6,17 @@ public static class NGUITools
     /// <summary>When set, the game plays no sounds.</summary>
     public static bool mute;
 
+    static AudioSource mSource;
+
+    /// <summary>Plays the clip once, unless muted.</summary>
+    public static AudioSource PlaySound(AudioClip clip)
+    {
+        if (clip == null || mute) return null;
+        if (mSource == null) mSource = new GameObject("NGUITools sound").AddComponent<AudioSource>();
+        mSource.PlayOneShot(clip);
+        return mSource;
+    }
+
     public static bool GetActive(GameObject go) { return go && go.activeInHierarchy; }
 
     /// <summary>A copy of the prefab, placed at the parent's origin as its child.</summary>
