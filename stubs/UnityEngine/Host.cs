@@ -149,7 +149,7 @@ namespace UnityEngine
         {
             foreach (MonoBehaviour mb in go.GetComponentsInChildren<MonoBehaviour>(true))
             {
-                if (!mb.gameObject.activeSelf) continue;
+                if (!ActiveBelow(mb.gameObject, go)) continue;
                 if (nowActive) { if (!mb.awoken) Awaken(mb); else if (mb.enabled) Call(mb, "OnEnable"); }
                 else
                 {
@@ -157,6 +157,13 @@ namespace UnityEngine
                     mb.StopAllCoroutines();
                 }
             }
+        }
+
+        // Whether the object and its parents below top are active themselves (so top's change reaches it).
+        static bool ActiveBelow(GameObject g, GameObject top)
+        {
+            for (Transform t = g.transform; t != top.transform; t = t.parent) if (!t.gameObject.activeSelf) return false;
+            return true;
         }
 
         internal static void ScheduleDestroy(Object obj, float delay)

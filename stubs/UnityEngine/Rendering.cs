@@ -150,7 +150,7 @@ namespace UnityEngine
     public sealed class Camera : Behaviour
     {
         /// <summary>The first enabled camera tagged MainCamera.</summary>
-        public static Camera main { get { return FindObjectsOfType<Camera>().FirstOrDefault(c => c.CompareTag("MainCamera")); } }
+        public static Camera main { get { return FindObjectsOfType<Camera>().FirstOrDefault(c => c.enabled && c.CompareTag("MainCamera")); } }
         public static Camera mainCamera { get { return main; } }
         /// <summary>There is no screen: a 4:3 view unless set.</summary>
         public float aspect = 4f / 3f;
