@@ -4,7 +4,7 @@ using System.Collections.Generic;
 
 namespace UnityEngine
 {
-    public enum WrapMode { Default = 0, Once = 1, Loop = 2 }
+    public enum WrapMode { Default = 0, Once = 1 }
 
     /// <summary>The states of the clips it was told to play; the one last played runs until stopped or
     /// another is played (with WrapMode.Once it ends at once: clips have no length here).</summary>
@@ -44,7 +44,6 @@ namespace UnityEngine
 
     public struct AnimatorStateInfo
     {
-        internal string name;
-        public bool IsName(string name) { return this.name == name; }
+        public bool IsName(string name) { return false; }
     }
 }

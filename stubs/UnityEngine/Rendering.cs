@@ -139,7 +139,7 @@ namespace UnityEngine
             bounds = new Bounds((min + max) * 0.5f, max - min);
         }
     }
-    public enum MeshTopology { Triangles = 0, Quads = 2 }
+    public enum MeshTopology { Quads = 2 }
 
     public sealed class MeshFilter : Component
     {
