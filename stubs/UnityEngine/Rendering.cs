@@ -139,7 +139,7 @@ namespace UnityEngine
             bounds = new Bounds((min + max) * 0.5f, max - min);
         }
     }
-    public enum MeshTopology { Triangles = 0, Quads = 2 }
+    public enum MeshTopology { Quads = 2 }
 
     public sealed class MeshFilter : Component
     {
@@ -150,7 +150,7 @@ namespace UnityEngine
     public sealed class Camera : Behaviour
     {
         /// <summary>The first enabled camera tagged MainCamera.</summary>
-        public static Camera main { get { return FindObjectsOfType<Camera>().FirstOrDefault(c => c.CompareTag("MainCamera")); } }
+        public static Camera main { get { return FindObjectsOfType<Camera>().FirstOrDefault(c => c.enabled && c.CompareTag("MainCamera")); } }
         public static Camera mainCamera { get { return main; } }
         /// <summary>There is no screen: a 4:3 view unless set.</summary>
         public float aspect = 4f / 3f;
