@@ -1,6 +1,9 @@
 // The start: Unity is the host and is not here, so this program plays its part for the first scene.
 using System;
+using System.Collections;
+using System.Collections.Generic;
 using System.IO;
+using System.Reflection;
 using System.Threading;
 using EvdeRa;
 using Server;
@@ -13,6 +16,34 @@ class Program
         if (string.IsNullOrEmpty(Environment.GetEnvironmentVariable("GAME_DATA_PATH")))
             Environment.SetEnvironmentVariable("GAME_DATA_PATH", Path.Combine(Path.GetTempPath(), "game-start"));
         Console.WriteLine("data folder: " + Application.persistentDataPath);
+
+        // The web server: the stand-in, in this process, unless GAME_SERVER_URL names one already running.
+        ServerData data = ServerData.Load();
+        HttpServer web = null;
+        if (Environment.GetEnvironmentVariable("GAME_SERVER_URL") == null)
+        {
+            web = new HttpServer(data);
+            web.Start(0);
+            Environment.SetEnvironmentVariable("GAME_SERVER_URL", "http://127.0.0.1:" + web.Port + "/");
+            PlayerPrefs.DeleteAll(); // a new server knows no account yet: this is the player's first start
+            PlayerPrefs.Save();
+        }
+        // The login screen: the first start registers an account and sets its password, the next start logs in with it.
+        for (int run = 1; run <= 2; run++)
+        {
+            Host.Reset();
+            AccountSystem.IsLogin = false;
+            LoginView login = Scene<LoginView>();
+            RunUntil(() => AccountSystem.IsLogin);
+            Console.WriteLine("start " + run + ": account shown " + login.currentAccountID.text + ", password set: " + (LDUtil.Pwd != ""));
+            login.secretInput.label.text = login.secretVerifyInput.label.text = "secret7";
+            if (run == 1) login.SendMessage("SetSecretFunc");
+            RunUntil(() => LDUtil.Pwd != "");
+        }
+        MessageWindow.hasShowed = false;
+        NewsWindows newsWindow = Scene<NewsWindows>();
+        RunUntil(() => newsWindow.content.text != "");
+        Console.WriteLine("news window: " + newsWindow.content.text);
 
         var start = new GameObject("LDInit");
         start.AddComponent<LDUtil>();
@@ -28,9 +59,9 @@ class Program
         SocketServer server = null;
         if (Environment.GetEnvironmentVariable("GAME_SOCKET_HOST") == null)
         {
-            server = new SocketServer(ServerData.Load());
+            server = new SocketServer(data);
             server.Start(0);
-            server.Data.SendMail(1001, 0, "system", "Welcome", "Your first reward", 100);
+            server.Data.SendMail(Convert.ToInt32(LDUtil.UserID), 0, "system", "Welcome", "Your first reward", 100);
             Environment.SetEnvironmentVariable("GAME_SOCKET_HOST", "127.0.0.1");
             Environment.SetEnvironmentVariable("GAME_SOCKET_PORT", server.Port.ToString());
         }
@@ -47,6 +78,34 @@ class Program
             Console.WriteLine("mail " + mail.mailId + " from " + mail.fromUserNickname + ": " + mail.title);
         client.disconnect();
         server?.Stop();
+        web?.Stop();
+    }
+
+    // An object of the scene with a T, its empty fields (objects, components, lists of 5) wired as the scene's are.
+    static T Scene<T>() where T : MonoBehaviour
+    {
+        var go = new GameObject(typeof(T).Name);
+        go.SetActive(false);
+        T c = go.AddComponent<T>();
+        foreach (FieldInfo f in typeof(T).GetFields(BindingFlags.Public | BindingFlags.Instance))
+            if (f.GetValue(c) == null) f.SetValue(c, New(f.FieldType, f.Name));
+        go.SetActive(true);
+        return c;
+    }
+
+    static object New(Type t, string name)
+    {
+        if (t == typeof(GameObject)) return new GameObject(name);
+        if (t.IsGenericType && t.GetGenericTypeDefinition() == typeof(List<>))
+        {
+            var list = (IList)Activator.CreateInstance(t);
+            for (int i = 0; i < 5 && New(t.GetGenericArguments()[0], name + i) is object item; i++) list.Add(item);
+            return list;
+        }
+        if (!typeof(Component).IsAssignableFrom(t) || t.IsAbstract) return null;
+        Component c = new GameObject(name).AddComponent(t);
+        if (c is UIInput input) input.label = new GameObject(name + "Label").AddComponent<UILabel>();
+        return c;
     }
 
     // A command for the signed-in user (the commands' classes are the game's own, reached through CmdMaker).
