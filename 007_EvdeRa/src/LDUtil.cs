@@ -97,16 +97,16 @@ public class LDUtil : MonoBehaviour
 	public void NetResquest(string url, NetCallBack ncb, float waitSeconds, bool showNotifys, WWWForm form = null, bool clearUI = false)
 	{
 		if (HasNet())
-			StartCoroutine(GetJson(url, ncb, waitSeconds, form));
+			StartCoroutine(GetJson(url, ncb, waitSeconds, form, clearUI));
 		else
 			Notify.Notification(T.UI("Please connect to the network"), Color.red, 2.0f);
 	}
 
 	/// <summary>
-	/// Asks url (a GET; a POST with a form or raw data) and hands the JSON object it answers to ncb.
-	/// A failure or timeout is shown and ncb is not called.
+	/// Asks url (a GET; a POST with a form or raw data) and hands the JSON object it answers to ncb;
+	/// clearUI returns the inventory screens to the game first. A failure or timeout is shown and ncb is not called.
 	/// </summary>
-	public static IEnumerator GetJson(string url, NetCallBack ncb, float waitSeconds, WWWForm form = null, byte[] postData = null)
+	public static IEnumerator GetJson(string url, NetCallBack ncb, float waitSeconds, WWWForm form = null, bool clearUI = false, byte[] postData = null)
 	{
 		WWW www;
 		if (form != null) www = new WWW(url, form);
@@ -115,6 +115,8 @@ public class LDUtil : MonoBehaviour
 		float waitTime = Time.realtimeSinceStartup;
 		while (!www.isDone && Time.realtimeSinceStartup - waitTime < waitSeconds)
 			yield return null;
+		if (clearUI)
+			Inventory.Instance.GameMode();
 		if (!www.isDone)
 			Notify.Notification(T.UI("The request timed out. Please try again later"), Color.red, 2.0f);
 		else if (www.error != null)

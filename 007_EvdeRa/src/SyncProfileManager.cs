@@ -87,7 +87,7 @@ public class SyncProfileManager : MonoBehaviour
 			}
 			else
 				uploadStatus = table["result"].ToString() == "10005" ? UploadStatusEnum.Error_VersionError : UploadStatusEnum.Error_NetError;
-		}, GameCommon.TIMEOUT, null, zipBytes));
+		}, GameCommon.TIMEOUT, null, false, zipBytes));
 		if (uploadStatus == UploadStatusEnum.Uploading) uploadStatus = UploadStatusEnum.Error_NetError;
 		isStatusPanelUpdate = true;
 	}
