@@ -18,6 +18,7 @@ namespace UnityEngine
             set { if (index == 0) x = value; else if (index == 1) y = value; else throw new IndexOutOfRangeException(); }
         }
         public float sqrMagnitude { get { return x * x + y * y; } }
+        public float SqrMagnitude() { return sqrMagnitude; }
         public float magnitude { get { return Mathf.Sqrt(sqrMagnitude); } }
         public Vector2 normalized { get { float m = magnitude; return m > 1E-05f ? this / m : zero; } }
         public void Normalize() { this = normalized; }
