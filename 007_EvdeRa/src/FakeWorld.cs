@@ -66,6 +66,51 @@ public partial class FakeWorld : IWorld
   }
 
   public int ChunkCount { get { return 0; } }
+
+  public void Modify(System.Collections.Generic.Dictionary<Vector3i, Block> blocks)
+  {
+  }
+  #endregion
+
+  #region IWorld Beds, chests and data (nothing is kept)
+  public void AddBed(Bed bed)
+  {
+  }
+
+  public void removeBed(Vector3i bedId)
+  {
+  }
+
+  public System.Collections.Generic.List<Bed> GetBeds()
+  {
+    return new System.Collections.Generic.List<Bed>();
+  }
+
+  public System.Collections.Generic.List<LootItem> GetChestContent(Vector3i chestCoord)
+  {
+    return new System.Collections.Generic.List<LootItem>();
+  }
+
+  public void SetChestContent(Vector3i chestCoord, System.Collections.Generic.List<LootItem> items)
+  {
+  }
+
+  public void DeleteChest(Vector3i chestCoord)
+  {
+  }
+
+  public object GetData(Vector3i coord)
+  {
+    return null;
+  }
+
+  public void SetData(Vector3i coord, object obj)
+  {
+  }
+
+  public void DeleteData(Vector3i coord)
+  {
+  }
   #endregion
 
   #region IWorld World

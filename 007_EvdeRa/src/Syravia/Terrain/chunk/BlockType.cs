@@ -71,7 +71,7 @@ namespace Syravia.Terrain.chunk {
 		}
 
 		public BlockType(string name, int model, bool solid, bool liquid, bool diggable, bool scoopable, bool spawner, BlockLight opacity, BlockLight light,float strength,
-			float shovelstrength, float axestrength, float hammerstrength, DigSound digSound, bool connectToFence)
+			float shovelstrength, float axestrength, float hammerstrength, DigSound digSound, bool connectToFence = false)
 			: this(name, solid, liquid, diggable, scoopable, spawner, false, opacity, 0, -1, -1, -1, -1, -1, -1, light, 1, strength, 
 				shovelstrength, axestrength, hammerstrength, digSound, connectToFence) {
 			this.model = model;
@@ -81,7 +81,7 @@ namespace Syravia.Terrain.chunk {
 
 		public BlockType(string name, bool solid, bool liquid, bool diggable, bool scoopable, bool spawner, BlockLight opacity,
 			BlockLight light, byte material, short leftTexture, short rightTexture,float strength,
-			float shovelstrength, float axestrength, float hammerstrength, DigSound digSound, bool connectToFence)
+			float shovelstrength, float axestrength, float hammerstrength, DigSound digSound, bool connectToFence = false)
 			: this(name, solid, liquid, diggable, scoopable, spawner, false, opacity, material, -1, -1, leftTexture, rightTexture, -1, -1, light, 1, 
 				strength, shovelstrength, axestrength, hammerstrength, digSound, connectToFence) {
 			shape = Shape.Cross;

@@ -734,11 +734,10 @@ namespace Syravia.Terrain.chunk
                 BlockLight.OPAQUE, Surface.OPAQUEMAT, (short)57, (short)57, (short)57, (short)57, (short)57, (short)57,
                         new BlockLight(), 2, 13F, 27F, 22F, 7F, Syravia.Terrain.chunk.BlockType.DigSound.Iron, false, false);
 
-            // This entry and the others below that pass BlockType.BlockId use a shorter
-            // constructor. It has no six-number list, and the value passed comes from the BlockId
-            // enum nested in BlockType, not from BlockTypes.BlockId. Its place in blocks still
-            // decides the id assigned below.
-            DoorBlock = new BlockType("Wood Door", BlockType.BlockId.DoorBlock, false, false, true,false,false,
+            // This entry and the others below that pass a BlockId use a shorter constructor. It
+            // has no six-number list; the BlockId value is the model number. Its place in blocks
+            // still decides the id assigned below.
+            DoorBlock = new BlockType("Wood Door", (int)BlockId.DoorBlock, false, false, true,false,false,
                 BlockLight.TRANSPARENT, BlockLight.DARK, 10F, 13F, 3F, 10F, Syravia.Terrain.chunk.BlockType.DigSound.Wood);
 
             // Candle is a GlowBlockType. It uses the short form with an integer and two numbers in
@@ -746,7 +745,7 @@ namespace Syravia.Terrain.chunk
             Candle = new GlowBlockType("Candle", false, false, true,false, false,
             BlockLight.TRANSPARENT, new BlockLight(15, 15, 0, 0), 3, 47, 47, 2F, 2F, 2F, 2F, Syravia.Terrain.chunk.BlockType.DigSound.Wood);
 
-            FenceGate = new BlockType("Fence Gate", BlockType.BlockId.FenceGate, false, false, true, false, false,
+            FenceGate = new BlockType("Fence Gate", (int)BlockId.FenceGate, false, false, true, false, false,
                 BlockLight.TRANSPARENT, BlockLight.DARK, 10F, 13F, 3F, 10F, Syravia.Terrain.chunk.BlockType.DigSound.Wood);
             
             // Grass3D and the plant entries further down use the short constructor without a
@@ -754,182 +753,182 @@ namespace Syravia.Terrain.chunk
             Grass3D = new BlockType("Grass 3D", false, false, true, false, false,
             BlockLight.TRANSPARENT, BlockLight.DARK, 3, 55, 55, 4F, 1F, 4F, 10F, Syravia.Terrain.chunk.BlockType.DigSound.Grass);
 
-            Ladder = new BlockType("Ladder", BlockType.BlockId.Ladder, false, false, true, false, false,
+            Ladder = new BlockType("Ladder", (int)BlockId.Ladder, false, false, true, false, false,
                 BlockLight.TRANSPARENT, BlockLight.DARK, 10F, 10F, 3F, 10F, Syravia.Terrain.chunk.BlockType.DigSound.Wood);
 
             // Fence and the other fence entries pass a trailing true, which the stairs, doors and
             // gates built with the same constructor leave out.
-            Fence = new BlockType("Fence", BlockType.BlockId.Fence, false, false, true, false, false,
+            Fence = new BlockType("Fence", (int)BlockId.Fence, false, false, true, false, false,
                 BlockLight.TRANSPARENT, BlockLight.DARK, 10F, 10F, 3F, 10F, Syravia.Terrain.chunk.BlockType.DigSound.Wood, true);
 
-            TrapDoor = new BlockType("TrapDoor", BlockType.BlockId.TrapDoor, false, false, true, false, false,
+            TrapDoor = new BlockType("TrapDoor", (int)BlockId.TrapDoor, false, false, true, false, false,
                 BlockLight.TRANSPARENT, BlockLight.DARK, 10F, 10F, 3F, 10F, Syravia.Terrain.chunk.BlockType.DigSound.Wood);
             
-            Skull = new BlockType("Skull", BlockType.BlockId.Skull, true, false, true, false, false,
+            Skull = new BlockType("Skull", (int)BlockId.Skull, true, false, true, false, false,
                 BlockLight.TRANSPARENT, BlockLight.DARK, 2F, 2F, 2F, 2F, Syravia.Terrain.chunk.BlockType.DigSound.Stone);
 
-            ChristmasTree = new BlockType("Christmas Tree", BlockType.BlockId.ChristmasTree, false, false, true, false, false,
+            ChristmasTree = new BlockType("Christmas Tree", (int)BlockId.ChristmasTree, false, false, true, false, false,
                 BlockLight.TRANSPARENT, BlockLight.DARK, 10F, 10F, 3F, 10F, Syravia.Terrain.chunk.BlockType.DigSound.Wood);
 
-            Stair = new BlockType("Stair", BlockType.BlockId.Stair, false, false, true, false, false,
+            Stair = new BlockType("Stair", (int)BlockId.Stair, false, false, true, false, false,
                 BlockLight.TRANSPARENT, BlockLight.DARK, 10F, 10F, 3F, 10F, Syravia.Terrain.chunk.BlockType.DigSound.Wood);
 
-            Safebox = new BlockType("Safebox", BlockType.BlockId.Safebox, true, false, true, false, false,
+            Safebox = new BlockType("Safebox", (int)BlockId.Safebox, true, false, true, false, false,
                 BlockLight.TRANSPARENT, BlockLight.DARK, 8F, 13F, 4F, 10F, Syravia.Terrain.chunk.BlockType.DigSound.Wood);
 
-            Table = new BlockType("Table", BlockType.BlockId.Table, false, false, true, false, false,
+            Table = new BlockType("Table", (int)BlockId.Table, false, false, true, false, false,
                 BlockLight.TRANSPARENT, BlockLight.DARK, 10F, 10F, 3F, 10F, Syravia.Terrain.chunk.BlockType.DigSound.Wood);
 
-            Chair = new BlockType("Chair", BlockType.BlockId.Chair, false, false, true, false, false,
+            Chair = new BlockType("Chair", (int)BlockId.Chair, false, false, true, false, false,
                 BlockLight.TRANSPARENT, BlockLight.DARK, 10F, 10F, 3F, 10F, Syravia.Terrain.chunk.BlockType.DigSound.Wood);
 
-            ElectricPipe = new BlockType("Electric Pipe", BlockType.BlockId.ElectricPipe, false, false, true, false, false,
+            ElectricPipe = new BlockType("Electric Pipe", (int)BlockId.ElectricPipe, false, false, true, false, false,
                 BlockLight.TRANSPARENT, BlockLight.DARK, 3F, 5F, 3F, 3F, Syravia.Terrain.chunk.BlockType.DigSound.Iron);
 
-            PalmStairs = new BlockType("Palm Stairs", BlockType.BlockId.PalmStairs, false, false, true, false, false,
+            PalmStairs = new BlockType("Palm Stairs", (int)BlockId.PalmStairs, false, false, true, false, false,
                 BlockLight.TRANSPARENT, BlockLight.DARK, 10F, 10F, 3F, 10F, Syravia.Terrain.chunk.BlockType.DigSound.Wood);
 
-            BirchStairs = new BlockType("Birch Stairs", BlockType.BlockId.BirchStairs, false, false, true, false, false,
+            BirchStairs = new BlockType("Birch Stairs", (int)BlockId.BirchStairs, false, false, true, false, false,
                 BlockLight.TRANSPARENT, BlockLight.DARK, 10F, 10F, 3F, 10F, Syravia.Terrain.chunk.BlockType.DigSound.Wood);
 
-            StoneStairs = new BlockType("Stone Stairs", BlockType.BlockId.StoneStairs, false, false, true, false, false,
+            StoneStairs = new BlockType("Stone Stairs", (int)BlockId.StoneStairs, false, false, true, false, false,
                 BlockLight.TRANSPARENT, BlockLight.DARK, 6F, 13F, 13F, 3F, Syravia.Terrain.chunk.BlockType.DigSound.Stone);
 
-            BrickStairs = new BlockType("Brick Stairs", BlockType.BlockId.BrickStairs, false, false, true, false, false,
+            BrickStairs = new BlockType("Brick Stairs", (int)BlockId.BrickStairs, false, false, true, false, false,
                 BlockLight.TRANSPARENT, BlockLight.DARK, 6F, 13F, 13F, 3F, Syravia.Terrain.chunk.BlockType.DigSound.Stone);
 
-            StoneFence = new BlockType("Stone Fence", BlockType.BlockId.StoneFence, false, false, true, false, false,
+            StoneFence = new BlockType("Stone Fence", (int)BlockId.StoneFence, false, false, true, false, false,
                 BlockLight.TRANSPARENT, BlockLight.DARK, 6F, 13F, 13F, 3F, Syravia.Terrain.chunk.BlockType.DigSound.Stone, true);
 
-            OldStoneFence = new BlockType("Old Stone Fence", BlockType.BlockId.OldStoneFence, false, false, true, false, false,
+            OldStoneFence = new BlockType("Old Stone Fence", (int)BlockId.OldStoneFence, false, false, true, false, false,
                 BlockLight.TRANSPARENT, BlockLight.DARK, 6F, 13F, 13F, 3F, Syravia.Terrain.chunk.BlockType.DigSound.Stone, true);
 
-            BrickFence = new BlockType("Brick Fence", BlockType.BlockId.BrickFence, false, false, true, false, false,
+            BrickFence = new BlockType("Brick Fence", (int)BlockId.BrickFence, false, false, true, false, false,
                 BlockLight.TRANSPARENT, BlockLight.DARK, 6F, 13F, 13F, 3F, Syravia.Terrain.chunk.BlockType.DigSound.Stone, true);
 
-            OldStoneStairs = new BlockType("Old Stone Stairs", BlockType.BlockId.OldStoneStairs, false, false, true, false, false,
+            OldStoneStairs = new BlockType("Old Stone Stairs", (int)BlockId.OldStoneStairs, false, false, true, false, false,
                 BlockLight.TRANSPARENT, BlockLight.DARK, 6F, 13F, 13F, 3F, Syravia.Terrain.chunk.BlockType.DigSound.Stone);
 
-            BirchFence = new BlockType("Birch Fence", BlockType.BlockId.BirchFence, false, false, true, false, false,
+            BirchFence = new BlockType("Birch Fence", (int)BlockId.BirchFence, false, false, true, false, false,
                 BlockLight.TRANSPARENT, BlockLight.DARK, 10F, 10F, 3F, 10F, Syravia.Terrain.chunk.BlockType.DigSound.Wood, true);
 
-            PalmFence = new BlockType("Palm Fence", BlockType.BlockId.PalmFence, false, false, true, false, false,
+            PalmFence = new BlockType("Palm Fence", (int)BlockId.PalmFence, false, false, true, false, false,
                 BlockLight.TRANSPARENT, BlockLight.DARK, 10F, 10F, 3F, 10F, Syravia.Terrain.chunk.BlockType.DigSound.Wood, true);
 
-            MetalFenceGate = new BlockType("Metal Fence Gate", BlockType.BlockId.MetalFenceGate, false, false, true, false, false,
+            MetalFenceGate = new BlockType("Metal Fence Gate", (int)BlockId.MetalFenceGate, false, false, true, false, false,
                 BlockLight.TRANSPARENT, BlockLight.DARK, 6F, 13F, 13F, 3F, Syravia.Terrain.chunk.BlockType.DigSound.Iron);
 
             // DragonStatueLava passes true in the fifth flag, while its stone and golden siblings
             // pass false. Otherwise the three statues share every value.
-            DragonStatueLava = new BlockType("Dragon Statue Lava", BlockType.BlockId.DragonStatueLava, false, false, true, false, true,
+            DragonStatueLava = new BlockType("Dragon Statue Lava", (int)BlockId.DragonStatueLava, false, false, true, false, true,
                 BlockLight.TRANSPARENT, BlockLight.DARK, 6F, 13F, 13F, 3F, Syravia.Terrain.chunk.BlockType.DigSound.Stone);
 
-            DragonStatueStone = new BlockType("Dragon Statue Stone", BlockType.BlockId.DragonStatueStone, false, false, true, false, false,
+            DragonStatueStone = new BlockType("Dragon Statue Stone", (int)BlockId.DragonStatueStone, false, false, true, false, false,
                 BlockLight.TRANSPARENT, BlockLight.DARK, 6F, 13F, 13F, 3F, Syravia.Terrain.chunk.BlockType.DigSound.Stone);
 
-            DragonStatueGolden = new BlockType("Dragon Statue Golden", BlockType.BlockId.DragonStatueGolden, false, false, true, false, false,
+            DragonStatueGolden = new BlockType("Dragon Statue Golden", (int)BlockId.DragonStatueGolden, false, false, true, false, false,
                 BlockLight.TRANSPARENT, BlockLight.DARK, 6F, 13F, 13F, 3F, Syravia.Terrain.chunk.BlockType.DigSound.Stone);
 
-            HalfBlockBirch = new BlockType("Half Block Birch", BlockType.BlockId.HalfBlockBirch, false, false, true, false, false,
+            HalfBlockBirch = new BlockType("Half Block Birch", (int)BlockId.HalfBlockBirch, false, false, true, false, false,
                 BlockLight.TRANSPARENT, BlockLight.DARK, 10F, 10F, 3F, 10F, Syravia.Terrain.chunk.BlockType.DigSound.Wood);
 
-            HalfBlockBrick = new BlockType("Half Block Brick", BlockType.BlockId.HalfBlockBrick, false, false, true, false, false,
+            HalfBlockBrick = new BlockType("Half Block Brick", (int)BlockId.HalfBlockBrick, false, false, true, false, false,
                 BlockLight.TRANSPARENT, BlockLight.DARK, 6F, 13F, 13F, 3F, Syravia.Terrain.chunk.BlockType.DigSound.Stone);
 
             // HalfBlockClearStone, HalfBlockRock and HalfBlockSnow, and the matching triangular
             // blocks, take the wood hardness values and wood dig sound. Only the brick variants
             // use the stone values. Change them per entry if a variant should dig like its
             // material.
-            HalfBlockClearStone = new BlockType("Half Block ClearStone", BlockType.BlockId.HalfBlockClearStone, false, false, true, false, false,
+            HalfBlockClearStone = new BlockType("Half Block ClearStone", (int)BlockId.HalfBlockClearStone, false, false, true, false, false,
                 BlockLight.TRANSPARENT, BlockLight.DARK, 10F, 10F, 3F, 10F, Syravia.Terrain.chunk.BlockType.DigSound.Wood);
 
-            HalfBlockRock = new BlockType("Half Block Rock", BlockType.BlockId.HalfBlockRock, false, false, true, false, false,
+            HalfBlockRock = new BlockType("Half Block Rock", (int)BlockId.HalfBlockRock, false, false, true, false, false,
                 BlockLight.TRANSPARENT, BlockLight.DARK, 10F, 10F, 3F, 10F, Syravia.Terrain.chunk.BlockType.DigSound.Wood);
 
-            HalfBlockSnow = new BlockType("Half Block Snow", BlockType.BlockId.HalfBlockSnow, false, false, true, false, false,
+            HalfBlockSnow = new BlockType("Half Block Snow", (int)BlockId.HalfBlockSnow, false, false, true, false, false,
                 BlockLight.TRANSPARENT, BlockLight.DARK, 10F, 10F, 3F, 10F, Syravia.Terrain.chunk.BlockType.DigSound.Wood);
 
-            TriangularBlockBirch = new BlockType("Triangular Block Birch", BlockType.BlockId.TriangularBlockBirch, false, false, true, false, false,
+            TriangularBlockBirch = new BlockType("Triangular Block Birch", (int)BlockId.TriangularBlockBirch, false, false, true, false, false,
                 BlockLight.TRANSPARENT, BlockLight.DARK, 10F, 10F, 3F, 10F, Syravia.Terrain.chunk.BlockType.DigSound.Wood);
 
-            TriangularBlockBrick = new BlockType("Triangular Block Brick", BlockType.BlockId.TriangularBlockBrick, false, false, true, false, false,
+            TriangularBlockBrick = new BlockType("Triangular Block Brick", (int)BlockId.TriangularBlockBrick, false, false, true, false, false,
                 BlockLight.TRANSPARENT, BlockLight.DARK, 6F, 13F, 13F, 3F, Syravia.Terrain.chunk.BlockType.DigSound.Stone);
 
-            TriangularBlockClearStone = new BlockType("Triangular Block ClearStone", BlockType.BlockId.TriangularBlockClearStone, false, false, true, false, false,
+            TriangularBlockClearStone = new BlockType("Triangular Block ClearStone", (int)BlockId.TriangularBlockClearStone, false, false, true, false, false,
                 BlockLight.TRANSPARENT, BlockLight.DARK, 10F, 10F, 3F, 10F, Syravia.Terrain.chunk.BlockType.DigSound.Wood);
 
-            TriangularBlockRock = new BlockType("Triangular Block Rock", BlockType.BlockId.TriangularBlockRock, false, false, true, false, false,
+            TriangularBlockRock = new BlockType("Triangular Block Rock", (int)BlockId.TriangularBlockRock, false, false, true, false, false,
                 BlockLight.TRANSPARENT, BlockLight.DARK, 10F, 10F, 3F, 10F, Syravia.Terrain.chunk.BlockType.DigSound.Wood);
 
-            TriangularBlockSnow = new BlockType("Triangular Block Snow", BlockType.BlockId.TriangularBlockSnow, false, false, true, false, false,
+            TriangularBlockSnow = new BlockType("Triangular Block Snow", (int)BlockId.TriangularBlockSnow, false, false, true, false, false,
                 BlockLight.TRANSPARENT, BlockLight.DARK, 10F, 10F, 3F, 10F, Syravia.Terrain.chunk.BlockType.DigSound.Wood);
 
             // These two display names end in "OnceSpawner". GetByName must be given the full
             // string, suffix included.
-            HistoricalText1 = new BlockType("Historical Text1 OnceSpawner", BlockType.BlockId.HistoricalText1, false, false, true, false, false,
+            HistoricalText1 = new BlockType("Historical Text1 OnceSpawner", (int)BlockId.HistoricalText1, false, false, true, false, false,
                 BlockLight.TRANSPARENT, BlockLight.DARK, 10F, 10F, 3F, 10F, Syravia.Terrain.chunk.BlockType.DigSound.Wood);
 
-            AngelGraveyard = new BlockType("Angel Graveyard OnceSpawner", BlockType.BlockId.AngelGraveyard, false, false, true, false, false,
+            AngelGraveyard = new BlockType("Angel Graveyard OnceSpawner", (int)BlockId.AngelGraveyard, false, false, true, false, false,
                 BlockLight.TRANSPARENT, BlockLight.DARK, 10F, 10F, 3F, 10F, Syravia.Terrain.chunk.BlockType.DigSound.Wood);
 
 
             // The Inferior furniture passes its own four-value BlockLight in the first light slot.
             // The Quality furniture passes BlockLight.TRANSPARENT there.
-            InferiorBed = new BlockType("Inferior Bed", BlockType.BlockId.InferiorBed,false,false,true,false,false,
+            InferiorBed = new BlockType("Inferior Bed", (int)BlockId.InferiorBed,false,false,true,false,false,
                 new BlockLight(15,15,15,13), BlockLight.DARK, 10F, 10F, 3F, 10F, Syravia.Terrain.chunk.BlockType.DigSound.Wood, false);
-            InferiorBench = new BlockType("Inferior Bench", BlockType.BlockId.InferiorBench,false,false,true,false,false,
+            InferiorBench = new BlockType("Inferior Bench", (int)BlockId.InferiorBench,false,false,true,false,false,
                 new BlockLight(15,15,15,13), BlockLight.DARK, 10F, 10F, 3F, 10F, Syravia.Terrain.chunk.BlockType.DigSound.Wood, false);
-            InferiorChair = new BlockType("Inferior Chair", BlockType.BlockId.InferiorChair,false,false,true,false,false,
+            InferiorChair = new BlockType("Inferior Chair", (int)BlockId.InferiorChair,false,false,true,false,false,
                 new BlockLight(15,15,15,13), BlockLight.DARK, 10F, 10F, 3F, 10F, Syravia.Terrain.chunk.BlockType.DigSound.Wood, false);
-            InferiorTable = new BlockType("Inferior Table", BlockType.BlockId.InferiorTable,false,false,true,false,false,
+            InferiorTable = new BlockType("Inferior Table", (int)BlockId.InferiorTable,false,false,true,false,false,
                 new BlockLight(15,15,15,13), BlockLight.DARK, 10F, 10F, 3F, 10F, Syravia.Terrain.chunk.BlockType.DigSound.Wood, false);
-            InferiorWardrobe1 = new BlockType("Inferior Wardrobe1", BlockType.BlockId.InferiorWardrobe1,false,false,true,false,false,
+            InferiorWardrobe1 = new BlockType("Inferior Wardrobe1", (int)BlockId.InferiorWardrobe1,false,false,true,false,false,
                 new BlockLight(15,15,15,13), BlockLight.DARK, 10F, 10F, 3F, 10F, Syravia.Terrain.chunk.BlockType.DigSound.Wood, false);
-            InferiorWardrobe2 = new BlockType("Inferior Wardrobe2", BlockType.BlockId.InferiorWardrobe2,false,false,true,false,false,
+            InferiorWardrobe2 = new BlockType("Inferior Wardrobe2", (int)BlockId.InferiorWardrobe2,false,false,true,false,false,
                 new BlockLight(15,15,15,13), BlockLight.DARK, 10F, 10F, 3F, 10F, Syravia.Terrain.chunk.BlockType.DigSound.Wood, false);
 
-            QualityArmchair = new BlockType("Quality Armchair", BlockType.BlockId.QualityArmchair,false,false,true,false,false,
+            QualityArmchair = new BlockType("Quality Armchair", (int)BlockId.QualityArmchair,false,false,true,false,false,
                 BlockLight.TRANSPARENT, BlockLight.DARK, 10F, 10F, 3F, 10F, Syravia.Terrain.chunk.BlockType.DigSound.Wood, false);
-            QualityBed = new BlockType("Quality Bed", BlockType.BlockId.QualityBed,false,false,true,false,false,
+            QualityBed = new BlockType("Quality Bed", (int)BlockId.QualityBed,false,false,true,false,false,
                 BlockLight.TRANSPARENT, BlockLight.DARK, 10F, 10F, 3F, 10F, Syravia.Terrain.chunk.BlockType.DigSound.Wood, false);
-            QualityBench = new BlockType("Quality Bench", BlockType.BlockId.QualityBench,false,false,true,false,false,
+            QualityBench = new BlockType("Quality Bench", (int)BlockId.QualityBench,false,false,true,false,false,
                 BlockLight.TRANSPARENT, BlockLight.DARK, 10F, 10F, 3F, 10F, Syravia.Terrain.chunk.BlockType.DigSound.Wood, false);
-            QualityTable1 = new BlockType("Quality Table1", BlockType.BlockId.QualityTable1,false,false,true,false,false,
+            QualityTable1 = new BlockType("Quality Table1", (int)BlockId.QualityTable1,false,false,true,false,false,
                 BlockLight.TRANSPARENT, BlockLight.DARK, 10F, 10F, 3F, 10F, Syravia.Terrain.chunk.BlockType.DigSound.Wood, false);
-            QualityTable2 = new BlockType("Quality Table2", BlockType.BlockId.QualityTable2,false,false,true,false,false,
+            QualityTable2 = new BlockType("Quality Table2", (int)BlockId.QualityTable2,false,false,true,false,false,
                 BlockLight.TRANSPARENT, BlockLight.DARK, 10F, 10F, 3F, 10F, Syravia.Terrain.chunk.BlockType.DigSound.Wood, false);
-            QualityWardrobe1 = new BlockType("Quality Wardrobe1", BlockType.BlockId.QualityWardrobe1,false,false,true,false,false,
+            QualityWardrobe1 = new BlockType("Quality Wardrobe1", (int)BlockId.QualityWardrobe1,false,false,true,false,false,
                 BlockLight.TRANSPARENT, BlockLight.DARK, 10F, 10F, 3F, 10F, Syravia.Terrain.chunk.BlockType.DigSound.Wood, false);
-            QualityWardrobe2 = new BlockType("Quality Wardrobe2", BlockType.BlockId.QualityWardrobe2,false,false,true,false,false,
+            QualityWardrobe2 = new BlockType("Quality Wardrobe2", (int)BlockId.QualityWardrobe2,false,false,true,false,false,
                 BlockLight.TRANSPARENT, BlockLight.DARK, 10F, 10F, 3F, 10F, Syravia.Terrain.chunk.BlockType.DigSound.Wood, false);
-            QualityWardrobe3 = new BlockType("Quality Wardrobe3", BlockType.BlockId.QualityWardrobe3,false,false,true,false,false,
+            QualityWardrobe3 = new BlockType("Quality Wardrobe3", (int)BlockId.QualityWardrobe3,false,false,true,false,false,
                 BlockLight.TRANSPARENT, BlockLight.DARK, 10F, 10F, 3F, 10F, Syravia.Terrain.chunk.BlockType.DigSound.Wood, false);
 
-            DomeWindow = new BlockType("Dome Window", BlockType.BlockId.DomeWindow,false,false,true,false,false,
+            DomeWindow = new BlockType("Dome Window", (int)BlockId.DomeWindow,false,false,true,false,false,
                 BlockLight.TRANSPARENT, BlockLight.DARK, 10F, 10F, 3F, 10F, Syravia.Terrain.chunk.BlockType.DigSound.Wood, false);
-            GridDoor = new BlockType("Grid Door", BlockType.BlockId.GridDoor,false,false,true,false,false,
+            GridDoor = new BlockType("Grid Door", (int)BlockId.GridDoor,false,false,true,false,false,
                 BlockLight.TRANSPARENT, BlockLight.DARK, 10F, 10F, 3F, 10F, Syravia.Terrain.chunk.BlockType.DigSound.Wood, false);
-            IronWindow = new BlockType("Iron Window", BlockType.BlockId.IronWindow,false,false,true,false,false,
+            IronWindow = new BlockType("Iron Window", (int)BlockId.IronWindow,false,false,true,false,false,
                 BlockLight.TRANSPARENT, BlockLight.DARK, 10F, 10F, 3F, 10F, Syravia.Terrain.chunk.BlockType.DigSound.Wood, false);
-            MuralWindow = new BlockType("Mural Window", BlockType.BlockId.MuralWindow,false,false,true,false,false,
+            MuralWindow = new BlockType("Mural Window", (int)BlockId.MuralWindow,false,false,true,false,false,
                 BlockLight.TRANSPARENT, BlockLight.DARK, 10F, 10F, 3F, 10F, Syravia.Terrain.chunk.BlockType.DigSound.Wood, false);
-            WoodenDoor = new BlockType("Wooden Door", BlockType.BlockId.WoodenDoor,false,false,true,false,false,
+            WoodenDoor = new BlockType("Wooden Door", (int)BlockId.WoodenDoor,false,false,true,false,false,
                 BlockLight.TRANSPARENT, BlockLight.DARK, 10F, 10F, 3F, 10F, Syravia.Terrain.chunk.BlockType.DigSound.Wood, false);
 
             // The lamp and candlestick entries are plain BlockType built with the short
             // constructor. Their glow comes only from the second light argument, which is non-zero
             // here, where most entries pass BlockLight.DARK.
-            Candlestick1 = new BlockType("Candlestick1", BlockType.BlockId.Candlestick1, false, false, true,false,false,
+            Candlestick1 = new BlockType("Candlestick1", (int)BlockId.Candlestick1, false, false, true,false,false,
                 BlockLight.TRANSPARENT, new BlockLight(15, 15, 15, 0), 10F, 10F, 3F, 10F, Syravia.Terrain.chunk.BlockType.DigSound.Wood, false);
-            Candlestick2 = new BlockType("Candlestick2", BlockType.BlockId.Candlestick2, false, false, true,false,false,
+            Candlestick2 = new BlockType("Candlestick2", (int)BlockId.Candlestick2, false, false, true,false,false,
                 BlockLight.TRANSPARENT, new BlockLight(15, 15, 15, 0), 10F, 10F, 3F, 10F, Syravia.Terrain.chunk.BlockType.DigSound.Wood, false);
-            CeilingLamp = new BlockType("Ceiling Lamp", BlockType.BlockId.CeilingLamp, false, false, true,false,false,
+            CeilingLamp = new BlockType("Ceiling Lamp", (int)BlockId.CeilingLamp, false, false, true,false,false,
                 BlockLight.TRANSPARENT, new BlockLight(15, 15, 15, 0), 10F, 10F, 3F, 10F, Syravia.Terrain.chunk.BlockType.DigSound.Wood, false);
-            LampWM = new BlockType("LampWM", BlockType.BlockId.LampWM, false, false, true,false,false,
+            LampWM = new BlockType("LampWM", (int)BlockId.LampWM, false, false, true,false,false,
                 BlockLight.TRANSPARENT, new BlockLight(15, 15, 0, 0), 10F, 10F, 3F, 10F, Syravia.Terrain.chunk.BlockType.DigSound.Wood, false);
-            Lantern = new BlockType("Lantern", BlockType.BlockId.Lantern, false, false, true,false,false,
+            Lantern = new BlockType("Lantern", (int)BlockId.Lantern, false, false, true,false,false,
                 BlockLight.TRANSPARENT, new BlockLight(15, 15, 0, 0), 10F, 10F, 3F, 10F, Syravia.Terrain.chunk.BlockType.DigSound.Wood, false);
-            StreetLamp = new BlockType("Street Lamp", BlockType.BlockId.StreetLamp, false, false, true,false,false,
+            StreetLamp = new BlockType("Street Lamp", (int)BlockId.StreetLamp, false, false, true,false,false,
                 BlockLight.TRANSPARENT, new BlockLight(15, 15, 0, 0), 10F, 10F, 3F, 10F, Syravia.Terrain.chunk.BlockType.DigSound.Wood, false);
 
 

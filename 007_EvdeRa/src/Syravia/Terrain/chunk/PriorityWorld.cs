@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using Syravia.terrain.util;
+using Syravia.Terrain.util;
 using Syravia.Terrain.generator;
 using Syravia.MathLib;
 using System.Linq;
@@ -213,9 +213,9 @@ namespace Syravia.Terrain.chunk
 
                 // An arithmetic shift, so negative coordinates round toward minus infinity. With a
                 // LogSize of 5, X = -1 gives chunk -1, not 0.
-                int px = point.X >> Chunk.LogSize;
-                int py = point.Y >> Chunk.LogSize;
-                int pz = point.Z >> Chunk.LogSize;
+                int px = point.X >> Chunk.LogSizeX;
+                int py = point.Y >> Chunk.LogSizeY;
+                int pz = point.Z >> Chunk.LogSizeZ;
 
                 // going to update the chunks
                 int newc0x = px - OuterRadiusX;
@@ -266,9 +266,9 @@ namespace Syravia.Terrain.chunk
         private Vector3i ChunkCenter(int cx, int cy, int cz)
         {
             return new Vector3i(
-              ((cx + c0x) << Chunk.LogSize) + (Chunk.Size >> 1),
-              ((cy + c0y) << Chunk.LogSize) + (Chunk.Size >> 1),
-              ((cz + c0z) << Chunk.LogSize) + (Chunk.Size >> 1)
+              ((cx + c0x) << Chunk.LogSizeX) + (Chunk.SizeX >> 1),
+              ((cy + c0y) << Chunk.LogSizeY) + (Chunk.SizeY >> 1),
+              ((cz + c0z) << Chunk.LogSizeZ) + (Chunk.SizeZ >> 1)
             );
         }
 
@@ -432,7 +432,7 @@ namespace Syravia.Terrain.chunk
                         _ChunkDroppedEvent(ch);
                     ch.unlink();
                     if (ch.persistence.dirty)
-                        persistence.Save(ch.wx >> Chunk.LogSize, ch.wy >> Chunk.LogSize, ch.wz >> Chunk.LogSize, ch.persistence);
+                        persistence.Save(ch.wx >> Chunk.LogSizeX, ch.wy >> Chunk.LogSizeY, ch.wz >> Chunk.LogSizeZ, ch.persistence);
                     _ChunkCount--;
                     continue;
                 }
@@ -444,7 +444,7 @@ namespace Syravia.Terrain.chunk
                         _ChunkDroppedEvent(ch);
                     ch.unlink();
                     if (ch.persistence.dirty)
-                        persistence.Save(ch.wx >> Chunk.LogSize, ch.wy >> Chunk.LogSize, ch.wz >> Chunk.LogSize, ch.persistence);
+                        persistence.Save(ch.wx >> Chunk.LogSizeX, ch.wy >> Chunk.LogSizeY, ch.wz >> Chunk.LogSizeZ, ch.persistence);
                     _ChunkCount--;
                     continue;
                 }
@@ -615,9 +615,9 @@ namespace Syravia.Terrain.chunk
 
         private Chunk loadChunk(int cx, int cy, int cz)
         {
-            int wx = (cx + c0x) << Chunk.LogSize;
-            int wy = (cy + c0y) << Chunk.LogSize;
-            int wz = (cz + c0z) << Chunk.LogSize;
+            int wx = (cx + c0x) << Chunk.LogSizeX;
+            int wy = (cy + c0y) << Chunk.LogSizeY;
+            int wz = (cz + c0z) << Chunk.LogSizeZ;
 
             ChunkPersistence persist;
             try
@@ -653,9 +653,9 @@ namespace Syravia.Terrain.chunk
             get
             {
                 // find chunk index where the voxel is to be found
-                int cx = (wx >> Chunk.LogSize) - c0x;
-                int cy = (wy >> Chunk.LogSize) - c0y;
-                int cz = (wz >> Chunk.LogSize) - c0z;
+                int cx = (wx >> Chunk.LogSizeX) - c0x;
+                int cy = (wy >> Chunk.LogSizeY) - c0y;
+                int cz = (wz >> Chunk.LogSizeZ) - c0z;
 
                 // Positions outside the grid, or in cells not yet loaded, read as an Unknown block
                 // rather than throwing.
@@ -669,7 +669,7 @@ namespace Syravia.Terrain.chunk
                 if (c == null)
                     return new Block(BlockTypes.Unknown);
 
-                return c[wx & Chunk.Mask, wy & Chunk.Mask, wz & Chunk.Mask];
+                return c[wx & Chunk.MaskX, wy & Chunk.MaskY, wz & Chunk.MaskZ];
             }
             // The write happens later on the worker, but BlockPlacedEvent fires straight away,
             // before the block actually changes.
@@ -723,9 +723,9 @@ namespace Syravia.Terrain.chunk
         /// </summary>
         private bool updateBlock(Vector3i pos, Block block, out Chunk chunk)
         {
-            int cx = (pos.X >> Chunk.LogSize) - c0x;
-            int cy = (pos.Y >> Chunk.LogSize) - c0y;
-            int cz = (pos.Z >> Chunk.LogSize) - c0z;
+            int cx = (pos.X >> Chunk.LogSizeX) - c0x;
+            int cy = (pos.Y >> Chunk.LogSizeY) - c0y;
+            int cz = (pos.Z >> Chunk.LogSizeZ) - c0z;
             if (cx < 0 || cy < 0 || cz < 0 ||
                cx >= chunks.GetLength(0) ||
                cy >= chunks.GetLength(1) ||
@@ -735,9 +735,9 @@ namespace Syravia.Terrain.chunk
                 return false;
             }
             chunk = chunks[cx, cy, cz];
-            int x = pos.X & Chunk.Mask;
-            int y = pos.Y & Chunk.Mask;
-            int z = pos.Z & Chunk.Mask;
+            int x = pos.X & Chunk.MaskX;
+            int y = pos.Y & Chunk.MaskY;
+            int z = pos.Z & Chunk.MaskZ;
             if (chunk == null)
             {
                 return false;
@@ -776,9 +776,9 @@ namespace Syravia.Terrain.chunk
                 ChunkSide affected;
                 using (new TimeCounter("Update Block"))
                 {
-                    int mcx = (pos.X >> Chunk.LogSize) - c0x;
-                    int mcy = (pos.Y >> Chunk.LogSize) - c0y;
-                    int mcz = (pos.Z >> Chunk.LogSize) - c0z;
+                    int mcx = (pos.X >> Chunk.LogSizeX) - c0x;
+                    int mcy = (pos.Y >> Chunk.LogSizeY) - c0y;
+                    int mcz = (pos.Z >> Chunk.LogSizeZ) - c0z;
                     if (mcx < 0 || mcy < 0 || mcz < 0 ||
                        mcx >= chunks.GetLength(0) ||
                        mcy >= chunks.GetLength(1) ||
@@ -791,9 +791,9 @@ namespace Syravia.Terrain.chunk
                     }
                     chunk = chunks[mcx, mcy, mcz];
 
-                    cx = pos.X & Chunk.Mask;
-                    cy = pos.Y & Chunk.Mask;
-                    cz = pos.Z & Chunk.Mask;
+                    cx = pos.X & Chunk.MaskX;
+                    cy = pos.Y & Chunk.MaskY;
+                    cz = pos.Z & Chunk.MaskZ;
 
                     if (chunk == null)
                     {

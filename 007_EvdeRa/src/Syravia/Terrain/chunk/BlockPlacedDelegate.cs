@@ -1,0 +1,6 @@
+using Syravia.MathLib;
+
+namespace Syravia.Terrain.chunk
+{
+    public delegate void BlockPlacedDelegate(Vector3i position, Block block);
+}

@@ -1,0 +1,4 @@
+namespace Syravia.Terrain.chunk
+{
+    public delegate void ChunkDroppedEventHandler(Chunk chunk);
+}

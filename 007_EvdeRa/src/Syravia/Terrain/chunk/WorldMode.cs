@@ -1,0 +1,13 @@
+namespace Syravia.Terrain.chunk
+{
+    public enum WorldMode
+    {
+        Creative,
+        Survival,
+        Easy,
+        Hardcore,
+        Mines,
+        SimpleTerrian,
+        Normal,
+    }
+}
