@@ -69,6 +69,7 @@ namespace Syravia.Terrain.chunk
         void Relight(HashSet<Chunk> set)
         {
             var queue = new Queue<Pos>();
+            var sunBottom = new int[Chunk.SizeX, Chunk.SizeZ];
             // upper chunks first, so a chunk below reads the sun its upper neighbour has now
             foreach (Chunk c in set.OrderByDescending(c => c.wy))
             {
@@ -76,20 +77,33 @@ namespace Syravia.Terrain.chunk
                 for (int x = 0; x < Chunk.SizeX; x++)
                     for (int z = 0; z < Chunk.SizeZ; z++)
                     {
-                        byte sun = (above == null || above.blocks[x, 0, z].light.S == BlockLight.MAX) ? BlockLight.MAX : BlockLight.MIN;
+                        bool sun = above == null || above.blocks[x, 0, z].light.S == BlockLight.MAX;
+                        sunBottom[x, z] = Chunk.SizeY;
                         for (int y = Chunk.SizeY - 1; y >= 0; y--)
                         {
                             Block b = c.blocks[x, y, z];
                             BlockLight light = b.type.getLight(b.data);
-                            if (b.Opacity.S != 0)
-                                sun = BlockLight.MIN;
-                            if (sun > light.S)
-                                light.S = sun;
+                            sun = sun && b.Opacity.S == 0;
+                            if (sun)
+                            {
+                                light.S = BlockLight.MAX;
+                                sunBottom[x, z] = y;
+                            }
                             c.blocks[x, y, z].light = light;
-                            if (light.packedLight != 0)
+                            if (light.R != 0 || light.G != 0 || light.B != 0 || (!sun && light.S != 0))
                                 queue.Enqueue(new Pos { c = c, x = x, y = y, z = z });
                         }
                     }
+                // direct sun needs to spread only where it borders blocks without it: at the bottom
+                // of its column, beside a shorter column or at the chunk's edge
+                for (int x = 0; x < Chunk.SizeX; x++)
+                    for (int z = 0; z < Chunk.SizeZ; z++)
+                        for (int y = sunBottom[x, z]; y < Chunk.SizeY; y++)
+                        {
+                            if (y == sunBottom[x, z] || x == 0 || z == 0 || x == Chunk.MaskX || z == Chunk.MaskZ
+                                || sunBottom[x - 1, z] > y || sunBottom[x + 1, z] > y || sunBottom[x, z - 1] > y || sunBottom[x, z + 1] > y)
+                                queue.Enqueue(new Pos { c = c, x = x, y = y, z = z });
+                        }
                 c.dirty = true;
             }
             foreach (Chunk c in set)
