@@ -1,10 +1,8 @@
 namespace Syravia.Terrain.chunk
 {
-    /// <summary>Side indexes of a block's surfaces (top, bottom, left, right, front, back), as in BlockFace.</summary>
+    /// <summary>Side indexes of a block's surfaces, as in BlockFace (left west, right east, front south, back north).</summary>
     public static class Side
     {
-        public const int TOP = BlockFace.UP;
-        public const int BOTTOM = BlockFace.DOWN;
         public const int WEST = BlockFace.WEST;
         public const int EAST = BlockFace.EAST;
         public const int SOUTH = BlockFace.SOUTH;

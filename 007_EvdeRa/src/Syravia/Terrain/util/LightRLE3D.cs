@@ -3,25 +3,20 @@ using Syravia.Terrain.chunk;
 namespace Syravia.Terrain.util
 {
     /// <summary>
-    /// Light values of a chunk as rows of runs; this[a, b] is the row along the third axis.
+    /// Light values of a chunk, row by row along the third axis (this[a, b]); a row here is one run of a single light.
     /// </summary>
     public class LightRLE3D
     {
-        public struct Run
-        {
-            public BlockLight value;
-            public byte length;
-        }
-
         public class Row
         {
-            readonly Run[] runs;
+            internal readonly BlockLight light;
+            internal readonly int length;
 
-            internal Row(Run[] runs) { this.runs = runs; }
-
-            public Run this[int index] { get { return runs[index]; } }
-
-            public int length { get { return runs.Length; } }
+            internal Row(BlockLight light, int length)
+            {
+                this.light = light;
+                this.length = length;
+            }
         }
 
         readonly Row[,] rows;
@@ -32,7 +27,7 @@ namespace Syravia.Terrain.util
             rows = new Row[sizeA, sizeB];
             for (int a = 0; a < sizeA; a++)
                 for (int b = 0; b < sizeB; b++)
-                    rows[a, b] = new Row(new Run[] { new Run { value = light, length = (byte)rowLength } });
+                    rows[a, b] = new Row(light, rowLength);
         }
 
         public Row this[int a, int b] { get { return rows[a, b]; } }
