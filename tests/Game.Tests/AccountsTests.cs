@@ -1,6 +1,8 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using Server;
@@ -141,5 +143,84 @@ public class AccountsTests : GameTest, IDisposable
         NewsWindows news = Make<NewsWindows>();
         StepUntil(() => news.content.text != "");
         Assert.Equal(server.Data.News, news.content.text);
+    }
+
+    /// <summary>A signed-in account with a world and a character on this device, uploaded from the cloud screen.</summary>
+    SyncProfile UploadedSaves()
+    {
+        server.Data.User(100001).Registered = true;
+        LDUtil.UserID = "100001";
+        new GameObject("Time").AddComponent<LDTimeManager>();
+        Make<LoginView>();
+        StepUntil(() => AccountSystem.IsLogin && LDTimeManager._instance != null);
+        Directory.CreateDirectory(Path.Combine(dataPath, "100001/worlds/home"));
+        File.WriteAllBytes(Path.Combine(dataPath, "100001/worlds/home/chunk.dat"), Enumerable.Range(0, 5000).Select(i => (byte)(i * i)).ToArray());
+        Directory.CreateDirectory(Path.Combine(dataPath, "100001/characters"));
+        File.WriteAllText(Path.Combine(dataPath, "100001/characters/Hero.chr"), "Current Level\t7");
+        SyncProfile sync = Make<SyncProfile>(s =>
+        {
+            s.downloadStatusOkBtn = new GameObject("Ok");
+            s.downloadStatusOkBtn.AddComponent<BoxCollider>();
+            Make<DownLoadCD>(d =>
+            {
+                d.name = "DownloadBtn";
+                d.transform.parent = s.transform;
+                d.gameObject.AddComponent<UIButtonMessage>();
+                d.displaytime = new GameObject("Time").AddComponent<UILabel>().gameObject.AddComponent<UIDisplayTime>();
+            });
+        });
+        sync.SendMessage("UploadToCloud", sync.gameObject);
+        StepUntil(() => sync.statusTitleText.text == "上传成功");
+        return sync;
+    }
+
+    [Fact]
+    public void TheSavesGoUpToTheCloudAndComeBackByteForByte()
+    {
+        SyncProfile sync = UploadedSaves();
+        string world = Path.Combine(dataPath, "100001/worlds/home/chunk.dat"), hero = Path.Combine(dataPath, "100001/characters/Hero.chr");
+        byte[] uploaded = File.ReadAllBytes(world);
+        File.WriteAllBytes(world, new byte[] { 9 });
+        File.Delete(hero);
+
+        sync.SendMessage("DownloadFromCloud");
+        StepUntil(() => sync.downloadStatusTitle.text == "下载成功");
+        Assert.Equal(uploaded, File.ReadAllBytes(world));
+        Assert.Equal("Current Level\t7", File.ReadAllText(hero));
+        Assert.Equal(new byte[] { 9 }, File.ReadAllBytes(Path.Combine(dataPath, "100001/backup/worlds/home/chunk.dat")));
+    }
+
+    [Fact]
+    public void OneWorldOfTheCloudBackupIsDownloaded()
+    {
+        UploadedSaves();
+        bool listed = false;
+        AccountModel.GetInstance().Login(() => listed = true, null);
+        StepUntil(() => listed && AccountModel.GetInstance().serverWorldList[0] == "home");
+        DownloadWorld download = Make<DownloadWorld>();
+        download.downloadBtns[0].transform.parent = new GameObject("0").transform;
+
+        download.SendMessage("DownloadBtnClick", download.downloadBtns[0]);
+        StepUntil(() => download.downloadStatusTitle.text == "下载成功");
+        Assert.Equal(File.ReadAllBytes(Path.Combine(dataPath, "100001/worlds/home/chunk.dat")), File.ReadAllBytes(Path.Combine(dataPath, "worlds/home/chunk.dat")));
+    }
+
+    [Theory]
+    [InlineData(false)] // the server's copy was damaged: its MD5 does not match
+    [InlineData(true)] // the MD5 matches but the zip is broken: the old saves come back from backup/
+    public void ABadDownloadLeavesTheOldSaves(bool md5Matches)
+    {
+        SyncProfile sync = UploadedSaves();
+        User u = server.Data.Users[100001];
+        u.Backup = u.Backup.Take(u.Backup.Length / 2).ToArray();
+        if (md5Matches) u.BackupMd5 = CharPrefs.GetMD5HashFromByte(u.Backup);
+        string world = Path.Combine(dataPath, "100001/worlds/home/chunk.dat");
+        File.WriteAllBytes(world, new byte[] { 9 });
+
+        sync.SendMessage("DownloadFromCloud");
+        StepUntil(() => sync.downloadStatusTitle.text == "下载失败");
+        Assert.Equal(new byte[] { 9 }, File.ReadAllBytes(world));
+        Assert.True(File.Exists(Path.Combine(dataPath, "100001/characters/Hero.chr")));
+        Assert.Equal(md5Matches, Directory.Exists(Path.Combine(dataPath, "100001/backup")));
     }
 }
