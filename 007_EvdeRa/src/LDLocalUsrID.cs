@@ -105,6 +105,7 @@ public class LDLocalUsrID : MonoBehaviour
 					{
 						if(!userId.Equals(LDUtil.UserID))
 						{
+							br.Close();
 							DeleteAll();
 							_instance.WriteUserId(fileName);
 							return false;

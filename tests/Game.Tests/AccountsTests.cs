@@ -137,6 +137,26 @@ public class AccountsTests : GameTest, IDisposable
     }
 
     [Fact]
+    public void SavesMarkedForAnotherAccountAreWiped()
+    {
+        LDUtil.UserID = "100001";
+        string own = Path.Combine(dataPath, "100001");
+        Directory.CreateDirectory(Path.Combine(own, "worlds/home"));
+        Directory.CreateDirectory(Path.Combine(own, "characters"));
+        File.WriteAllText(Path.Combine(own, "characters/Hero.chr"), "");
+        File.WriteAllText(Path.Combine(own, "characters/config.dat"), "");
+        File.WriteAllText(Path.Combine(own, "worlds/1.bin"), "another device");
+        UserDataPrefs.GetInstance().SetWorldDataName("owner");
+        File.WriteAllBytes(Path.Combine(own, "worlds/owner.dat"), BitConverter.GetBytes(100002));
+
+        Make<LDLocalUsrID>();
+        Host.Step(0.05f);
+        Assert.False(Directory.Exists(Path.Combine(own, "worlds/home")));
+        Assert.Equal(new[] { "config.dat" }, Directory.GetFiles(Path.Combine(own, "characters")).Select(Path.GetFileName));
+        Assert.Equal(100001, BitConverter.ToInt32(File.ReadAllBytes(Path.Combine(own, "worlds/owner.dat"))));
+    }
+
+    [Fact]
     public void TheNewsWindowShowsTheServersNews()
     {
         MessageWindow.hasShowed = false;
