@@ -111,4 +111,23 @@ public class ProtocolTests : GameTest, IDisposable
         }
         finally { Application.logMessageReceived -= log; listener.Stop(); }
     }
+
+    [Fact]
+    public void BlockCoinBalanceComesFromTheServer()
+    {
+        server.Data.User(1001).BlockCoins = 250;
+        int changed = -1;
+        BlockCoinManager.BlockCoinChangeDelegate onChange = v => changed = v;
+        BlockCoinManager.OnChange += onChange;
+        try
+        {
+            BlockCoinManager.bInitedCoin = false;
+            BSClient.getInstance().reconnect();
+            new GameObject("coins").AddComponent<BlockCoinManager>().InitCheckOnClick();
+            StepUntil(() => changed == 250);
+            Assert.Equal(250, BlockCoinManager.blockCoinCount);
+            Assert.True(BlockCoinManager.bInitedCoin);
+        }
+        finally { BlockCoinManager.OnChange -= onChange; }
+    }
 }
