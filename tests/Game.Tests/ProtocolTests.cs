@@ -7,6 +7,7 @@ using EvdeRa;
 using EvdeRa.Stream;
 using Server;
 using UnityEngine;
+using UnityEngine.UI;
 using Xunit;
 
 public class ProtocolTests : GameTest, IDisposable
@@ -129,5 +130,18 @@ public class ProtocolTests : GameTest, IDisposable
             Assert.True(BlockCoinManager.bInitedCoin);
         }
         finally { BlockCoinManager.OnChange -= onChange; }
+    }
+
+    [Fact]
+    public void ChatMessagesComeBackFromTheServer()
+    {
+        BSClient.getInstance().reconnect();
+        var go = new GameObject("chat");
+        ChatTest chat = go.AddComponent<ChatTest>();
+        chat.MessageInput = go.AddComponent<InputField>();
+        chat.MessageText = go.AddComponent<Text>();
+        chat.MessageInput.text = "hello miners";
+        chat.sendMessage();
+        StepUntil(() => chat.MessageText.text.Contains("14265988 : hello miners"));
     }
 }
