@@ -1,7 +1,10 @@
 // The start: Unity is the host and is not here, so this program plays its part for the first scene.
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Threading;
+using Syravia.MathLib;
+using Syravia.Terrain.chunk;
 using EvdeRa;
 using Server;
 using UnityEngine;
@@ -24,17 +27,45 @@ class Program
             + ", server time fetched: " + LDGameState.hasGetServerTime);
         Console.WriteLine("frames run: " + Time.frameCount + ", game time: " + Time.time.ToString("F2") + " s");
 
+        // the world: opened again on the next start, so the plank placed here is read back then
+        Dbg.debugLevel = DEBUGLEVEL.WARNING;
+        var terrain = new GameObject("Terrain");
+        var worlds = terrain.AddComponent<WorldManager>();
+        TerrainLoader.GlobalPersistence = worlds.List().Exists(w => w.name == "start") ? worlds.Load("start")
+            : new FSWorldPersistence(new DirectoryInfo(Path.Combine(Application.persistentDataPath, LDUtil.UserID, "worlds", "start")), "start");
+        var player = new GameObject("Player");
+        player.transform.position = new Vector3(8, 60, 8);
+        var loader = terrain.AddComponent<TerrainLoader>();
+        loader.player = player.transform;
+        int loaded = 0, dropped = 0;
+        loader.world.ChunkLoadedEvent += (c, priority) => Interlocked.Increment(ref loaded);
+        loader.world.ChunkDroppedEvent += c => dropped++;
+        Host.Run(1);
+        Settle(loader.world);
+        int yadj;
+        int height = loader.world.GetEnvironment(new Vector3i(8, 0, 8), out yadj).height;
+        var above = new Vector3i(8, height + 1, 8);
+        Console.WriteLine("world '" + WorldManager.loadedWorldName + "': " + loader.world.ChunkCount + " chunks, " + loaded + " chunk loads; surface "
+            + loader.world[8, height, 8].type.name + " at y " + height + ", above it " + loader.world[above].type.name + " with sun " + loader.world[above].light.S);
+        loader.world[above] = new Block(BlockTypes.Plank);
+        player.transform.position = new Vector3(72, 60, 8);
+        Host.Run(1);
+        Settle(loader.world);
+        Console.WriteLine("placed a plank; player moved 64 east: " + loader.world.ChunkCount + " chunks, " + dropped + " dropped");
+        UnityEngine.Object.Destroy(terrain);
+        Host.Run(1);
+
         // The socket server: the stand-in, in this process, unless GAME_SOCKET_HOST names one already running.
+        if (string.IsNullOrEmpty(LDUtil.UserID)) LDUtil.UserID = "1001";
         SocketServer server = null;
         if (Environment.GetEnvironmentVariable("GAME_SOCKET_HOST") == null)
         {
             server = new SocketServer(ServerData.Load());
             server.Start(0);
-            server.Data.SendMail(1001, 0, "system", "Welcome", "Your first reward", 100);
+            server.Data.SendMail(Convert.ToInt32(LDUtil.UserID), 0, "system", "Welcome", "Your first reward", 100);
             Environment.SetEnvironmentVariable("GAME_SOCKET_HOST", "127.0.0.1");
             Environment.SetEnvironmentVariable("GAME_SOCKET_PORT", server.Port.ToString());
         }
-        if (string.IsNullOrEmpty(LDUtil.UserID)) LDUtil.UserID = "1001";
         BSClient client = BSClient.getInstance();
         client.ping = -1;
         client.reconnect();
@@ -43,10 +74,18 @@ class Program
         var news = (CMD_Server_GetNewsDown)Ask(CmdMaker.getUpCmd(CmdMaker.CMD_Server_GetNews));
         Console.WriteLine("news: " + news?.content);
         var mails = (CMD_Mail_GetMailListDown)Ask(Up(CmdMaker.CMD_Mail_GetMailList));
-        foreach (Mail_gml mail in mails?.Mail_gml_array ?? new System.Collections.Generic.List<Mail_gml>())
+        foreach (Mail_gml mail in mails?.Mail_gml_array ?? new List<Mail_gml>())
             Console.WriteLine("mail " + mail.mailId + " from " + mail.fromUserNickname + ": " + mail.title);
         client.disconnect();
         server?.Stop();
+    }
+
+    /// <summary>Waits until the world's worker has done what is queued.</summary>
+    static void Settle(IWorld world)
+    {
+        var done = new ManualResetEventSlim();
+        ((PriorityWorld)world).Modify(new Dictionary<Vector3i, Block>(), done.Set);
+        done.Wait();
     }
 
     // A command for the signed-in user (the commands' classes are the game's own, reached through CmdMaker).
