@@ -98,7 +98,7 @@ public class ProtocolTests : GameTest, IDisposable
         BSClient.port = ((IPEndPoint)listener.LocalEndpoint).Port;
         var logs = new List<string>();
         Application.LogCallback log = (text, stack, type) => { lock (logs) logs.Add(text); };
-        Application.logMessageReceived += log;
+        Application.RegisterLogCallback(log);
         try
         {
             BSClient.getInstance().reconnect();
@@ -110,7 +110,7 @@ public class ProtocolTests : GameTest, IDisposable
             }
             lock (logs) Assert.Contains(logs, l => l.StartsWith("NullReferenceException"));
         }
-        finally { Application.logMessageReceived -= log; listener.Stop(); }
+        finally { Application.RegisterLogCallback(null); listener.Stop(); }
     }
 
     [Fact]
