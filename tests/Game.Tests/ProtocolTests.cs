@@ -7,6 +7,7 @@ using EvdeRa;
 using EvdeRa.Stream;
 using Server;
 using UnityEngine;
+using UnityEngine.UI;
 using Xunit;
 
 public class ProtocolTests : GameTest, IDisposable
@@ -97,7 +98,7 @@ public class ProtocolTests : GameTest, IDisposable
         BSClient.port = ((IPEndPoint)listener.LocalEndpoint).Port;
         var logs = new List<string>();
         Application.LogCallback log = (text, stack, type) => { lock (logs) logs.Add(text); };
-        Application.logMessageReceived += log;
+        Application.RegisterLogCallback(log);
         try
         {
             BSClient.getInstance().reconnect();
@@ -109,6 +110,38 @@ public class ProtocolTests : GameTest, IDisposable
             }
             lock (logs) Assert.Contains(logs, l => l.StartsWith("NullReferenceException"));
         }
-        finally { Application.logMessageReceived -= log; listener.Stop(); }
+        finally { Application.RegisterLogCallback(null); listener.Stop(); }
+    }
+
+    [Fact]
+    public void BlockCoinBalanceComesFromTheServer()
+    {
+        server.Data.User(1001).BlockCoins = 250;
+        int changed = -1;
+        BlockCoinManager.BlockCoinChangeDelegate onChange = v => changed = v;
+        BlockCoinManager.OnChange += onChange;
+        try
+        {
+            BlockCoinManager.bInitedCoin = false;
+            BSClient.getInstance().reconnect();
+            new GameObject("coins").AddComponent<BlockCoinManager>().InitCheckOnClick();
+            StepUntil(() => changed == 250);
+            Assert.Equal(250, BlockCoinManager.blockCoinCount);
+            Assert.True(BlockCoinManager.bInitedCoin);
+        }
+        finally { BlockCoinManager.OnChange -= onChange; }
+    }
+
+    [Fact]
+    public void ChatMessagesComeBackFromTheServer()
+    {
+        BSClient.getInstance().reconnect();
+        var go = new GameObject("chat");
+        ChatTest chat = go.AddComponent<ChatTest>();
+        chat.MessageInput = go.AddComponent<InputField>();
+        chat.MessageText = go.AddComponent<Text>();
+        chat.MessageInput.text = "hello miners";
+        chat.sendMessage();
+        StepUntil(() => chat.MessageText.text.Contains("14265988 : hello miners"));
     }
 }
