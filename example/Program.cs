@@ -3,6 +3,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using EvdeRa;
@@ -62,7 +63,7 @@ class Program
         var terrain = new GameObject("Terrain");
         var worlds = terrain.AddComponent<WorldManager>();
         TerrainLoader.GlobalPersistence = worlds.List().Exists(w => w.name == "start") ? worlds.Load("start")
-            : new FSWorldPersistence(new DirectoryInfo(Path.Combine(Application.persistentDataPath, "worlds", "start")), "start");
+            : new FSWorldPersistence(new DirectoryInfo(Path.Combine(Application.persistentDataPath, LDUtil.UserID, "worlds", "start")), "start");
         var player = new GameObject("Player");
         player.transform.position = new Vector3(8, 60, 8);
         var loader = terrain.AddComponent<TerrainLoader>();
@@ -84,6 +85,35 @@ class Program
         Console.WriteLine("placed a plank; player moved 64 east: " + loader.world.ChunkCount + " chunks, " + dropped + " dropped");
         UnityEngine.Object.Destroy(terrain);
         Host.Run(1);
+
+        // Cloud backup: the account's worlds and characters go up, are changed here, and come back as they were uploaded.
+        new GameObject("Time").AddComponent<LDTimeManager>();
+        RunUntil(() => LDTimeManager._instance != null);
+        CharPrefs.Create("Hero").SetInt("Current Level", 7);
+        CharPrefs.Current().Save();
+        string saves = Path.Combine(Application.persistentDataPath, LDUtil.UserID);
+        string uploaded = Digest(saves);
+        SyncProfile cloud = Scene<SyncProfile>(s =>
+        {
+            s.downloadStatusOkBtn = new GameObject("Ok");
+            s.downloadStatusOkBtn.AddComponent<BoxCollider>();
+            Scene<DownLoadCD>(d =>
+            {
+                d.name = "DownloadBtn";
+                d.transform.parent = s.transform;
+                d.gameObject.AddComponent<UIButtonMessage>();
+                d.displaytime = new GameObject("Time").AddComponent<UILabel>().gameObject.AddComponent<UIDisplayTime>();
+            });
+        });
+        cloud.SendMessage("UploadToCloud", cloud.gameObject);
+        RunUntil(() => cloud.statusTitleText.text == "上传成功");
+        Directory.Delete(Path.Combine(saves, "worlds", "start"), true);
+        CharPrefs.Current().SetInt("Current Level", 1);
+        CharPrefs.Current().Save();
+        cloud.SendMessage("DownloadFromCloud");
+        RunUntil(() => cloud.downloadStatusTitle.text == "下载成功");
+        Console.WriteLine("cloud backup: " + cloud.statusTitleText.text + " " + cloud.LastUploadTime.text + ", " + cloud.downloadStatusTitle.text
+            + "; saves as uploaded: " + (Digest(saves) == uploaded));
 
         // The socket server: the stand-in, in this process, unless GAME_SOCKET_HOST names one already running.
         SocketServer server = null;
@@ -112,11 +142,12 @@ class Program
     }
 
     // An object of the scene with a T, its empty fields (objects, components, lists of 5) wired as the scene's are.
-    static T Scene<T>() where T : MonoBehaviour
+    static T Scene<T>(Action<T> wire = null) where T : MonoBehaviour
     {
         var go = new GameObject(typeof(T).Name);
         go.SetActive(false);
         T c = go.AddComponent<T>();
+        if (wire != null) wire(c);
         foreach (FieldInfo f in typeof(T).GetFields(BindingFlags.Public | BindingFlags.Instance))
             if (f.GetValue(c) == null) f.SetValue(c, New(f.FieldType, f.Name));
         go.SetActive(true);
@@ -152,6 +183,13 @@ class Program
         BSClient.getInstance().AddToCommandList(up, d => reply = d);
         RunUntil(() => reply != null);
         return reply;
+    }
+
+    // The files of the account's worlds and characters and their MD5s.
+    static string Digest(string folder)
+    {
+        return string.Join(" ", new[] { "worlds", "characters" }.SelectMany(f => Directory.GetFiles(Path.Combine(folder, f), "*", SearchOption.AllDirectories))
+            .OrderBy(f => f).Select(f => Path.GetRelativePath(folder, f) + ":" + CharPrefs.GetMD5HashFromByte(File.ReadAllBytes(f))));
     }
 
     // Runs frames (at most 10 s) until done.
