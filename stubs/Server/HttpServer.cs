@@ -152,6 +152,10 @@ namespace Server
                     return Res("1", "profile", new Dictionary<string, object> { ["md5"] = Md5(file), ["downloadURl"] = baseUrl + "files/" + path + "?userId=" + u.Id + "&index=" + index });
                 case "files/downloadWorld":
                 case "files/downloadCharacter": return Part(u, path == "files/downloadWorld", index);
+                case "syncActivityItems":
+                    if (u == null) return Res("10001");
+                    u.ActivityItems = Arg("contents");
+                    return Res("1");
                 case "exchange":
                 {
                     // the gift code's awards, once per code and once per batch and role

@@ -23,7 +23,7 @@ namespace Server
         public DateTime?[] InstanceSince;
         // the web side: a registered account, its password (as the game sends it), its cloud backup zip
         public bool Registered;
-        public string Password = "", BackupMd5 = "", UploadTime = "";
+        public string Password = "", BackupMd5 = "", UploadTime = "", ActivityItems = "";
         public byte[] Backup;
         public long LastDownload;
     }
