@@ -1,0 +1,29 @@
+using UnityEngine;
+
+/// <summary>
+/// The player's diamonds (PlayerPrefs "Diamonds"). Spend answers through its callback: false,
+/// and nothing taken, when the balance is short.
+/// </summary>
+public class DiamondManager : MonoBehaviour
+{
+	public enum DiamondUses
+	{
+		DIAMONDUSES_RESURRECT
+	}
+
+	public static int value {
+		get { return PlayerPrefs.GetInt("Diamonds", 0); }
+	}
+
+	public static void Spend(int count, DiamondUses use, string detail, System.Action<bool> callback)
+	{
+		bool paid = value >= count;
+		if (paid)
+		{
+			PlayerPrefs.SetInt("Diamonds", value - count);
+			PlayerPrefs.Save();
+		}
+		if (callback != null)
+			callback(paid);
+	}
+}
