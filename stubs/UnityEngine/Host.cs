@@ -27,6 +27,8 @@ namespace UnityEngine
         /// <summary>The live GameObjects, in the order they were made.</summary>
         public static IEnumerable<GameObject> Objects { get { return objects.Where(g => !g.destroyed).ToArray(); } }
         internal static void Register(GameObject go) { objects.Add(go); }
+        /// <summary>A GameObject kept out of the scene, as an asset (a prefab) is: not run, not found, copied by Instantiate.</summary>
+        internal static GameObject Prefab(string name) { var go = new GameObject(name); objects.Remove(go); return go; }
 
         /// <summary>Runs one frame: Start, FixedUpdate, Update, Invoke, coroutines, LateUpdate, then end-of-frame destroys.</summary>
         public static void Step(float deltaTime)
@@ -147,7 +149,7 @@ namespace UnityEngine
         {
             foreach (MonoBehaviour mb in go.GetComponentsInChildren<MonoBehaviour>(true))
             {
-                if (!mb.gameObject.activeSelf) continue;
+                if (!ActiveBelow(mb.gameObject, go)) continue;
                 if (nowActive) { if (!mb.awoken) Awaken(mb); else if (mb.enabled) Call(mb, "OnEnable"); }
                 else
                 {
@@ -155,6 +157,13 @@ namespace UnityEngine
                     mb.StopAllCoroutines();
                 }
             }
+        }
+
+        // Whether the object and its parents below top are active themselves (so top's change reaches it).
+        static bool ActiveBelow(GameObject g, GameObject top)
+        {
+            for (Transform t = g.transform; t != top.transform; t = t.parent) if (!t.gameObject.activeSelf) return false;
+            return true;
         }
 
         internal static void ScheduleDestroy(Object obj, float delay)
