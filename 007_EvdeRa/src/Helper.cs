@@ -1,0 +1,32 @@
+using UnityEngine;
+using System.Collections;
+
+/// <summary>
+/// Small helpers for game objects.
+/// </summary>
+public class Helper
+{
+	/// <summary>Destroys every child of go (now when immediate, else at the end of the frame).</summary>
+	public static void DestroyChildren(GameObject go, bool immediate)
+	{
+		for (int i = go.transform.childCount - 1; i >= 0; i--)
+		{
+			GameObject child = go.transform.GetChild(i).gameObject;
+			if (immediate) Object.DestroyImmediate(child);
+			else Object.Destroy(child);
+		}
+	}
+
+	/// <summary>Waits the given seconds of game time: a paused game (timeScale 0) does not count.</summary>
+	public static IEnumerator WaitForSecondsWithPause(float seconds)
+	{
+		for (float waited = 0f; waited < seconds; waited += Time.deltaTime)
+			yield return null;
+	}
+
+	/// <summary>The enum value of that name; ArgumentException when there is none.</summary>
+	public static T ParseEnum<T>(string name)
+	{
+		return (T)System.Enum.Parse(typeof(T), name);
+	}
+}
