@@ -19,6 +19,7 @@ public class CharacterMotor : MonoBehaviour
 	[System.Serializable]
 	public class CharacterMotorSwimming
 	{
+		public bool swimming;
 		public float swimmingSpeed = 4f;
 	}
 
@@ -40,4 +41,6 @@ public class CharacterMotor : MonoBehaviour
 	public CharacterMotorFlying flying = new CharacterMotorFlying();
 	public CharacterMotorClimb climb = new CharacterMotorClimb();
 	public bool grounded = true;
+
+	public virtual void OnTerrainColliderHit(Syravia.Terrain.collider.TerrainColliderHit hit) { }
 }

@@ -1,0 +1,16 @@
+using Behave.Runtime;
+/// <summary>
+/// The library holds no trees (nothing in the project names one), so every TreeType is Unknown and
+/// makes no tree.
+/// </summary>
+public class BLBehaviourLibraryDragonLord{
+ public enum TreeType{Unknown=0}
+ public static Tree InstantiateTree(BLBehaviourLibraryDragonLord.TreeType treeType,IAgent agent){
+  switch (treeType){
+   default:return null;
+  }
+ }
+ public static BLBehaviourLibraryDragonLord.TreeType Type(Tree tree){
+  return BLBehaviourLibraryDragonLord.TreeType.Unknown;
+ }
+}
