@@ -1615,7 +1615,7 @@ public class BehaviourController : BABehaviourLibrary_BehaviourImpl
                 // The mob's own Health is skipped, while a PlayerHealth is always hit.
                 if (enemyHealth != null && enemyHealth.gameObject != this.gameObject)
                 {
-                    enemyHealth.Attacked(-damage, health, null, InvEffect.Identifier.MagicDamage);
+                    enemyHealth.Attacked(-damage, health, null, InvEffect.Identifier.Magic);
                 }
                 if (targethealth != null)
                 {

@@ -308,7 +308,7 @@ public class Health : HealthBase
 				&& type != InvEffect.Identifier.HealthMagic && type != InvEffect.Identifier.HungerMagic)
 			{
 				return;
-			} else if (fBC.mobType == BehaviourController.MobType.Hostile && hitByBC.mobType == BehaviourController.MobType.Hostile)
+			} else if (fBC.mobType == BehaviourController.MobType.Enemy && hitByBC.mobType == BehaviourController.MobType.Enemy)
 			{
 				if (from.name == "GoldenSpider(Clone)" && transform.name == "GiantVariantSpider(Clone)")
 				{
