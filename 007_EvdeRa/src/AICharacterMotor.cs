@@ -8,7 +8,7 @@ using Syravia.Terrain.collider;
 /// TerrainCharacterController: walking under gravity, or straight along the direction while it
 /// swims or flies.
 /// </summary>
-[RequireComponent(typeof(AABBCharacterController))]
+[RequireComponent(typeof(CharacterController), typeof(AABBCharacterController))]
 public class AICharacterMotor : CharacterMotor
 {
 	public Quaternion lookat = Quaternion.identity;
