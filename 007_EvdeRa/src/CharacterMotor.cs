@@ -20,6 +20,7 @@ public class CharacterMotor : MonoBehaviour
 	public class CharacterMotorSwimming
 	{
 		public float swimmingSpeed = 4f;
+		public bool headUnderwater;
 	}
 
 	[System.Serializable]
