@@ -1,8 +1,12 @@
 // The start: Unity is the host and is not here, so this program plays its part for the first scene.
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.IO;
+using System.Reflection;
 using System.Threading;
+using EvdeRa;
+using Server;
 using Syravia.MathLib;
 using Syravia.Terrain.chunk;
 using UnityEngine;
@@ -14,6 +18,34 @@ class Program
         if (string.IsNullOrEmpty(Environment.GetEnvironmentVariable("GAME_DATA_PATH")))
             Environment.SetEnvironmentVariable("GAME_DATA_PATH", Path.Combine(Path.GetTempPath(), "game-start"));
         Console.WriteLine("data folder: " + Application.persistentDataPath);
+
+        // The web server: the stand-in, in this process, unless GAME_SERVER_URL names one already running.
+        ServerData data = ServerData.Load();
+        HttpServer web = null;
+        if (Environment.GetEnvironmentVariable("GAME_SERVER_URL") == null)
+        {
+            web = new HttpServer(data);
+            web.Start(0);
+            Environment.SetEnvironmentVariable("GAME_SERVER_URL", "http://127.0.0.1:" + web.Port + "/");
+            PlayerPrefs.DeleteAll(); // a new server knows no account yet: this is the player's first start
+            PlayerPrefs.Save();
+        }
+        // The login screen: the first start registers an account and sets its password, the next start logs in with it.
+        for (int run = 1; run <= 2; run++)
+        {
+            Host.Reset();
+            AccountSystem.IsLogin = false;
+            LoginView login = Scene<LoginView>();
+            RunUntil(() => AccountSystem.IsLogin);
+            Console.WriteLine("start " + run + ": account shown " + login.currentAccountID.text + ", password set: " + (LDUtil.Pwd != ""));
+            login.secretInput.label.text = login.secretVerifyInput.label.text = "secret7";
+            if (run == 1) login.SendMessage("SetSecretFunc");
+            RunUntil(() => LDUtil.Pwd != "");
+        }
+        MessageWindow.hasShowed = false;
+        NewsWindows newsWindow = Scene<NewsWindows>();
+        RunUntil(() => newsWindow.content.text != "");
+        Console.WriteLine("news window: " + newsWindow.content.text);
 
         var start = new GameObject("LDInit");
         start.AddComponent<LDUtil>();
@@ -103,6 +135,80 @@ class Program
         Console.WriteLine("bed renamed to 'idiot': named " + loader.world.GetBeds().Find(b => b.Equals(bed)).name);
         UnityEngine.Object.Destroy(terrain);
         Host.Run(1);
+
+        // The socket server: the stand-in, in this process, unless GAME_SOCKET_HOST names one already running.
+        SocketServer server = null;
+        if (Environment.GetEnvironmentVariable("GAME_SOCKET_HOST") == null)
+        {
+            server = new SocketServer(data);
+            server.Start(0);
+            server.Data.SendMail(Convert.ToInt32(LDUtil.UserID), 0, "system", "Welcome", "Your first reward", 100);
+            Environment.SetEnvironmentVariable("GAME_SOCKET_HOST", "127.0.0.1");
+            Environment.SetEnvironmentVariable("GAME_SOCKET_PORT", server.Port.ToString());
+        }
+        if (string.IsNullOrEmpty(LDUtil.UserID)) LDUtil.UserID = "1001";
+        BSClient client = BSClient.getInstance();
+        client.ping = -1;
+        client.reconnect();
+        RunUntil(() => client.ping >= 0 && LDLogin.getInstance().loginResult != null);
+        Console.WriteLine("socket " + BSClient.ipaddress + ":" + BSClient.port + ", login: " + LDLogin.getInstance().loginResult?.isOk + ", ping: " + client.ping + " ms");
+        var news = (CMD_Server_GetNewsDown)Ask(CmdMaker.getUpCmd(CmdMaker.CMD_Server_GetNews));
+        Console.WriteLine("news: " + news?.content);
+        var mails = (CMD_Mail_GetMailListDown)Ask(Up(CmdMaker.CMD_Mail_GetMailList));
+        foreach (Mail_gml mail in mails?.Mail_gml_array ?? new System.Collections.Generic.List<Mail_gml>())
+            Console.WriteLine("mail " + mail.mailId + " from " + mail.fromUserNickname + ": " + mail.title);
+        client.disconnect();
+        server?.Stop();
+        web?.Stop();
+    }
+
+    // An object of the scene with a T, its empty fields (objects, components, lists of 5) wired as the scene's are.
+    static T Scene<T>() where T : MonoBehaviour
+    {
+        var go = new GameObject(typeof(T).Name);
+        go.SetActive(false);
+        T c = go.AddComponent<T>();
+        foreach (FieldInfo f in typeof(T).GetFields(BindingFlags.Public | BindingFlags.Instance))
+            if (f.GetValue(c) == null) f.SetValue(c, New(f.FieldType, f.Name));
+        go.SetActive(true);
+        return c;
+    }
+
+    static object New(Type t, string name)
+    {
+        if (t == typeof(GameObject)) return new GameObject(name);
+        if (t.IsGenericType && t.GetGenericTypeDefinition() == typeof(List<>))
+        {
+            var list = (IList)Activator.CreateInstance(t);
+            for (int i = 0; i < 5 && New(t.GetGenericArguments()[0], name + i) is object item; i++) list.Add(item);
+            return list;
+        }
+        if (!typeof(Component).IsAssignableFrom(t) || t.IsAbstract) return null;
+        Component c = new GameObject(name).AddComponent(t);
+        if (c is UIInput input) input.label = new GameObject(name + "Label").AddComponent<UILabel>();
+        return c;
+    }
+
+    // A command for the signed-in user (the commands' classes are the game's own, reached through CmdMaker).
+    static BaseUpCMD Up(int id)
+    {
+        BaseUpCMD up = CmdMaker.getUpCmd(id);
+        up.GetType().GetField("userId").SetValue(up, Convert.ToInt32(LDUtil.UserID));
+        return up;
+    }
+
+    static BaseDownCMD Ask(BaseUpCMD up)
+    {
+        BaseDownCMD reply = null;
+        BSClient.getInstance().AddToCommandList(up, d => reply = d);
+        RunUntil(() => reply != null);
+        return reply;
+    }
+
+    // Runs frames (at most 10 s) until done.
+    static void RunUntil(Func<bool> done)
+    {
+        for (int i = 0; i < 200 && !done(); i++) { Host.Step(0.05f); Thread.Sleep(50); }
     }
 
     static WeatherController.WeatherEffect Effect(string name)

@@ -31,7 +31,8 @@ public class Inventory : MonoBehaviour
 	/// <summary>Closes the windows and returns to the game.</summary>
 	public void GameMode()
 	{
-		bedNamePanel.SetActive(false);
+		if (bedNamePanel != null)
+			bedNamePanel.SetActive(false);
 		isPaused = false;
 	}
 }
