@@ -33,4 +33,10 @@ public class T
 	{
 		return Translate("UI", key, args);
 	}
+
+	/// <summary>An item's name.</summary>
+	public static string ItemNames(string key, params object[] args)
+	{
+		return Translate("ItemNames", key, args);
+	}
 }
