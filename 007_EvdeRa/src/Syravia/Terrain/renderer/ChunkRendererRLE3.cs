@@ -188,7 +188,7 @@ namespace Syravia.Terrain.renderer {
 			while (c < m) {
 				// Invisible, non-block or already passed runs emit empty surface for their full
 				// length.
-				if (!type.visible || c + run1.length <= n || type.shape != BlockType.Shape.Block) {
+				if (!type.visible || c + run1.length <= n || type.shape != BlockType.Shape.Cube) {
 					surfaceRun.Add(Surface.NONE, blank, run1.length);
 					c += run1.length;
 					if (++r1 < row1.length) {
