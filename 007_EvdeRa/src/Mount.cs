@@ -12,6 +12,12 @@ public class Mount : MonoBehaviour
 		PlayerMounted.mounted = gameObject;
 	}
 
+	void UnMount()
+	{
+		mounted = false;
+		PlayerMounted.mounted = null;
+	}
+
 	/// <summary>The rider moves with the mount, so a bump into the terrain asks nothing more of the mount.</summary>
 	public void OnTerrainColliderHit(TerrainColliderHit hit)
 	{
