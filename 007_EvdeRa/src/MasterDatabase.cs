@@ -1,11 +1,10 @@
 using UnityEngine;
 
-/// <summary>
-/// The scene's shared objects, reached through instance (the one in the scene).
-/// </summary>
+/// <summary>The scene's shared objects, found through instance.</summary>
 public class MasterDatabase : MonoBehaviour
 {
 	public static MasterDatabase instance;
+
 	public TerrainLoader terrain;
 
 	void Awake()

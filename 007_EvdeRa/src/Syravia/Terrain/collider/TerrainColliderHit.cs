@@ -8,5 +8,11 @@ namespace Syravia.Terrain.collider
     {
         public Vector3i voxel;
         public Block block;
+
+        public TerrainColliderHit(Vector3i voxel, Block block)
+        {
+            this.voxel = voxel;
+            this.block = block;
+        }
     }
 }
