@@ -5,6 +5,8 @@ using System.IO;
 using System.Threading;
 using Syravia.MathLib;
 using Syravia.Terrain.chunk;
+using EvdeRa;
+using Server;
 using UnityEngine;
 
 class Program
@@ -52,6 +54,30 @@ class Program
         Console.WriteLine("placed a plank; player moved 64 east: " + loader.world.ChunkCount + " chunks, " + dropped + " dropped");
         UnityEngine.Object.Destroy(terrain);
         Host.Run(1);
+
+        // The socket server: the stand-in, in this process, unless GAME_SOCKET_HOST names one already running.
+        SocketServer server = null;
+        if (Environment.GetEnvironmentVariable("GAME_SOCKET_HOST") == null)
+        {
+            server = new SocketServer(ServerData.Load());
+            server.Start(0);
+            server.Data.SendMail(1001, 0, "system", "Welcome", "Your first reward", 100);
+            Environment.SetEnvironmentVariable("GAME_SOCKET_HOST", "127.0.0.1");
+            Environment.SetEnvironmentVariable("GAME_SOCKET_PORT", server.Port.ToString());
+        }
+        if (string.IsNullOrEmpty(LDUtil.UserID)) LDUtil.UserID = "1001";
+        BSClient client = BSClient.getInstance();
+        client.ping = -1;
+        client.reconnect();
+        RunUntil(() => client.ping >= 0 && LDLogin.getInstance().loginResult != null);
+        Console.WriteLine("socket " + BSClient.ipaddress + ":" + BSClient.port + ", login: " + LDLogin.getInstance().loginResult?.isOk + ", ping: " + client.ping + " ms");
+        var news = (CMD_Server_GetNewsDown)Ask(CmdMaker.getUpCmd(CmdMaker.CMD_Server_GetNews));
+        Console.WriteLine("news: " + news?.content);
+        var mails = (CMD_Mail_GetMailListDown)Ask(Up(CmdMaker.CMD_Mail_GetMailList));
+        foreach (Mail_gml mail in mails?.Mail_gml_array ?? new System.Collections.Generic.List<Mail_gml>())
+            Console.WriteLine("mail " + mail.mailId + " from " + mail.fromUserNickname + ": " + mail.title);
+        client.disconnect();
+        server?.Stop();
     }
 
     /// <summary>Waits until the world's worker has done what is queued.</summary>
@@ -60,5 +86,27 @@ class Program
         var done = new ManualResetEventSlim();
         ((PriorityWorld)world).Modify(new Dictionary<Vector3i, Block>(), done.Set);
         done.Wait();
+    }
+
+    // A command for the signed-in user (the commands' classes are the game's own, reached through CmdMaker).
+    static BaseUpCMD Up(int id)
+    {
+        BaseUpCMD up = CmdMaker.getUpCmd(id);
+        up.GetType().GetField("userId").SetValue(up, Convert.ToInt32(LDUtil.UserID));
+        return up;
+    }
+
+    static BaseDownCMD Ask(BaseUpCMD up)
+    {
+        BaseDownCMD reply = null;
+        BSClient.getInstance().AddToCommandList(up, d => reply = d);
+        RunUntil(() => reply != null);
+        return reply;
+    }
+
+    // Runs frames (at most 10 s) until done.
+    static void RunUntil(Func<bool> done)
+    {
+        for (int i = 0; i < 200 && !done(); i++) { Host.Step(0.05f); Thread.Sleep(50); }
     }
 }

@@ -11,8 +11,22 @@ public class DiamondManager : MonoBehaviour
 		DIAMONDUSES_RESURRECT
 	}
 
+	public enum DiamondSource
+	{
+		DIAMONDSOURCE_CDKEY
+	}
+
+	/// <summary>False when the balance must be read again (the account changed).</summary>
+	public static bool diamondInited;
+
 	public static int value {
 		get { return PlayerPrefs.GetInt("Diamonds", 0); }
+	}
+
+	public static void Award(int count, DiamondSource source)
+	{
+		PlayerPrefs.SetInt("Diamonds", value + count);
+		PlayerPrefs.Save();
 	}
 
 	public static void Spend(int count, DiamondUses use, string detail, System.Action<bool> callback)

@@ -64,4 +64,11 @@ public class UserDataPrefs
 			lines.Add(pair.Key + "\t" + pair.Value);
 		File.WriteAllLines(path, lines);
 	}
+
+	/// <summary>Keeps the block-coin balance the server gave and makes it BlockCoinManager's count.</summary>
+	public void SetBlackCoin(int value)
+	{
+		PlayerPrefs.SetInt(LDUtil.UserID + "BlackCoin", value);
+		BlockCoinManager.blockCoinCount = value;
+	}
 }
