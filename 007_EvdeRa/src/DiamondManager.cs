@@ -8,12 +8,19 @@ public class DiamondManager : MonoBehaviour
 {
 	public enum DiamondUses
 	{
-		DIAMONDUSES_RESURRECT
+		DIAMONDUSES_RESURRECT,
+		DIAMONDUSES_BUYITEM,
+		DIAMONDUSES_RESETSKILL,
+		DIAMONDUSES_EXPANDPACK,
+		DIAMONDUSES_SPEEDUP,
+		DIAMONDUSES_ADDWORLD
 	}
 
 	public enum DiamondSource
 	{
-		DIAMONDSOURCE_CDKEY
+		DIAMONDSOURCE_CDKEY,
+		DIAMONDSOURCE_PURCHASE,
+		DIAMONDSOURCE_ADS
 	}
 
 	/// <summary>False when the balance must be read again (the account changed).</summary>

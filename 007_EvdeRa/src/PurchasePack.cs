@@ -2,7 +2,6 @@ using UnityEngine;
 using System.Collections.Generic;
 
 using Unibill.Impl;
-using Boxit;
 
 public class PurchasePack : PurchaseIAP {
     public UILabel countLabel;
@@ -11,7 +10,7 @@ public class PurchasePack : PurchaseIAP {
     public NumberExperiment number;
 
     private bool verifyReceipt(PurchaseEvent receipt, int diamondCount) {
-        var map = (Dictionary<string, object>) MiniJSON.jsonDecode (receipt.Receipt);
+        var map = (Dictionary<string, object>) MiniJSON.Json.Deserialize (receipt.Receipt);
         string publicKey = "<RSAKeyValue><Modulus>YOUR_STORE_PUBLIC_KEY_MODULUS</Modulus><Exponent>AQAB</Exponent></RSAKeyValue>";
 
         if(!verify((string)map["json"], (string)map["signature"], publicKey)) {

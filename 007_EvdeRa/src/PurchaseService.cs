@@ -8,7 +8,7 @@ public class PurchaseService : PurchaseIAP {
     public GameObject creativeButton;
 
     private bool verifyReceipt(PurchaseEvent receipt) {
-        var map = (Dictionary<string, object>) MiniJSON.jsonDecode (receipt.Receipt);
+        var map = (Dictionary<string, object>) MiniJSON.Json.Deserialize (receipt.Receipt);
         string publicKey = "<RSAKeyValue><Modulus>YOUR_STORE_PUBLIC_KEY_MODULUS</Modulus><Exponent>AQAB</Exponent></RSAKeyValue>";
 
         if(!PurchasePack.verify((string)map["json"], (string)map["signature"], publicKey)) {

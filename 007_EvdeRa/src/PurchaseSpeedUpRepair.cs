@@ -1,6 +1,5 @@
 using UnityEngine;
 using System;
-using Boxit;
 
 public class PurchaseSpeedUpRepair : PurchaseSpeedUp {
 

@@ -8,7 +8,7 @@ public class UmengStatistics : MonoBehaviour
     /// channel id; a name shorter than three characters makes Substring throw.
     /// </summary>
     public static void UpChannelId() {
-        Analytics.StartWithAppKeyAndChannelId("YOUR_UMENG_APP_KEY", GameCommon.curQDType.ToString().Substring(3, GameCommon.curQDType.ToString().Length - 3));
+        Umeng.Analytics.StartWithAppKeyAndChannelId("YOUR_UMENG_APP_KEY", GameCommon.curQDType.ToString().Substring(3, GameCommon.curQDType.ToString().Length - 3));
     }
 
     /// <summary>
@@ -131,11 +131,11 @@ public class UmengStatistics : MonoBehaviour
     }
 
     public static void LoginWorldMode(string worldMode) {
-        Analytics.Event("WorldMode", worldMode);
+        Umeng.Analytics.Event("WorldMode", worldMode);
     }
 
     public static void SignInEvent() {
-        Analytics.Event("UserSignIn");
+        Umeng.Analytics.Event("UserSignIn");
     }
 
     public static void CreatWorldEvent(string errorMsg="") {
@@ -143,10 +143,10 @@ public class UmengStatistics : MonoBehaviour
         // A null or empty device string is reported as "unkown"; any error message is appended
         // directly with no separator.
         dict.Add("DeviceInfo", (GameCommon.s_PhoneMsg == null || GameCommon.s_PhoneMsg == string.Empty ? "unkown" : GameCommon.s_PhoneMsg.Replace('-', '_').Replace(' ', '_'))+errorMsg);
-        Analytics.Event("CreatWorldException", dict);
+        Umeng.Analytics.Event("CreatWorldException", dict);
     }
 
     static void UserLevel(int level) {
-        Analytics.Event("UserLevel", level.ToString());
+        Umeng.Analytics.Event("UserLevel", level.ToString());
     }
 }

@@ -51,13 +51,23 @@ public class UserDataPrefs
 
 	public string GetWorldDataName()
 	{
-		string name;
-		return values.TryGetValue("WorldDataName", out name) ? name : string.Empty;
+		return GetString("WorldDataName", string.Empty);
 	}
 
 	public void SetWorldDataName(string name)
 	{
-		values["WorldDataName"] = name;
+		SetString("WorldDataName", name);
+	}
+
+	public string GetString(string key, string defaultValue)
+	{
+		string value;
+		return values.TryGetValue(key, out value) ? value : defaultValue;
+	}
+
+	public void SetString(string key, string value)
+	{
+		values[key] = value;
 		Directory.CreateDirectory(Path.GetDirectoryName(path));
 		var lines = new List<string>();
 		foreach (KeyValuePair<string, string> pair in values)

@@ -1,0 +1,21 @@
+using UnityEngine;
+
+/// <summary>
+/// The player's diamond record: each entry ("kind,count,time;") is added to PlayerPrefs "DiamondData".
+/// </summary>
+public class DiamondDataPrefs
+{
+	static DiamondDataPrefs instance;
+
+	public static DiamondDataPrefs GetInstance()
+	{
+		if (instance == null) instance = new DiamondDataPrefs();
+		return instance;
+	}
+
+	/// <summary>Diamonds paid for (bought, or paid out for a purchase).</summary>
+	public void payDiamond(int count, string time)
+	{
+		PlayerPrefs.SetString("DiamondData", PlayerPrefs.GetString("DiamondData", string.Empty) + "pay," + count + "," + time + ";");
+	}
+}
