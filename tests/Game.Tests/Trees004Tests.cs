@@ -2,7 +2,7 @@ using System;
 using Behave.Runtime;
 using UnityEngine;
 using Xunit;
-using P = BLBehaviourLibraryPets;
+using Lib = BLBehaviourLibraryPets;
 
 public class Trees004Tests : GameTest
 {
@@ -26,12 +26,12 @@ public class Trees004Tests : GameTest
     }
 
     [Theory]
-    [InlineData(P.TreeType.SPIDER_SpiderBehaviour, "SeekPlayer", "SeekTarget")]
-    [InlineData(P.TreeType.FLYING_DragonBehaviour, "DragonSeekPlayer", "DragonSeekTarget")]
-    public void PetFollowsChasesAttacksAndDies(P.TreeType type, string follow, string seek)
+    [InlineData(Lib.TreeType.SPIDER_SpiderBehaviour, "SeekPlayer", "SeekTarget")]
+    [InlineData(Lib.TreeType.FLYING_DragonBehaviour, "DragonSeekPlayer", "DragonSeekTarget")]
+    public void PetFollowsChasesAttacksAndDies(Lib.TreeType type, string follow, string seek)
     {
         PetAgent agent = new GameObject("Pet").AddComponent<PetAgent>();
-        Tree tree = P.InstantiateTree(type, agent);
+        Tree tree = Lib.InstantiateTree(type, agent);
         RecordingAgent.InOrder(agent.Run(tree, 6), "WhilePlayerNotInRange", "WhilePlayerInRange", follow, follow);
         agent.PlayerDistance = 5;
         agent.InRange = true;
@@ -44,8 +44,8 @@ public class Trees004Tests : GameTest
     public void EveryTreeTypeRoundTrips()
     {
         RecordingAgent agent = RecordingAgent.Create();
-        foreach (P.TreeType type in Enum.GetValues(typeof(P.TreeType)))
-            if (type != P.TreeType.Unknown) Assert.Equal(type, P.Type(P.InstantiateTree(type, agent)));
-        Assert.Null(P.InstantiateTree(P.TreeType.Unknown, agent));
+        foreach (Lib.TreeType type in Enum.GetValues(typeof(Lib.TreeType)))
+            if (type != Lib.TreeType.Unknown) Assert.Equal(type, Lib.Type(Lib.InstantiateTree(type, agent)));
+        Assert.Null(Lib.InstantiateTree(Lib.TreeType.Unknown, agent));
     }
 }

@@ -1,23 +1,23 @@
 using System;
 using Behave.Runtime;
 using Xunit;
-using P = BLBehaviourLibraryPrehistoric;
+using Lib = BLBehaviourLibraryPrehistoric;
 
 public class Trees005Tests : GameTest
 {
     [Theory]
-    [InlineData(P.TreeType.FLYING_BatBehaviour)]
-    [InlineData(P.TreeType.FLYING_DragonBehaviour)]
-    [InlineData(P.TreeType.FLYING_LavaDragonBehaviour)]
-    [InlineData(P.TreeType.PREHISTORIC_BasiliskBehaviour)]
-    [InlineData(P.TreeType.PREHISTORIC_BugBehaviour)]
-    [InlineData(P.TreeType.PREHISTORIC_HydraBehaviour)]
-    [InlineData(P.TreeType.PREHISTORIC_SnakeBehaviour)]
-    [InlineData(P.TreeType.PREHISTORIC_TRexBehaviour)]
-    public void CreatureWandersChasesAttacksAndDies(P.TreeType type)
+    [InlineData(Lib.TreeType.FLYING_BatBehaviour)]
+    [InlineData(Lib.TreeType.FLYING_DragonBehaviour)]
+    [InlineData(Lib.TreeType.FLYING_LavaDragonBehaviour)]
+    [InlineData(Lib.TreeType.PREHISTORIC_BasiliskBehaviour)]
+    [InlineData(Lib.TreeType.PREHISTORIC_BugBehaviour)]
+    [InlineData(Lib.TreeType.PREHISTORIC_HydraBehaviour)]
+    [InlineData(Lib.TreeType.PREHISTORIC_SnakeBehaviour)]
+    [InlineData(Lib.TreeType.PREHISTORIC_TRexBehaviour)]
+    public void CreatureWandersChasesAttacksAndDies(Lib.TreeType type)
     {
         RecordingAgent agent = RecordingAgent.Create();
-        Tree tree = P.InstantiateTree(type, agent);
+        Tree tree = Lib.InstantiateTree(type, agent);
         RecordingAgent.InOrder(agent.Run(tree, 4), "WhileTargetNotInRange", "Stop", "Wait");
         agent.InRange = true;
         RecordingAgent.InOrder(agent.Run(tree, 10), "WhileTargetInRange", "SeekTarget", "Stop", "Attack");
@@ -29,8 +29,8 @@ public class Trees005Tests : GameTest
     public void EveryTreeTypeRoundTrips()
     {
         RecordingAgent agent = RecordingAgent.Create();
-        foreach (P.TreeType type in Enum.GetValues(typeof(P.TreeType)))
-            if (type != P.TreeType.Unknown) Assert.Equal(type, P.Type(P.InstantiateTree(type, agent)));
-        Assert.Null(P.InstantiateTree(P.TreeType.Unknown, agent));
+        foreach (Lib.TreeType type in Enum.GetValues(typeof(Lib.TreeType)))
+            if (type != Lib.TreeType.Unknown) Assert.Equal(type, Lib.Type(Lib.InstantiateTree(type, agent)));
+        Assert.Null(Lib.InstantiateTree(Lib.TreeType.Unknown, agent));
     }
 }

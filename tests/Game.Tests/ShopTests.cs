@@ -1,0 +1,75 @@
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+using Unibill.Impl;
+using UnityEngine;
+using Xunit;
+
+/// <summary>The shop: diamond purchases, app-store and carrier billing (stand-ins: unpaid), VIP rows, tickets and ads.</summary>
+public class ShopTests : GameTest, IDisposable
+{
+    readonly List<string> log = new List<string>();
+
+    public ShopTests()
+    {
+        Application.logMessageReceived += Log;
+    }
+
+    void Log(string text, string stackTrace, LogType type) { log.Add(text); }
+
+    public new void Dispose()
+    {
+        Application.logMessageReceived -= Log;
+        Unibiller.items.Clear();
+        base.Dispose();
+    }
+
+    /// <summary>A scene object with a T whose empty public component and object fields are filled, as a scene would wire them.</summary>
+    static T Make<T>(Action<T> wire = null) where T : MonoBehaviour
+    {
+        var go = new GameObject(typeof(T).Name);
+        go.SetActive(false);
+        T c = go.AddComponent<T>();
+        if (wire != null) wire(c);
+        foreach (FieldInfo f in typeof(T).GetFields(BindingFlags.Public | BindingFlags.Instance))
+            if (f.GetValue(c) == null && (f.FieldType == typeof(GameObject) || typeof(Component).IsAssignableFrom(f.FieldType) && !f.FieldType.IsAbstract))
+                f.SetValue(c, f.FieldType == typeof(GameObject) ? new GameObject(f.Name) : (object)new GameObject(f.Name).AddComponent(f.FieldType));
+        go.SetActive(true);
+        return c;
+    }
+
+    PurchasePack DiamondPack()
+    {
+        Unibiller.items.Add(new PurchasableItem { Id = "diamonds.100", localizedPriceString = "$0.99", priceInLocalCurrency = 0.99m });
+        var number = new GameObject("number").AddComponent<NumberExperiment>();
+        number.defaultValue = 100;
+        return Make<PurchasePack>(p => { p.sku = "diamonds.100"; p.number = number; });
+    }
+
+    [Fact]
+    public void ADiamondPackPressStaysUnpaid()
+    {
+        PurchasePack pack = DiamondPack();
+        Assert.Equal("$0.99", pack.priceLabel.text);
+        Assert.Equal("100", pack.countLabel.text);
+
+        pack.SendMessage("Purchase");
+        Host.Run(2);
+
+        Assert.Equal(0, DiamondManager.value);
+        Assert.False(IfPremium.Enabled());
+        Assert.Contains(log, l => l.Contains("Initiate diamond purchase"));
+    }
+
+    [Fact]
+    public void AReceiptWhoseSignatureFailsIsMarkedPiratedAndGrantsNothing()
+    {
+        DiamondPack();
+        TestStore.ReportPurchase("diamonds.100", "{\"json\":\"{\\\"productId\\\":\\\"diamonds.100\\\"}\",\"signature\":\"c2lnbmVk\"}");
+
+        Assert.True(P.IsPirate());
+        Assert.Equal(0, DiamondManager.value);
+        Assert.False(IfPremium.Enabled());
+        Assert.Contains(log, l => l.Contains("Pirated Purchase"));
+    }
+}
