@@ -1,10 +1,23 @@
+using System.Collections.Generic;
 using UnityEngine;
 
 /// <summary>
-/// The game's word lists (data file Resources/Dictionary/RandomName: a line of surnames, a line of given names).
+/// The game's word lists (data file Resources/Dictionary/RandomName: a line of surnames, a line of given names),
+/// and the items' English names by their local names (from Resources/Localization/Items).
 /// </summary>
 public class DictionaryManager
 {
+	public readonly Dictionary<string, string> localEnName = new Dictionary<string, string>();
+
+	public DictionaryManager()
+	{
+		foreach (string line in Resources.Load<TextAsset>("Localization/Items").text.Split('\n'))
+		{
+			string[] pair = line.TrimEnd('\r').Split('\t');
+			if (pair.Length == 2) localEnName[pair[1]] = pair[0];
+		}
+	}
+
 	/// <summary>A random nickname: a surname and a given name from the lists.</summary>
 	public string getRandomName()
 	{

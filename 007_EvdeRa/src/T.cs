@@ -28,6 +28,12 @@ public class T
 		return args.Length > 0 ? string.Format(text, args) : text;
 	}
 
+	/// <summary>An item's name or description.</summary>
+	public static string Items(string key, params object[] args)
+	{
+		return Translate("Items", key, args);
+	}
+
 	/// <summary>A string of the user interface.</summary>
 	public static string UI(string key, params object[] args)
 	{
