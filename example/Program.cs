@@ -32,7 +32,7 @@ class Program
         var terrain = new GameObject("Terrain");
         var worlds = terrain.AddComponent<WorldManager>();
         TerrainLoader.GlobalPersistence = worlds.List().Exists(w => w.name == "start") ? worlds.Load("start")
-            : new FSWorldPersistence(new DirectoryInfo(Path.Combine(Application.persistentDataPath, "worlds", "start")), "start");
+            : new FSWorldPersistence(new DirectoryInfo(Path.Combine(Application.persistentDataPath, LDUtil.UserID, "worlds", "start")), "start");
         var player = new GameObject("Player");
         player.transform.position = new Vector3(8, 60, 8);
         var loader = terrain.AddComponent<TerrainLoader>();
@@ -56,16 +56,16 @@ class Program
         Host.Run(1);
 
         // The socket server: the stand-in, in this process, unless GAME_SOCKET_HOST names one already running.
+        if (string.IsNullOrEmpty(LDUtil.UserID)) LDUtil.UserID = "1001";
         SocketServer server = null;
         if (Environment.GetEnvironmentVariable("GAME_SOCKET_HOST") == null)
         {
             server = new SocketServer(ServerData.Load());
             server.Start(0);
-            server.Data.SendMail(1001, 0, "system", "Welcome", "Your first reward", 100);
+            server.Data.SendMail(Convert.ToInt32(LDUtil.UserID), 0, "system", "Welcome", "Your first reward", 100);
             Environment.SetEnvironmentVariable("GAME_SOCKET_HOST", "127.0.0.1");
             Environment.SetEnvironmentVariable("GAME_SOCKET_PORT", server.Port.ToString());
         }
-        if (string.IsNullOrEmpty(LDUtil.UserID)) LDUtil.UserID = "1001";
         BSClient client = BSClient.getInstance();
         client.ping = -1;
         client.reconnect();
@@ -74,7 +74,7 @@ class Program
         var news = (CMD_Server_GetNewsDown)Ask(CmdMaker.getUpCmd(CmdMaker.CMD_Server_GetNews));
         Console.WriteLine("news: " + news?.content);
         var mails = (CMD_Mail_GetMailListDown)Ask(Up(CmdMaker.CMD_Mail_GetMailList));
-        foreach (Mail_gml mail in mails?.Mail_gml_array ?? new System.Collections.Generic.List<Mail_gml>())
+        foreach (Mail_gml mail in mails?.Mail_gml_array ?? new List<Mail_gml>())
             Console.WriteLine("mail " + mail.mailId + " from " + mail.fromUserNickname + ": " + mail.title);
         client.disconnect();
         server?.Stop();
