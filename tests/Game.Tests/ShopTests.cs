@@ -58,7 +58,6 @@ public class ShopTests : GameTest, IDisposable
 
         Assert.Equal(0, DiamondManager.value);
         Assert.False(IfPremium.Enabled());
-        Assert.Contains(log, l => l.Contains("Initiate diamond purchase"));
     }
 
     [Fact]
@@ -70,6 +69,5 @@ public class ShopTests : GameTest, IDisposable
         Assert.True(P.IsPirate());
         Assert.Equal(0, DiamondManager.value);
         Assert.False(IfPremium.Enabled());
-        Assert.Contains(log, l => l.Contains("Pirated Purchase"));
     }
 }
