@@ -1,8 +1,9 @@
 using UnityEngine;
 using System.Collections;
+using System.Collections.Generic;
 
 /// <summary>
-/// Small helpers for game objects.
+/// Small helpers for game objects, lists and enums.
 /// </summary>
 public class Helper
 {
@@ -22,6 +23,18 @@ public class Helper
 	{
 		for (float waited = 0f; waited < seconds; waited += Time.deltaTime)
 			yield return null;
+	}
+
+	/// <summary>Puts count random entries of list, in random order, at its front.</summary>
+	public static void Shuffle<T>(List<T> list, int count)
+	{
+		for (int i = 0; i < count; i++)
+		{
+			int j = Random.Range(i, list.Count);
+			T swap = list[i];
+			list[i] = list[j];
+			list[j] = swap;
+		}
 	}
 
 	/// <summary>The enum value of that name; ArgumentException when there is none.</summary>
