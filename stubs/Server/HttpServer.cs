@@ -68,9 +68,14 @@ namespace Server
                 lock (Data) reply = Answer(context.Request.Url.AbsolutePath.Trim('/'), args, body.ToArray(), "http://" + context.Request.Url.Authority + "/");
                 if (reply == null) context.Response.StatusCode = 404;
                 else context.Response.OutputStream.Write(reply as byte[] ?? JsonSerializer.SerializeToUtf8Bytes(reply));
+                context.Response.Close();
             }
-            catch (Exception e) { Console.WriteLine("http server: " + e.Message); context.Response.StatusCode = 500; }
-            finally { context.Response.Close(); }
+            catch (Exception e)
+            {
+                // a request the server could not answer (or stopped answering) ends without a reply
+                Console.WriteLine("http server: " + e.Message);
+                context.Response.Abort();
+            }
         }
 
         // The pairs of a query string; '+' stays '+' (the game puts Base64 in its addresses unescaped).
