@@ -105,7 +105,7 @@ class Program
         var settings = new GameObject("Settings");
         settings.AddComponent<GameSettings>();
         var inventory = settings.AddComponent<Inventory>();
-        inventory.bedNamePanel = new GameObject("Bed name");
+        inventory.windows = new[] { inventory.bedNamePanel = new GameObject("Bed name") };
         var camera = new GameObject("Camera") { tag = "MainCamera" };
         camera.AddComponent<Camera>();
         new GameObject("HandTools").transform.parent = camera.transform;

@@ -2,13 +2,14 @@ using UnityEngine;
 
 /// <summary>
 /// The game's windows over the world (inventory, crafting, death, shop…), on the "Settings"
-/// object. While a window is open the game is paused.
+/// object; the world waits while one is open.
 /// </summary>
 public class Inventory : MonoBehaviour
 {
 	public static Inventory Instance;
 	public static bool isPaused;
 
+	public GameObject[] windows = new GameObject[0];
 	public GameObject bedNamePanel;
 
 	void Awake()
@@ -21,18 +22,17 @@ public class Inventory : MonoBehaviour
 		return isPaused;
 	}
 
+	/// <summary>Closes the windows and goes back to the game.</summary>
+	public void GameMode()
+	{
+		foreach (GameObject window in windows) window.SetActive(false);
+		isPaused = false;
+	}
+
 	/// <summary>Opens the window that renames a bed.</summary>
 	public void ShowBedNamePanel()
 	{
 		bedNamePanel.SetActive(true);
 		isPaused = true;
-	}
-
-	/// <summary>Closes the windows and returns to the game.</summary>
-	public void GameMode()
-	{
-		if (bedNamePanel != null)
-			bedNamePanel.SetActive(false);
-		isPaused = false;
 	}
 }

@@ -23,7 +23,7 @@ public class HudTests : GameTest
         var settings = new GameObject("Settings");
         settings.AddComponent<GameSettings>();
         var inventory = settings.AddComponent<Inventory>();
-        inventory.bedNamePanel = new GameObject("Bed name");
+        inventory.windows = new[] { inventory.bedNamePanel = new GameObject("Bed name") };
         var camera = new GameObject("Camera") { tag = "MainCamera" };
         camera.AddComponent<Camera>();
         new GameObject("HandTools").transform.parent = camera.transform;
