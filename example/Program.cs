@@ -157,6 +157,13 @@ class Program
         var mails = (CMD_Mail_GetMailListDown)Ask(Up(CmdMaker.CMD_Mail_GetMailList));
         foreach (Mail_gml mail in mails?.Mail_gml_array ?? new System.Collections.Generic.List<Mail_gml>())
             Console.WriteLine("mail " + mail.mailId + " from " + mail.fromUserNickname + ": " + mail.title);
+        // the dungeon's clock on the server: enter, a heartbeat a second later, exit
+        var entry = (CMD_Instance_EntryInstanceDown)Ask(Up(CmdMaker.CMD_Instance_EntryInstance));
+        Thread.Sleep(1000);
+        var beat = (CMD_Instance_HeartBeatDown)Ask(Up(CmdMaker.CMD_Instance_HeartBeat));
+        var exit = (CMD_Instance_ExitInstanceDown)Ask(Up(CmdMaker.CMD_Instance_ExitInstance));
+        Console.WriteLine("dungeon 0: entry " + entry?.isOk + " (" + entry?.remainTime + " s left), heartbeat " + beat?.isOk + " (" + beat?.remainTime
+            + " s), exit " + exit?.isOk + " (" + exit?.remainTime + " s)");
         client.disconnect();
         server?.Stop();
         web?.Stop();
