@@ -35,4 +35,10 @@ public class Inventory : MonoBehaviour
 		bedNamePanel.SetActive(true);
 		isPaused = true;
 	}
+
+	/// <summary>Closes every window before the player leaves for another world.</summary>
+	public void KillGUI()
+	{
+		GameMode();
+	}
 }
