@@ -37,7 +37,7 @@ public class AchieveFarFromHome : AchieveOption {
         Activate();
     }
 
-    void Destroy() {
+    public override void OnDestroy() {
         TouchControl.OnFarFromHomeComplete -= OnFarFromHomeComplete;
     }
 

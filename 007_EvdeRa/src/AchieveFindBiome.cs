@@ -43,7 +43,7 @@ public class AchieveFindBiome : AchieveOption {
         return "Achieve:"+achieve.title+"biome"+biome.ToString();
     }
 
-    void OnDestroy() {
+    public override void OnDestroy() {
         TouchControl.OnFindComplete -= OnFindComplete;
     }
 

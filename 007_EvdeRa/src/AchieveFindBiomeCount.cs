@@ -36,7 +36,7 @@ public class AchieveFindBiomeCount : AchieveOption {
         Activate();
     }
 
-    void OnDestroy() {
+    public override void OnDestroy() {
         TouchControl.OnFindCountComplete -= OnFindCountComplete;
     }
 

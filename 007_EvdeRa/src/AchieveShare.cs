@@ -35,7 +35,7 @@ public class AchieveShare : AchieveOption {
         Activate();
     }
 
-    void OnDestroy() {
+    public override void OnDestroy() {
         SharePicture.OnShareComplete -= OnShareComplete;
     }
 

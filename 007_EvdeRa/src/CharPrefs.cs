@@ -14,6 +14,8 @@ public class CharPrefs
 	static CharPrefs current;
 	readonly string path;
 	readonly Dictionary<string, string> values = new Dictionary<string, string>();
+	/// <summary>The biomes the character has found (read by getFindBiomeList).</summary>
+	public List<string> findBiomeList = new List<string>();
 
 	CharPrefs(string path)
 	{
@@ -86,6 +88,12 @@ public class CharPrefs
 	public void SetInt(string key, int value) { values[key] = value.ToString(CultureInfo.InvariantCulture); }
 	public void SetFloat(string key, float value) { values[key] = value.ToString("R", CultureInfo.InvariantCulture); }
 	public void SetString(string key, string value) { values[key] = (value ?? "").Replace("\n", " "); }
+
+	/// <summary>Reads findBiomeList from the "findBiomeList" pref, the names joined by ",".</summary>
+	public void getFindBiomeList()
+	{
+		findBiomeList = GetString("findBiomeList").Split(',', System.StringSplitOptions.RemoveEmptyEntries).ToList();
+	}
 
 	public void Save()
 	{

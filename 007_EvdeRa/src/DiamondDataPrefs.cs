@@ -18,4 +18,10 @@ public class DiamondDataPrefs
 	{
 		PlayerPrefs.SetString("DiamondData", PlayerPrefs.GetString("DiamondData", string.Empty) + "pay," + count + "," + time + ";");
 	}
+
+	/// <summary>Diamonds an achievement paid out.</summary>
+	public void mapAwardDiamond(int count, string time)
+	{
+		PlayerPrefs.SetString("DiamondData", PlayerPrefs.GetString("DiamondData", string.Empty) + "achieve," + count + "," + time + ";");
+	}
 }

@@ -1,6 +1,4 @@
 using UnityEngine;
-using GooglePlayGames;
-using GooglePlayGames.BasicApi;
 using GpAchievement = UnityEngine.SocialPlatforms.IAchievement;
 using Syravia.Logger;
 

@@ -11,6 +11,7 @@ public class Inventory : MonoBehaviour
 
 	public GameObject[] windows = new GameObject[0];
 	public GameObject bedNamePanel;
+	public GameObject achievePanel;
 
 	void Awake()
 	{
@@ -33,6 +34,13 @@ public class Inventory : MonoBehaviour
 	public void ShowBedNamePanel()
 	{
 		bedNamePanel.SetActive(true);
+		isPaused = true;
+	}
+
+	/// <summary>Opens the achievements window.</summary>
+	public void ShowAchievePanel()
+	{
+		achievePanel.SetActive(true);
 		isPaused = true;
 	}
 
