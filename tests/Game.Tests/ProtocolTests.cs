@@ -144,4 +144,30 @@ public class ProtocolTests : GameTest, IDisposable
         chat.sendMessage();
         StepUntil(() => chat.MessageText.text.Contains("14265988 : hello miners"));
     }
+
+    [Fact]
+    public void EventWorldOpensOnlyInItsTimeWindow()
+    {
+        var clock = new GameObject("clock");
+        clock.SetActive(false);
+        LDTimeManager._instance = clock.AddComponent<LDTimeManager>();
+        LDGameState.hasGetServerTime = true;
+        var go = new GameObject("fuben");
+        LDBFubenManager fuben = go.AddComponent<LDBFubenManager>();
+        fuben.inventory = go.AddComponent<Inventory>();
+        fuben.hintPrefab = new GameObject("hint");
+        fuben.loadingScreen = new GameObject("loading");
+
+        LDTimeManager._instance.syncTime(LDTimeManager.ConvertDataTimeToLong(DateTime.Today.AddHours(20).AddMinutes(50)));
+        fuben.MineralWorld();
+        Host.Run(60);
+        Assert.Equal(0, PlayerPrefs.GetInt("fuben"));
+        Assert.NotEqual("Mineral", Application.loadedLevelName);
+
+        LDTimeManager._instance.syncTime(LDTimeManager.ConvertDataTimeToLong(DateTime.Today.AddHours(20).AddMinutes(35)));
+        fuben.MineralWorld();
+        Host.Run(60);
+        Assert.Equal(1, PlayerPrefs.GetInt("fuben"));
+        Assert.Equal("Mineral", Application.loadedLevelName);
+    }
 }
