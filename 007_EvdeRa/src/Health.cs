@@ -360,7 +360,7 @@ public class Health : HealthBase
 			}
 		}
 		
-		// Resistances from the effects list are applied before recording. Absolute values add to
+		// Resistances from the effects list are applied before recording. Added values add to
 		// the negative adj, and Percent multiplies it.
 		if(effects.Length > 0) 
 		{
@@ -368,7 +368,7 @@ public class Health : HealthBase
 			{
 				if (effect.id == type) 
 				{
-					if (effect.modifier == InvEffect.Modifier.Absolute)
+					if (effect.modifier == InvEffect.Modifier.Added)
 					{
 						adj += effect.amount;
 					} else if (effect.modifier == InvEffect.Modifier.Percent)
@@ -1001,7 +1001,7 @@ public class Health : HealthBase
 			}
 		}
 		
-		LootDrop[] commonLoot = MasterDatabase.instance.mobManager.commonLoot;
+		List<LootDrop> commonLoot = MasterDatabase.instance.mobManager.commonLoot;
 		foreach (LootDrop itemDrop in commonLoot)
 		{
 			if (itemDrop.prefab != null && UnityEngine.Random.value < itemDrop.probability)

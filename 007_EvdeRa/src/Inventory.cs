@@ -10,6 +10,9 @@ public class Inventory : MonoBehaviour
 	public static bool isPaused;
 
 	public GameObject bedNamePanel;
+	/// <summary>The death window, open while die is set.</summary>
+	public GameObject dieGameObject;
+	public bool die;
 
 	void Awake()
 	{
@@ -33,6 +36,30 @@ public class Inventory : MonoBehaviour
 	{
 		if (bedNamePanel != null)
 			bedNamePanel.SetActive(false);
+		if (dieGameObject != null)
+			dieGameObject.SetActive(false);
+		die = false;
 		isPaused = false;
+	}
+
+	/// <summary>
+	/// Message at the player's death: opens the death window with the message (a level lost) and,
+	/// without premium, the experience a free respawn drops (PlayerHealth takes that line out again).
+	/// </summary>
+	public void DiePanel(string message)
+	{
+		die = true;
+		isPaused = true;
+		dieGameObject.SetActive(true);
+		UILabel label = dieGameObject.transform.Find("NonRewardedPanel/DeathPanel/CenterAnchor/Panel").GetChild(0).GetComponent<UILabel>();
+		label.text = message;
+		if (!IfPremium.Enabled())
+			label.text += "\n\n                         " + T.UI("Drop Experience") + (GameObject.FindWithTag("Player").GetComponent<Experience>().curExp / 2);
+	}
+
+	/// <summary>Tells the player that count diamonds are needed.</summary>
+	public void ShowMoreDiamond(int count)
+	{
+		Notify.Notification(T.UI("You need {0} diamonds.", count), Color.red, 2f);
 	}
 }

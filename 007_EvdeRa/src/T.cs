@@ -39,4 +39,10 @@ public class T
 	{
 		return Translate("ItemNames", key, args);
 	}
+
+	/// <summary>A creature's name.</summary>
+	public static string Mobs(string key, params object[] args)
+	{
+		return Translate("Mobs", key, args);
+	}
 }
