@@ -11,6 +11,8 @@ public class Summoner : MonoBehaviour
 	public GameObject prefab;
 	public bool isDead;
 	public bool canRevive;
+	/// <summary>Whether the player rides the summoned pet (PlayerMounted tells it).</summary>
+	public bool mounted;
 
 	public IEnumerator Spawn(Vector3 position, Quaternion rotation)
 	{
@@ -29,5 +31,10 @@ public class Summoner : MonoBehaviour
 			Destroy(prefab);
 			prefab = null;
 		}
+	}
+
+	public void CheckMounted(bool isMounted)
+	{
+		mounted = isMounted;
 	}
 }
