@@ -2,15 +2,16 @@ using UnityEngine;
 
 /// <summary>
 /// The game's windows over the world (inventory, crafting, death, shop…), on the "Settings"
-/// object. While a window is open the game is paused.
+/// object; the world waits while one is open.
 /// </summary>
 public class Inventory : MonoBehaviour
 {
 	public static Inventory Instance;
 	public static bool isPaused;
 
+	public GameObject[] windows = new GameObject[0];
 	public GameObject bedNamePanel;
-	/// <summary>The death window, open while die is set.</summary>
+	/// <summary>The death window (one of windows), opened by DiePanel.</summary>
 	public GameObject dieGameObject;
 	public bool die;
 
@@ -24,22 +25,18 @@ public class Inventory : MonoBehaviour
 		return isPaused;
 	}
 
+	/// <summary>Closes the windows and goes back to the game.</summary>
+	public void GameMode()
+	{
+		foreach (GameObject window in windows) window.SetActive(false);
+		isPaused = false;
+	}
+
 	/// <summary>Opens the window that renames a bed.</summary>
 	public void ShowBedNamePanel()
 	{
 		bedNamePanel.SetActive(true);
 		isPaused = true;
-	}
-
-	/// <summary>Closes the windows and returns to the game.</summary>
-	public void GameMode()
-	{
-		if (bedNamePanel != null)
-			bedNamePanel.SetActive(false);
-		if (dieGameObject != null)
-			dieGameObject.SetActive(false);
-		die = false;
-		isPaused = false;
 	}
 
 	/// <summary>
@@ -55,11 +52,5 @@ public class Inventory : MonoBehaviour
 		label.text = message;
 		if (!IfPremium.Enabled())
 			label.text += "\n\n                         " + T.UI("Drop Experience") + (GameObject.FindWithTag("Player").GetComponent<Experience>().curExp / 2);
-	}
-
-	/// <summary>Tells the player that count diamonds are needed.</summary>
-	public void ShowMoreDiamond(int count)
-	{
-		Notify.Notification(T.UI("You need {0} diamonds.", count), Color.red, 2f);
 	}
 }
