@@ -88,7 +88,7 @@ public class InventoryCollector : MonoBehaviour
     /// A data value of -1 matches any data value. The result is in stacks (stackCount), not raw
     /// units.
     /// </summary>
-    public int Count(string name, int data) {
+    public int Count(string name, int data = 0) {
         InvBaseItem item = InvDatabase.FindByName(name);
         int count = 0;
         foreach (var storage in this.storage) {
@@ -239,7 +239,7 @@ public class InventoryCollector : MonoBehaviour
 	/// Here count means raw units, not stacks. Slots are drained in storage order, and a slot that
 	/// is used up exactly is cleared. Locked slots are not skipped.
 	/// </summary>
-	public bool Consume( string name, int data, int count ) {
+	public bool Consume( string name, int data = 0, int count = 1 ) {
 		InvBaseItem item = InvDatabase.FindByName( name );
 		foreach ( var storage in this.storage ) {
 			for ( int i = 0; i < storage.size; ++i ) {
@@ -440,7 +440,7 @@ public class InventoryCollector : MonoBehaviour
         return Collect(item.baseItem, item.data, item.count);
     }
 
-    public bool Collect(string name, byte data, int count) {
+    public bool Collect(string name, byte data = 0, int count = 1) {
         InvBaseItem baseItem = InvDatabase.FindByName(name);
         return Collect(baseItem, data, count);
     }
