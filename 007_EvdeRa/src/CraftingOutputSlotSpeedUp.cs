@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Syravia.MathLib;
 using Syravia.Terrain;
+using Syravia.Terrain.chunk;
 
 public class CraftingOutputSlotSpeedUp : CraftingOutputSlot
 {

@@ -5,7 +5,7 @@ using UnityEngine;
 /// <summary>
 /// The item list of the game, read at Awake from the data file Resources/Items (one item a line,
 /// see its head). An item's attachment is the child of that name under the "Tools"-tagged object,
-/// so that object is made first; its loot is the prefab at that Resources path.
+/// so that object is made first; its loot is the prefab at that Resources path, given the item.
 /// </summary>
 public class InvDatabase : MonoBehaviour
 {
@@ -51,7 +51,12 @@ public class InvDatabase : MonoBehaviour
 				item.effects.Add(new InvEffect { id = Parse<InvEffect.Identifier>(p[0]), modifier = Parse<InvEffect.Modifier>(p[1]), amount = float.Parse(p[2], CultureInfo.InvariantCulture), duration = float.Parse(p[3], CultureInfo.InvariantCulture) });
 			}
 			if (f[8] != "" && tools != null && tools.transform.Find(f[8]) != null) item.attachment = tools.transform.Find(f[8]).gameObject;
-			if (f[9] != "") item.loot = Resources.Load<Loot>(f[9]).gameObject;
+			if (f[9] != "")
+			{
+				Loot loot = Resources.Load<Loot>(f[9]);
+				loot.item = item.name;
+				item.loot = loot.gameObject;
+			}
 			items.Add(item);
 		}
 	}

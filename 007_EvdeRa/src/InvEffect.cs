@@ -301,7 +301,7 @@ public class InvEffect
 			if (duration > 0f)
 				health.StartCoroutine(ApplyAttributeTimed(attr));
 			else
-				attr.baseMaxValue += amount;
+				attr.baseMaxValue += (int)amount;
 		}
 	}
 

@@ -1,32 +1,31 @@
 /// <summary>
-/// The fuel slot of a furnace or cauldron. A piece of fuel burns its Energy effect in minutes;
-/// the piece lit last burns on until its minutes are used.
+/// The fuel slot of a furnace or cauldron. A piece of fuel burns its Energy effect in minutes and
+/// leaves the slot once they are burnt.
 /// </summary>
 public class UICraftingSlotTimed : UIStorageSlot
 {
-	double burnLeft;
+	double burnt;
 
-	/// <summary>Minutes the fuel here burns, the lit piece's rest included.</summary>
+	/// <summary>Minutes the fuel here still burns.</summary>
 	public double TotalBurnTime
 	{
 		get
 		{
 			InvGameItem fuel = observedItem;
-			return burnLeft + ((fuel != null) ? fuel.count * fuel.baseItem.energy : 0);
+			return (fuel != null) ? fuel.count * fuel.baseItem.energy - burnt : 0;
 		}
 	}
 
-	/// <summary>Burns these minutes, lighting pieces of fuel as they are needed.</summary>
 	public void ConsumeEnergy(double minutes)
 	{
-		burnLeft -= minutes;
 		InvGameItem fuel = observedItem;
-		while (burnLeft < 0 && fuel != null && fuel.count > 0)
+		burnt += minutes;
+		while (fuel != null && fuel.count > 0 && burnt >= fuel.baseItem.energy)
 		{
 			fuel.count--;
-			burnLeft += fuel.baseItem.energy;
+			burnt -= fuel.baseItem.energy;
 		}
-		if (burnLeft < 0) burnLeft = 0;
+		if (fuel == null || fuel.count <= 0) burnt = 0;
 		UpdateItem();
 	}
 }

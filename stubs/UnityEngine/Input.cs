@@ -5,6 +5,7 @@ namespace UnityEngine
     {
         public static bool GetKey(KeyCode key) { return false; }
         public static bool GetKeyDown(KeyCode key) { return false; }
+        public static string[] GetJoystickNames() { return new string[0]; }
     }
 
     public enum KeyCode

@@ -15,6 +15,7 @@ namespace UnityEngine
         public Material material { get { return own ?? (own = new Material()); } set { own = value; } }
     }
     public class MeshRenderer : Renderer { }
+    public sealed class Light : Behaviour { }
     public class SkinnedMeshRenderer : Renderer { }
 
     /// <summary>Holds the shader values it is given.</summary>
