@@ -10,7 +10,6 @@ public class Inventory : MonoBehaviour
 	public static bool isPaused;
 
 	public GameObject[] windows = new GameObject[0];
-	public StorageLockedRows playerLockedRows;
 
 	/// <summary>The tutorial's pointing hands over the quick slots.</summary>
 	public GameObject Hand_QuickSlots;
