@@ -1,4 +1,5 @@
 using UnityEngine;
+using System.Collections;
 
 /// <summary>
 /// Small helpers for game objects.
@@ -14,5 +15,18 @@ public class Helper
 			if (immediate) Object.DestroyImmediate(child);
 			else Object.Destroy(child);
 		}
+	}
+
+	/// <summary>Waits the given seconds of game time: a paused game (timeScale 0) does not count.</summary>
+	public static IEnumerator WaitForSecondsWithPause(float seconds)
+	{
+		for (float waited = 0f; waited < seconds; waited += Time.deltaTime)
+			yield return null;
+	}
+
+	/// <summary>The enum value of that name; ArgumentException when there is none.</summary>
+	public static T ParseEnum<T>(string name)
+	{
+		return (T)System.Enum.Parse(typeof(T), name);
 	}
 }

@@ -2,14 +2,14 @@ using UnityEngine;
 
 /// <summary>
 /// The game's windows over the world (inventory, crafting, death, shop…), on the "Settings"
-/// object; the world waits while one is open.
+/// object. While a window is open the game is paused.
 /// </summary>
 public class Inventory : MonoBehaviour
 {
 	public static Inventory Instance;
 	public static bool isPaused;
 
-	public GameObject[] windows = new GameObject[0];
+	public GameObject bedNamePanel;
 
 	/// <summary>The tutorial's pointing hands over the quick slots.</summary>
 	public GameObject Hand_QuickSlots;
@@ -26,10 +26,18 @@ public class Inventory : MonoBehaviour
 		return isPaused;
 	}
 
-	/// <summary>Closes the windows and goes back to the game.</summary>
+	/// <summary>Opens the window that renames a bed.</summary>
+	public void ShowBedNamePanel()
+	{
+		bedNamePanel.SetActive(true);
+		isPaused = true;
+	}
+
+	/// <summary>Closes the windows and returns to the game.</summary>
 	public void GameMode()
 	{
-		foreach (GameObject window in windows) window.SetActive(false);
+		if (bedNamePanel != null)
+			bedNamePanel.SetActive(false);
 		isPaused = false;
 	}
 
