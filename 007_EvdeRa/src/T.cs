@@ -28,6 +28,18 @@ public class T
 		return args.Length > 0 ? string.Format(text, args) : text;
 	}
 
+	/// <summary>A string of the sheet of that title.</summary>
+	public static string translate(SheetTitle sheet, string key, params object[] args)
+	{
+		return Translate(sheet.ToString(), key, args);
+	}
+
+	/// <summary>A string of the achievements.</summary>
+	public static string Achievements(string key, params object[] args)
+	{
+		return Translate("Achievements", key, args);
+	}
+
 	/// <summary>A string of the user interface.</summary>
 	public static string UI(string key, params object[] args)
 	{

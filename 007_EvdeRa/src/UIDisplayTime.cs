@@ -6,6 +6,8 @@ using UnityEngine;
 public class UIDisplayTime : MonoBehaviour
 {
 	public System.DateTime finalTime;
+	/// <summary>Whether the time shown runs at double speed (a buff).</summary>
+	public bool speedUp;
 
 	void Update()
 	{

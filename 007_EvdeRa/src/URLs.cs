@@ -9,6 +9,8 @@ public class URLs
 	/// <summary>Answers {"time": "..."} with the server's time now.</summary>
 	public static string getTimeURL { get { return Server + "getTime"; } }
 	public static string getNews { get { return Server + "getNews"; } }
+	/// <summary>Takes userId and contents ("festivalDrop:" and name_count, for each festival item held).</summary>
+	public static string syncActivityItems { get { return Server + "syncActivityItems"; } }
 	// Accounts: register, log in (by id or nickname), password, the accounts of this device.
 	public static string Reg { get { return Server + "reg"; } }
 	public static string Login { get { return Server + "login"; } }
