@@ -40,6 +40,12 @@ public class T
 		return Translate("Achievements", key, args);
 	}
 
+	/// <summary>An item's name or description.</summary>
+	public static string Items(string key, params object[] args)
+	{
+		return Translate("Items", key, args);
+	}
+
 	/// <summary>A string of the user interface.</summary>
 	public static string UI(string key, params object[] args)
 	{
