@@ -10,6 +10,7 @@ public class Inventory : MonoBehaviour
 	public static bool isPaused;
 
 	public GameObject bedNamePanel;
+	public GameObject moreDiamondWindow;
 
 	/// <summary>The tutorial's pointing hands over the quick slots.</summary>
 	public GameObject Hand_QuickSlots;
@@ -33,11 +34,20 @@ public class Inventory : MonoBehaviour
 		isPaused = true;
 	}
 
+	/// <summary>Opens the window that offers diamonds, when a price is more than the player has.</summary>
+	public void ShowMoreDiamond(int price)
+	{
+		moreDiamondWindow.SetActive(true);
+		isPaused = true;
+	}
+
 	/// <summary>Closes the windows and returns to the game.</summary>
 	public void GameMode()
 	{
 		if (bedNamePanel != null)
 			bedNamePanel.SetActive(false);
+		if (moreDiamondWindow != null)
+			moreDiamondWindow.SetActive(false);
 		isPaused = false;
 	}
 
