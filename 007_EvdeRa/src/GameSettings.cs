@@ -18,6 +18,9 @@ public class GameSettings : MonoBehaviour
 	public Animator thirdAnimator;
 	public bool mounted;
 	public Transform leftHandPosition;
+	public Transform rightHandPosition;
+	public Transform rightShoulderPosition;
+	public Transform backPosition;
 
 	/// <summary>Raised when the view changes between first and third person.</summary>
 	public event Action ThirdviewAdjEvent;
