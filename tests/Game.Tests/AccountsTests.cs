@@ -1,0 +1,226 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using Server;
+using UnityEngine;
+using Xunit;
+
+/// <summary>The account screens, news, cloud backup and gift codes against the stand-in web server in this process.</summary>
+public class AccountsTests : GameTest, IDisposable
+{
+    readonly HttpServer server = new HttpServer(ServerData.Load());
+    readonly List<string> log = new List<string>();
+
+    public AccountsTests()
+    {
+        server.Start(0);
+        Environment.SetEnvironmentVariable("GAME_SERVER_URL", "http://127.0.0.1:" + server.Port + "/");
+        Application.logMessageReceived += Log;
+        AccountSystem.IsLogin = false;
+    }
+
+    void Log(string text, string stackTrace, LogType type) { log.Add(text); }
+
+    public new void Dispose()
+    {
+        Application.logMessageReceived -= Log;
+        server.Stop();
+        base.Dispose();
+    }
+
+    static void StepUntil(Func<bool> done)
+    {
+        for (int i = 0; i < 300 && !done(); i++) { Host.Step(0.05f); Thread.Sleep(10); }
+        Assert.True(done());
+    }
+
+    /// <summary>A scene object with a T whose empty public fields (objects, components, lists of 5) are filled, as a scene would wire them.</summary>
+    static T Make<T>(Action<T> wire = null) where T : MonoBehaviour
+    {
+        var go = new GameObject(typeof(T).Name);
+        go.SetActive(false);
+        T c = go.AddComponent<T>();
+        if (wire != null) wire(c);
+        foreach (FieldInfo f in typeof(T).GetFields(BindingFlags.Public | BindingFlags.Instance))
+            if (f.GetValue(c) == null) f.SetValue(c, New(f.FieldType, f.Name));
+        go.SetActive(true);
+        return c;
+    }
+
+    static object New(Type t, string name)
+    {
+        if (t == typeof(GameObject)) return new GameObject(name);
+        if (t.IsGenericType && t.GetGenericTypeDefinition() == typeof(List<>))
+        {
+            var list = (IList)Activator.CreateInstance(t);
+            for (int i = 0; i < 5 && New(t.GetGenericArguments()[0], name + i) is object item; i++) list.Add(item);
+            return list;
+        }
+        if (!typeof(Component).IsAssignableFrom(t) || t.IsAbstract) return null;
+        Component c = new GameObject(name).AddComponent(t);
+        if (c is UIInput input) input.label = new GameObject(name + "Label").AddComponent<UILabel>();
+        return c;
+    }
+
+    [Fact]
+    public void AFreshStartRegistersSetsAPasswordAndTheNextStartLogsInWithTheStoredAccount()
+    {
+        LoginView view = Make<LoginView>();
+        StepUntil(() => AccountSystem.IsLogin);
+        string id = LDUtil.UserID;
+        Assert.Equal(id, view.currentAccountID.text);
+        Assert.True(server.Data.Users[int.Parse(id)].Registered);
+        Assert.True(view.setSecretPanel.activeSelf);
+
+        view.secretInput.label.text = view.secretVerifyInput.label.text = "secret7";
+        view.SendMessage("SetSecretFunc");
+        StepUntil(() => LDUtil.Pwd == "secret7");
+
+        Host.Reset();
+        AccountSystem.IsLogin = false;
+        view = Make<LoginView>();
+        StepUntil(() => AccountSystem.IsLogin);
+        Assert.Equal(id, view.currentAccountID.text);
+        Assert.True(view.changeSecretBtn.activeSelf);
+        Assert.Single(server.Data.Users);
+    }
+
+    [Fact]
+    public void AWrongPasswordIsRefusedAndTheAccountStays()
+    {
+        LoginView view = Make<LoginView>();
+        StepUntil(() => AccountSystem.IsLogin);
+        string id = LDUtil.UserID;
+        User other = server.Data.User(int.Parse(id) + 1);
+        other.Registered = true;
+        other.Password = Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes("right1"));
+
+        view.changeAccountId.label.text = other.Id.ToString();
+        view.changeAccountScret.label.text = "wrong1";
+        view.SendMessage("ChangeAccountID");
+        StepUntil(() => log.Contains("Notify: 登录账号失败，请稍候再试"));
+        Assert.Equal(id, LDUtil.UserID);
+    }
+
+    [Fact]
+    public void TheAccountListLogsInWithAnAccountWithoutPasswordAndRefusesOneWithAPassword()
+    {
+        foreach (int id in new[] { 100001, 100002 })
+        {
+            User u = server.Data.User(id);
+            u.Registered = true;
+            u.Uid = LDUtil.UID;
+        }
+        server.Data.Users[100001].Password = "cGFzczE=";
+        AccountSystem.account_List = null;
+        UIAccountStorage storage = Make<UIAccountStorage>(s =>
+        {
+            var slot = new GameObject("slot");
+            slot.AddComponent<UIAutoButtonKey>();
+            slot.AddComponent<ReferenceObject>().reference = slot;
+            s.template = s.newAccountTemplate = slot.AddComponent<AccountDisplay>();
+            s.template.label = slot.AddComponent<UILabel>();
+        });
+        StepUntil(() => storage.slots.Count == 3);
+        Assert.Equal("100001", LDUtil.UserID);
+
+        storage.slots[0].GetComponent<AccountDisplay>().OnAccountClick();
+        StepUntil(() => log.Contains("Notify: 账号或密码错误"));
+        Assert.False(AccountSystem.IsLogin);
+        storage.slots[1].GetComponent<AccountDisplay>().OnAccountClick();
+        StepUntil(() => AccountSystem.IsLogin);
+        Assert.Equal("100002", LDUtil.UserID);
+    }
+
+    [Fact]
+    public void TheNewsWindowShowsTheServersNews()
+    {
+        MessageWindow.hasShowed = false;
+        NewsWindows news = Make<NewsWindows>();
+        StepUntil(() => news.content.text != "");
+        Assert.Equal(server.Data.News, news.content.text);
+    }
+
+    /// <summary>A signed-in account with a world and a character on this device, uploaded from the cloud screen.</summary>
+    SyncProfile UploadedSaves()
+    {
+        server.Data.User(100001).Registered = true;
+        LDUtil.UserID = "100001";
+        new GameObject("Time").AddComponent<LDTimeManager>();
+        Make<LoginView>();
+        StepUntil(() => AccountSystem.IsLogin && LDTimeManager._instance != null);
+        Directory.CreateDirectory(Path.Combine(dataPath, "100001/worlds/home"));
+        File.WriteAllBytes(Path.Combine(dataPath, "100001/worlds/home/chunk.dat"), Enumerable.Range(0, 5000).Select(i => (byte)(i * i)).ToArray());
+        Directory.CreateDirectory(Path.Combine(dataPath, "100001/characters"));
+        File.WriteAllText(Path.Combine(dataPath, "100001/characters/Hero.chr"), "Current Level\t7");
+        SyncProfile sync = Make<SyncProfile>(s =>
+        {
+            s.downloadStatusOkBtn = new GameObject("Ok");
+            s.downloadStatusOkBtn.AddComponent<BoxCollider>();
+            Make<DownLoadCD>(d =>
+            {
+                d.name = "DownloadBtn";
+                d.transform.parent = s.transform;
+                d.gameObject.AddComponent<UIButtonMessage>();
+                d.displaytime = new GameObject("Time").AddComponent<UILabel>().gameObject.AddComponent<UIDisplayTime>();
+            });
+        });
+        sync.SendMessage("UploadToCloud", sync.gameObject);
+        StepUntil(() => sync.statusTitleText.text == "上传成功");
+        return sync;
+    }
+
+    [Fact]
+    public void TheSavesGoUpToTheCloudAndComeBackByteForByte()
+    {
+        SyncProfile sync = UploadedSaves();
+        string world = Path.Combine(dataPath, "100001/worlds/home/chunk.dat"), hero = Path.Combine(dataPath, "100001/characters/Hero.chr");
+        byte[] uploaded = File.ReadAllBytes(world);
+        File.WriteAllBytes(world, new byte[] { 9 });
+        File.Delete(hero);
+
+        sync.SendMessage("DownloadFromCloud");
+        StepUntil(() => sync.downloadStatusTitle.text == "下载成功");
+        Assert.Equal(uploaded, File.ReadAllBytes(world));
+        Assert.Equal("Current Level\t7", File.ReadAllText(hero));
+        Assert.Equal(new byte[] { 9 }, File.ReadAllBytes(Path.Combine(dataPath, "100001/backup/worlds/home/chunk.dat")));
+    }
+
+    [Fact]
+    public void OneWorldOfTheCloudBackupIsDownloaded()
+    {
+        UploadedSaves();
+        bool listed = false;
+        AccountModel.GetInstance().Login(() => listed = true, null);
+        StepUntil(() => listed && AccountModel.GetInstance().serverWorldList[0] == "home");
+        DownloadWorld download = Make<DownloadWorld>();
+        download.downloadBtns[0].transform.parent = new GameObject("0").transform;
+
+        download.SendMessage("DownloadBtnClick", download.downloadBtns[0]);
+        StepUntil(() => download.downloadStatusTitle.text == "下载成功");
+        Assert.Equal(File.ReadAllBytes(Path.Combine(dataPath, "100001/worlds/home/chunk.dat")), File.ReadAllBytes(Path.Combine(dataPath, "worlds/home/chunk.dat")));
+    }
+
+    [Theory]
+    [InlineData(false)] // the server's copy was damaged: its MD5 does not match
+    [InlineData(true)] // the MD5 matches but the zip is broken: the old saves come back from backup/
+    public void ABadDownloadLeavesTheOldSaves(bool md5Matches)
+    {
+        SyncProfile sync = UploadedSaves();
+        User u = server.Data.Users[100001];
+        u.Backup = u.Backup.Take(u.Backup.Length / 2).ToArray();
+        if (md5Matches) u.BackupMd5 = CharPrefs.GetMD5HashFromByte(u.Backup);
+        string world = Path.Combine(dataPath, "100001/worlds/home/chunk.dat");
+        File.WriteAllBytes(world, new byte[] { 9 });
+
+        sync.SendMessage("DownloadFromCloud");
+        StepUntil(() => sync.downloadStatusTitle.text == "下载失败");
+        Assert.Equal(new byte[] { 9 }, File.ReadAllBytes(world));
+        Assert.True(File.Exists(Path.Combine(dataPath, "100001/characters/Hero.chr")));
+        Assert.Equal(md5Matches, Directory.Exists(Path.Combine(dataPath, "100001/backup")));
+    }
+}
