@@ -21,6 +21,7 @@ public class CharacterMotor : MonoBehaviour
 	{
 		public bool swimming;
 		public float swimmingSpeed = 4f;
+		public bool headUnderwater;
 	}
 
 	[System.Serializable]

@@ -1,22 +1,38 @@
 using UnityEngine;
 
 /// <summary>
-/// The player's inventory screens.
+/// The game's windows over the world (inventory, crafting, death, shop…), on the "Settings"
+/// object. While a window is open the game is paused.
 /// </summary>
 public class Inventory : MonoBehaviour
 {
 	public static Inventory Instance;
-	/// <summary>Whether an inventory window is open over the game.</summary>
-	public bool isWindowOpen;
+	public static bool isPaused;
+
+	public GameObject bedNamePanel;
 
 	void Awake()
 	{
 		Instance = this;
 	}
 
-	/// <summary>Closes the inventory windows and returns to the game.</summary>
+	public bool isWindowOpen()
+	{
+		return isPaused;
+	}
+
+	/// <summary>Opens the window that renames a bed.</summary>
+	public void ShowBedNamePanel()
+	{
+		bedNamePanel.SetActive(true);
+		isPaused = true;
+	}
+
+	/// <summary>Closes the windows and returns to the game.</summary>
 	public void GameMode()
 	{
-		isWindowOpen = false;
+		if (bedNamePanel != null)
+			bedNamePanel.SetActive(false);
+		isPaused = false;
 	}
 }

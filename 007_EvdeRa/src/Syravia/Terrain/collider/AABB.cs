@@ -2,7 +2,7 @@ using UnityEngine;
 
 namespace Syravia.Terrain.collider
 {
-    /// <summary>An axis-aligned box, relative to the position it is placed at.</summary>
+    /// <summary>An axis-aligned box, its corners relative to the position it is moved from.</summary>
     public struct AABB
     {
         public Vector3 min;

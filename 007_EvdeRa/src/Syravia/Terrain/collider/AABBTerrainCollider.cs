@@ -1,4 +1,3 @@
-using System;
 using UnityEngine;
 using Syravia.MathLib;
 using Syravia.Terrain.chunk;
@@ -6,17 +5,20 @@ using Syravia.Terrain.chunk;
 namespace Syravia.Terrain.collider
 {
     /// <summary>
-    /// Moves a box through the world's solid blocks: the move is clipped axis by axis (up/down first,
-    /// then x, then z) so the box stops at the face of the first solid block on its way.
+    /// Moves a box through the world's solid blocks one axis at a time (y, x, z), stopping it at the
+    /// first solid face; a box on the ground that a wall stops climbs a step of up to stepHeight.
     /// </summary>
     public class AABBTerrainCollider
     {
-        private const float EPSILON = 0.001f;
+        const float Skin = 1e-4f;
+
+        public delegate void CollideDelegate(TerrainColliderHit hit);
+        public event CollideDelegate OnCollide;
 
         public AABB aabb;
         public bool debug;
-        public event Action<TerrainColliderHit> OnCollide;
-        private IWorld world;
+        public float stepHeight = 1f;
+        readonly IWorld world;
 
         public AABBTerrainCollider(AABB aabb, IWorld world)
         {
@@ -24,56 +26,75 @@ namespace Syravia.Terrain.collider
             this.world = world;
         }
 
+        /// <summary>The part of delta the box can move from position; flags tell which sides it touched.</summary>
         public Vector3 ClipMove(Vector3 position, Vector3 delta, out CollisionFlags flags)
         {
             flags = CollisionFlags.None;
-            Vector3 start = position;
-            foreach (int axis in new[] { 1, 0, 2 })
+            Vector3 min = position + aabb.min, max = position + aabb.max;
+            Vector3 result = Vector3.zero;
+            result.y = Clip(1, ref min, ref max, delta.y, ref flags);
+            result.x = Clip(0, ref min, ref max, delta.x, ref flags);
+            result.z = Clip(2, ref min, ref max, delta.z, ref flags);
+
+            if ((flags & CollisionFlags.Sides) != 0 && (flags & CollisionFlags.Below) != 0)
             {
-                float d = Clip(position, axis, delta[axis]);
-                if (d != delta[axis])
+                Vector3 smin = min - new Vector3(result.x, 0, result.z), smax = max - new Vector3(result.x, 0, result.z);
+                CollisionFlags sflags = CollisionFlags.None;
+                float up = Clip(1, ref smin, ref smax, stepHeight, ref sflags);
+                sflags = CollisionFlags.None;
+                float sx = Clip(0, ref smin, ref smax, delta.x, ref sflags);
+                float sz = Clip(2, ref smin, ref smax, delta.z, ref sflags);
+                if (Mathf.Abs(sx) + Mathf.Abs(sz) > Mathf.Abs(result.x) + Mathf.Abs(result.z) + Skin)
                 {
-                    flags |= axis != 1 ? CollisionFlags.Sides : delta[axis] < 0 ? CollisionFlags.Below : CollisionFlags.Above;
+                    float down = Clip(1, ref smin, ref smax, -up, ref sflags);
+                    result = new Vector3(sx, result.y + up + down, sz);
+                    flags = sflags | CollisionFlags.Below;
+                    if (debug)
+                        Debug.Log("TERRAIN: stepped up " + (up + down));
                 }
-                position[axis] += d;
             }
-            return position - start;
+            return result;
         }
 
-        private float Clip(Vector3 position, int axis, float d)
+        /// <summary>Moves the box along one axis by at most d, up to the first solid voxel in its way.</summary>
+        float Clip(int axis, ref Vector3 min, ref Vector3 max, float d, ref CollisionFlags flags)
         {
-            if (d == 0f) return 0f;
-            Vector3 min = position + aabb.min;
-            Vector3 max = position + aabb.max;
-            int a = (axis + 1) % 3, b = (axis + 2) % 3;
-            // Voxels past the leading face, up to where it would end (a face only touching a block
-            // does not enter it).
-            float face = d > 0 ? max[axis] : min[axis];
-            int from = d > 0 ? Mathf.CeilToInt(face - EPSILON) : Mathf.FloorToInt(face + EPSILON) - 1;
-            int to = d > 0 ? Mathf.FloorToInt(face + d - EPSILON) : Mathf.FloorToInt(face + d + EPSILON);
+            if (d == 0)
+                return 0;
+            int a1 = (axis + 1) % 3, a2 = (axis + 2) % 3;
+            int from1 = Mathf.FloorToInt(min[a1] + Skin), to1 = Mathf.CeilToInt(max[a1] - Skin) - 1;
+            int from2 = Mathf.FloorToInt(min[a2] + Skin), to2 = Mathf.CeilToInt(max[a2] - Skin) - 1;
             int step = d > 0 ? 1 : -1;
-            for (int v = from; v * step <= to * step; v += step)
+            int v = d > 0 ? Mathf.CeilToInt(max[axis] - Skin) : Mathf.FloorToInt(min[axis] + Skin) - 1;
+            for (; d > 0 ? v < max[axis] + d : v + 1 > min[axis] + d; v += step)
             {
-                for (int i = Mathf.FloorToInt(min[a] + EPSILON); i <= Mathf.FloorToInt(max[a] - EPSILON); i++)
+                for (int i = from1; i <= to1; i++)
                 {
-                    for (int j = Mathf.FloorToInt(min[b] + EPSILON); j <= Mathf.FloorToInt(max[b] - EPSILON); j++)
+                    for (int j = from2; j <= to2; j++)
                     {
-                        int[] c = new int[3];
-                        c[axis] = v;
-                        c[a] = i;
-                        c[b] = j;
-                        Vector3i voxel = new Vector3i(c[0], c[1], c[2]);
+                        var p = new int[3];
+                        p[axis] = v; p[a1] = i; p[a2] = j;
+                        var voxel = new Vector3i(p[0], p[1], p[2]);
                         Block block = world[voxel];
-                        if (block.IsSolid)
-                        {
-                            if (debug) Debug.Log("hit " + voxel);
-                            if (OnCollide != null) OnCollide(new TerrainColliderHit { voxel = voxel, block = block });
-                            return d > 0 ? Mathf.Max(0f, v - face) : Mathf.Min(0f, v + 1 - face);
-                        }
+                        if (!block.IsSolid)
+                            continue;
+                        d = d > 0 ? v - max[axis] : v + 1 - min[axis];
+                        flags |= axis != 1 ? CollisionFlags.Sides : step > 0 ? CollisionFlags.Above : CollisionFlags.Below;
+                        if (OnCollide != null)
+                            OnCollide(new TerrainColliderHit(voxel, block));
+                        Move(axis, ref min, ref max, d);
+                        return d;
                     }
                 }
             }
+            Move(axis, ref min, ref max, d);
             return d;
+        }
+
+        static void Move(int axis, ref Vector3 min, ref Vector3 max, float d)
+        {
+            min[axis] += d;
+            max[axis] += d;
         }
     }
 }
