@@ -11,6 +11,11 @@ public class Inventory : MonoBehaviour
 
 	public GameObject bedNamePanel;
 
+	/// <summary>The tutorial's pointing hands over the quick slots.</summary>
+	public GameObject Hand_QuickSlots;
+	public GameObject Hand_QuickSlots2;
+	public GameObject Hand_QuickSlots3;
+
 	void Awake()
 	{
 		Instance = this;
@@ -34,5 +39,17 @@ public class Inventory : MonoBehaviour
 		if (bedNamePanel != null)
 			bedNamePanel.SetActive(false);
 		isPaused = false;
+	}
+
+	/// <summary>Starts or stops the first hand blinking over the quick slots.</summary>
+	public void startLoopShowHand(bool start)
+	{
+		CancelInvoke("BlinkHand");
+		if (start) InvokeRepeating("BlinkHand", 0f, 0.5f);
+	}
+
+	void BlinkHand()
+	{
+		Hand_QuickSlots.SetActive(!Hand_QuickSlots.activeSelf);
 	}
 }

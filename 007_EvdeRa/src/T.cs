@@ -34,6 +34,18 @@ public class T
 		return Translate("Items", key, args);
 	}
 
+	/// <summary>A string of the sheet of that title.</summary>
+	public static string translate(SheetTitle sheet, string key, params object[] args)
+	{
+		return Translate(sheet.ToString(), key, args);
+	}
+
+	/// <summary>A string of the achievements.</summary>
+	public static string Achievements(string key, params object[] args)
+	{
+		return Translate("Achievements", key, args);
+	}
+
 	/// <summary>A string of the user interface.</summary>
 	public static string UI(string key, params object[] args)
 	{
