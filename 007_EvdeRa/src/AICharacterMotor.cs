@@ -1,5 +1,4 @@
 using UnityEngine;
-using Syravia.Terrain.collider;
 
 /// <summary>
 /// Moves a creature (and the role, through RoleCharacterMotor). Whoever drives it sets a move
@@ -60,15 +59,6 @@ public class AICharacterMotor : CharacterMotor
 			direction += input;
 		}
 		return direction;
-	}
-
-	// A block at foot height in the way of a walker on the ground is a step: it jumps onto it.
-	public override void OnTerrainColliderHit(TerrainColliderHit hit)
-	{
-		if (grounded && !flying.flying && !swimming.swimming && hit.voxel.Y == Mathf.FloorToInt(tr.position.y - controller.eRadius.y))
-		{
-			SetInputJumpAuto();
-		}
 	}
 
 	protected virtual void UpdateFunction(float DT)
