@@ -12,6 +12,15 @@ public class Inventory : MonoBehaviour
 	public GameObject[] windows = new GameObject[0];
 	public GameObject bedNamePanel;
 	public GameObject achievePanel;
+	public GameObject moreDiamondWindow;
+	/// <summary>The death window (one of windows), opened by DiePanel.</summary>
+	public GameObject dieGameObject;
+	public bool die;
+
+	/// <summary>The tutorial's pointing hands over the quick slots.</summary>
+	public GameObject Hand_QuickSlots;
+	public GameObject Hand_QuickSlots2;
+	public GameObject Hand_QuickSlots3;
 
 	void Awake()
 	{
@@ -48,5 +57,39 @@ public class Inventory : MonoBehaviour
 	public void KillGUI()
 	{
 		GameMode();
+	}
+
+	/// <summary>Opens the window that offers diamonds, when a price is more than the player has.</summary>
+	public void ShowMoreDiamond(int price)
+	{
+		moreDiamondWindow.SetActive(true);
+		isPaused = true;
+	}
+
+	/// <summary>
+	/// Message at the player's death: opens the death window with the message (a level lost) and,
+	/// without premium, the experience a free respawn drops (PlayerHealth takes that line out again).
+	/// </summary>
+	public void DiePanel(string message)
+	{
+		die = true;
+		isPaused = true;
+		dieGameObject.SetActive(true);
+		UILabel label = dieGameObject.transform.Find("NonRewardedPanel/DeathPanel/CenterAnchor/Panel").GetChild(0).GetComponent<UILabel>();
+		label.text = message;
+		if (!IfPremium.Enabled())
+			label.text += "\n\n                         " + T.UI("Drop Experience") + (GameObject.FindWithTag("Player").GetComponent<Experience>().curExp / 2);
+	}
+
+	/// <summary>Starts or stops the first hand blinking over the quick slots.</summary>
+	public void startLoopShowHand(bool start)
+	{
+		CancelInvoke("BlinkHand");
+		if (start) InvokeRepeating("BlinkHand", 0f, 0.5f);
+	}
+
+	void BlinkHand()
+	{
+		Hand_QuickSlots.SetActive(!Hand_QuickSlots.activeSelf);
 	}
 }
