@@ -70,6 +70,8 @@ class Program
         int loaded = 0, dropped = 0;
         loader.world.ChunkLoadedEvent += (c, priority) => Interlocked.Increment(ref loaded);
         loader.world.ChunkDroppedEvent += c => dropped++;
+        var column = new List<Chunk>();
+        loader.world.ChunkLoadedEvent += (c, priority) => { lock (column) if (c.wx == 0 && c.wz == 0) column.Add(c); };
         Host.Run(1);
         Settle(loader.world);
         int yadj;
@@ -77,6 +79,9 @@ class Program
         var above = new Vector3i(8, height + 1, 8);
         Console.WriteLine("world '" + WorldManager.loadedWorldName + "': " + loader.world.ChunkCount + " chunks, " + loaded + " chunk loads; surface "
             + loader.world[8, height, 8].type.name + " at y " + height + ", above it " + loader.world[above].type.name + " with sun " + loader.world[above].light.S);
+        var mesh = new Mesh();
+        new Syravia.Terrain.renderer.ChunkRendererRLE3().Render(column.Find(c => c.wy == (height & ~31))).ToMesh(mesh);
+        Console.WriteLine("the surface chunk meshed: " + mesh.triangles.Length / 4 + " faces where air meets ground, " + mesh.vertices.Length + " vertices");
         loader.world[above] = new Block(BlockTypes.Plank);
         player.transform.position = new Vector3(72, 60, 8);
         Host.Run(1);
