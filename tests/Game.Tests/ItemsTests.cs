@@ -252,6 +252,7 @@ public class ItemsTests : GameTest
         Assert.Equal(2, storage[0].item.count);
 
         DiamondManager.Award(50, DiamondManager.DiamondSource.DIAMONDSOURCE_CDKEY);
+        new GameObject("Sounds") { tag = "PurchaseSounds" }.AddComponent<AudioSource>();
         Host.Step(0.02f);
         speedUp.Purchase();
         Host.Step(0.02f);
