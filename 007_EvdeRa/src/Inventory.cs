@@ -2,15 +2,17 @@ using UnityEngine;
 
 /// <summary>
 /// The game's windows over the world (inventory, crafting, death, shop…), on the "Settings"
-/// object. While a window is open the game is paused.
+/// object; the world waits while one is open.
 /// </summary>
 public class Inventory : MonoBehaviour
 {
 	public static Inventory Instance;
 	public static bool isPaused;
 
+	public GameObject[] windows = new GameObject[0];
 	public GameObject bedNamePanel;
 	public GameObject moreDiamondWindow;
+	public GameObject continelMinalPanel;
 
 	/// <summary>The tutorial's pointing hands over the quick slots.</summary>
 	public GameObject Hand_QuickSlots;
@@ -27,6 +29,13 @@ public class Inventory : MonoBehaviour
 		return isPaused;
 	}
 
+	/// <summary>Closes the windows and goes back to the game.</summary>
+	public void GameMode()
+	{
+		foreach (GameObject window in windows) window.SetActive(false);
+		isPaused = false;
+	}
+
 	/// <summary>Opens the window that renames a bed.</summary>
 	public void ShowBedNamePanel()
 	{
@@ -41,14 +50,11 @@ public class Inventory : MonoBehaviour
 		isPaused = true;
 	}
 
-	/// <summary>Closes the windows and returns to the game.</summary>
-	public void GameMode()
+	/// <summary>Opens the panel that asks whether to stay on in the mines once their time is out.</summary>
+	public void ShowContinelMinalPanel()
 	{
-		if (bedNamePanel != null)
-			bedNamePanel.SetActive(false);
-		if (moreDiamondWindow != null)
-			moreDiamondWindow.SetActive(false);
-		isPaused = false;
+		continelMinalPanel.SetActive(true);
+		isPaused = true;
 	}
 
 	/// <summary>Starts or stops the first hand blinking over the quick slots.</summary>
@@ -61,5 +67,11 @@ public class Inventory : MonoBehaviour
 	void BlinkHand()
 	{
 		Hand_QuickSlots.SetActive(!Hand_QuickSlots.activeSelf);
+	}
+
+	/// <summary>Closes every window before the player leaves for another world.</summary>
+	public void KillGUI()
+	{
+		GameMode();
 	}
 }
