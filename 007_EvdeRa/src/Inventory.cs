@@ -2,14 +2,22 @@ using UnityEngine;
 
 /// <summary>
 /// The game's windows over the world (inventory, crafting, death, shop…), on the "Settings"
-/// object. While a window is open the game is paused.
+/// object; the world waits while one is open.
 /// </summary>
 public class Inventory : MonoBehaviour
 {
 	public static Inventory Instance;
 	public static bool isPaused;
 
+	public GameObject[] windows = new GameObject[0];
 	public GameObject bedNamePanel;
+	public GameObject moreDiamondWindow;
+	public GameObject continelMinalPanel;
+
+	/// <summary>The tutorial's pointing hands over the quick slots.</summary>
+	public GameObject Hand_QuickSlots;
+	public GameObject Hand_QuickSlots2;
+	public GameObject Hand_QuickSlots3;
 
 	void Awake()
 	{
@@ -21,6 +29,13 @@ public class Inventory : MonoBehaviour
 		return isPaused;
 	}
 
+	/// <summary>Closes the windows and goes back to the game.</summary>
+	public void GameMode()
+	{
+		foreach (GameObject window in windows) window.SetActive(false);
+		isPaused = false;
+	}
+
 	/// <summary>Opens the window that renames a bed.</summary>
 	public void ShowBedNamePanel()
 	{
@@ -28,11 +43,35 @@ public class Inventory : MonoBehaviour
 		isPaused = true;
 	}
 
-	/// <summary>Closes the windows and returns to the game.</summary>
-	public void GameMode()
+	/// <summary>Opens the window that offers diamonds, when a price is more than the player has.</summary>
+	public void ShowMoreDiamond(int price)
 	{
-		if (bedNamePanel != null)
-			bedNamePanel.SetActive(false);
-		isPaused = false;
+		moreDiamondWindow.SetActive(true);
+		isPaused = true;
+	}
+
+	/// <summary>Opens the panel that asks whether to stay on in the mines once their time is out.</summary>
+	public void ShowContinelMinalPanel()
+	{
+		continelMinalPanel.SetActive(true);
+		isPaused = true;
+	}
+
+	/// <summary>Starts or stops the first hand blinking over the quick slots.</summary>
+	public void startLoopShowHand(bool start)
+	{
+		CancelInvoke("BlinkHand");
+		if (start) InvokeRepeating("BlinkHand", 0f, 0.5f);
+	}
+
+	void BlinkHand()
+	{
+		Hand_QuickSlots.SetActive(!Hand_QuickSlots.activeSelf);
+	}
+
+	/// <summary>Closes every window before the player leaves for another world.</summary>
+	public void KillGUI()
+	{
+		GameMode();
 	}
 }
