@@ -16,6 +16,7 @@ public class Inventory : MonoBehaviour
 	/// <summary>The death window (one of windows), opened by DiePanel.</summary>
 	public GameObject dieGameObject;
 	public bool die;
+	public GameObject continelMinalPanel;
 
 	/// <summary>The tutorial's pointing hands over the quick slots.</summary>
 	public GameObject Hand_QuickSlots;
@@ -71,6 +72,8 @@ public class Inventory : MonoBehaviour
 	/// without premium, the experience a free respawn drops (PlayerHealth takes that line out again).
 	/// </summary>
 	public void DiePanel(string message)
+	/// <summary>Opens the panel that asks whether to stay on in the mines once their time is out.</summary>
+	public void ShowContinelMinalPanel()
 	{
 		die = true;
 		isPaused = true;
@@ -79,6 +82,8 @@ public class Inventory : MonoBehaviour
 		label.text = message;
 		if (!IfPremium.Enabled())
 			label.text += "\n\n                         " + T.UI("Drop Experience") + (GameObject.FindWithTag("Player").GetComponent<Experience>().curExp / 2);
+		continelMinalPanel.SetActive(true);
+		isPaused = true;
 	}
 
 	/// <summary>Starts or stops the first hand blinking over the quick slots.</summary>
@@ -91,5 +96,11 @@ public class Inventory : MonoBehaviour
 	void BlinkHand()
 	{
 		Hand_QuickSlots.SetActive(!Hand_QuickSlots.activeSelf);
+	}
+
+	/// <summary>Closes every window before the player leaves for another world.</summary>
+	public void KillGUI()
+	{
+		GameMode();
 	}
 }
