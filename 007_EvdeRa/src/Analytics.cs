@@ -7,4 +7,9 @@ public static class Analytics
 	{
 		Dbg.DEBUG_MSG("Analytics: " + eventName + " " + string.Join(", ", parameters));
 	}
+
+	public static void LogError(string errorName, string message, string source)
+	{
+		Dbg.ERROR_MSG("Analytics error: " + errorName + " " + message + " (" + source + ")");
+	}
 }

@@ -18,4 +18,10 @@ public class DiamondDataPrefs
 	{
 		PlayerPrefs.SetString("DiamondData", PlayerPrefs.GetString("DiamondData", string.Empty) + "pay," + count + "," + time + ";");
 	}
+
+	/// <summary>Diamonds given as a reward.</summary>
+	public void awardDiamond(int count, string time)
+	{
+		PlayerPrefs.SetString("DiamondData", PlayerPrefs.GetString("DiamondData", string.Empty) + "award," + count + "," + time + ";");
+	}
 }

@@ -20,7 +20,8 @@ public class DiamondManager : MonoBehaviour
 	{
 		DIAMONDSOURCE_CDKEY,
 		DIAMONDSOURCE_PURCHASE,
-		DIAMONDSOURCE_ADS
+		DIAMONDSOURCE_ADS,
+		DIAMONDSOURCE_SHARE
 	}
 
 	/// <summary>False when the balance must be read again (the account changed).</summary>

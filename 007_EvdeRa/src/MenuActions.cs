@@ -1,3 +1,4 @@
+using System;
 using UnityEngine;
 
 /// <summary>
@@ -8,6 +9,9 @@ public class MenuActions : MonoBehaviour
 	public static MenuActions instance;
 	/// <summary>The message tip shown now; -1 for none.</summary>
 	public int shownTip = -1;
+	/// <summary>The message of the confirm window shown now; null for none.</summary>
+	public string confirmMessage;
+	Action onConfirm;
 
 	void Awake()
 	{
@@ -17,5 +21,18 @@ public class MenuActions : MonoBehaviour
 	public void ShowMsgTip(int tip, bool show, bool modal)
 	{
 		shownTip = show ? tip : -1;
+	}
+
+	public void Confirm(string message, Action onOK)
+	{
+		confirmMessage = message;
+		onConfirm = onOK;
+	}
+
+	/// <summary>The confirm window's OK button.</summary>
+	void ConfirmOK()
+	{
+		confirmMessage = null;
+		onConfirm();
 	}
 }

@@ -140,8 +140,9 @@ public class Synchronize : MonoBehaviour {
 			
 			// The leading slash is removed so Path.Combine does not treat the remote path as
 			// rooted and drop persistentDataPath.
-			string localDir = Path.Combine(Application.persistentDataPath, metadata.Path.Remove(0, 1));
-			if(!IsUnderFolder(localDir, Application.persistentDataPath)) continue;
+			string localRoot = string.IsNullOrEmpty(LDUtil.UserID) ? Application.persistentDataPath : Path.Combine(Application.persistentDataPath, LDUtil.UserID);
+			string localDir = Path.Combine(localRoot, metadata.Path.Remove(0, 1));
+			if(!IsUnderFolder(localDir, localRoot)) continue;
 			
 			IEnumerator syncYield = client.SyncFile(ROOT.sandbox, localDir, metadata, 
 			(DateTime dateTime) => {
@@ -166,7 +167,7 @@ public class Synchronize : MonoBehaviour {
 			DirectoryInfo dir = dq.Dequeue();
 			string remotePath;
 			if(!string.IsNullOrEmpty(LDUtil.UserID)) {
-				remotePath = dir.FullName.Remove(0, (Application.persistentDataPath+LDUtil.UserID).Length);
+				remotePath = dir.FullName.Remove(0, Path.Combine(Application.persistentDataPath, LDUtil.UserID).Length);
 			} else {
 				remotePath = dir.FullName.Remove(0, Application.persistentDataPath.Length);
 			}
@@ -196,7 +197,7 @@ public class Synchronize : MonoBehaviour {
 			FileInfo f = fq.Dequeue();
 			string remotePath;
 			if(!string.IsNullOrEmpty(LDUtil.UserID)) {
-				remotePath = f.FullName.Remove(0, (Application.persistentDataPath+LDUtil.UserID).Length);
+				remotePath = f.FullName.Remove(0, Path.Combine(Application.persistentDataPath, LDUtil.UserID).Length);
 			} else {
 				remotePath = f.FullName.Remove(0, Application.persistentDataPath.Length);
 			}
