@@ -136,6 +136,25 @@ class Program
         UnityEngine.Object.Destroy(terrain);
         Host.Run(1);
 
+        // the cloud: the start world goes up through the world list to the store folder; a screenshot with the share link's QR code
+        var cloud = new GameObject("Boxit").AddComponent<Boxit.BoxitClient>();
+        IEnumerator link = cloud.Link(t => { }, e => { });
+        while (link.MoveNext()) { }
+        var row = new GameObject("Row");
+        new GameObject("Label").AddComponent<UILabel>().transform.parent = row.transform;
+        var myWorlds = Scene<ListMyWorlds>(w => { w.client = cloud; w.template = row; });
+        myWorlds.OnClickItem(Array.Find(myWorlds.table.GetComponentsInChildren<UILabel>(), l => l.text == "start").transform.parent.gameObject);
+        RunUntil(() => myWorlds.menuActions.confirmMessage != null);
+        Console.WriteLine(myWorlds.menuActions.confirmMessage + ": " + new FileInfo(Path.Combine(Boxit.BoxitClient.Store, "dropbox", "worlds", "start.zip")).Length + " bytes in " + Boxit.BoxitClient.Store);
+        GameCommon.curQDType = EQDTYPE.ET_duowan;
+        var pictureWindow = new GameObject("Picture window");
+        pictureWindow.AddComponent<SharePicture>();
+        var shots = Scene<HiResScreenShots>(s => { s.mainCamera = camera; s.logo = new Texture2D(90, 60); s.qrCodeWord = new Texture2D(60, 20); s.pictureWindow = pictureWindow.AddComponent<PictureWindow>(); });
+        shots.takePictureSoundSourse.AddComponent<AudioSource>();
+        shots.MakeScreenshot();
+        RunUntil(() => shots.pictureWindow.picturePath != null);
+        Console.WriteLine("screenshot with the QR code of " + pictureWindow.GetComponent<SharePicture>().GetURLByQD() + ": " + shots.pictureWindow.picturePath);
+
         // The socket server: the stand-in, in this process, unless GAME_SOCKET_HOST names one already running.
         SocketServer server = null;
         if (Environment.GetEnvironmentVariable("GAME_SOCKET_HOST") == null)
@@ -170,11 +189,12 @@ class Program
     }
 
     // An object of the scene with a T, its empty fields (objects, components, lists of 5) wired as the scene's are.
-    static T Scene<T>() where T : MonoBehaviour
+    static T Scene<T>(Action<T> wire = null) where T : MonoBehaviour
     {
         var go = new GameObject(typeof(T).Name);
         go.SetActive(false);
         T c = go.AddComponent<T>();
+        if (wire != null) wire(c);
         foreach (FieldInfo f in typeof(T).GetFields(BindingFlags.Public | BindingFlags.Instance))
             if (f.GetValue(c) == null) f.SetValue(c, New(f.FieldType, f.Name));
         go.SetActive(true);

@@ -221,7 +221,7 @@ public class SharePicture : MonoBehaviour
         shareTimes++;
         CharPrefs.Current().SetInt("ShareCount", shareTimes);
         CharPrefs.Current().Save();
-        OnShareComplete(shareTimes);
+        if (OnShareComplete != null) OnShareComplete(shareTimes);
     }
 
     private void SetWechatAppIDByQD()
