@@ -3,6 +3,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using EvdeRa;
@@ -62,7 +63,7 @@ class Program
         var terrain = new GameObject("Terrain");
         var worlds = terrain.AddComponent<WorldManager>();
         TerrainLoader.GlobalPersistence = worlds.List().Exists(w => w.name == "start") ? worlds.Load("start")
-            : new FSWorldPersistence(new DirectoryInfo(Path.Combine(Application.persistentDataPath, "worlds", "start")), "start");
+            : new FSWorldPersistence(new DirectoryInfo(Path.Combine(Application.persistentDataPath, LDUtil.UserID, "worlds", "start")), "start");
         var player = new GameObject("Player");
         player.transform.position = new Vector3(8, 60, 8);
         var loader = terrain.AddComponent<TerrainLoader>();
@@ -136,17 +137,47 @@ class Program
         UnityEngine.Object.Destroy(terrain);
         Host.Run(1);
 
+        // Cloud backup: the account's worlds and characters go up, are changed here, and come back as they were uploaded.
+        new GameObject("Time").AddComponent<LDTimeManager>();
+        RunUntil(() => LDTimeManager._instance != null);
+        CharPrefs.Create("Hero").SetInt("Current Level", 7);
+        CharPrefs.Current().Save();
+        string saves = Path.Combine(Application.persistentDataPath, LDUtil.UserID);
+        string uploaded = Digest(saves);
+        SyncProfile cloud = Scene<SyncProfile>(s =>
+        {
+            s.downloadStatusOkBtn = new GameObject("Ok");
+            s.downloadStatusOkBtn.AddComponent<BoxCollider>();
+            Scene<DownLoadCD>(d =>
+            {
+                d.name = "DownloadBtn";
+                d.transform.parent = s.transform;
+                d.gameObject.AddComponent<UIButtonMessage>();
+                d.displaytime = new GameObject("Time").AddComponent<UILabel>().gameObject.AddComponent<UIDisplayTime>();
+            });
+        });
+        cloud.SendMessage("UploadToCloud", cloud.gameObject);
+        RunUntil(() => cloud.statusTitleText.text == "上传成功");
+        Directory.Delete(Path.Combine(saves, "worlds", "start"), true);
+        CharPrefs.Current().SetInt("Current Level", 1);
+        CharPrefs.Current().Save();
+        cloud.SendMessage("DownloadFromCloud");
+        RunUntil(() => cloud.downloadStatusTitle.text == "下载成功");
+        Console.WriteLine("cloud backup: " + cloud.statusTitleText.text + " " + cloud.LastUploadTime.text + ", " + cloud.downloadStatusTitle.text
+            + "; saves as uploaded: " + (Digest(saves) == uploaded));
+
         // the cloud: the start world goes up through the world list to the store folder; a screenshot with the share link's QR code
-        var cloud = new GameObject("Boxit").AddComponent<Boxit.BoxitClient>();
-        IEnumerator link = cloud.Link(t => { }, e => { });
+        var boxit = new GameObject("Boxit").AddComponent<Boxit.BoxitClient>();
+        IEnumerator link = boxit.Link(t => { }, e => { });
         while (link.MoveNext()) { }
         var row = new GameObject("Row");
         new GameObject("Label").AddComponent<UILabel>().transform.parent = row.transform;
-        var myWorlds = Scene<ListMyWorlds>(w => { w.client = cloud; w.template = row; });
+        var myWorlds = Scene<ListMyWorlds>(w => { w.client = boxit; w.template = row; });
         myWorlds.OnClickItem(Array.Find(myWorlds.table.GetComponentsInChildren<UILabel>(), l => l.text == "start").transform.parent.gameObject);
         RunUntil(() => myWorlds.menuActions.confirmMessage != null);
         Console.WriteLine(myWorlds.menuActions.confirmMessage + ": " + new FileInfo(Path.Combine(Boxit.BoxitClient.Store, "dropbox", "worlds", "start.zip")).Length + " bytes in " + Boxit.BoxitClient.Store);
         GameCommon.curQDType = EQDTYPE.ET_duowan;
+        Application.platform = RuntimePlatform.Android; // a phone build: only it shares
         var pictureWindow = new GameObject("Picture window");
         pictureWindow.AddComponent<SharePicture>();
         var shots = Scene<HiResScreenShots>(s => { s.mainCamera = camera; s.logo = new Texture2D(90, 60); s.qrCodeWord = new Texture2D(60, 20); s.pictureWindow = pictureWindow.AddComponent<PictureWindow>(); });
@@ -230,6 +261,13 @@ class Program
         BSClient.getInstance().AddToCommandList(up, d => reply = d);
         RunUntil(() => reply != null);
         return reply;
+    }
+
+    // The files of the account's worlds and characters and their MD5s.
+    static string Digest(string folder)
+    {
+        return string.Join(" ", new[] { "worlds", "characters" }.SelectMany(f => Directory.GetFiles(Path.Combine(folder, f), "*", SearchOption.AllDirectories))
+            .OrderBy(f => f).Select(f => Path.GetRelativePath(folder, f) + ":" + CharPrefs.GetMD5HashFromByte(File.ReadAllBytes(f))));
     }
 
     // Runs frames (at most 10 s) until done.

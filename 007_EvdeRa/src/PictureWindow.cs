@@ -1,8 +1,6 @@
 using UnityEngine;
 
-/// <summary>
-/// Shows the screenshot just taken, with the share buttons (SharePicture on the same object).
-/// </summary>
+/// <summary>The window of a taken picture, from which it is shared (SharePicture on the same object).</summary>
 public class PictureWindow : MonoBehaviour
 {
 	/// <summary>The share texts; Show picks one at random.</summary>
@@ -13,10 +11,10 @@ public class PictureWindow : MonoBehaviour
 	public Texture2D picture;
 	public string picturePath;
 
-	/// <summary>Sharing is offered in this build.</summary>
+	/// <summary>Sharing goes through the phone's share SDK, so only a phone build can share.</summary>
 	public static bool isCanShare()
 	{
-		return true;
+		return Application.isMobilePlatform;
 	}
 
 	public bool isCanShareURL()

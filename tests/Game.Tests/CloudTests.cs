@@ -16,6 +16,7 @@ public class CloudTests : GameTest, IDisposable
     public new void Dispose()
     {
         GameCommon.curQDType = EQDTYPE.ET_none;
+        Application.platform = RuntimePlatform.LinuxPlayer;
         UmengShare.statusCode = UmengShare.NotShared;
         Environment.SetEnvironmentVariable("GAME_SERVER_URL", null);
         base.Dispose();
@@ -110,6 +111,7 @@ public class CloudTests : GameTest, IDisposable
     public void TheScreenshotsQrCodeDecodesToTheShareUrl()
     {
         GameCommon.curQDType = EQDTYPE.ET_duowan;
+        Application.platform = RuntimePlatform.Android;
         PictureWindow window = Window();
         var camera = new GameObject("camera");
         camera.AddComponent<Camera>();
