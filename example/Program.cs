@@ -171,6 +171,26 @@ class Program
         Console.WriteLine("cloud backup: " + cloud.statusTitleText.text + " " + cloud.LastUploadTime.text + ", " + cloud.downloadStatusTitle.text
             + "; saves as uploaded: " + (Digest(saves) == uploaded));
 
+        // the cloud: the start world goes up through the world list to the store folder; a screenshot with the share link's QR code
+        var boxit = new GameObject("Boxit").AddComponent<Boxit.BoxitClient>();
+        IEnumerator link = boxit.Link(t => { }, e => { });
+        while (link.MoveNext()) { }
+        var row = new GameObject("Row");
+        new GameObject("Label").AddComponent<UILabel>().transform.parent = row.transform;
+        var myWorlds = Scene<ListMyWorlds>(w => { w.client = boxit; w.template = row; });
+        myWorlds.OnClickItem(Array.Find(myWorlds.table.GetComponentsInChildren<UILabel>(), l => l.text == "start").transform.parent.gameObject);
+        RunUntil(() => myWorlds.menuActions.confirmMessage != null);
+        Console.WriteLine(myWorlds.menuActions.confirmMessage + ": " + new FileInfo(Path.Combine(Boxit.BoxitClient.Store, "dropbox", "worlds", "start.zip")).Length + " bytes in " + Boxit.BoxitClient.Store);
+        GameCommon.curQDType = EQDTYPE.ET_duowan;
+        Application.platform = RuntimePlatform.Android; // a phone build: only it shares
+        var pictureWindow = new GameObject("Picture window");
+        pictureWindow.AddComponent<SharePicture>();
+        var shots = Scene<HiResScreenShots>(s => { s.mainCamera = camera; s.logo = new Texture2D(90, 60); s.qrCodeWord = new Texture2D(60, 20); s.pictureWindow = pictureWindow.AddComponent<PictureWindow>(); });
+        shots.takePictureSoundSourse.AddComponent<AudioSource>();
+        shots.MakeScreenshot();
+        RunUntil(() => shots.pictureWindow.picturePath != null);
+        Console.WriteLine("screenshot with the QR code of " + pictureWindow.GetComponent<SharePicture>().GetURLByQD() + ": " + shots.pictureWindow.picturePath);
+
         // The socket server: the stand-in, in this process, unless GAME_SOCKET_HOST names one already running.
         SocketServer server = null;
         if (Environment.GetEnvironmentVariable("GAME_SOCKET_HOST") == null)

@@ -21,7 +21,8 @@ public class DiamondManager : MonoBehaviour
 		DIAMONDSOURCE_CDKEY,
 		DIAMONDSOURCE_PURCHASE,
 		DIAMONDSOURCE_ADS,
-		DIAMONDSOURCE_ACHEIVEMENT
+		DIAMONDSOURCE_ACHEIVEMENT,
+		DIAMONDSOURCE_SHARE
 	}
 
 	/// <summary>False when the balance must be read again (the account changed).</summary>
