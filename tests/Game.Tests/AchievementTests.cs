@@ -1,0 +1,79 @@
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+using System.Xml.Serialization;
+using Syravia.MathLib;
+using Syravia.Terrain.chunk;
+using UnityEngine;
+using Xunit;
+
+public class AchievementTests : GameTest
+{
+    static AchievementManager.AchieveData Data(Achievement.Category category)
+    {
+        return new AchievementManager.AchieveData { category = category, achievements = Resources.Load<TextAsset>("Achievements/" + category) };
+    }
+
+    static Achievement Find(Achievement.Category category, string title)
+    {
+        return AchievementManager.achievements[category].Find(a => a.title == title);
+    }
+
+    [Fact]
+    public void BreakingKillingAndLevellingCompleteAchievementsWhoseRewardIsPaidOnce()
+    {
+        TerrainLoader.GlobalPersistence = new MemoryWorldPersistence("achieve") { Mode = WorldMode.Creative };
+        new GameObject("Master").AddComponent<MasterDatabase>();
+        new GameObject("Quests").AddComponent<QuestManager>();
+        new GameObject("Inventory").tag = "Inventory";
+        new GameObject("Sounds") { tag = "PurchaseSounds" }.AddComponent<AudioSource>();
+        Experience exp = new GameObject("Player").AddComponent<Experience>();
+        GameObject go = new GameObject("Achievements");
+        AchievementManager manager = go.AddComponent<AchievementManager>();
+        manager.achievementsList = new List<AchievementManager.AchieveData> { Data(Achievement.Category.Creative), Data(Achievement.Category.Combat), Data(Achievement.Category.Player) };
+        manager.recipesList = new List<AchievementManager.RecipeData>();
+        manager.attention = go.AddComponent<Attention>();
+        manager.playerExp = exp;
+        manager.statsCollector = go.AddComponent<StatsCollector>();
+        manager.statsCollector.skillPointsLabel = new GameObject("Skill Points").AddComponent<UILabel>();
+        UILabel count = new GameObject("Count").AddComponent<UILabel>();
+        typeof(AchievementManager).GetField("countLabel", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(manager, count);
+        Host.Run(3);
+
+        var destroyBlock = (System.Action<Block, Vector3i>)typeof(Digger).GetField("OnDestroyBlock", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+        for (int x = 0; x < 10; x++) destroyBlock(new Block(BlockTypes.Rock), new Vector3i(x, 0, 0));
+        MasterDatabase.instance.OnKilled((byte)MOBTypes.Wizard, null);
+
+        Achievement breaker = Find(Achievement.Category.Creative, "Stone Breaker"), firstBlood = Find(Achievement.Category.Combat, "First Blood");
+        Assert.Equal(10, CharPrefs.Current().GetInt("Achieve: Stone Breaker break "));
+        Assert.True(breaker.Verify() && firstBlood.Verify());
+        Assert.Equal("2", count.text);
+
+        Assert.True(breaker.ActivateRewards());
+        Assert.True(firstBlood.ActivateRewards());
+        breaker.ActivateRewards();
+        Assert.Equal(5, DiamondManager.value);
+        Assert.Equal(70, exp.curExp);
+        Assert.Equal(string.Empty, count.text);
+
+        Achievement apprentice = Find(Achievement.Category.Player, "Apprentice");
+        Assert.False(apprentice.Verify());
+        exp.AddjustCurrentExperience(30);
+        Assert.Equal("1", count.text);
+        Assert.True(apprentice.ActivateRewards());
+        Assert.Equal("1", manager.statsCollector.skillPointsLabel.text);
+    }
+
+    [Fact]
+    public void AnAchievementOfAnUnknownKindLoadsWithoutAGoal()
+    {
+        AchieveXml xml = (AchieveXml)new XmlSerializer(typeof(AchieveXml)).Deserialize(new StringReader(
+            "<achievements><achievement title=\"Flyer\"><fly height=\"100\"/><reward exp=\"10\"/></achievement></achievements>"));
+        List<string> warnings = new List<string>();
+        Application.LogCallback log = (text, stack, type) => { if (type == LogType.Warning) warnings.Add(text); };
+        Application.logMessageReceived += log;
+        new Achievement(xml.achievements[0]);
+        Application.logMessageReceived -= log;
+        Assert.Equal(new[] { "ACHIEVEMENT: Flyer has no option" }, warnings);
+    }
+}
