@@ -13,10 +13,10 @@ public class Inventory : MonoBehaviour
 	public GameObject bedNamePanel;
 	public GameObject achievePanel;
 	public GameObject moreDiamondWindow;
+	public GameObject continelMinalPanel;
 	/// <summary>The death window (one of windows), opened by DiePanel.</summary>
 	public GameObject dieGameObject;
 	public bool die;
-	public GameObject continelMinalPanel;
 
 	/// <summary>The tutorial's pointing hands over the quick slots.</summary>
 	public GameObject Hand_QuickSlots;
@@ -37,6 +37,7 @@ public class Inventory : MonoBehaviour
 	public void GameMode()
 	{
 		foreach (GameObject window in windows) window.SetActive(false);
+		die = false;
 		isPaused = false;
 	}
 
@@ -72,8 +73,6 @@ public class Inventory : MonoBehaviour
 	/// without premium, the experience a free respawn drops (PlayerHealth takes that line out again).
 	/// </summary>
 	public void DiePanel(string message)
-	/// <summary>Opens the panel that asks whether to stay on in the mines once their time is out.</summary>
-	public void ShowContinelMinalPanel()
 	{
 		die = true;
 		isPaused = true;
@@ -82,6 +81,11 @@ public class Inventory : MonoBehaviour
 		label.text = message;
 		if (!IfPremium.Enabled())
 			label.text += "\n\n                         " + T.UI("Drop Experience") + (GameObject.FindWithTag("Player").GetComponent<Experience>().curExp / 2);
+	}
+
+	/// <summary>Opens the panel that asks whether to stay on in the mines once their time is out.</summary>
+	public void ShowContinelMinalPanel()
+	{
 		continelMinalPanel.SetActive(true);
 		isPaused = true;
 	}
@@ -96,11 +100,5 @@ public class Inventory : MonoBehaviour
 	void BlinkHand()
 	{
 		Hand_QuickSlots.SetActive(!Hand_QuickSlots.activeSelf);
-	}
-
-	/// <summary>Closes every window before the player leaves for another world.</summary>
-	public void KillGUI()
-	{
-		GameMode();
 	}
 }
