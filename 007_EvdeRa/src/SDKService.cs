@@ -3,8 +3,8 @@ using UnityEngine;
 
 /// <summary>
 /// The device's services: carrier billing (SMS pay, online pay) of the current order
-/// (LDGameState.CurrentOrder, a payType number) and rewarded video ads. A paid order is granted
-/// here: a diamond pack's diamonds, a gift bag's items.
+/// (LDGameState.CurrentOrder, a payType number) and rewarded video ads. A paid diamond pack's
+/// diamonds are granted here; other orders are granted by their onPaid.
 /// </summary>
 public class SDKService : MonoBehaviour
 {
@@ -21,15 +21,36 @@ public class SDKService : MonoBehaviour
 
 	public void messagePay()
 	{
-		IsNetPay = false;
-		CarrierBilling.Pay(LDGameState.CurrentOrder, false, PayResult);
+		Pay(false, null);
 	}
 
-	public void NetPay(int order)
+	/// <summary>Online pay of the order; onPaid runs once it is paid.</summary>
+	public void NetPay(int order, Action onPaid = null)
 	{
-		IsNetPay = true;
 		LDGameState.CurrentOrder = order;
-		CarrierBilling.Pay(order, true, PayResult);
+		Pay(true, onPaid);
+	}
+
+	void Pay(bool online, Action onPaid)
+	{
+		IsNetPay = online;
+		int order = LDGameState.CurrentOrder;
+		CarrierBilling.Pay(order, online, paid =>
+		{
+			if (!paid)
+			{
+				Notify.Notification(T.UI("Payment failed"), Color.red, 2f);
+				return;
+			}
+			var type = (GameCommon.payType)order;
+			GameCommon.MyCommonData data = GameCommon.getDataByOrder(order);
+			if (data != null && type <= GameCommon.payType.Diamond_2550)
+				DiamondManager.Award(data.diamondCount, DiamondManager.DiamondSource.DIAMONDSOURCE_PURCHASE);
+			if (onPaid != null) onPaid();
+			if (data == null) return;
+			LDReYun.GameSetPayment(type);
+			UmengStatistics.PayByType(type);
+		});
 	}
 
 	/// <summary>Plays a rewarded video; onReward runs only when one was watched.</summary>
@@ -39,21 +60,5 @@ public class SDKService : MonoBehaviour
 			LDVungleManager.showAds(onReward);
 		else if (onFail != null)
 			onFail();
-	}
-
-	void PayResult(bool paid)
-	{
-		if (!paid)
-		{
-			Notify.Notification(T.UI("Payment failed"), Color.red, 2f);
-			return;
-		}
-		var type = (GameCommon.payType)LDGameState.CurrentOrder;
-		if (type >= GameCommon.payType.GiftBagNewComer && type <= GameCommon.payType.GiftBagEveryDay)
-			LoadGiftItem.Instance.Click(type);
-		else if (type <= GameCommon.payType.Diamond_2550)
-			DiamondManager.Award(GameCommon.getDataByOrder((int)type).diamondCount, DiamondManager.DiamondSource.DIAMONDSOURCE_PURCHASE);
-		LDReYun.GameSetPayment(type);
-		UmengStatistics.PayByType(type);
 	}
 }

@@ -70,4 +70,16 @@ public class ShopTests : GameTest, IDisposable
         Assert.Equal(0, DiamondManager.value);
         Assert.False(IfPremium.Enabled());
     }
+
+    [Fact]
+    public void OnlyAPaymentTheTestReportsGrantsTheCarrierPack()
+    {
+        var sdk = new GameObject("SDKService").AddComponent<SDKService>();
+        sdk.NetPay((int)GameCommon.payType.Diamond_700);
+        Assert.Equal(0, DiamondManager.value);
+        Assert.Contains("Notify: Payment failed", log);
+
+        CarrierBilling.ReportPaid();
+        Assert.Equal(700, DiamondManager.value);
+    }
 }
