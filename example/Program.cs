@@ -136,6 +136,23 @@ class Program
         UnityEngine.Object.Destroy(terrain);
         Host.Run(1);
 
+        // the shop: a diamond pack's buy button and a carrier pay (billing stand-ins: unpaid, nothing granted)
+        Unibiller.items.Add(new PurchasableItem { Id = "diamonds.100", localizedPriceString = "$0.99" });
+        var shop = new GameObject("Shop");
+        shop.SetActive(false);
+        var pack = shop.AddComponent<PurchasePack>();
+        pack.sku = "diamonds.100";
+        pack.diamondCount = 100;
+        pack.priceLabel = shop.AddComponent<UILabel>();
+        pack.countLabel = shop.AddComponent<UILabel>();
+        shop.AddComponent<SDKService>();
+        shop.SetActive(true);
+        int diamonds = DiamondManager.value;
+        shop.SendMessage("Purchase");
+        SDKService.Instance.NetPay((int)GameCommon.payType.Diamond_700);
+        Console.WriteLine("shop: pressed buy on the " + pack.countLabel.text + "-diamond pack (" + pack.priceLabel.text + "), paid 700 diamonds by carrier: diamonds "
+            + diamonds + " -> " + DiamondManager.value + ", premium " + IfPremium.Enabled());
+
         // The socket server: the stand-in, in this process, unless GAME_SOCKET_HOST names one already running.
         SocketServer server = null;
         if (Environment.GetEnvironmentVariable("GAME_SOCKET_HOST") == null)
