@@ -82,4 +82,26 @@ public class ShopTests : GameTest, IDisposable
         CarrierBilling.ReportPaid();
         Assert.Equal(700, DiamondManager.value);
     }
+
+    [Fact]
+    public void TheEveryDayBagShowsAgainTheDayAfterItWasBoughtAndDailyFlagsReset()
+    {
+        var clock = new GameObject("Time");
+        clock.SetActive(false);
+        LDTimeManager._instance = clock.AddComponent<LDTimeManager>();
+        var bought = new DateTime(2026, 5, 1, 12, 0, 0);
+        LDTimeManager._instance.syncTime(LDTimeManager.ConvertDataTimeToLong(bought));
+        PlayerPrefs.SetInt("lastBuyDayGift", bought.DayOfYear);
+        sortButton tabs = Make<sortButton>();
+        Assert.True(tabs.updateDayGift());
+        Assert.False(tabs.gift8.activeSelf);
+
+        LDTimeManager._instance.syncTime(LDTimeManager.ConvertDataTimeToLong(bought.AddDays(1)));
+        Assert.False(tabs.updateDayGift());
+        Assert.True(tabs.gift8.activeSelf);
+
+        playerPrefManager.saveBoolData(PlayerPrefEnums.PlayerPref_GJLB_Day, true);
+        playerPrefManager.initEveryDay();
+        Assert.False(playerPrefManager.getBoolData(PlayerPrefEnums.PlayerPref_GJLB_Day));
+    }
 }
