@@ -11,6 +11,7 @@ public class Inventory : MonoBehaviour
 
 	public GameObject[] windows = new GameObject[0];
 	public GameObject bedNamePanel;
+	public GameObject achievePanel;
 	public GameObject moreDiamondWindow;
 	/// <summary>The death window (one of windows), opened by DiePanel.</summary>
 	public GameObject dieGameObject;
@@ -43,6 +44,19 @@ public class Inventory : MonoBehaviour
 	{
 		bedNamePanel.SetActive(true);
 		isPaused = true;
+	}
+
+	/// <summary>Opens the achievements window.</summary>
+	public void ShowAchievePanel()
+	{
+		achievePanel.SetActive(true);
+		isPaused = true;
+	}
+
+	/// <summary>Closes every window before the player leaves for another world.</summary>
+	public void KillGUI()
+	{
+		GameMode();
 	}
 
 	/// <summary>Opens the window that offers diamonds, when a price is more than the player has.</summary>

@@ -68,9 +68,14 @@ namespace Server
                 lock (Data) reply = Answer(context.Request.Url.AbsolutePath.Trim('/'), args, body.ToArray(), "http://" + context.Request.Url.Authority + "/");
                 if (reply == null) context.Response.StatusCode = 404;
                 else context.Response.OutputStream.Write(reply as byte[] ?? JsonSerializer.SerializeToUtf8Bytes(reply));
+                context.Response.Close();
             }
-            catch (Exception e) { Console.WriteLine("http server: " + e.Message); context.Response.StatusCode = 500; }
-            finally { context.Response.Close(); }
+            catch (Exception e)
+            {
+                // a request the server could not answer (or stopped answering) ends without a reply
+                Console.WriteLine("http server: " + e.Message);
+                context.Response.Abort();
+            }
         }
 
         // The pairs of a query string; '+' stays '+' (the game puts Base64 in its addresses unescaped).
@@ -152,6 +157,10 @@ namespace Server
                     return Res("1", "profile", new Dictionary<string, object> { ["md5"] = Md5(file), ["downloadURl"] = baseUrl + "files/" + path + "?userId=" + u.Id + "&index=" + index });
                 case "files/downloadWorld":
                 case "files/downloadCharacter": return Part(u, path == "files/downloadWorld", index);
+                case "syncActivityItems":
+                    if (u == null) return Res("10001");
+                    u.ActivityItems = Arg("contents");
+                    return Res("1");
                 case "exchange":
                 {
                     // the gift code's awards, once per code and once per batch and role
