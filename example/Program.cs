@@ -71,6 +71,8 @@ class Program
         int loaded = 0, dropped = 0;
         loader.world.ChunkLoadedEvent += (c, priority) => Interlocked.Increment(ref loaded);
         loader.world.ChunkDroppedEvent += c => dropped++;
+        var column = new List<Chunk>();
+        loader.world.ChunkLoadedEvent += (c, priority) => { lock (column) if (c.wx == 0 && c.wz == 0) column.Add(c); };
         Host.Run(1);
         Settle(loader.world);
         int yadj;
@@ -78,6 +80,9 @@ class Program
         var above = new Vector3i(8, height + 1, 8);
         Console.WriteLine("world '" + WorldManager.loadedWorldName + "': " + loader.world.ChunkCount + " chunks, " + loaded + " chunk loads; surface "
             + loader.world[8, height, 8].type.name + " at y " + height + ", above it " + loader.world[above].type.name + " with sun " + loader.world[above].light.S);
+        var mesh = new Mesh();
+        new Syravia.Terrain.renderer.ChunkRendererRLE3().Render(column.Find(c => c.wy == (height & ~31))).ToMesh(mesh);
+        Console.WriteLine("the surface chunk meshed: " + mesh.triangles.Length / 4 + " faces where air meets ground, " + mesh.vertices.Length + " vertices");
         loader.world[above] = new Block(BlockTypes.Plank);
         player.transform.position = new Vector3(72, 60, 8);
         Host.Run(1);
@@ -137,6 +142,23 @@ class Program
         UnityEngine.Object.Destroy(terrain);
         Host.Run(1);
 
+        // the shop: a diamond pack's buy button and a carrier pay (billing stand-ins: unpaid, nothing granted)
+        Unibiller.items.Add(new PurchasableItem { Id = "diamonds.100", localizedPriceString = "$0.99" });
+        var shop = new GameObject("Shop");
+        shop.SetActive(false);
+        var pack = shop.AddComponent<PurchasePack>();
+        pack.sku = "diamonds.100";
+        pack.diamondCount = 100;
+        pack.priceLabel = shop.AddComponent<UILabel>();
+        pack.countLabel = shop.AddComponent<UILabel>();
+        shop.AddComponent<SDKService>();
+        shop.SetActive(true);
+        int diamonds = DiamondManager.value;
+        shop.SendMessage("Purchase");
+        SDKService.Instance.NetPay((int)GameCommon.payType.Diamond_700);
+        Console.WriteLine("shop: pressed buy on the " + pack.countLabel.text + "-diamond pack (" + pack.priceLabel.text + "), paid 700 diamonds by carrier: diamonds "
+            + diamonds + " -> " + DiamondManager.value + ", premium " + IfPremium.Enabled());
+
         // Cloud backup: the account's worlds and characters go up, are changed here, and come back as they were uploaded.
         new GameObject("Time").AddComponent<LDTimeManager>();
         RunUntil(() => LDTimeManager._instance != null);
@@ -165,6 +187,26 @@ class Program
         RunUntil(() => cloud.downloadStatusTitle.text == "下载成功");
         Console.WriteLine("cloud backup: " + cloud.statusTitleText.text + " " + cloud.LastUploadTime.text + ", " + cloud.downloadStatusTitle.text
             + "; saves as uploaded: " + (Digest(saves) == uploaded));
+
+        // the cloud: the start world goes up through the world list to the store folder; a screenshot with the share link's QR code
+        var boxit = new GameObject("Boxit").AddComponent<Boxit.BoxitClient>();
+        IEnumerator link = boxit.Link(t => { }, e => { });
+        while (link.MoveNext()) { }
+        var row = new GameObject("Row");
+        new GameObject("Label").AddComponent<UILabel>().transform.parent = row.transform;
+        var myWorlds = Scene<ListMyWorlds>(w => { w.client = boxit; w.template = row; });
+        myWorlds.OnClickItem(Array.Find(myWorlds.table.GetComponentsInChildren<UILabel>(), l => l.text == "start").transform.parent.gameObject);
+        RunUntil(() => myWorlds.menuActions.confirmMessage != null);
+        Console.WriteLine(myWorlds.menuActions.confirmMessage + ": " + new FileInfo(Path.Combine(Boxit.BoxitClient.Store, "dropbox", "worlds", "start.zip")).Length + " bytes in " + Boxit.BoxitClient.Store);
+        GameCommon.curQDType = EQDTYPE.ET_duowan;
+        Application.platform = RuntimePlatform.Android; // a phone build: only it shares
+        var pictureWindow = new GameObject("Picture window");
+        pictureWindow.AddComponent<SharePicture>();
+        var shots = Scene<HiResScreenShots>(s => { s.mainCamera = camera; s.logo = new Texture2D(90, 60); s.qrCodeWord = new Texture2D(60, 20); s.pictureWindow = pictureWindow.AddComponent<PictureWindow>(); });
+        shots.takePictureSoundSourse.AddComponent<AudioSource>();
+        shots.MakeScreenshot();
+        RunUntil(() => shots.pictureWindow.picturePath != null);
+        Console.WriteLine("screenshot with the QR code of " + pictureWindow.GetComponent<SharePicture>().GetURLByQD() + ": " + shots.pictureWindow.picturePath);
 
         // The socket server: the stand-in, in this process, unless GAME_SOCKET_HOST names one already running.
         SocketServer server = null;

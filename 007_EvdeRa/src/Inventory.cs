@@ -13,6 +13,7 @@ public class Inventory : MonoBehaviour
 	public GameObject bedNamePanel;
 	public GameObject achievePanel;
 	public GameObject moreDiamondWindow;
+	public GameObject continelMinalPanel;
 	/// <summary>The death window (one of windows), opened by DiePanel.</summary>
 	public GameObject dieGameObject;
 	public bool die;
@@ -36,6 +37,7 @@ public class Inventory : MonoBehaviour
 	public void GameMode()
 	{
 		foreach (GameObject window in windows) window.SetActive(false);
+		die = false;
 		isPaused = false;
 	}
 
@@ -79,6 +81,13 @@ public class Inventory : MonoBehaviour
 		label.text = message;
 		if (!IfPremium.Enabled())
 			label.text += "\n\n                         " + T.UI("Drop Experience") + (GameObject.FindWithTag("Player").GetComponent<Experience>().curExp / 2);
+	}
+
+	/// <summary>Opens the panel that asks whether to stay on in the mines once their time is out.</summary>
+	public void ShowContinelMinalPanel()
+	{
+		continelMinalPanel.SetActive(true);
+		isPaused = true;
 	}
 
 	/// <summary>Starts or stops the first hand blinking over the quick slots.</summary>
