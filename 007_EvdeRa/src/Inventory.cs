@@ -13,6 +13,9 @@ public class Inventory : MonoBehaviour
 	public GameObject bedNamePanel;
 	public GameObject achievePanel;
 	public GameObject moreDiamondWindow;
+	public GameObject chargeOptionWindow;
+	/// <summary>The offer of a pack (diamonds, VIP, gift packs) in the charge window.</summary>
+	public LDChangeBuyGift changeBuyGift;
 	public GameObject continelMinalPanel;
 	/// <summary>The death window (one of windows), opened by DiePanel.</summary>
 	public GameObject dieGameObject;
@@ -66,6 +69,19 @@ public class Inventory : MonoBehaviour
 	{
 		moreDiamondWindow.SetActive(true);
 		isPaused = true;
+	}
+
+	/// <summary>Opens the window that offers a pack to buy.</summary>
+	public void ShowChargeOptionWindow()
+	{
+		chargeOptionWindow.SetActive(true);
+		isPaused = true;
+	}
+
+	/// <summary>Shows the offer of that pack in the charge window.</summary>
+	public void ChangeGiftType(GameCommon.payType type, bool isShowItems, bool isLackDiamond)
+	{
+		changeBuyGift.ChangeGiftType(type, isShowItems, isLackDiamond);
 	}
 
 	/// <summary>

@@ -1,6 +1,37 @@
-/// <summary>A quest of the quest list; a daily quest can be done again each day.</summary>
+/// <summary>
+/// A quest of the quest list; a daily quest can be done again each day. curQuest is the one under
+/// way, StepID its current step.
+/// </summary>
 public class Quest
 {
+	public static Quest curQuest;
+
+	/// <summary>The tutorial's hint hands 1, 2, 3: whether each still points an item to its craft slot.</summary>
+	public static bool getObj, getObj2, getObj3;
+
 	public bool isDaily;
 	public int timesCompleted;
+	public string title;
+	public string StepID;
+
+	/// <summary>Tutorial hint: hand 1 points the item to craft slot n.</summary>
+	public void dragFromTo(string item, int slot)
+	{
+		getObj = true;
+		Inventory.Instance.Hand_QuickSlots.SetActive(true);
+	}
+
+	/// <summary>Tutorial hint: hand 2 points the item to craft slot n.</summary>
+	public void dragFromTo2(string item, int slot)
+	{
+		getObj2 = true;
+		Inventory.Instance.Hand_QuickSlots2.SetActive(true);
+	}
+
+	/// <summary>Tutorial hint: hand 3 points the item to craft slot n.</summary>
+	public void dragFromTo3(string item, int slot)
+	{
+		getObj3 = true;
+		Inventory.Instance.Hand_QuickSlots3.SetActive(true);
+	}
 }

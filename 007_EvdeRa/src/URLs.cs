@@ -29,6 +29,8 @@ public class URLs
 	public static string GetCharacterList { get { return Server + "getCharacterList"; } }
 	public static string DownloadWorld { get { return Server + "downloadWorld"; } }
 	public static string DownloadCharacter { get { return Server + "downloadCharacter"; } }
+	/// <summary>Reports the festival items a player holds (form: userId, contents).</summary>
+	public static string syncActivityItems { get { return Server + "syncActivityItems"; } }
 	/// <summary>Gift codes: answers {"Code": n, "Awards": [{"Award": "x|id|count"}]}.</summary>
 	public static string webCodeUrl { get { return Server + "exchange"; } }
 }
