@@ -8,11 +8,21 @@ public class Quest
 
 	/// <summary>The tutorial's hint hands 1, 2, 3: whether each still points an item to its craft slot.</summary>
 	public static bool getObj, getObj2, getObj3;
+	/// <summary>Set when the tutorial's hands over the work table are to be hidden.</summary>
+	public static bool HideGongzuotaiHand;
 
 	public bool isDaily;
 	public int timesCompleted;
 	public string title;
 	public string StepID;
+	/// <summary>The items the current step asks for ("nothing": none).</summary>
+	public string questItem1 = "nothing", questItem2 = "nothing", questItem3 = "nothing";
+
+	/// <summary>Tutorial hint: hand 1 points down to the crafted output.</summary>
+	public void dragDown()
+	{
+		Inventory.Instance.Hand_QuickSlots.SetActive(true);
+	}
 
 	/// <summary>Tutorial hint: hand 1 points the item to craft slot n.</summary>
 	public void dragFromTo(string item, int slot)
