@@ -367,7 +367,7 @@ public class PlayerHealth : HealthBase
 			// either way.
 			if (TerrainLoader.Mode == Syravia.Terrain.chunk.WorldMode.Hardcore) {
 				if (hearthCount > 0) {
-					inventory.Collect("Dragon Heart");
+					inventory.Consume("Dragon Heart");
 					inventory.DropAll();
 				} else {
 					inventory.DropAll();

@@ -1,8 +1,146 @@
+using System.Collections.Generic;
+using Syravia.Terrain.chunk;
 using UnityEngine;
+using UnityEngine.UI;
 using Xunit;
 
 public class BodiesTests : GameTest
 {
+    public BodiesTests()
+    {
+        TerrainLoader.GlobalPersistence = new MemoryWorldPersistence("bodies") { Mode = WorldMode.Survival };
+    }
+
+    /// <summary>A component on an object that wakes once setup has filled its fields, as the editor would have.</summary>
+    static T Make<T>(string name, System.Action<T> setup, string tag = "Untagged") where T : Component
+    {
+        var go = new GameObject(name) { tag = tag };
+        go.SetActive(false);
+        T component = go.AddComponent<T>();
+        setup(component);
+        go.SetActive(true);
+        return component;
+    }
+
+    static CharacterAttributeScaled Scaled(string name, int max)
+    {
+        var attribute = new GameObject(name).AddComponent<CharacterAttributeScaled>();
+        attribute.baseMaxValue = max;
+        attribute.Refresh();
+        attribute.Recover();
+        return attribute;
+    }
+
+    /// <summary>The world around the player: terrain, the item list, buffs, the windows, the creatures' manager.</summary>
+    class Scene
+    {
+        public PlayerHealth player;
+        public Inventory settings;
+        public InventoryCollector collector;
+        public CharacterAttributeScaled health;
+        public CharacterAttribute armor;
+        public UILabel deathText;
+
+        public Scene()
+        {
+            var playerObject = new GameObject("Player") { tag = "Player" };
+            var loader = Make<TerrainLoader>("Terrain", t => t.player = playerObject.transform);
+            loader.world.Stop();
+            loader.world = new FakeWorld();
+            var mobs = new GameObject("MOBManager") { tag = "MOBManager" };
+            mobs.SetActive(false);
+            var mobManager = mobs.AddComponent<MOBManagement>();
+            mobManager.commonLoot = new List<Health.LootDrop>();
+            Make<MasterDatabase>("Master", m => { m.terrain = loader; m.mobManager = mobManager; });
+            new GameObject("Items").AddComponent<InvDatabase>();
+            new GameObject("Buffs").AddComponent<PlayerBuff>();
+            new GameObject("Fade") { tag = "Fade" }.AddComponent<FadeDie>();
+            new GameObject("PurchaseSounds") { tag = "PurchaseSounds" }.AddComponent<AudioSource>();
+            var die = new GameObject("Die");
+            var panel = new GameObject("Panel");
+            panel.transform.parent = new GameObject("CenterAnchor").transform;
+            panel.transform.parent.parent = new GameObject("DeathPanel").transform;
+            panel.transform.parent.parent.parent = new GameObject("NonRewardedPanel").transform;
+            panel.transform.root.parent = die.transform;
+            deathText = new GameObject("Text").AddComponent<UILabel>();
+            deathText.transform.parent = panel.transform;
+            settings = Make<Inventory>("Settings", i => { i.dieGameObject = die; i.moreDiamondWindow = new GameObject("More Diamonds"); i.windows = new[] { die, i.moreDiamondWindow }; }, "Settings");
+            settings.GameMode();
+
+            var bag = new GameObject("Inventory") { tag = "Inventory" };
+            bag.SetActive(false);
+            var storage = bag.AddComponent<PlayerItemStorage>();
+            storage.size = 10;
+            var equipment = bag.AddComponent<InvEquipment>();
+            equipment.size = 8;
+            equipment.baseKey = 100;
+            equipment.suitNames = new List<string>();
+            equipment.enabledSuits = new List<string>();
+            equipment.id = new List<int>();
+            equipment.effectItems = new List<InvBaseItem>();
+            equipment.effects = new List<GameObject>();
+            bag.AddComponent<SphereCollider>().radius = 1f;
+            collector = bag.AddComponent<InventoryCollector>();
+            collector.storage = new List<ItemStorage> { storage };
+            collector.equipment = equipment;
+            collector.deathButton = new GameObject("Death Button").AddComponent<UILabel>();
+            collector.dropItemLabels = new[] { new GameObject("Drop1").AddComponent<UILabel>(), new GameObject("Drop2").AddComponent<UILabel>(), new GameObject("Drop3").AddComponent<UILabel>() };
+            bag.SetActive(true);
+
+            health = Scaled("Health", 100);
+            armor = new GameObject("Armor").AddComponent<CharacterAttributeMax>();
+            var attributes = Make<CharacterAttributeList>("Attributes", l => l.attributesReference = new List<CharacterAttributeList.Reference>
+            {
+                new CharacterAttributeList.Reference { id = InvStat.Identifier.Health, attribute = health },
+                new CharacterAttributeList.Reference { id = InvStat.Identifier.Mana, attribute = Scaled("Mana", 50) },
+                new CharacterAttributeList.Reference { id = InvStat.Identifier.Breath, attribute = Scaled("Breath", 10) },
+                new CharacterAttributeList.Reference { id = InvStat.Identifier.Armor, attribute = armor },
+                new CharacterAttributeList.Reference { id = InvStat.Identifier.LootDistance, attribute = new GameObject("Loot Distance").AddComponent<CharacterAttributeMax>() },
+            });
+            equipment.attributes = attributes;
+
+            playerObject.SetActive(false);
+            playerObject.AddComponent<CharacterMotor>();
+            playerObject.AddComponent<AABBCharacterController>();
+            playerObject.AddComponent<Experience>();
+            var sound = new GameObject("Sound").AddComponent<AudioSource>();
+            player = playerObject.AddComponent<PlayerHealth>();
+            player.allergies = new Allergy.Effect[0];
+            player.attributes = attributes;
+            player.equipment = equipment;
+            player.inventory = collector;
+            player.settings = settings;
+            player.soundSource = sound.gameObject;
+            player.damageSounds = new[] { new AudioClip() };
+            player.dieSounds = new[] { new AudioClip() };
+            player.guiShaking = new GameObject("HUD").AddComponent<GUIShaking>();
+            player.flying = playerObject.AddComponent<FlyController>();
+            player.mobManager = mobs;
+            playerObject.SetActive(true);
+            Host.Run(205, 0.05f);
+        }
+    }
+
+    [Fact]
+    public void APlayersHitIsBlockedByTheShieldElseLessenedByArmourToFiveAtLeast()
+    {
+        var scene = new Scene();
+        var shield = new GameObject("Shield").AddComponent<Shield>();
+        shield.blockChance = 1f;
+        scene.player.equippedShield = shield;
+        scene.armor.baseMaxValue = 20;
+        scene.armor.Refresh();
+
+        scene.player.Attacked(-50, scene.player, null);
+        Assert.Equal(100f, scene.health.value);
+        shield.blockChance = 0f;
+        scene.player.Attacked(-50, scene.player, null);
+        Assert.Equal(70f, scene.health.value);
+        Assert.True(scene.player.guiShaking.shake);
+        scene.armor.baseMaxValue = 80;
+        scene.player.Attacked(-50, scene.player, null);
+        Assert.Equal(65f, scene.health.value);
+    }
     static T Modifier<T>(CharacterAttribute attribute, float value) where T : CharacterAttributeModifier
     {
         var mod = attribute.gameObject.AddComponent<T>();
@@ -84,5 +222,62 @@ public class BodiesTests : GameTest
         Assert.Equal(5, CharPrefs.Current().GetInt("Mining"));
         Assert.False(CharPrefs.Current().HasKey("Mining Speed"));
         Assert.Equal(Mathf.Pow(1.1f, 5) + 2.5f, skill.Value, 3);
+    }
+
+    [Fact]
+    public void ADeadPlayerStandsUpWithARevieAmuletAndGetsTheDroppedLootBack()
+    {
+        Application.LoadLevel("PlayingMobile");
+        Host.Step(0.05f);
+        var scene = new Scene();
+        scene.collector.Collect("Stone", 0, 10);
+        bool died = false;
+        scene.player.OnDeath += () => died = true;
+
+        scene.player.GetAttacked(-200);
+        Assert.True(scene.player.IsDead() && died);
+        Assert.True(scene.settings.dieGameObject.activeSelf);
+        Assert.Contains("Drop Experience", scene.deathText.text);
+        Assert.True(scene.collector.Count("Stone") < 10);
+
+        scene.player.SendMessage("UseReviveAmulet");
+        Assert.True(scene.player.IsDead());
+        Assert.True(scene.settings.moreDiamondWindow.activeSelf);
+
+        scene.collector.Collect("Revive Amulet");
+        scene.player.SendMessage("UseReviveAmulet");
+        Assert.False(scene.player.IsDead());
+        Assert.Equal(100f, scene.health.value);
+        Assert.Equal(0, scene.collector.Count("Revive Amulet"));
+        Assert.Equal(10, scene.collector.Count("Stone"));
+        Assert.False(scene.settings.dieGameObject.activeSelf);
+        Assert.DoesNotContain("Drop Experience", scene.deathText.text);
+    }
+
+    [Fact]
+    public void InHardcoreADeathCostsALevelUnlessADragonHeartIsSpent_AFreeRespawnHalvesTheExperience()
+    {
+        TerrainLoader.GlobalPersistence.Mode = WorldMode.Hardcore;
+        GameCommon.curQDType = EQDTYPE.ET_egame; // no VIP offer on this channel without the server time
+        var scene = new Scene();
+        var xp = scene.player.GetComponent<Experience>();
+        xp.AddjustCurrentExperience(340);
+        Assert.Equal(2, xp.curLvl);
+        Assert.Equal(40, xp.curExp);
+        scene.collector.Collect("Dragon Heart");
+
+        scene.player.GetAttacked(-200);
+        Assert.True(scene.player.IsDead());
+        Assert.Equal(2, xp.curLvl);
+        Assert.Equal(0, scene.collector.Count("Dragon Heart"));
+        scene.player.SendMessage("RespawnPlayer");
+        GameCommon.curQDType = EQDTYPE.ET_none;
+        Assert.False(scene.player.IsDead());
+        Assert.Equal(20, xp.curExp);
+
+        Host.Run(205, 0.05f);
+        scene.player.GetAttacked(-200);
+        Assert.Equal(1, xp.curLvl);
+        Assert.Equal("Leveling down...", scene.deathText.text.Split('\n')[0]);
     }
 }
