@@ -36,6 +36,13 @@ public class InvGameItem
 
 	public Color color { get { return baseItem.color; } }
 
+	public UIAtlas iconAtlas { get { return baseItem.iconAtlas; } }
+
+	public string iconName { get { return baseItem.iconName; } }
+
+	/// <summary>The item's text in the item table (its local name).</summary>
+	public string itemDesc { get { return T.Items(name); } }
+
 	public InvBaseItem.Slot slot { get { return baseItem.slot; } }
 
 	public int durability { get { return baseItem.durability; } }

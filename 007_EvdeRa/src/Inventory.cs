@@ -14,6 +14,7 @@ public class Inventory : MonoBehaviour
 	public GameObject achievePanel;
 	public GameObject moreDiamondWindow;
 	public GameObject chargeOptionWindow;
+	public VerifyPurchase verifyPurchase;
 	/// <summary>The offer of a pack (diamonds, VIP, gift packs) in the charge window.</summary>
 	public LDChangeBuyGift changeBuyGift;
 	public GameObject continelMinalPanel;
@@ -69,6 +70,23 @@ public class Inventory : MonoBehaviour
 	{
 		moreDiamondWindow.SetActive(true);
 		isPaused = true;
+	}
+
+	/// <summary>Opens the dialog that asks to confirm a purchase; its confirm sends CheckPurchase to reference.</summary>
+	public void ShowVerifyPurchase(GameObject reference, InvGameItem offerItem, InvGameItem askItem, string desc)
+	{
+		verifyPurchase.gameObject.SetActive(true);
+		verifyPurchase.Activate(reference, offerItem, askItem, desc);
+	}
+
+	public void ShowVerifyPurchase(ItemExperiment experiment, string desc)
+	{
+		ShowVerifyPurchase(experiment.gameObject, experiment.OfferItem, experiment.AskItem, desc);
+	}
+
+	public void CloseVerifyPurchase()
+	{
+		verifyPurchase.gameObject.SetActive(false);
 	}
 
 	/// <summary>Opens the window that offers a pack to buy.</summary>
