@@ -31,11 +31,31 @@ public class ShopTests : GameTest, IDisposable
         go.SetActive(false);
         T c = go.AddComponent<T>();
         if (wire != null) wire(c);
-        foreach (FieldInfo f in typeof(T).GetFields(BindingFlags.Public | BindingFlags.Instance))
-            if (f.GetValue(c) == null && (f.FieldType == typeof(GameObject) || typeof(Component).IsAssignableFrom(f.FieldType) && !f.FieldType.IsAbstract))
+        foreach (FieldInfo f in typeof(T).GetFields(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance))
+            if ((f.IsPublic || f.IsDefined(typeof(SerializeField))) && f.GetValue(c) == null && (f.FieldType == typeof(GameObject) || typeof(Component).IsAssignableFrom(f.FieldType) && !f.FieldType.IsAbstract))
                 f.SetValue(c, f.FieldType == typeof(GameObject) ? new GameObject(f.Name) : (object)new GameObject(f.Name).AddComponent(f.FieldType));
         go.SetActive(true);
         return c;
+    }
+
+    static InventoryCollector Bag()
+    {
+        new GameObject("Items").AddComponent<InvDatabase>();
+        var bag = Make<PlayerItemStorage>(s => s.size = 4);
+        return Make<InventoryCollector>(c => c.storage = new List<ItemStorage> { bag });
+    }
+
+    static StoreItem Stall(InventoryCollector bag, Inventory windows, string offer, int diamonds)
+    {
+        var display = Make<DisplayCount>(d => d.inventory = bag);
+        return Make<StoreItem>(s =>
+        {
+            s.inventory = bag;
+            s.settings = windows;
+            s._offerItem = new InvDatabase.GameItem { name = offer };
+            s._askItem = new InvDatabase.GameItem { name = "Diamond", count = diamonds };
+            typeof(StoreItem).GetField("display", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(s, display);
+        });
     }
 
     PurchasePack DiamondPack()
@@ -103,5 +123,83 @@ public class ShopTests : GameTest, IDisposable
         playerPrefManager.saveBoolData(PlayerPrefEnums.PlayerPref_GJLB_Day, true);
         playerPrefManager.initEveryDay();
         Assert.False(playerPrefManager.getBoolData(PlayerPrefEnums.PlayerPref_GJLB_Day));
+    }
+
+    [Fact]
+    public void WithAHundredDiamondsA50DiamondItemIsBoughtAndA200OneRefused()
+    {
+        CharPrefs.Create("Hero");
+        new GameObject("Sounds") { tag = "PurchaseSounds" }.AddComponent<AudioSource>();
+        InventoryCollector bag = Bag();
+        var windows = new GameObject("Settings").AddComponent<Inventory>();
+        windows.verifyPurchase = Make<VerifyPurchase>(v => v.settings = windows);
+        StoreItem bread = Stall(bag, windows, "Bread", 50), axe = Stall(bag, windows, "Iron Axe", 200);
+        DiamondManager.Award(100, DiamondManager.DiamondSource.DIAMONDSOURCE_CDKEY);
+        Host.Step(0.02f);
+
+        bread.SendMessage("VerifyPurchase");
+        Assert.Equal("50", windows.verifyPurchase.askCost.text);
+        windows.verifyPurchase.SendMessage("Purchase");
+        Assert.Equal(50, DiamondManager.value);
+        Assert.Equal(1, bag.Count("Bread"));
+        Assert.Contains("Notify: Purchase successful!", log);
+
+        log.Clear();
+        axe.SendMessage("VerifyPurchase");
+        windows.verifyPurchase.SendMessage("Purchase");
+        Assert.Equal(50, DiamondManager.value);
+        Assert.Equal(0, bag.Count("Iron Axe"));
+        Assert.DoesNotContain("Notify: Purchase successful!", log);
+    }
+
+    [Fact]
+    public void TheVipWindowBuildsTheDayRowsLocksPastDaysAndDescribesAnItem()
+    {
+        new GameObject("Items").AddComponent<InvDatabase>();
+        var info = Make<RecipeItemDescription>();
+        info.gameObject.tag = "wQuestGUI";
+        var rows = new List<VipDayItem>();
+        for (int i = 0; i < 3; i++)
+        {
+            VipDayItem row = Make<VipDayItem>(r => { r.slot1 = Make<VipRewardSlot>(); r.slot2 = Make<VipRewardSlot>(); r.slot3 = Make<VipRewardSlot>(); });
+            row.lockedSprite.SetActive(false);
+            new GameObject("Label").AddComponent<UILabel>().transform.parent = row.transform;
+            rows.Add(row);
+        }
+        VipRewardWindow window = Make<VipRewardWindow>(w =>
+        {
+            w.rewardItemIdList = new List<string> { "钻石_10,面包_2,铁斧_1", "钻石_20,面包_4,铁斧_1", "钻石_30,面包_6,铁斧_1" };
+            w.itemSlotList = rows;
+        });
+        Host.Step(0.02f);
+        Assert.Equal("第2天", rows[1].transform.Find("Label").GetComponent<UILabel>().text);
+        Assert.Equal("20", rows[1].slot1.count.text);
+        Assert.Equal("1", rows[1].slot3.count.text);
+
+        LDDailyAwards.Valid = true;
+        LDDailyAwards.currentVIPDay = 2;
+        window.RefreshLocked();
+        Assert.True(rows[0].lockedSprite.activeSelf);
+        Assert.Equal(VipRewardWindow.mask, rows[1].lockedSprite.activeSelf);
+        Assert.False(rows[2].lockedSprite.activeSelf);
+
+        rows[2].slot3.OnClick();
+        Assert.Equal("Iron Axe", info.itemName.text);
+        Assert.Equal("铁斧", info.itemDesc.text);
+    }
+
+    [Fact]
+    public void ATicketWithNoAdGivesNoReward()
+    {
+        new GameObject("SDKService").AddComponent<SDKService>();
+        InventoryCollector bag = Bag();
+        bag.Collect("Bread", 0, 1);
+        TicketTool ticket = Make<TicketTool>(t => t.inventoryCollector = bag);
+
+        ticket.UseButton();
+        Host.Step(0.02f);
+        Assert.Equal(0, DiamondManager.value);
+        Assert.Equal(1, bag.Count("Bread"));
+        Assert.DoesNotContain(log, l => l.Contains("获得广告视频奖励"));
     }
 }
