@@ -159,6 +159,51 @@ class Program
         Console.WriteLine("shop: pressed buy on the " + pack.countLabel.text + "-diamond pack (" + pack.priceLabel.text + "), paid 700 diamonds by carrier: diamonds "
             + diamonds + " -> " + DiamondManager.value + ", premium " + IfPremium.Enabled());
 
+        // a stall: with 100 diamonds a 50-diamond bread is bought, a 200-diamond axe refused; a ticket plays no ad (no reward); the VIP window
+        Scene<InvDatabase>();
+        CharPrefs.Create("Hero");
+        new GameObject("Sounds") { tag = "PurchaseSounds" }.AddComponent<AudioSource>();
+        var bag = Scene<InventoryCollector>(c => c.storage = new List<ItemStorage> { Scene<PlayerItemStorage>(s => s.size = 4) });
+        inventory.verifyPurchase = Scene<VerifyPurchase>(v => v.settings = inventory);
+        StoreItem Stall(string offer, int price) => Scene<StoreItem>(s =>
+        {
+            s.inventory = bag;
+            s.settings = inventory;
+            s._offerItem = new InvDatabase.GameItem { name = offer };
+            s._askItem = new InvDatabase.GameItem { name = "Diamond", count = price };
+            foreach (FieldInfo f in typeof(StoreItem).GetFields(BindingFlags.NonPublic | BindingFlags.Instance))
+                if (f.IsDefined(typeof(SerializeField))) f.SetValue(s, f.FieldType == typeof(DisplayCount) ? Scene<DisplayCount>(d => d.inventory = bag) : New(f.FieldType, f.Name));
+        });
+        DiamondManager.Award(100 - DiamondManager.value, DiamondManager.DiamondSource.DIAMONDSOURCE_CDKEY);
+        foreach (StoreItem stall in new[] { Stall("Bread", 50), Stall("Iron Axe", 200) })
+        {
+            Host.Run(1);
+            stall.SendMessage("VerifyPurchase");
+            inventory.verifyPurchase.SendMessage("Purchase");
+            Console.WriteLine("stall: " + inventory.verifyPurchase.offerName.text + " for " + inventory.verifyPurchase.askCost.text + " diamonds: diamonds now " + DiamondManager.value + ", bread " + bag.Count("Bread") + ", axes " + bag.Count("Iron Axe"));
+        }
+        Scene<TicketTool>(t => t.inventoryCollector = bag).UseButton();
+        Console.WriteLine("ticket used: no ad shown, diamonds " + DiamondManager.value);
+        Scene<RecipeItemDescription>().gameObject.tag = "wQuestGUI";
+        var vip = Scene<VipRewardWindow>(w =>
+        {
+            w.rewardItemIdList = new List<string> { "钻石_10,面包_2,铁斧_1", "钻石_20,面包_4,铁斧_1" };
+            w.itemSlotList = new List<VipDayItem>();
+            for (int i = 0; i < 2; i++)
+            {
+                VipDayItem row = Scene<VipDayItem>(r => { r.slot1 = Scene<VipRewardSlot>(); r.slot2 = Scene<VipRewardSlot>(); r.slot3 = Scene<VipRewardSlot>(); });
+                new GameObject("Label").AddComponent<UILabel>().transform.parent = row.transform;
+                w.itemSlotList.Add(row);
+            }
+        });
+        Host.Run(1);
+        LDDailyAwards.Valid = true;
+        LDDailyAwards.currentVIPDay = 2;
+        vip.RefreshLocked();
+        foreach (VipDayItem day in vip.itemSlotList)
+            Console.WriteLine("VIP " + day.transform.Find("Label").GetComponent<UILabel>().text + ": " + day.slot1.count.text + " " + day.slot1.item.name + ", " + day.slot2.count.text + " " + day.slot2.item.name
+                + ", " + day.slot3.count.text + " " + day.slot3.item.name + (day.lockedSprite.activeSelf ? ", locked" : ""));
+
         // Cloud backup: the account's worlds and characters go up, are changed here, and come back as they were uploaded.
         new GameObject("Time").AddComponent<LDTimeManager>();
         RunUntil(() => LDTimeManager._instance != null);
