@@ -15,6 +15,13 @@ public class HandTools : MonoBehaviour
 		restRotation = transform.localRotation;
 	}
 
+	/// <summary>Stops the tool's sway: it stands still at its rest pose.</summary>
+	public void StopSprings()
+	{
+		transform.localPosition = restPosition;
+		transform.localRotation = restRotation;
+	}
+
 	public void EnableChangeView()
 	{
 		transform.localPosition = restPosition;

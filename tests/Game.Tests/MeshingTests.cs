@@ -12,7 +12,7 @@ using Xunit;
 public class MeshingTests : GameTest
 {
     /// <summary>A world streamed around a player standing at `at`, held by the scene's MasterDatabase.</summary>
-    static TerrainLoader OpenWorld(Vector3 at)
+    internal static TerrainLoader OpenWorld(Vector3 at)
     {
         Dbg.debugLevel = DEBUGLEVEL.ERROR;
         TerrainLoader.GlobalPersistence = new MemoryWorldPersistence("meshing");
@@ -28,7 +28,7 @@ public class MeshingTests : GameTest
     }
 
     /// <summary>Applies the blocks and waits until the world's worker has done so.</summary>
-    static void Modify(IWorld world, Dictionary<Vector3i, Block> blocks)
+    internal static void Modify(IWorld world, Dictionary<Vector3i, Block> blocks)
     {
         var done = new ManualResetEventSlim();
         ((PriorityWorld)world).Modify(blocks, done.Set);
