@@ -139,6 +139,28 @@ class Program
         locator.bedName.text = "idiot";
         locator.OnChangeBedName();
         Console.WriteLine("bed renamed to 'idiot': named " + loader.world.GetBeds().Find(b => b.Equals(bed)).name);
+        // a creature: a goblin on the ground beside the player wanders the world on its behaviour tree
+        new GameObject("MasterDatabase").AddComponent<MasterDatabase>().terrain = loader;
+        var mobs = new GameObject("MOBManager") { tag = "MOBManager" }.AddComponent<MOBManagement>();
+        mobs.player = player.transform;
+        mobs.mobs = Array.ConvertAll(new MOBManagement.MobSpec[Enum.GetValues(typeof(MOBTypes)).Length], m => new MOBManagement.MobSpec());
+        var goblin = new GameObject("Goblin") { tag = "Enemy" };
+        goblin.SetActive(false);
+        goblin.transform.parent = mobs.transform;
+        goblin.transform.position = new Vector3(75.5f, loader.world.GetEnvironment(new Vector3i(75, 0, 8), out yadj).height + 1.9f, 8.5f);
+        var health = goblin.AddComponent<Health>();
+        health.meshRender = goblin.AddComponent<MeshRenderer>();
+        health.nameLabel = goblin.AddComponent<UnityEngine.UI.Text>();
+        health.maxHealth = health.curHealth = 30;
+        health.allergies = new Allergy.Effect[0];
+        var ai = goblin.AddComponent<BehaviourController>();
+        ai.tree = "MOB_GoblinBehaviour";
+        ai.animation = goblin.AddComponent<Animation>();
+        goblin.GetComponent<AICharacterMotor>().movement.maxForwardSpeed = 3;
+        goblin.SetActive(true);
+        Vector3 from = goblin.transform.position;
+        Host.Run(400);
+        Console.WriteLine("goblin: from " + from + " to " + goblin.transform.position + " in 20 s, played " + string.Join(", ", ai.animation.Cast<AnimationState>().Select(a => a.name)));
         UnityEngine.Object.Destroy(terrain);
         Host.Run(1);
 
