@@ -3,6 +3,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using EvdeRa;
@@ -62,7 +63,7 @@ class Program
         var terrain = new GameObject("Terrain");
         var worlds = terrain.AddComponent<WorldManager>();
         TerrainLoader.GlobalPersistence = worlds.List().Exists(w => w.name == "start") ? worlds.Load("start")
-            : new FSWorldPersistence(new DirectoryInfo(Path.Combine(Application.persistentDataPath, "worlds", "start")), "start");
+            : new FSWorldPersistence(new DirectoryInfo(Path.Combine(Application.persistentDataPath, LDUtil.UserID, "worlds", "start")), "start");
         var player = new GameObject("Player");
         player.transform.position = new Vector3(8, 60, 8);
         var loader = terrain.AddComponent<TerrainLoader>();
@@ -138,8 +139,96 @@ class Program
         locator.bedName.text = "idiot";
         locator.OnChangeBedName();
         Console.WriteLine("bed renamed to 'idiot': named " + loader.world.GetBeds().Find(b => b.Equals(bed)).name);
+        // a creature: a goblin on the ground beside the player wanders the world on its behaviour tree
+        new GameObject("MasterDatabase").AddComponent<MasterDatabase>().terrain = loader;
+        var mobs = new GameObject("MOBManager") { tag = "MOBManager" }.AddComponent<MOBManagement>();
+        mobs.player = player.transform;
+        mobs.mobs = Array.ConvertAll(new MOBManagement.MobSpec[Enum.GetValues(typeof(MOBTypes)).Length], m => new MOBManagement.MobSpec());
+        var goblin = new GameObject("Goblin") { tag = "Enemy" };
+        goblin.SetActive(false);
+        goblin.transform.parent = mobs.transform;
+        goblin.transform.position = new Vector3(75.5f, loader.world.GetEnvironment(new Vector3i(75, 0, 8), out yadj).height + 1.9f, 8.5f);
+        var health = goblin.AddComponent<Health>();
+        health.meshRender = goblin.AddComponent<MeshRenderer>();
+        health.nameLabel = goblin.AddComponent<UnityEngine.UI.Text>();
+        health.maxHealth = health.curHealth = 30;
+        health.allergies = new Allergy.Effect[0];
+        var ai = goblin.AddComponent<BehaviourController>();
+        ai.tree = "MOB_GoblinBehaviour";
+        ai.animation = goblin.AddComponent<Animation>();
+        goblin.GetComponent<AICharacterMotor>().movement.maxForwardSpeed = 3;
+        goblin.SetActive(true);
+        Vector3 from = goblin.transform.position;
+        Host.Run(400);
+        Console.WriteLine("goblin: from " + from + " to " + goblin.transform.position + " in 20 s, played " + string.Join(", ", ai.animation.Cast<AnimationState>().Select(a => a.name)));
         UnityEngine.Object.Destroy(terrain);
         Host.Run(1);
+
+        // the shop: a diamond pack's buy button and a carrier pay (billing stand-ins: unpaid, nothing granted)
+        Unibiller.items.Add(new PurchasableItem { Id = "diamonds.100", localizedPriceString = "$0.99" });
+        var shop = new GameObject("Shop");
+        shop.SetActive(false);
+        var pack = shop.AddComponent<PurchasePack>();
+        pack.sku = "diamonds.100";
+        pack.diamondCount = 100;
+        pack.priceLabel = shop.AddComponent<UILabel>();
+        pack.countLabel = shop.AddComponent<UILabel>();
+        shop.AddComponent<SDKService>();
+        shop.SetActive(true);
+        int diamonds = DiamondManager.value;
+        shop.SendMessage("Purchase");
+        SDKService.Instance.NetPay((int)GameCommon.payType.Diamond_700);
+        Console.WriteLine("shop: pressed buy on the " + pack.countLabel.text + "-diamond pack (" + pack.priceLabel.text + "), paid 700 diamonds by carrier: diamonds "
+            + diamonds + " -> " + DiamondManager.value + ", premium " + IfPremium.Enabled());
+
+        // Cloud backup: the account's worlds and characters go up, are changed here, and come back as they were uploaded.
+        new GameObject("Time").AddComponent<LDTimeManager>();
+        RunUntil(() => LDTimeManager._instance != null);
+        CharPrefs.Create("Hero").SetInt("Current Level", 7);
+        CharPrefs.Current().Save();
+        string saves = Path.Combine(Application.persistentDataPath, LDUtil.UserID);
+        string uploaded = Digest(saves);
+        SyncProfile cloud = Scene<SyncProfile>(s =>
+        {
+            s.downloadStatusOkBtn = new GameObject("Ok");
+            s.downloadStatusOkBtn.AddComponent<BoxCollider>();
+            Scene<DownLoadCD>(d =>
+            {
+                d.name = "DownloadBtn";
+                d.transform.parent = s.transform;
+                d.gameObject.AddComponent<UIButtonMessage>();
+                d.displaytime = new GameObject("Time").AddComponent<UILabel>().gameObject.AddComponent<UIDisplayTime>();
+            });
+        });
+        cloud.SendMessage("UploadToCloud", cloud.gameObject);
+        RunUntil(() => cloud.statusTitleText.text == "上传成功");
+        Directory.Delete(Path.Combine(saves, "worlds", "start"), true);
+        CharPrefs.Current().SetInt("Current Level", 1);
+        CharPrefs.Current().Save();
+        cloud.SendMessage("DownloadFromCloud");
+        RunUntil(() => cloud.downloadStatusTitle.text == "下载成功");
+        Console.WriteLine("cloud backup: " + cloud.statusTitleText.text + " " + cloud.LastUploadTime.text + ", " + cloud.downloadStatusTitle.text
+            + "; saves as uploaded: " + (Digest(saves) == uploaded));
+
+        // the cloud: the start world goes up through the world list to the store folder; a screenshot with the share link's QR code
+        var boxit = new GameObject("Boxit").AddComponent<Boxit.BoxitClient>();
+        IEnumerator link = boxit.Link(t => { }, e => { });
+        while (link.MoveNext()) { }
+        var row = new GameObject("Row");
+        new GameObject("Label").AddComponent<UILabel>().transform.parent = row.transform;
+        var myWorlds = Scene<ListMyWorlds>(w => { w.client = boxit; w.template = row; });
+        myWorlds.OnClickItem(Array.Find(myWorlds.table.GetComponentsInChildren<UILabel>(), l => l.text == "start").transform.parent.gameObject);
+        RunUntil(() => myWorlds.menuActions.confirmMessage != null);
+        Console.WriteLine(myWorlds.menuActions.confirmMessage + ": " + new FileInfo(Path.Combine(Boxit.BoxitClient.Store, "dropbox", "worlds", "start.zip")).Length + " bytes in " + Boxit.BoxitClient.Store);
+        GameCommon.curQDType = EQDTYPE.ET_duowan;
+        Application.platform = RuntimePlatform.Android; // a phone build: only it shares
+        var pictureWindow = new GameObject("Picture window");
+        pictureWindow.AddComponent<SharePicture>();
+        var shots = Scene<HiResScreenShots>(s => { s.mainCamera = camera; s.logo = new Texture2D(90, 60); s.qrCodeWord = new Texture2D(60, 20); s.pictureWindow = pictureWindow.AddComponent<PictureWindow>(); });
+        shots.takePictureSoundSourse.AddComponent<AudioSource>();
+        shots.MakeScreenshot();
+        RunUntil(() => shots.pictureWindow.picturePath != null);
+        Console.WriteLine("screenshot with the QR code of " + pictureWindow.GetComponent<SharePicture>().GetURLByQD() + ": " + shots.pictureWindow.picturePath);
 
         // The socket server: the stand-in, in this process, unless GAME_SOCKET_HOST names one already running.
         SocketServer server = null;
@@ -175,11 +264,12 @@ class Program
     }
 
     // An object of the scene with a T, its empty fields (objects, components, lists of 5) wired as the scene's are.
-    static T Scene<T>() where T : MonoBehaviour
+    static T Scene<T>(Action<T> wire = null) where T : MonoBehaviour
     {
         var go = new GameObject(typeof(T).Name);
         go.SetActive(false);
         T c = go.AddComponent<T>();
+        if (wire != null) wire(c);
         foreach (FieldInfo f in typeof(T).GetFields(BindingFlags.Public | BindingFlags.Instance))
             if (f.GetValue(c) == null) f.SetValue(c, New(f.FieldType, f.Name));
         go.SetActive(true);
@@ -215,6 +305,13 @@ class Program
         BSClient.getInstance().AddToCommandList(up, d => reply = d);
         RunUntil(() => reply != null);
         return reply;
+    }
+
+    // The files of the account's worlds and characters and their MD5s.
+    static string Digest(string folder)
+    {
+        return string.Join(" ", new[] { "worlds", "characters" }.SelectMany(f => Directory.GetFiles(Path.Combine(folder, f), "*", SearchOption.AllDirectories))
+            .OrderBy(f => f).Select(f => Path.GetRelativePath(folder, f) + ":" + CharPrefs.GetMD5HashFromByte(File.ReadAllBytes(f))));
     }
 
     // Runs frames (at most 10 s) until done.

@@ -15,16 +15,15 @@ public class HandTools : MonoBehaviour
 		restRotation = transform.localRotation;
 	}
 
-	/// <summary>Stops the tool's sway: it stands still at its rest pose.</summary>
-	public void StopSprings()
+	public void EnableChangeView()
 	{
 		transform.localPosition = restPosition;
 		transform.localRotation = restRotation;
 	}
 
-	public void EnableChangeView()
+	/// <summary>Stops the tool's sway (the third-person view): it stays at its rest pose.</summary>
+	public void StopSprings()
 	{
-		transform.localPosition = restPosition;
-		transform.localRotation = restRotation;
+		EnableChangeView();
 	}
 }

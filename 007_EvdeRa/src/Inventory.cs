@@ -11,7 +11,12 @@ public class Inventory : MonoBehaviour
 
 	public GameObject[] windows = new GameObject[0];
 	public GameObject bedNamePanel;
+	public GameObject achievePanel;
 	public GameObject moreDiamondWindow;
+	public GameObject chargeOptionWindow;
+	/// <summary>The offer of a pack (diamonds, VIP, gift packs) in the charge window.</summary>
+	public LDChangeBuyGift changeBuyGift;
+	public GameObject continelMinalPanel;
 	/// <summary>The death window (one of windows), opened by DiePanel.</summary>
 	public GameObject dieGameObject;
 	public bool die;
@@ -35,6 +40,7 @@ public class Inventory : MonoBehaviour
 	public void GameMode()
 	{
 		foreach (GameObject window in windows) window.SetActive(false);
+		die = false;
 		isPaused = false;
 	}
 
@@ -42,6 +48,13 @@ public class Inventory : MonoBehaviour
 	public void ShowBedNamePanel()
 	{
 		bedNamePanel.SetActive(true);
+		isPaused = true;
+	}
+
+	/// <summary>Opens the achievements window.</summary>
+	public void ShowAchievePanel()
+	{
+		achievePanel.SetActive(true);
 		isPaused = true;
 	}
 
@@ -58,6 +71,19 @@ public class Inventory : MonoBehaviour
 		isPaused = true;
 	}
 
+	/// <summary>Opens the window that offers a pack to buy.</summary>
+	public void ShowChargeOptionWindow()
+	{
+		chargeOptionWindow.SetActive(true);
+		isPaused = true;
+	}
+
+	/// <summary>Shows the offer of that pack in the charge window.</summary>
+	public void ChangeGiftType(GameCommon.payType type, bool isShowItems, bool isLackDiamond)
+	{
+		changeBuyGift.ChangeGiftType(type, isShowItems, isLackDiamond);
+	}
+
 	/// <summary>
 	/// Message at the player's death: opens the death window with the message (a level lost) and,
 	/// without premium, the experience a free respawn drops (PlayerHealth takes that line out again).
@@ -71,6 +97,13 @@ public class Inventory : MonoBehaviour
 		label.text = message;
 		if (!IfPremium.Enabled())
 			label.text += "\n\n                         " + T.UI("Drop Experience") + (GameObject.FindWithTag("Player").GetComponent<Experience>().curExp / 2);
+	}
+
+	/// <summary>Opens the panel that asks whether to stay on in the mines once their time is out.</summary>
+	public void ShowContinelMinalPanel()
+	{
+		continelMinalPanel.SetActive(true);
+		isPaused = true;
 	}
 
 	/// <summary>Starts or stops the first hand blinking over the quick slots.</summary>

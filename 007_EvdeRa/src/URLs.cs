@@ -9,8 +9,6 @@ public class URLs
 	/// <summary>Answers {"time": "..."} with the server's time now.</summary>
 	public static string getTimeURL { get { return Server + "getTime"; } }
 	public static string getNews { get { return Server + "getNews"; } }
-	/// <summary>Takes userId and contents ("festivalDrop:" and name_count, for each festival item held).</summary>
-	public static string syncActivityItems { get { return Server + "syncActivityItems"; } }
 	// Accounts: register, log in (by id or nickname), password, the accounts of this device.
 	public static string Reg { get { return Server + "reg"; } }
 	public static string Login { get { return Server + "login"; } }
@@ -31,6 +29,8 @@ public class URLs
 	public static string GetCharacterList { get { return Server + "getCharacterList"; } }
 	public static string DownloadWorld { get { return Server + "downloadWorld"; } }
 	public static string DownloadCharacter { get { return Server + "downloadCharacter"; } }
+	/// <summary>Reports the festival items a player holds (form: userId, contents).</summary>
+	public static string syncActivityItems { get { return Server + "syncActivityItems"; } }
 	/// <summary>Gift codes: answers {"Code": n, "Awards": [{"Award": "x|id|count"}]}.</summary>
 	public static string webCodeUrl { get { return Server + "exchange"; } }
 }
