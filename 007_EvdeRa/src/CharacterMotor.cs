@@ -28,6 +28,8 @@ public class CharacterMotor : MonoBehaviour
 	public class CharacterMotorFlying
 	{
 		public bool flying;
+		/// <summary>The pull on a flying body; 0 hovers, below 0 lifts (a jet pack).</summary>
+		public float gravity;
 		public float flySpeed = 10f;
 	}
 

@@ -13,6 +13,18 @@ public class DiamondDataPrefs
 		return instance;
 	}
 
+	public void Save()
+	{
+		PlayerPrefs.Save();
+	}
+
+	/// <summary>Saves the record, then uploads the saves to the cloud if the player turned the automatic upload on.</summary>
+	public void uploadToCloud()
+	{
+		Save();
+		SyncProfileManager.Instance.UploadToCloud(null, null, true);
+	}
+
 	/// <summary>Diamonds paid for (bought, or paid out for a purchase).</summary>
 	public void payDiamond(int count, string time)
 	{

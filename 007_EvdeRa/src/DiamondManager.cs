@@ -22,11 +22,25 @@ public class DiamondManager : MonoBehaviour
 		DIAMONDSOURCE_PURCHASE,
 		DIAMONDSOURCE_ADS,
 		DIAMONDSOURCE_ACHEIVEMENT,
-		DIAMONDSOURCE_SHARE
+		DIAMONDSOURCE_SHARE,
+		DIAMONDSOURCE_TEST
 	}
 
 	/// <summary>False when the balance must be read again (the account changed).</summary>
 	public static bool diamondInited;
+
+	public static DiamondManager _instance;
+
+	void Awake()
+	{
+		_instance = this;
+	}
+
+	/// <summary>The balance changed elsewhere (the diamonds of a bought pack): it is read again.</summary>
+	public void GetDiamond()
+	{
+		diamondInited = false;
+	}
 
 	public static int value {
 		get { return PlayerPrefs.GetInt("Diamonds", 0); }

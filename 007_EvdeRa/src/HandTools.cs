@@ -20,4 +20,10 @@ public class HandTools : MonoBehaviour
 		transform.localPosition = restPosition;
 		transform.localRotation = restRotation;
 	}
+
+	/// <summary>Stops the tool's sway (the third-person view): it stays at its rest pose.</summary>
+	public void StopSprings()
+	{
+		EnableChangeView();
+	}
 }

@@ -7,6 +7,9 @@ using System.Collections.Generic;
 /// </summary>
 public class Helper
 {
+	/// <summary>An empty (air) block, as written where blocks are cleared.</summary>
+	public static readonly Syravia.Terrain.chunk.Block NoneBlock = new Syravia.Terrain.chunk.Block(Syravia.Terrain.chunk.BlockTypes.None);
+
 	/// <summary>Destroys every child of go (now when immediate, else at the end of the frame).</summary>
 	public static void DestroyChildren(GameObject go, bool immediate)
 	{

@@ -16,6 +16,11 @@ public class InvDatabase : MonoBehaviour
 		public string name;
 		public byte data;
 		public int count = 1;
+
+		public GameItem Clone()
+		{
+			return (GameItem)MemberwiseClone();
+		}
 	}
 
 	static InvDatabase mInstance;

@@ -34,7 +34,14 @@ public class InvGameItem
 
 	public string itemName { get { return name; } }
 
+	/// <summary>The item's description (localised under the key "&lt;name&gt;_desc").</summary>
+	public string itemDesc { get { return T.Items(name + "_desc"); } }
+
 	public Color color { get { return baseItem.color; } }
+
+	public UIAtlas iconAtlas { get { return baseItem.iconAtlas; } }
+
+	public string iconName { get { return baseItem.iconName; } }
 
 	public InvBaseItem.Slot slot { get { return baseItem.slot; } }
 

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using UnityEngine;
 
 /// <summary>
@@ -13,7 +14,19 @@ public class Inventory : MonoBehaviour
 	public GameObject bedNamePanel;
 	public GameObject achievePanel;
 	public GameObject moreDiamondWindow;
+	public GameObject chargeOptionWindow;
+	/// <summary>The offer of a pack (diamonds, VIP, gift packs) in the charge window.</summary>
+	public LDChangeBuyGift changeBuyGift;
 	public GameObject continelMinalPanel;
+	/// <summary>The window that asks to confirm a purchase.</summary>
+	public VerifyPurchase verifyPurchase;
+	/// <summary>The window that shows the items a gift code gave, one slot an item.</summary>
+	public GameObject exchangeItemView;
+	public VipRewardSlot[] exchangeItemSlots = new VipRewardSlot[0];
+	public GameObject purchaseVipSuccessWindow;
+	public GameObject purchaseVipDefeatedWindow;
+	/// <summary>The inventory's rows that unlock by level or for diamonds.</summary>
+	public StorageLockedRows playerLockedRows;
 	/// <summary>The death window (one of windows), opened by DiePanel.</summary>
 	public GameObject dieGameObject;
 	public bool die;
@@ -65,6 +78,62 @@ public class Inventory : MonoBehaviour
 	public void ShowMoreDiamond(int price)
 	{
 		moreDiamondWindow.SetActive(true);
+		isPaused = true;
+	}
+
+	/// <summary>Opens the window that offers a pack to buy.</summary>
+	public void ShowChargeOptionWindow()
+	{
+		chargeOptionWindow.SetActive(true);
+		isPaused = true;
+	}
+
+	/// <summary>Shows the offer of that pack in the charge window.</summary>
+	public void ChangeGiftType(GameCommon.payType type, bool isShowItems, bool isLackDiamond)
+	{
+		changeBuyGift.ChangeGiftType(type, isShowItems, isLackDiamond);
+	}
+
+	/// <summary>Opens the purchase window on the offer and its price; its purchase button sends CheckPurchase to reference.</summary>
+	public void ShowVerifyPurchase(GameObject reference, InvGameItem offerItem, InvGameItem askItem, string desc)
+	{
+		verifyPurchase.gameObject.SetActive(true);
+		verifyPurchase.Activate(reference, offerItem, askItem, desc);
+	}
+
+	public void ShowVerifyPurchase(ItemExperiment experiment, string desc)
+	{
+		ShowVerifyPurchase(experiment.gameObject, experiment.OfferItem, experiment.AskItem, desc);
+	}
+
+	public void CloseVerifyPurchase()
+	{
+		verifyPurchase.gameObject.SetActive(false);
+	}
+
+	/// <summary>Shows the items a gift code gave.</summary>
+	public void ShowExchangeItemView(List<InvGameItem> items)
+	{
+		for (int i = 0; i < exchangeItemSlots.Length; i++)
+		{
+			exchangeItemSlots[i].gameObject.SetActive(i < items.Count);
+			if (i < items.Count) exchangeItemSlots[i].Init(items[i]);
+		}
+		exchangeItemView.SetActive(true);
+		isPaused = true;
+	}
+
+	/// <summary>The server confirmed the VIP order.</summary>
+	public void ShowPurchaseVipSuccessWindow()
+	{
+		purchaseVipSuccessWindow.SetActive(true);
+		isPaused = true;
+	}
+
+	/// <summary>The server did not confirm the VIP order.</summary>
+	public void ShowPurchaseVipDeabeatedWindow()
+	{
+		purchaseVipDefeatedWindow.SetActive(true);
 		isPaused = true;
 	}
 

@@ -88,6 +88,12 @@ public class LDUtil : MonoBehaviour
 		instance = this;
 	}
 
+	/// <summary>Offers VIP (the charge window with the VIP pack).</summary>
+	public void AddVIPAsk()
+	{
+		Inventory.Instance.ChangeGiftType(GameCommon.payType.VIP, false, false);
+	}
+
 	/// <summary>Reports an exception the game caught in its log.</summary>
 	public void insertExceptionLog(string logString, string stackTrace)
 	{

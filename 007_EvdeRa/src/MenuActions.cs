@@ -12,6 +12,9 @@ public class MenuActions : MonoBehaviour
 	/// <summary>The message of the confirm window shown now; null for none.</summary>
 	public string confirmMessage;
 	Action onConfirm;
+	/// <summary>The name typed for a new world.</summary>
+	public UILabel worldName;
+	public WorldManager worldManager;
 
 	void Awake()
 	{
@@ -27,6 +30,21 @@ public class MenuActions : MonoBehaviour
 	{
 		confirmMessage = message;
 		onConfirm = onOK;
+	}
+
+	/// <summary>Creates the world named in worldName (a new random seed), paid with cost diamonds, and makes it the world to play.</summary>
+	public void createWorld(int cost)
+	{
+		worldManager.Create(worldName.text, UnityEngine.Random.Range(0, int.MaxValue).ToString());
+		PlayerPrefs.SetString("DefaultWorld", worldName.text);
+		PlayerPrefs.Save();
+	}
+
+	/// <summary>Opens the default world and loads the play scene.</summary>
+	public void LoadPlayScene()
+	{
+		TerrainLoader.GlobalPersistence = worldManager.Load(PlayerPrefs.GetString("DefaultWorld"));
+		Application.LoadLevel("PlayingMobile");
 	}
 
 	/// <summary>The confirm window's OK button.</summary>

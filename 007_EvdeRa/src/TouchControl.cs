@@ -9,4 +9,13 @@ public class TouchControl : MonoBehaviour
 	public static event System.Action<int> OnFarFromHomeComplete;
 	public static event System.Action<Syravia.Terrain.Biome> OnFindComplete;
 	public static event System.Action<int> OnFindCountComplete;
+
+	/// <summary>The tilt steering: calibrate is the device's rest tilt, kept by the character's save.</summary>
+	[System.Serializable]
+	public class Tilt
+	{
+		public Vector3 calibrate;
+	}
+
+	public Tilt tilt = new Tilt();
 }

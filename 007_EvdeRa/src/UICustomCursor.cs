@@ -5,6 +5,8 @@ public class UICustomCursor : MonoBehaviour
 {
 	public static UICustomCursor current;
 	public static GameObject selection;
+	/// <summary>Held for play: the player's own input moves the character, not the cursor.</summary>
+	public bool Locked = true;
 
 	void Awake()
 	{

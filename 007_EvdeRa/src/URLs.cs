@@ -29,6 +29,10 @@ public class URLs
 	public static string GetCharacterList { get { return Server + "getCharacterList"; } }
 	public static string DownloadWorld { get { return Server + "downloadWorld"; } }
 	public static string DownloadCharacter { get { return Server + "downloadCharacter"; } }
+	/// <summary>Reports the festival items a player holds (form: userId, contents).</summary>
+	public static string syncActivityItems { get { return Server + "syncActivityItems"; } }
+	/// <summary>Confirms a VIP order with the server (form: orderId): answers {"result": "1"} once it is paid.</summary>
+	public static string VIPSetPayURL { get { return Server + "VIPSetPay"; } }
 	/// <summary>Gift codes: answers {"Code": n, "Awards": [{"Award": "x|id|count"}]}.</summary>
 	public static string webCodeUrl { get { return Server + "exchange"; } }
 }

@@ -47,6 +47,12 @@ public class WorldManager : MonoBehaviour
 		return new FSWorldPersistenceV2(new DirectoryInfo(Path.Combine(WorldsPath, name)));
 	}
 
+	/// <summary>A new world folder with that seed.</summary>
+	public IWorldPersistence Create(string name, string seed)
+	{
+		return new FSWorldPersistenceV2(new DirectoryInfo(Path.Combine(WorldsPath, name)), seed);
+	}
+
 	public void Delete(string name)
 	{
 		string path = Path.Combine(WorldsPath, name);

@@ -161,6 +161,8 @@ namespace Server
                     if (u == null) return Res("10001");
                     u.ActivityItems = Arg("contents");
                     return Res("1");
+                case "VIPSetPay": // a VIP order counts once the server finished it as paid
+                    return Res(Data.Orders.TryGetValue(Arg("orderId"), out Order vip) && vip.Status == 1 ? "1" : "0");
                 case "exchange":
                 {
                     // the gift code's awards, once per code and once per batch and role

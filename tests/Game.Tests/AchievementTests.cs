@@ -24,6 +24,7 @@ public class AchievementTests : GameTest
     {
         TerrainLoader.GlobalPersistence = new MemoryWorldPersistence("achieve") { Mode = WorldMode.Creative };
         new GameObject("Master").AddComponent<MasterDatabase>();
+        new GameObject("Items").AddComponent<InvDatabase>();
         new GameObject("Quests").AddComponent<QuestManager>();
         new GameObject("Inventory").tag = "Inventory";
         new GameObject("Sounds") { tag = "PurchaseSounds" }.AddComponent<AudioSource>();
