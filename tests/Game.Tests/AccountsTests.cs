@@ -243,4 +243,25 @@ public class AccountsTests : GameTest, IDisposable
         Assert.True(File.Exists(Path.Combine(dataPath, "100001/characters/Hero.chr")));
         Assert.Equal(md5Matches, Directory.Exists(Path.Combine(dataPath, "100001/backup")));
     }
+
+    [Fact]
+    public void AVipOrderCountsOnlyOnceTheServerFinishedIt()
+    {
+        new GameObject("LDUtil").AddComponent<LDUtil>();
+        Inventory inventory = new GameObject("Settings").AddComponent<Inventory>();
+        inventory.purchaseVipSuccessWindow = new GameObject("Success");
+        inventory.purchaseVipDefeatedWindow = new GameObject("Defeated");
+        inventory.purchaseVipSuccessWindow.SetActive(false);
+        inventory.purchaseVipDefeatedWindow.SetActive(false);
+        AddVIP vip = new GameObject("VIP").AddComponent<AddVIP>();
+        LDGameState.Orderid = "O7";
+
+        vip.VIPSetPay();
+        StepUntil(() => inventory.purchaseVipDefeatedWindow.activeSelf);
+        Assert.False(inventory.purchaseVipSuccessWindow.activeSelf);
+
+        server.Data.Orders["O7"] = new Order { OrderId = "O7", Status = 1 };
+        vip.VIPSetPay();
+        StepUntil(() => inventory.purchaseVipSuccessWindow.activeSelf);
+    }
 }

@@ -66,6 +66,30 @@ public class AchievementTests : GameTest
     }
 
     [Fact]
+    public void TheLastStepCompletesADailyQuestAndItsCountIsKept()
+    {
+        QuestManager manager = new GameObject("Quests").AddComponent<QuestManager>();
+        Quest quest = new Quest { title = "Tutorial", isDaily = true, StepID = "set_plank", steps = { "set_plank", "ask_torch" } };
+        manager.questsTitle[quest.title] = Quest.curQuest = quest;
+        Quest completed = null;
+        manager.OnQuestComplete += q => completed = q;
+
+        manager.currentQuest.AdvanceNext();
+        Assert.Equal("ask_torch", quest.StepID);
+        Assert.Null(completed);
+        manager.currentQuest.AdvanceNext();
+        Assert.Same(quest, completed);
+        Assert.Null(manager.currentQuest);
+        manager.Save();
+
+        Host.Reset();
+        manager = new GameObject("Quests").AddComponent<QuestManager>();
+        manager.questsTitle["Tutorial"] = new Quest { title = "Tutorial", isDaily = true };
+        Host.Run(1);
+        Assert.Equal(1, manager.questsTitle["Tutorial"].timesCompleted);
+    }
+
+    [Fact]
     public void AnAchievementOfAnUnknownKindLoadsWithoutAGoal()
     {
         AchieveXml xml = (AchieveXml)new XmlSerializer(typeof(AchieveXml)).Deserialize(new StringReader(
