@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+
 /// <summary>
 /// A quest of the quest list; a daily quest can be done again each day. curQuest is the one under
 /// way, StepID its current step.
@@ -17,6 +19,22 @@ public class Quest
 	public string StepID;
 	/// <summary>The items the current step asks for ("nothing": none).</summary>
 	public string questItem1 = "nothing", questItem2 = "nothing", questItem3 = "nothing";
+	/// <summary>The step ids in order; StepID is one of them.</summary>
+	public List<string> steps = new List<string>();
+
+	/// <summary>Goes on to the next step; after the last one the quest is completed.</summary>
+	public void AdvanceNext()
+	{
+		int next = steps.IndexOf(StepID) + 1;
+		if (next < steps.Count)
+		{
+			StepID = steps[next];
+			return;
+		}
+		timesCompleted++;
+		if (curQuest == this) curQuest = null;
+		QuestManager.instance.Complete(this);
+	}
 
 	/// <summary>Tutorial hint: hand 1 points down to the crafted output.</summary>
 	public void dragDown()
