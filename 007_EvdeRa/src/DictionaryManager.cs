@@ -3,7 +3,7 @@ using UnityEngine;
 
 /// <summary>
 /// The game's word lists (data file Resources/Dictionary/RandomName: a line of surnames, a line of given names),
-/// and the items' English names by their local names (from Resources/Localization/Items).
+/// and the items' English names by their local names (from Resources/Localization/ItemNames).
 /// </summary>
 public class DictionaryManager
 {
@@ -11,7 +11,7 @@ public class DictionaryManager
 
 	public DictionaryManager()
 	{
-		foreach (string line in Resources.Load<TextAsset>("Localization/Items").text.Split('\n'))
+		foreach (string line in Resources.Load<TextAsset>("Localization/ItemNames").text.Split('\n'))
 		{
 			string[] pair = line.TrimEnd('\r').Split('\t');
 			if (pair.Length == 2) localEnName[pair[1]] = pair[0];

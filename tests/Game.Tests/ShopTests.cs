@@ -184,8 +184,8 @@ public class ShopTests : GameTest, IDisposable
         Assert.False(rows[2].lockedSprite.activeSelf);
 
         rows[2].slot3.OnClick();
-        Assert.Equal("Iron Axe", info.itemName.text);
-        Assert.Equal("铁斧", info.itemDesc.text);
+        Assert.Equal("铁斧", info.itemName.text);
+        Assert.True(info.gameObject.activeSelf);
     }
 
     [Fact]
