@@ -17,6 +17,9 @@ public class Inventory : MonoBehaviour
 	/// <summary>The offer of a pack (diamonds, VIP, gift packs) in the charge window.</summary>
 	public LDChangeBuyGift changeBuyGift;
 	public GameObject continelMinalPanel;
+	public GameObject exchangeItemView;
+	/// <summary>The items the exchange window shows.</summary>
+	public System.Collections.Generic.List<InvGameItem> exchangeItems;
 	/// <summary>The death window (one of windows), opened by DiePanel.</summary>
 	public GameObject dieGameObject;
 	public bool die;
@@ -97,6 +100,14 @@ public class Inventory : MonoBehaviour
 		label.text = message;
 		if (!IfPremium.Enabled())
 			label.text += "\n\n                         " + T.UI("Drop Experience") + (GameObject.FindWithTag("Player").GetComponent<Experience>().curExp / 2);
+	}
+
+	/// <summary>Opens the window that shows the items a gift code gave.</summary>
+	public void ShowExchangeItemView(System.Collections.Generic.List<InvGameItem> items)
+	{
+		exchangeItems = items;
+		exchangeItemView.SetActive(true);
+		isPaused = true;
 	}
 
 	/// <summary>Opens the panel that asks whether to stay on in the mines once their time is out.</summary>

@@ -243,4 +243,31 @@ public class AccountsTests : GameTest, IDisposable
         Assert.True(File.Exists(Path.Combine(dataPath, "100001/characters/Hero.chr")));
         Assert.Equal(md5Matches, Directory.Exists(Path.Combine(dataPath, "100001/backup")));
     }
+
+    [Fact]
+    public void AGiftCodeGrantsItsItemsOnceAndAShortCodeIsRefused()
+    {
+        LDUtil.UserID = "100001";
+        new GameObject("LDUtil").AddComponent<LDUtil>();
+        new GameObject("Items").AddComponent<InvDatabase>();
+        new GameObject("Settings").AddComponent<Inventory>().exchangeItemView = new GameObject("Exchange");
+        new GameObject("Player").tag = "Player";
+        var collector = new GameObject("Inventory").AddComponent<InventoryCollector>();
+        collector.storage = new List<ItemStorage> { new GameObject("Bag").AddComponent<PlayerItemStorage>() };
+        LDExchange exchange = Make<LDExchange>(e => e.inventoryCollector = collector);
+
+        exchange.DuiHuanLabel.text = "NEWPLAY";
+        exchange.ButtonClick();
+        Assert.Contains("Notify: 兑换码长度不符!", log);
+        Assert.Null(server.Data.GiftCodes["NEWPLAYER8"].UsedBy);
+
+        exchange.DuiHuanLabel.text = "NEWPLAYER8";
+        exchange.ButtonClick();
+        StepUntil(() => log.Contains("Notify: 领取成功!"));
+        Assert.Equal(5, collector.Count("Bread", 0));
+        Assert.Equal(50, DiamondManager.value);
+        exchange.ButtonClick();
+        StepUntil(() => log.Contains("Notify: 此兑换码已经使用过!"));
+        Assert.Equal(5, collector.Count("Bread", 0));
+    }
 }
