@@ -210,6 +210,23 @@ class Program
         Console.WriteLine("cloud backup: " + cloud.statusTitleText.text + " " + cloud.LastUploadTime.text + ", " + cloud.downloadStatusTitle.text
             + "; saves as uploaded: " + (Digest(saves) == uploaded));
 
+        // Gift codes: a code the server holds grants its items once; a short code is refused with its message.
+        new GameObject("Items").AddComponent<InvDatabase>();
+        inventory.exchangeItemView = new GameObject("Exchange");
+        var collector = new GameObject("Inventory").AddComponent<InventoryCollector>();
+        collector.storage = new List<ItemStorage> { new GameObject("Bag").AddComponent<PlayerItemStorage>() };
+        LDExchange exchange = Scene<LDExchange>(e => e.inventoryCollector = collector);
+        string notice = null;
+        Application.logMessageReceived += (text, stackTrace, type) => { if (text.StartsWith("Notify: ")) notice = text.Substring(8); };
+        foreach (string code in new[] { "NEWPLAY", "NEWPLAYER8", "NEWPLAYER8" })
+        {
+            notice = null;
+            exchange.DuiHuanLabel.text = code;
+            exchange.ButtonClick();
+            RunUntil(() => notice != null);
+            Console.WriteLine("gift code " + code + ": " + notice + " (bread " + collector.Count("Bread", 0) + ", diamonds " + DiamondManager.value + ")");
+        }
+
         // the cloud: the start world goes up through the world list to the store folder; a screenshot with the share link's QR code
         var boxit = new GameObject("Boxit").AddComponent<Boxit.BoxitClient>();
         IEnumerator link = boxit.Link(t => { }, e => { });
