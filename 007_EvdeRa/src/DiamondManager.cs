@@ -22,7 +22,8 @@ public class DiamondManager : MonoBehaviour
 		DIAMONDSOURCE_PURCHASE,
 		DIAMONDSOURCE_ADS,
 		DIAMONDSOURCE_ACHEIVEMENT,
-		DIAMONDSOURCE_SHARE
+		DIAMONDSOURCE_SHARE,
+		DIAMONDSOURCE_TEST
 	}
 
 	/// <summary>False when the balance must be read again (the account changed).</summary>
