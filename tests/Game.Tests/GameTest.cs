@@ -16,6 +16,7 @@ public abstract class GameTest : IDisposable
         Environment.SetEnvironmentVariable("GAME_DATA_PATH", dataPath);
         Host.Reset();
         Inventory.isPaused = false; // a window a test left open would hold the next test's world
+        TerrainLoader.GlobalPersistence = null;
     }
 
     public void Dispose()
