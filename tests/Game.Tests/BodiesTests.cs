@@ -189,7 +189,6 @@ public class BodiesTests : GameTest
         CharPrefs.Current().SetInt("Vigour", 1);
         var health = new GameObject("Health").AddComponent<CharacterAttributeScaled>();
         health.baseMaxValue = 100;
-        health.Refresh();
         var vitality = new GameObject("Vitality").AddComponent<TalentTier>();
         vitality.modifiers = new CharacterAttributeModifierBase[] { Modifier<ModifyAttributeAdd>(health, 10), Modifier<ModifyAttributeAdd>(health, 25) };
         var vigour = new GameObject("Vigour").AddComponent<TalentTier>();
@@ -201,16 +200,18 @@ public class BodiesTests : GameTest
         vitality.nextLevel = 2;
         var tree = new GameObject("Tree").AddComponent<TalentTree>();
         tree.talents = new[] { vitality };
+        var attributes = Make<CharacterAttributeList>("Attributes", l => l.attributesReference = new List<CharacterAttributeList.Reference> { new CharacterAttributeList.Reference { id = InvStat.Identifier.Health, attribute = health } });
+        var root = Make<TalentRoot>("Talents", r => { r.attributes = attributes; r.trees = new[] { tree }; });
 
-        tree.Load();
-        tree.Activate();
+        Host.Step(0.05f);
         Assert.Equal(125f, health.maxValue);
         Assert.Equal(30f, health.value);
         vitality.level = 9;
         Assert.Equal(2, vitality.level);
         vitality.level = 1;
-        tree.Save();
+        root.Save();
         Assert.Equal(1, CharPrefs.Current().GetInt("Vitality"));
+        Assert.Equal(30f, CharPrefs.Current().GetFloat("Current Health"));
 
         CharPrefs.Current().SetFloat("Mining Speed", 1.5f);
         var skill = new GameObject("Mining").AddComponent<Skill>();
@@ -279,5 +280,44 @@ public class BodiesTests : GameTest
         scene.player.GetAttacked(-200);
         Assert.Equal(1, xp.curLvl);
         Assert.Equal("Leveling down...", scene.deathText.text.Split('\n')[0]);
+    }
+
+    [Fact]
+    public void ACreatureResistsFireDiesSharesItsExperienceWithThePlayerAndDropsTheLootOfTheWorldMode()
+    {
+        var scene = new Scene();
+        var wizard = Make<Health>("Wizard(Clone)", h =>
+        {
+            h.gameObject.AddComponent<AICharacterMotor>();
+            var behaviour = h.gameObject.AddComponent<BehaviourController>();
+            behaviour.enabled = false;
+            behaviour.mobType = BehaviourController.MobType.Enemy;
+            behaviour.experienceGain = 50;
+            h.meshRender = h.gameObject.AddComponent<MeshRenderer>();
+            h.nameLabel = new GameObject("Name").AddComponent<Text>();
+            h.allergies = new Allergy.Effect[0];
+            h.maxHealth = h.curHealth = 100;
+            h.effects = new[] { new InvEffect { id = InvEffect.Identifier.FireMagic, modifier = InvEffect.Modifier.Percent, amount = 0.5f } };
+            h.loot = new[]
+            {
+                new Health.LootDrop { prefab = Resources.Load<GameObject>("Stone"), mode = WorldMode.Survival },
+                new Health.LootDrop { prefab = Resources.Load<GameObject>("Dirt"), mode = WorldMode.Creative },
+            };
+        });
+        Host.Step(0.05f);
+        byte killed = 0;
+        MasterDatabase.instance.OnKilledEvent += (mob, item) => killed = mob;
+
+        wizard.Attacked(-40, scene.player, null, InvEffect.Identifier.FireMagic);
+        Assert.Equal(80f, wizard.curHealth);
+        Assert.True(wizard.angry);
+        wizard.Attacked(-100, scene.player, null);
+        Assert.True(wizard.IsDead());
+        Assert.Equal(50, scene.player.GetComponent<Experience>().curExp);
+
+        wizard.NotifyDeath(true);
+        Assert.Equal((byte)MOBTypes.Wizard, killed);
+        Assert.NotNull(GameObject.Find("Stone(Clone)"));
+        Assert.Null(GameObject.Find("Dirt(Clone)"));
     }
 }
