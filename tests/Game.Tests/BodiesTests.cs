@@ -4,11 +4,20 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-public class BodiesTests : GameTest
+public class BodiesTests : GameTest, System.IDisposable
 {
     public BodiesTests()
     {
         TerrainLoader.GlobalPersistence = new MemoryWorldPersistence("bodies") { Mode = WorldMode.Survival };
+    }
+
+    /// <summary>The statics a death leaves (the death window pauses the world) go back for the next tests.</summary>
+    void System.IDisposable.Dispose()
+    {
+        Inventory.isPaused = false;
+        GameCommon.curQDType = EQDTYPE.ET_none;
+        TerrainLoader.GlobalPersistence = null;
+        Dispose();
     }
 
     /// <summary>A component on an object that wakes once setup has filled its fields, as the editor would have.</summary>
@@ -272,7 +281,6 @@ public class BodiesTests : GameTest
         Assert.Equal(2, xp.curLvl);
         Assert.Equal(0, scene.collector.Count("Dragon Heart"));
         scene.player.SendMessage("RespawnPlayer");
-        GameCommon.curQDType = EQDTYPE.ET_none;
         Assert.False(scene.player.IsDead());
         Assert.Equal(20, xp.curExp);
 
