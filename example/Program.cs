@@ -239,6 +239,121 @@ class Program
         client.disconnect();
         server?.Stop();
         web?.Stop();
+        Body();
+    }
+
+    // The player's body in a scene of its own (PlayingMobile): a creature's hit against armour, regeneration,
+    // a talent level, death and a Revive Amulet, a Hardcore death.
+    static void Body()
+    {
+        Application.LoadLevel("PlayingMobile");
+        Host.Step(0.05f);
+        TerrainLoader.GlobalPersistence = new MemoryWorldPersistence("body") { Mode = WorldMode.Survival };
+        var go = new GameObject("Player") { tag = "Player" };
+        go.SetActive(false);
+        var loader = new GameObject("Terrain").AddComponent<TerrainLoader>();
+        loader.player = go.transform;
+        loader.world.Stop();
+        loader.world = new FakeWorld();
+        new GameObject("Master").AddComponent<MasterDatabase>().terrain = loader;
+        new GameObject("Items").AddComponent<InvDatabase>();
+        new GameObject("Buffs").AddComponent<PlayerBuff>();
+        new GameObject("Fade") { tag = "Fade" }.AddComponent<FadeDie>();
+        new GameObject("PurchaseSounds") { tag = "PurchaseSounds" }.AddComponent<AudioSource>();
+        var settings = new GameObject("Settings") { tag = "Settings" }.AddComponent<Inventory>();
+        settings.dieGameObject = new GameObject("Die");
+        var deathText = new GameObject("Text").AddComponent<UILabel>();
+        deathText.transform.parent = new GameObject("Panel").transform;
+        Transform path = deathText.transform.parent;
+        foreach (string name in new[] { "CenterAnchor", "DeathPanel", "NonRewardedPanel" }) { path.parent = new GameObject(name).transform; path = path.parent; }
+        path.parent = settings.dieGameObject.transform;
+        settings.windows = new[] { settings.dieGameObject, settings.moreDiamondWindow = new GameObject("More diamonds") };
+
+        var bag = new GameObject("Inventory") { tag = "Inventory" };
+        bag.SetActive(false);
+        var storage = bag.AddComponent<PlayerItemStorage>();
+        storage.size = 10;
+        var equipment = bag.AddComponent<InvEquipment>();
+        equipment.size = 8;
+        equipment.baseKey = 100;
+        equipment.suitNames = new List<string>(); equipment.enabledSuits = new List<string>(); equipment.id = new List<int>();
+        equipment.effectItems = new List<InvBaseItem>(); equipment.effects = new List<GameObject>();
+        bag.AddComponent<SphereCollider>();
+        var collector = bag.AddComponent<InventoryCollector>();
+        collector.storage = new List<ItemStorage> { storage };
+        collector.equipment = equipment;
+        collector.dropItemLabels = new[] { New<UILabel>("Drop 1"), New<UILabel>("Drop 2"), New<UILabel>("Drop 3") };
+        collector.deathButton = New<UILabel>("Death button");
+        var list = bag.AddComponent<CharacterAttributeList>();
+        list.attributesReference = new Dictionary<InvStat.Identifier, CharacterAttribute>
+        {
+            { InvStat.Identifier.Health, New<CharacterAttributeScaled>("Health") }, { InvStat.Identifier.Mana, New<CharacterAttributeScaled>("Mana") },
+            { InvStat.Identifier.Breath, New<CharacterAttributeScaled>("Breath") }, { InvStat.Identifier.Armor, New<CharacterAttributeMax>("Armor") },
+            { InvStat.Identifier.LootDistance, New<CharacterAttributeMax>("Loot Distance") },
+        }.Select(a => new CharacterAttributeList.Reference { id = a.Key, attribute = a.Value }).ToList();
+        equipment.attributes = list;
+        bag.SetActive(true);
+        var health = list.GetScaled(InvStat.Identifier.Health);
+        health.baseMaxValue = 100;
+        list[InvStat.Identifier.Armor].baseMaxValue = 10;
+        var vitality = New<TalentTier>("Vitality");
+        vitality.modifiers = new CharacterAttributeModifierBase[] { New<ModifyAttributeAdd>("Vitality 1"), New<ModifyAttributeAdd>("Vitality 2") };
+        foreach (ModifyAttributeAdd add in vitality.modifiers) { add.attribute = health; add.value = add.name.EndsWith("1") ? 20 : 40; }
+        var talents = New<TalentRoot>("Talents");
+        talents.attributes = list;
+        talents.trees = new[] { New<TalentTree>("Tree") };
+        talents.trees[0].talents = new[] { vitality };
+
+        go.AddComponent<CharacterMotor>();
+        go.AddComponent<AABBCharacterController>();
+        var xp = go.AddComponent<Experience>();
+        var player = go.AddComponent<PlayerHealth>();
+        player.allergies = new Allergy.Effect[0];
+        player.attributes = list;
+        player.equipment = equipment;
+        player.inventory = collector;
+        player.settings = settings;
+        player.soundSource = New<AudioSource>("Sound").gameObject;
+        player.damageSounds = player.dieSounds = new[] { new AudioClip() };
+        player.guiShaking = New<GUIShaking>("HUD");
+        player.flying = go.AddComponent<FlyController>();
+        player.mobManager = new GameObject("MOBManager") { tag = "MOBManager" };
+        go.SetActive(true);
+        Host.Run(205);
+        health.Recover();
+
+        var goblin = new GameObject("Goblin(Clone)");
+        goblin.SetActive(false);
+        player.Attacked(-30, goblin.AddComponent<Health>(), null);
+        Console.WriteLine("a goblin hits for 30, armour 10: health " + health.value + " / " + health.maxValue);
+        var regen = New<ModifyAttributeRegen>("Regeneration");
+        regen.attribute = health;
+        regen.value = 2;
+        regen.Activate();
+        Host.Run(100);
+        Console.WriteLine("5 s of regeneration at 2/s: health " + health.value);
+        vitality.level++;
+        talents.Refresh();
+        talents.Save();
+        Console.WriteLine("the Vitality talent at level " + vitality.level + ": max health " + health.maxValue + ", saved level " + CharPrefs.Current().GetInt("Vitality"));
+
+        collector.Collect("Revive Amulet");
+        player.GetAttacked(-500);
+        Console.WriteLine("killed: dead " + player.IsDead() + ", death window open " + settings.dieGameObject.activeSelf);
+        player.SendMessage("UseReviveAmulet");
+        Console.WriteLine("Revive Amulet used: dead " + player.IsDead() + ", health " + health.value + ", amulets left " + collector.Count("Revive Amulet"));
+
+        TerrainLoader.GlobalPersistence.Mode = WorldMode.Hardcore;
+        xp.AddjustCurrentExperience(250);
+        int level = xp.curLvl;
+        Host.Run(205);
+        player.GetAttacked(-500);
+        Console.WriteLine("Hardcore death: level " + (level + 1) + " -> " + (xp.curLvl + 1) + " (" + deathText.text.Split('\n')[0] + ")");
+    }
+
+    static T New<T>(string name) where T : Component
+    {
+        return new GameObject(name).AddComponent<T>();
     }
 
     // An object of the scene with a T, its empty fields (objects, components, lists of 5) wired as the scene's are.
