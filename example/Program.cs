@@ -161,6 +161,62 @@ class Program
         Vector3 from = goblin.transform.position;
         Host.Run(400);
         Console.WriteLine("goblin: from " + from + " to " + goblin.transform.position + " in 20 s, played " + string.Join(", ", ai.animation.Cast<AnimationState>().Select(a => a.name)));
+        // the player digs the block in front (its loot drops), walks west into a wall and stops, and lights TNT where he dug
+        int ground = loader.world.GetEnvironment(new Vector3i(72, 0, 8), out yadj).height;
+        var site = new Dictionary<Vector3i, Block>();
+        for (int y = 0; y < 3; y++)
+            for (int x = 70; x < 76; x++)
+                site[new Vector3i(x, ground + y, 8)] = new Block(y == 0 || x < 72 ? BlockTypes.Rock : x == 74 && y == 1 ? BlockTypes.Dirt : BlockTypes.None);
+        loader.world.Modify(site);
+        Settle(loader.world);
+        player.transform.position = new Vector3(72.5f, ground + 1.9f, 8.5f);
+        new GameObject("Items").AddComponent<InvDatabase>();
+        var xp = player.AddComponent<Experience>();
+        var attributes = Scene<CharacterAttributeList>();
+        attributes.tag = "Attributes";
+        var digSpeed = attributes.gameObject.AddComponent<CharacterAttributeMin>();
+        digSpeed.maxValue = 0.5f;
+        attributes[InvStat.Identifier.DigSpeed] = digSpeed;
+        var selector = new GameObject("Selector");
+        selector.SetActive(false);
+        selector.AddComponent<MeshRenderer>();
+        var digger = selector.AddComponent<Digger>();
+        digger.terrain = loader;
+        digger.selectorMaterial = new Material();
+        digger.digSounds = new AudioClip[0];
+        digger.particleEffect = new GameObject("Dig particles");
+        digger.inventoryCollector = new GameObject("Inventory").AddComponent<InventoryCollector>();
+        digger.inventoryCollector.drops = new GameObject("Drop");
+        selector.SetActive(true);
+        string dug = null;
+        var hole = new Vector3i(74, ground + 1, 8);
+        Digger.OnDestroyBlock += (b, at) => dug = b.type.name + " at " + at;
+        Vector3 eye = player.transform.position + Vector3.up * 0.6f;
+        var look = new Ray { origin = eye, direction = new Vector3(74.5f, ground + 1.5f, 8.5f) - eye };
+        float started = Time.time;
+        for (int i = 0; i < 100 && dug == null; i++) { selector.SendMessage("Firing", look); Host.Step(0.1f); }
+        Settle(loader.world);
+        Console.WriteLine("dug " + dug + " in " + (Time.time - started).ToString("F1") + " s: now " + loader.world[hole].type.name + ", "
+            + UnityEngine.Object.FindObjectsOfType<Transform>().Count(t => t.name == "Drop(Clone)") + " drop, experience " + xp.curExp);
+        player.AddComponent<CharacterController>();
+        var walker = player.AddComponent<AABBCharacterController>();
+        for (int i = 0; i < 20; i++) walker.Move(new Vector3(-0.1f, -0.1f, 0));
+        Console.WriteLine("walked 2 west into the wall at x 71: stopped at " + player.transform.position);
+        // blocks in the blast sphere (squared distance under 3 * 3 + 2)
+        Func<int> blocks = () => Enumerable.Range(0, 343).Select(i => new Vector3i(i % 7 - 3, i / 7 % 7 - 3, i / 49 - 3))
+            .Count(d => d.LengthSquared() < 11 && loader.world[hole + d].id != BlockTypes.None.id);
+        int before = blocks();
+        loader.world[hole] = new Block(BlockTypes.TNT);
+        var tnt = new GameObject("Tnt").AddComponent<Tnt>();
+        tnt.transform.position = new Vector3(hole.X, hole.Y, hole.Z);
+        tnt.delay = 1;
+        tnt.selection = new GameObject("TNT selection");
+        tnt.selection.AddComponent<MeshRenderer>();
+        tnt.explotions = new GameObject[0];
+        tnt.explosionRadius = 3;
+        Host.Run(100);
+        Settle(loader.world);
+        Console.WriteLine("TNT at " + hole + " blew a crater: " + before + " blocks in its sphere before (the TNT too), " + blocks() + " after");
         UnityEngine.Object.Destroy(terrain);
         Host.Run(1);
 

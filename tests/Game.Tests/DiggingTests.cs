@@ -51,6 +51,7 @@ public class DiggingTests : GameTest
             d.gameObject.AddComponent<MeshRenderer>();
             d.terrain = MasterDatabase.instance.terrain;
             d.selectorMaterial = new Material();
+            d.digSounds = new AudioClip[0];
             d.particleEffect = new GameObject("Dig particles");
             d.inventoryCollector = collector;
         });

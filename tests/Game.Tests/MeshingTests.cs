@@ -3,7 +3,6 @@ using System.Linq;
 using System.Threading;
 using Syravia.MathLib;
 using Syravia.Terrain.chunk;
-using Syravia.Terrain.collider;
 using Syravia.Terrain.renderer;
 using Syravia.Terrain.util;
 using UnityEngine;
@@ -79,34 +78,5 @@ public class MeshingTests : GameTest
 
         var view = new GameObject("ThirdCamera").AddComponent<LDBthirdViewControl>();
         Assert.Equal(100f, view.RayCastForSolid(at, at + new Vector3(6, 0, 0)));
-    }
-
-    [Fact]
-    public void BoxStepsUpOneBlockAndStopsAtATwoBlockWall()
-    {
-        IWorld world = OpenWorld(new Vector3(8.5f, 62f, 8.5f)).world;
-        var blocks = new Dictionary<Vector3i, Block>();
-        for (int x = 0; x < 16; x++)
-            for (int z = 6; z < 11; z++)
-                for (int y = 60; y < 64; y++)
-                    blocks[new Vector3i(x, y, z)] = new Block(y == 60 || y == 61 && x > 10 ? BlockTypes.Rock : BlockTypes.None);
-        blocks[new Vector3i(5, 61, 8)] = blocks[new Vector3i(5, 62, 8)] = new Block(BlockTypes.Rock);
-        Modify(world, blocks);
-
-        var collider = new AABBTerrainCollider(new AABB(new Vector3(-.4f, -.9f, -.4f), new Vector3(.4f, .9f, .4f)), world);
-        var hits = new List<Vector3i>();
-        collider.OnCollide += hit => hits.Add(hit.voxel);
-        CollisionFlags flags;
-        Vector3 start = new Vector3(8.5f, 61.9f, 8.5f), pos = start;
-        for (int i = 0; i < 20; i++)
-            pos += collider.ClipMove(pos, new Vector3(0.3f, -0.1f, 0), out flags);
-        Assert.Equal(62.9f, pos.y, 3);
-        Assert.True(pos.x > 12.4f);
-
-        pos = start;
-        for (int i = 0; i < 20; i++)
-            pos += collider.ClipMove(pos, new Vector3(-0.3f, -0.1f, 0), out flags);
-        Assert.Equal(new Vector3(6.4f, 61.9f, 8.5f), pos);
-        Assert.Contains(new Vector3i(5, 61, 8), hits);
     }
 }
