@@ -15,6 +15,7 @@ public abstract class GameTest : IDisposable
         Directory.CreateDirectory(dataPath);
         Environment.SetEnvironmentVariable("GAME_DATA_PATH", dataPath);
         Host.Reset();
+        Inventory.isPaused = false; // a window a test left open would hold the next test's world
     }
 
     public void Dispose()
