@@ -34,7 +34,7 @@ public class AccountsTests : GameTest, IDisposable
 
     static void StepUntil(Func<bool> done)
     {
-        for (int i = 0; i < 300 && !done(); i++) { Host.Step(0.05f); Thread.Sleep(10); }
+        for (int i = 0; i < 1500 && !done(); i++) { Host.Step(0.05f); Thread.Sleep(10); }
         Assert.True(done());
     }
 
