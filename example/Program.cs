@@ -12,7 +12,7 @@ using Syravia.MathLib;
 using Syravia.Terrain.chunk;
 using UnityEngine;
 
-class Program
+partial class Program
 {
     static void Main()
     {
