@@ -68,21 +68,28 @@ partial class Program
         player.transform.position = new Vector3(8, 60, 8);
         var loader = terrain.AddComponent<TerrainLoader>();
         loader.player = player.transform;
+        // the chunk object: the world's worker renders each chunk, the loader puts its mesh on a copy of this
+        var chunkObject = Resources.Load<GameObject>("Chunk");
+        chunkObject.AddComponent<MeshFilter>();
+        loader.chunkPrefab = chunkObject.AddComponent<ChunkLoader>();
+        loader.chunkPrefab.modelTemplate = Array.ConvertAll(Enum.GetNames(typeof(BlockTypes.BlockId)), n => Resources.Load<GameObject>(n));
+        loader.chunkPrefab.blueSpawnerDot = Resources.Load<GameObject>("BlueSpawnerDot");
+        loader.chunkPrefab.redSpawnerDot = Resources.Load<GameObject>("RedSpawnerDot");
         int loaded = 0, dropped = 0;
         loader.world.ChunkLoadedEvent += (c, priority) => Interlocked.Increment(ref loaded);
         loader.world.ChunkDroppedEvent += c => dropped++;
-        var column = new List<Chunk>();
-        loader.world.ChunkLoadedEvent += (c, priority) => { lock (column) if (c.wx == 0 && c.wz == 0) column.Add(c); };
         Host.Run(1);
         Settle(loader.world);
+        Host.Run(1);
         int yadj;
         int height = loader.world.GetEnvironment(new Vector3i(8, 0, 8), out yadj).height;
         var above = new Vector3i(8, height + 1, 8);
         Console.WriteLine("world '" + WorldManager.loadedWorldName + "': " + loader.world.ChunkCount + " chunks, " + loaded + " chunk loads; surface "
             + loader.world[8, height, 8].type.name + " at y " + height + ", above it " + loader.world[above].type.name + " with sun " + loader.world[above].light.S);
-        var mesh = new Mesh();
-        new Syravia.Terrain.renderer.ChunkRendererRLE3().Render(column.Find(c => c.wy == (height & ~31))).ToMesh(mesh);
-        Console.WriteLine("the surface chunk meshed: " + mesh.triangles.Length / 4 + " faces where air meets ground, " + mesh.vertices.Length + " vertices");
+        ChunkLoader surface = UnityEngine.Object.FindObjectsOfType<ChunkLoader>().First(l => l.chunk.wx == 0 && l.chunk.wz == 0 && l.chunk.wy == (height & ~31));
+        Mesh mesh = surface.GetComponent<MeshFilter>().sharedMesh;
+        Console.WriteLine("the surface chunk's object " + mesh.name + " of " + UnityEngine.Object.FindObjectsOfType<ChunkLoader>().Length
+            + " holds its mesh: " + mesh.triangles.Length / 4 + " faces where air meets ground, " + mesh.vertices.Length + " vertices");
         loader.world[above] = new Block(BlockTypes.Plank);
         player.transform.position = new Vector3(72, 60, 8);
         Host.Run(1);
@@ -161,7 +168,7 @@ partial class Program
         Vector3 from = goblin.transform.position;
         Host.Run(400);
         Console.WriteLine("goblin: from " + from + " to " + goblin.transform.position + " in 20 s, played " + string.Join(", ", ai.animation.Cast<AnimationState>().Select(a => a.name)));
-        // the player digs the block in front (its loot drops), walks west into a wall and stops, and lights TNT where he dug
+        // the player digs the block in front (its loot drops), walks west into a wall and stops, places a plank in the hole and lights TNT beside it
         int ground = loader.world.GetEnvironment(new Vector3i(72, 0, 8), out yadj).height;
         var site = new Dictionary<Vector3i, Block>();
         for (int y = 0; y < 3; y++)
@@ -202,21 +209,36 @@ partial class Program
         var walker = player.AddComponent<AABBCharacterController>();
         for (int i = 0; i < 20; i++) walker.Move(new Vector3(-0.1f, -0.1f, 0));
         Console.WriteLine("walked 2 west into the wall at x 71: stopped at " + player.transform.position);
-        // blocks in the blast sphere (squared distance under 3 * 3 + 2)
+        // taps at the hole's floor with the held-block placer (a plank goes in the hole), then with the TNT placer (TNT goes against the plank)
+        var hand = digger.inventoryCollector.equipment = Scene<InvEquipment>(e => e.attributes = attributes);
+        var floor = new Ray { origin = eye, direction = new Vector3(74.5f, ground + 0.9f, 8.5f) - eye };
+        void Tap<T>(string item, Action<T> setup) where T : Placer
+        {
+            hand.rightHand.item = InvDatabase.CreateItem(item, 0, 2);
+            T placer = Scene<T>(p => { p.terrain = loader; p.equipment = hand; p.inventoryCollector = digger.inventoryCollector; setup(p); });
+            placer.SendMessage("Pressed", floor);
+            placer.SendMessage("Releasing");
+            Host.Step(0.1f);
+            Settle(loader.world);
+        }
+        Tap<Placer>("Plank", p => { });
+        Console.WriteLine("a tap with 2 planks in hand: " + loader.world[hole].type.name + " at " + hole + ", " + hand.rightHand.item.count + " left in hand");
+        // blocks in the blast sphere around the TNT (squared distance under 3 * 3 + 2)
+        Vector3i lit = hole - new Vector3i(1, 0, 0);
         Func<int> blocks = () => Enumerable.Range(0, 343).Select(i => new Vector3i(i % 7 - 3, i / 7 % 7 - 3, i / 49 - 3))
-            .Count(d => d.LengthSquared() < 11 && loader.world[hole + d].id != BlockTypes.None.id);
+            .Count(d => d.LengthSquared() < 11 && loader.world[lit + d].id != BlockTypes.None.id);
+        Tap<TntPlacer>("TNT", p =>
+        {
+            p.delay = 1;
+            (p.selection = new GameObject("TNT selection")).AddComponent<MeshRenderer>();
+            p.explotions = new GameObject[0];
+            p.explosionRadius = 3;
+        });
         int before = blocks();
-        loader.world[hole] = new Block(BlockTypes.TNT);
-        var tnt = new GameObject("Tnt").AddComponent<Tnt>();
-        tnt.transform.position = new Vector3(hole.X, hole.Y, hole.Z);
-        tnt.delay = 1;
-        tnt.selection = new GameObject("TNT selection");
-        tnt.selection.AddComponent<MeshRenderer>();
-        tnt.explotions = new GameObject[0];
-        tnt.explosionRadius = 3;
+        string placed = loader.world[lit].type.name;
         Host.Run(100);
         Settle(loader.world);
-        Console.WriteLine("TNT at " + hole + " blew a crater: " + before + " blocks in its sphere before (the TNT too), " + blocks() + " after");
+        Console.WriteLine(placed + " placed at " + lit + " blew a crater: " + before + " blocks in its sphere before (the TNT too), " + blocks() + " after");
         UnityEngine.Object.Destroy(terrain);
         Host.Run(1);
 

@@ -76,6 +76,35 @@ public class DiggingTests : GameTest
     }
 
     [Fact]
+    public void TapPlacesTheHeldPlankBeforeTheStoneInReachAndNothingWhenItIsOutOfReach()
+    {
+        IWorld world = Room((11, 61, 8, BlockTypes.Rock));
+        new GameObject("Items").AddComponent<InvDatabase>();
+        var hand = Make<InvEquipment>("Inventory", e =>
+        {
+            e.suitNames = new List<string>(); e.enabledSuits = new List<string>(); e.id = new List<int>(); e.effectItems = new List<InvBaseItem>();
+        });
+        hand.rightHand.item = InvDatabase.CreateItem("Plank", 0, 3);
+        var collector = hand.gameObject.AddComponent<InventoryCollector>();
+        collector.equipment = hand;
+        var placer = Make<Placer>("Placer", p => { p.equipment = hand; p.inventoryCollector = collector; });
+        System.Action<float> tap = x =>
+        {
+            placer.SendMessage("Pressed", new Ray { origin = new Vector3(x, 61.5f, 8.5f), direction = Vector3.right });
+            placer.SendMessage("Releasing");
+            Host.Step(0.1f);
+            MeshingTests.Modify(world, new Dictionary<Vector3i, Block>());
+        };
+
+        // the stone's centre lies 11 away, past the reach of 10
+        tap(0.5f);
+        Assert.Equal(3, hand.rightHand.item.count);
+        tap(8.5f);
+        Assert.Equal(BlockTypes.Plank.id, world[10, 61, 8].id);
+        Assert.Equal(2, hand.rightHand.item.count);
+    }
+
+    [Fact]
     public void TntClearsASphereAndItsBedAfterTheFuse()
     {
         IWorld world = Room((5, 61, 8, BlockTypes.TNT), (7, 61, 8, BlockTypes.Bed));
