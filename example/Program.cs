@@ -168,12 +168,14 @@ partial class Program
         Vector3 from = goblin.transform.position;
         Host.Run(400);
         Console.WriteLine("goblin: from " + from + " to " + goblin.transform.position + " in 20 s, played " + string.Join(", ", ai.animation.Cast<AnimationState>().Select(a => a.name)));
-        // the player digs the block in front (its loot drops), walks west into a wall and stops, places a plank in the hole and lights TNT beside it
+        // the player digs the block in front (its loot drops; a spawner at the site's end gets its dot), walks west into a wall and stops,
+        // places a plank in the hole and lights TNT beside it
         int ground = loader.world.GetEnvironment(new Vector3i(72, 0, 8), out yadj).height;
         var site = new Dictionary<Vector3i, Block>();
         for (int y = 0; y < 3; y++)
             for (int x = 70; x < 76; x++)
                 site[new Vector3i(x, ground + y, 8)] = new Block(y == 0 || x < 72 ? BlockTypes.Rock : x == 74 && y == 1 ? BlockTypes.Dirt : BlockTypes.None);
+        site[new Vector3i(75, ground + 2, 8)] = new Block(BlockTypes.AnimalSpawner);
         loader.world.Modify(site);
         Settle(loader.world);
         player.transform.position = new Vector3(72.5f, ground + 1.9f, 8.5f);
@@ -205,6 +207,7 @@ partial class Program
         Settle(loader.world);
         Console.WriteLine("dug " + dug + " in " + (Time.time - started).ToString("F1") + " s: now " + loader.world[hole].type.name + ", "
             + UnityEngine.Object.FindObjectsOfType<Transform>().Count(t => t.name == "Drop(Clone)") + " drop, experience " + xp.curExp);
+        Console.WriteLine("an Animal Spawner at the site's end: its chunk object shows " + UnityEngine.Object.FindObjectsOfType<Transform>().Count(t => t.name == "BlueSpawnerDot(Clone)") + " blue spawner dot");
         player.AddComponent<CharacterController>();
         var walker = player.AddComponent<AABBCharacterController>();
         for (int i = 0; i < 20; i++) walker.Move(new Vector3(-0.1f, -0.1f, 0));
