@@ -132,8 +132,8 @@ partial class Program
         new GameObject("Goblin").AddComponent<RadarPoint>().transform.position = player.transform.position + new Vector3(0, 0, 6);
         Host.Run(25);
         Console.WriteLine("radar: " + radar.meshFilter.sharedMesh.vertices.Length / 4 + " dots (" + loader.world.GetBeds().Count + " beds, 1 creature)");
-        FilterHelper.bwFilter = new StringFilter.BadWordsFilter();
-        FilterHelper.bwFilter.AddKey("idiot");
+        Scene<LDUnlock>(u => u.filterStringText = Resources.Load<TextAsset>("BadWords"));
+        Host.Run(1);
         var bed = loader.world.GetBeds()[loader.world.GetBeds().Count - 1];
         locator.ShowBedName(bed);
         locator.bedName.text = "idiot";

@@ -25,7 +25,7 @@ public sealed partial class FilterHelper {
 	#region 非法关键字过滤
 	
 	//通用过滤规则，所有渠道平台都需要自行进行判断检测
-	public static BadWordsFilter bwFilter;
+	public static BadWordsFilter bwFilter = new BadWordsFilter();
 	
 	private static string ucPattern;
 	
@@ -50,7 +50,6 @@ public sealed partial class FilterHelper {
 			string[] SensitiveWords = asset.text.Split(new string[]{"\r\n"}, StringSplitOptions.None);
 			foreach(string sw in SensitiveWords){
 				if (sw!=null && sw != string.Empty){
-					// bwFilter must be assigned before this runs.
 					bwFilter.AddKey(sw);
 				}
 			}

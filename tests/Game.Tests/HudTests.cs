@@ -1,7 +1,6 @@
 using Syravia.MathLib;
 using Syravia.Terrain;
 using Syravia.Terrain.chunk;
-using StringFilter;
 using UnityEngine;
 using Xunit;
 
@@ -64,8 +63,7 @@ public class HudTests : GameTest
     [Fact]
     public void ABedNamedWithABadWordGetsTheDefaultName()
     {
-        FilterHelper.bwFilter = new BadWordsFilter();
-        FilterHelper.bwFilter.AddKey("idiot");
+        FilterHelper.initStringFilter(Resources.Load<TextAsset>("BadWords"));
         Host.Run(1);
         Bed home = world.GetBeds()[0];
 
