@@ -380,6 +380,7 @@ partial class Program
         server?.Stop();
         web?.Stop();
         Body();
+        Items();
         Spawning();
     }
 
