@@ -380,6 +380,7 @@ partial class Program
         server?.Stop();
         web?.Stop();
         Body();
+        Achievements();
     }
 
     // The player's body in a scene of its own (PlayingMobile): a creature's hit against armour, regeneration,
