@@ -407,6 +407,7 @@ partial class Program
         Body();
         Items();
         Spawning();
+        Achievements();
     }
 
     // The player's body in a scene of its own (PlayingMobile): a creature's hit against armour, regeneration,
