@@ -260,6 +260,11 @@ partial class Program
             inventory.verifyPurchase.SendMessage("Purchase");
             Console.WriteLine("stall: " + inventory.verifyPurchase.offerName.text + " for " + inventory.verifyPurchase.askCost.text + " diamonds: diamonds now " + DiamondManager.value + ", bread " + bag.Count("Bread") + ", axes " + bag.Count("Iron Axe"));
         }
+        new GameObject("Time").AddComponent<LDTimeManager>();
+        RunUntil(() => LDTimeManager._instance != null);
+        var gifts = Scene<LoadGiftItem>(g => { g.inventoryCollector = bag; g.sortTab = Scene<sortButton>(); g.list = Enumerable.Range(0, 6).Select(i => Scene<GiftItem>()).ToList(); });
+        Host.Run(1);
+        Console.WriteLine("gift bag " + gifts.giftName.spriteName + " (" + gifts.buyLabel.text + "): " + string.Join(", ", gifts.list.Where(i => i.gameObject.activeSelf).Select(i => i.Count.text + " " + i.msg.strEnName)));
         Scene<TicketTool>(t => t.inventoryCollector = bag).UseButton();
         Console.WriteLine("ticket used: no ad shown, diamonds " + DiamondManager.value);
         Scene<RecipeItemDescription>().gameObject.tag = "wQuestGUI";
@@ -283,8 +288,6 @@ partial class Program
                 + ", " + day.slot3.count.text + " " + day.slot3.item.name + (day.lockedSprite.activeSelf ? ", locked" : ""));
 
         // Cloud backup: the account's worlds and characters go up, are changed here, and come back as they were uploaded.
-        new GameObject("Time").AddComponent<LDTimeManager>();
-        RunUntil(() => LDTimeManager._instance != null);
         CharPrefs.Create("Hero").SetInt("Current Level", 7);
         CharPrefs.Current().Save();
         string saves = Path.Combine(Application.persistentDataPath, LDUtil.UserID);

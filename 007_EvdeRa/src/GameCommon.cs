@@ -48,6 +48,7 @@ public class GameCommon
 	static readonly List<MyCommonData> products = new List<MyCommonData>
 	{
 		new MyCommonData(payType.Diamond_100, "6", 100),
+		new MyCommonData(payType.Diamond_300, "15", 300), // between its neighbours' diamonds per yuan
 		new MyCommonData(payType.Diamond_450, "20", 450),
 		new MyCommonData(payType.Diamond_700, "30", 700),
 		new MyCommonData(payType.Diamond_1650, "68", 1650),
@@ -60,6 +61,15 @@ public class GameCommon
 		new MyCommonData(payType.GongJiangLiBao, "3", 300),
 		new MyCommonData(payType.LangRenShuaGuaiXiang, "8", 800),
 		new MyCommonData(payType.HeiLangRenShuaGuaiXiang, "12", 1200),
+		// LDChangeBuyGift shows every gift bag as YuanGuYiWu (its items, the Craft bag's): its price
+		new MyCommonData(payType.GiftBagNewComer, "8", 800),
+		new MyCommonData(payType.GiftBagCraft, "8", 800),
+		new MyCommonData(payType.GiftBagPotion, "8", 800),
+		new MyCommonData(payType.GiftBagTime, "8", 800),
+		new MyCommonData(payType.GiftBagMaterials, "8", 800),
+		new MyCommonData(payType.GiftBagDragonKnight, "8", 800),
+		new MyCommonData(payType.GiftBagTransfer, "8", 800),
+		new MyCommonData(payType.GiftBagEveryDay, "8", 800),
 		new MyCommonData(payType.PoHuaiZhiWang, "0.1", 10),
 		new MyCommonData(payType.BlockCoin_100, "6", 100),
 		new MyCommonData(payType.BlockCoin_450, "20", 450),

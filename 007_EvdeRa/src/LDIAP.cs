@@ -1,8 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// Orders of the gift bags: an order (a new LDGameState.Orderid) for a payType number, paid
-/// online through SDKService; the paid bag is given by LoadGiftItem.
+/// Orders of the gift bags: an order for a payType number, paid online through SDKService; the
+/// paid bag is given by LoadGiftItem.
 /// </summary>
 public class LDIAP
 {
@@ -19,7 +19,6 @@ public class LDIAP
 
 	public void CreatOrder(int order)
 	{
-		LDGameState.Orderid = UIInputSeed.GetUniqueKey(15);
-		SDKService.Instance.NetPay(order, () => LoadGiftItem.Instance.Click(order));
+		SDKService.Instance.NetPay(order);
 	}
 }

@@ -3,8 +3,9 @@ using UnityEngine;
 
 /// <summary>
 /// The device's services: carrier billing (SMS pay, online pay) of the current order
-/// (LDGameState.CurrentOrder, a payType number) and rewarded video ads. A paid diamond pack's
-/// diamonds are granted here; other orders are granted by their onPaid.
+/// (LDGameState.CurrentOrder, a payType number; each pay is a new LDGameState.Orderid) and rewarded
+/// video ads. A paid diamond pack's diamonds are granted here, a paid gift bag by LoadGiftItem, a
+/// paid VIP through AddVIP.
 /// </summary>
 public class SDKService : MonoBehaviour
 {
@@ -21,19 +22,26 @@ public class SDKService : MonoBehaviour
 
 	public void messagePay()
 	{
-		Pay(false, null);
+		Pay(false);
 	}
 
-	/// <summary>Online pay of the order; onPaid runs once it is paid.</summary>
-	public void NetPay(int order, Action onPaid = null)
+	/// <summary>Online pay of the current order (the charge window's button).</summary>
+	public void netPay()
+	{
+		NetPay(LDGameState.CurrentOrder);
+	}
+
+	/// <summary>Online pay of the order.</summary>
+	public void NetPay(int order)
 	{
 		LDGameState.CurrentOrder = order;
-		Pay(true, onPaid);
+		Pay(true);
 	}
 
-	void Pay(bool online, Action onPaid)
+	void Pay(bool online)
 	{
 		IsNetPay = online;
+		LDGameState.Orderid = UIInputSeed.GetUniqueKey(15);
 		int order = LDGameState.CurrentOrder;
 		CarrierBilling.Pay(order, online, paid =>
 		{
@@ -46,7 +54,10 @@ public class SDKService : MonoBehaviour
 			GameCommon.MyCommonData data = GameCommon.getDataByOrder(order);
 			if (data != null && type <= GameCommon.payType.Diamond_2550)
 				DiamondManager.Award(data.diamondCount, DiamondManager.DiamondSource.DIAMONDSOURCE_PURCHASE);
-			if (onPaid != null) onPaid();
+			if (type >= GameCommon.payType.GiftBagNewComer && type <= GameCommon.payType.GiftBagEveryDay)
+				LoadGiftItem.Instance.Click(order);
+			// a paid VIP counts once the server confirms its order; AddVIP reports it then
+			if (type == GameCommon.payType.VIP) { FindObjectOfType<AddVIP>().VIPSetPay(); return; }
 			if (data == null) return;
 			LDReYun.GameSetPayment(type);
 			UmengStatistics.PayByType(type);

@@ -18,6 +18,7 @@ public class SkillResetPurchase : ItemExperiment
     public void OnEnable()
     {
         number.Activate();
+        stats.ResetSkillCost = (int)number.Value;
         _offerItem = InvDatabase.CreateItem("Skill Reset", 0, 1);
     }
 

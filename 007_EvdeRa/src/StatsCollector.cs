@@ -6,7 +6,7 @@ public class StatsCollector : MonoBehaviour
 	public int skillPoints;
 	public UILabel skillPointsLabel;
 	public Skill[] skills = new Skill[0];
-	/// <summary>The diamonds a skill reset costs (the first reset is free).</summary>
+	/// <summary>The diamonds a skill reset costs: its offer's price experiment (SkillResetPurchase) sets it; the first reset is free.</summary>
 	public int ResetSkillCost;
 
 	void Start()

@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Reflection;
+using System.Threading;
+using Server;
 using Unibill.Impl;
 using UnityEngine;
 using Xunit;
@@ -91,16 +93,29 @@ public class ShopTests : GameTest, IDisposable
         Assert.False(IfPremium.Enabled());
     }
 
-    [Fact]
-    public void OnlyAPaymentTheTestReportsGrantsTheCarrierPack()
+    [Theory]
+    [InlineData(GameCommon.payType.Diamond_700, 700)]
+    [InlineData(GameCommon.payType.VIP, 0)]
+    public void OnlyAPaymentTheTestReportsGrantsTheCarrierPack(GameCommon.payType type, int diamonds)
     {
+        var server = new HttpServer(ServerData.Load());
+        server.Start(0);
+        Environment.SetEnvironmentVariable("GAME_SERVER_URL", "http://127.0.0.1:" + server.Port + "/");
+        new GameObject("LDUtil").AddComponent<LDUtil>();
+        GameObject vipGranted = new GameObject("Settings").AddComponent<Inventory>().purchaseVipSuccessWindow = new GameObject("VIP granted");
+        vipGranted.SetActive(false);
+        new GameObject("VIP").AddComponent<AddVIP>();
         var sdk = new GameObject("SDKService").AddComponent<SDKService>();
-        sdk.NetPay((int)GameCommon.payType.Diamond_700);
+        sdk.NetPay((int)type);
         Assert.Equal(0, DiamondManager.value);
         Assert.Contains("Notify: Payment failed", log);
 
+        server.Data.Orders[LDGameState.Orderid] = new Order { OrderId = LDGameState.Orderid, Status = 1 };
         CarrierBilling.ReportPaid();
-        Assert.Equal(700, DiamondManager.value);
+        for (int i = 0; i < 1500 && vipGranted.activeSelf != (type == GameCommon.payType.VIP); i++) { Host.Step(0.05f); Thread.Sleep(10); }
+        server.Stop();
+        Assert.Equal(diamonds, DiamondManager.value);
+        Assert.Equal(type == GameCommon.payType.VIP, vipGranted.activeSelf);
     }
 
     [Fact]
