@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Xml.Serialization;
 using Syravia.MathLib;
@@ -19,8 +20,8 @@ public class AchievementTests : GameTest
         return AchievementManager.achievements[category].Find(a => a.title == title);
     }
 
-    [Fact]
-    public void BreakingKillingAndLevellingCompleteAchievementsWhoseRewardIsPaidOnce()
+    /// <summary>The achievement manager of a creative world with the given categories, as the scene wires it; count shows the rewards to claim.</summary>
+    static AchievementManager Manager(Experience exp, out UILabel count, params Achievement.Category[] categories)
     {
         TerrainLoader.GlobalPersistence = new MemoryWorldPersistence("achieve") { Mode = WorldMode.Creative };
         new GameObject("Master").AddComponent<MasterDatabase>();
@@ -28,17 +29,25 @@ public class AchievementTests : GameTest
         new GameObject("Quests").AddComponent<QuestManager>();
         new GameObject("Inventory").tag = "Inventory";
         new GameObject("Sounds") { tag = "PurchaseSounds" }.AddComponent<AudioSource>();
-        Experience exp = new GameObject("Player").AddComponent<Experience>();
         GameObject go = new GameObject("Achievements");
         AchievementManager manager = go.AddComponent<AchievementManager>();
-        manager.achievementsList = new List<AchievementManager.AchieveData> { Data(Achievement.Category.Creative), Data(Achievement.Category.Combat), Data(Achievement.Category.Player) };
+        manager.achievementsList = categories.Select(Data).ToList();
         manager.recipesList = new List<AchievementManager.RecipeData>();
         manager.attention = go.AddComponent<Attention>();
         manager.playerExp = exp;
         manager.statsCollector = go.AddComponent<StatsCollector>();
         manager.statsCollector.skillPointsLabel = new GameObject("Skill Points").AddComponent<UILabel>();
-        UILabel count = new GameObject("Count").AddComponent<UILabel>();
+        count = new GameObject("Count").AddComponent<UILabel>();
         typeof(AchievementManager).GetField("countLabel", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(manager, count);
+        return manager;
+    }
+
+    [Fact]
+    public void BreakingKillingAndLevellingCompleteAchievementsWhoseRewardIsPaidOnce()
+    {
+        Experience exp = new GameObject("Player").AddComponent<Experience>();
+        UILabel count;
+        AchievementManager manager = Manager(exp, out count, Achievement.Category.Creative, Achievement.Category.Combat, Achievement.Category.Player);
         Host.Run(3);
 
         var destroyBlock = (System.Action<Block, Vector3i>)typeof(Digger).GetField("OnDestroyBlock", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
@@ -63,6 +72,27 @@ public class AchievementTests : GameTest
         Assert.Equal("1", count.text);
         Assert.True(apprentice.ActivateRewards());
         Assert.Equal("1", manager.statsCollector.skillPointsLabel.text);
+    }
+
+    [Fact]
+    public void GoingFarFromHomeThroughNewBiomesCompletesTheDiscoveryAchievements()
+    {
+        GameObject player = new GameObject("Player");
+        UILabel count;
+        Manager(player.AddComponent<Experience>(), out count, Achievement.Category.Discovery).recipesList.Add(
+            new AchievementManager.RecipeData { category = RecipeManager.Category.Table, manager = ItemsTests.Recipes<RecipeManager>("Table", null, "Furnace") });
+        player.AddComponent<TouchControl>();
+        new GameObject("Terrain").AddComponent<TerrainLoader>().player = new GameObject("Camera").transform;
+        Host.Run(3);
+        Achievement wanderer = Find(Achievement.Category.Discovery, "Wanderer"), explorer = Find(Achievement.Category.Discovery, "Explorer");
+        for (int x = 0; x <= 5000 && !(wanderer.Verify() && explorer.Verify()); x += 20)
+        {
+            player.transform.position = new Vector3(x, 60, x / 2);
+            Host.Run(1);
+        }
+        Assert.True(wanderer.Verify() && explorer.Verify());
+        Assert.True(CharPrefs.Current().GetInt("distanceFormHome") >= 500);
+        Assert.True(CharPrefs.Current().GetString("findBiomeList").Split(',').Length >= 3);
     }
 
     [Fact]

@@ -24,7 +24,7 @@ public class ItemsTests : GameTest
         return Make<InventoryCollector>("Inventory", c => c.storage = new List<ItemStorage> { bag });
     }
 
-    static T Recipes<T>(string folder, Action<T> setup, params string[] names) where T : RecipeManager
+    internal static T Recipes<T>(string folder, Action<T> setup, params string[] names) where T : RecipeManager
     {
         var texts = Array.ConvertAll(names, n => Resources.Load<TextAsset>("Recipes/" + folder + "/" + n));
         return Make<T>(folder, m =>
