@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -13,7 +14,7 @@ using Xunit;
 public class AccountsTests : GameTest, IDisposable
 {
     readonly HttpServer server = new HttpServer(ServerData.Load());
-    readonly List<string> log = new List<string>();
+    readonly ConcurrentQueue<string> log = new ConcurrentQueue<string>(); // the world's worker threads log too
 
     public AccountsTests()
     {
@@ -23,7 +24,7 @@ public class AccountsTests : GameTest, IDisposable
         AccountSystem.IsLogin = false;
     }
 
-    void Log(string text, string stackTrace, LogType type) { log.Add(text); }
+    void Log(string text, string stackTrace, LogType type) { log.Enqueue(text); }
 
     public new void Dispose()
     {

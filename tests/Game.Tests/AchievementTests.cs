@@ -125,7 +125,7 @@ public class AchievementTests : GameTest
         AchieveXml xml = (AchieveXml)new XmlSerializer(typeof(AchieveXml)).Deserialize(new StringReader(
             "<achievements><achievement title=\"Flyer\"><fly height=\"100\"/><reward exp=\"10\"/></achievement></achievements>"));
         List<string> warnings = new List<string>();
-        Application.LogCallback log = (text, stack, type) => { if (type == LogType.Warning) warnings.Add(text); };
+        Application.LogCallback log = (text, stack, type) => { if (type == LogType.Warning && text.StartsWith("ACHIEVEMENT")) warnings.Add(text); };
         Application.logMessageReceived += log;
         new Achievement(xml.achievements[0]);
         Application.logMessageReceived -= log;

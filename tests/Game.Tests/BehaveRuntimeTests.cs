@@ -56,7 +56,7 @@ public class BehaveRuntimeTests : GameTest
     public void UnknownNodeIdIsLoggedAndFails()
     {
         string logged = null;
-        Application.LogCallback log = (text, stack, type) => logged = text;
+        Application.LogCallback log = (text, stack, type) => { if (type == LogType.Error) logged = text; };
         Application.logMessageReceived += log;
         try
         {

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Reflection;
 using System.Threading;
@@ -10,14 +11,14 @@ using Xunit;
 /// <summary>The shop: diamond purchases, app-store and carrier billing (stand-ins: unpaid), VIP rows, tickets and ads.</summary>
 public class ShopTests : GameTest, IDisposable
 {
-    readonly List<string> log = new List<string>();
+    readonly ConcurrentQueue<string> log = new ConcurrentQueue<string>(); // the world's worker threads log too
 
     public ShopTests()
     {
         Application.logMessageReceived += Log;
     }
 
-    void Log(string text, string stackTrace, LogType type) { log.Add(text); }
+    void Log(string text, string stackTrace, LogType type) { log.Enqueue(text); }
 
     public new void Dispose()
     {
