@@ -16,7 +16,9 @@ namespace UnityEngine
             {
                 // inverse of Euler(): rotation = Ry * Rx * Rz
                 float sinX = 2f * (w * x - y * z);
-                float ex = Mathf.Abs(sinX) >= 1f ? Mathf.Sign(sinX) * 90f : Mathf.Asin(sinX) * Mathf.Rad2Deg;
+                // looking straight up or down, y and z turn about one axis: all goes to y (from the right vector), z is 0
+                if (Mathf.Abs(sinX) > 0.999999f) return new Vector3(Mathf.Repeat(Mathf.Sign(sinX) * 90f, 360f), Mathf.Repeat(Mathf.Atan2(2f * (w * y - x * z), 1f - 2f * (y * y + z * z)) * Mathf.Rad2Deg, 360f), 0f);
+                float ex = Mathf.Asin(sinX) * Mathf.Rad2Deg;
                 float ey = Mathf.Atan2(2f * (w * y + x * z), 1f - 2f * (x * x + y * y)) * Mathf.Rad2Deg;
                 float ez = Mathf.Atan2(2f * (w * z + x * y), 1f - 2f * (x * x + z * z)) * Mathf.Rad2Deg;
                 return new Vector3(Mathf.Repeat(ex, 360f), Mathf.Repeat(ey, 360f), Mathf.Repeat(ez, 360f));

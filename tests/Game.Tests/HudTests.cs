@@ -79,4 +79,19 @@ public class HudTests : GameTest
         Assert.Equal("MyHome", world.GetBeds().Find(b => b.Equals(home)).name);
         Assert.False(Inventory.isPaused);
     }
+
+    [Fact]
+    public void TheQuestArrowHeadsForItsTarget()
+    {
+        var player = new GameObject("Quest player");
+        (PlayerHealth.instance = player.AddComponent<PlayerHealth>()).enabled = false;
+        new GameObject("Sounds").transform.parent = player.transform;
+        var arrow = new GameObject("Quest arrow");
+        arrow.transform.parent = new GameObject("Camera").transform;
+        var quest = arrow.AddComponent<LDQuestArrow>();
+        quest.transfArrow = new GameObject("Arrow").transform;
+        quest.SetTargetPos(new Vector3(10, 0, 0));
+        Host.Run(1);
+        Assert.Equal(new Vector3(270, 90, 0), quest.transfArrow.eulerAngles);
+    }
 }
