@@ -3,7 +3,8 @@ using UnityEngine;
 
 /// <summary>
 /// A slot on screen showing an item: a click picks the item up whole or puts the dragged one
-/// down (the same item joins it), a drag picks it up, a long press picks up half.
+/// down (the same item joins it as the collector stacks it, else they swap), a drag picks it up,
+/// a long press picks up half.
 /// </summary>
 public abstract class UIItemSlot : MonoBehaviour
 {
@@ -96,7 +97,8 @@ public abstract class UIItemSlot : MonoBehaviour
 			return;
 		}
 		InvGameItem here = observedItem;
-		if (here != null && here.baseItem == dragged.baseItem && here.data == dragged.data)
+		if (here != null && here.baseItem == dragged.baseItem && here.data == dragged.data
+			&& (here.baseItem.alwaysCombine || here.topStack % here.durability == 0 || dragged.count % here.durability == 0))
 		{
 			here.count += dragged.count;
 			mDraggedItem = null;

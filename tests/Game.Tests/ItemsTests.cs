@@ -63,6 +63,35 @@ public class ItemsTests : GameTest
         Assert.True(inventory.Collect("Stone", 0, 1));
     }
 
+    [Fact]
+    public void DraggedStonesJoinTheirStackButAWornSwordSwapsWithAWornSword()
+    {
+        var inventory = Bag(4);
+        var bag = (ItemStorage)inventory.storage[0];
+        bag[0].item = InvDatabase.CreateItem("Stone", 0, 4);
+        bag[1].item = InvDatabase.CreateItem("Stone", 0, 6);
+        bag[2].item = InvDatabase.CreateItem("Sword", 0, 20);
+        bag[3].item = InvDatabase.CreateItem("Sword", 0, 30);
+        var slots = new UIStorageSlot[4];
+        for (int i = 0; i < 4; i++)
+        {
+            slots[i] = Make<UIStorageSlot>("Slot", s => s.icon = new GameObject("Icon").AddComponent<UISprite>());
+            slots[i].gameObject.AddComponent<BoxCollider>();
+            slots[i].Bind(bag[i]);
+        }
+        slots[0].OnPress(true);
+        slots[0].OnDrag(new Vector2(20, 0));
+        slots[1].OnDrop(slots[0].gameObject);
+        Assert.Null(bag[0].item);
+        Assert.Equal(10, bag[1].item.count);
+        slots[2].OnClick();
+        slots[3].OnClick();
+        Assert.Equal(20, bag[3].item.count);
+        Assert.Equal(30, UIItemSlot.draggedItem.count);
+        slots[2].OnClick();
+        Assert.Null(UIItemSlot.draggedItem);
+    }
+
     /// <summary>The player's objects: camera rig with the held tools, attributes, and the inventory with bag, equipment and collector.</summary>
     class Player
     {
