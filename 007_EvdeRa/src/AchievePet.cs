@@ -2,7 +2,8 @@ using UnityEngine;
 
 /// <summary>
 /// The pet of this name reaches the level; its level is the one PetExperience keeps in the
-/// character's prefs ("name Current Level", counted from zero).
+/// character's prefs under the pet object's name, a copy of the prefab ("name(Clone) Current Level",
+/// counted from zero).
 /// </summary>
 public class AchievePet : AchieveOption {
     string name;
@@ -14,7 +15,7 @@ public class AchievePet : AchieveOption {
     }
 
     int PetLevel() {
-        return CharPrefs.Current().GetInt(name + " Current Level", 0) + 1;
+        return CharPrefs.Current().GetInt(name + "(Clone) Current Level", 0) + 1;
     }
 
     public override string GetDesc() {
