@@ -93,6 +93,49 @@ public class ShopTests : GameTest, IDisposable
         Assert.False(IfPremium.Enabled());
     }
 
+    [Fact]
+    public void AnABVariantSetsASmeltingTimeAndCostAndADiamondPacksCount()
+    {
+        FieldInfo started = typeof(ABTestingManager).GetField("started", BindingFlags.NonPublic | BindingFlags.Static);
+        FieldInfo onInit = typeof(ABTestingManager).GetField("OnInit", BindingFlags.NonPublic | BindingFlags.Static);
+        onInit.SetValue(null, null); // objects of earlier tests that still wait for the service
+        SplitforceVariant.assigned["Furnace Iron"] = new Dictionary<string, float> { { "minutes", 0.5f }, { "cost", 3f } };
+        SplitforceVariant.assigned["Store - Item 1"] = new Dictionary<string, float> { { "count", 150f } };
+        try
+        {
+            new GameObject("AB").AddComponent<ABTestingManager>();
+            new GameObject("Items").AddComponent<InvDatabase>();
+            var template = new GameObject("Variant");
+            template.AddComponent<ABTestingVariant>();
+            template.AddComponent<NumberExperiment>();
+            template.AddComponent<NumberExperiment>();
+            var furnace = ItemsTests.Recipes<RecipeExperimentManager>("Furnace", m => { m.template = template; m.variantName = "Furnace "; }, "Iron", "Glass");
+            Assert.False(furnace.DidInit);
+            SplitforceManager.ReportStarted();
+            Recipe iron = furnace.recipeList.Find(r => r.name == "Iron"), glass = furnace.recipeList.Find(r => r.name == "Glass");
+            Assert.Equal((0.5, 3f), (iron.minutes, iron.cost));
+            Assert.Equal((1.0, 1f), (glass.minutes, glass.cost));
+
+            var store = new GameObject("Store");
+            store.SetActive(false);
+            store.AddComponent<StoreExperiments>();
+            PurchasePack pack = DiamondPack();
+            pack.number.gameObject.AddComponent<ABTestingVariant>();
+            pack.number.element = "count";
+            pack.number.transform.parent = store.transform;
+            store.SetActive(true);
+            pack.gameObject.SetActive(false);
+            pack.gameObject.SetActive(true);
+            Assert.Equal("150", pack.countLabel.text);
+        }
+        finally
+        {
+            started.SetValue(null, false);
+            onInit.SetValue(null, null);
+            SplitforceVariant.assigned.Clear();
+        }
+    }
+
     [Theory]
     [InlineData(GameCommon.payType.Diamond_700, 700)]
     [InlineData(GameCommon.payType.VIP, 0)]
