@@ -438,7 +438,7 @@ partial class Program
         Transform path = deathText.transform.parent;
         foreach (string name in new[] { "CenterAnchor", "DeathPanel", "NonRewardedPanel" }) { path.parent = new GameObject(name).transform; path = path.parent; }
         path.parent = settings.dieGameObject.transform;
-        settings.windows = new[] { settings.dieGameObject, settings.moreDiamondWindow = new GameObject("More diamonds") };
+        settings.windows = new[] { settings.dieGameObject };
 
         var bag = new GameObject("Inventory") { tag = "Inventory" };
         bag.SetActive(false);

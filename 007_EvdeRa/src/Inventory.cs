@@ -13,7 +13,6 @@ public class Inventory : MonoBehaviour
 	public GameObject[] windows = new GameObject[0];
 	public GameObject bedNamePanel;
 	public GameObject achievePanel;
-	public GameObject moreDiamondWindow;
 	public GameObject chargeOptionWindow;
 	/// <summary>The offer of a pack (diamonds, VIP, gift packs) in the charge window.</summary>
 	public LDChangeBuyGift changeBuyGift;
@@ -74,11 +73,17 @@ public class Inventory : MonoBehaviour
 		GameMode();
 	}
 
-	/// <summary>Opens the window that offers diamonds, when a price is more than the player has.</summary>
+	/// <summary>A price is more than the player has: the charge window offers the smallest diamond pack that
+	/// covers it, as "Diamond is insufficient".</summary>
 	public void ShowMoreDiamond(int price)
 	{
-		moreDiamondWindow.SetActive(true);
-		isPaused = true;
+		GameCommon.payType pack = GameCommon.payType.Diamond_2550;
+		for (var type = GameCommon.payType.Diamond_2550; type >= GameCommon.payType.Diamond_100; type--)
+		{
+			GameCommon.MyCommonData data = GameCommon.getDataByOrder((int)type);
+			if (data != null && data.diamondCount >= price) pack = type;
+		}
+		ChangeGiftType(pack, false, true);
 	}
 
 	/// <summary>Opens the window that offers a pack to buy.</summary>

@@ -73,7 +73,9 @@ public class BodiesTests : GameTest, System.IDisposable
             panel.transform.root.parent = die.transform;
             deathText = new GameObject("Text").AddComponent<UILabel>();
             deathText.transform.parent = panel.transform;
-            settings = Make<Inventory>("Settings", i => { i.dieGameObject = die; i.moreDiamondWindow = new GameObject("More Diamonds"); i.windows = new[] { die, i.moreDiamondWindow }; }, "Settings");
+            new GameObject("SDKService").AddComponent<SDKService>();
+            var offer = ShopTests.Make<LDChangeBuyGift>(g => g.GiftItems = new List<GiftItem> { ShopTests.Make<GiftItem>() });
+            settings = Make<Inventory>("Settings", i => { i.dieGameObject = die; i.chargeOptionWindow = new GameObject("Charge"); i.changeBuyGift = offer; i.windows = new[] { die, i.chargeOptionWindow }; }, "Settings");
             settings.GameMode();
 
             var bag = new GameObject("Inventory") { tag = "Inventory" };
@@ -252,7 +254,8 @@ public class BodiesTests : GameTest, System.IDisposable
 
         scene.player.SendMessage("UseReviveAmulet");
         Assert.True(scene.player.IsDead());
-        Assert.True(scene.settings.moreDiamondWindow.activeSelf);
+        Assert.True(scene.settings.chargeOptionWindow.activeSelf);
+        Assert.Equal(T.UI("Diamond is insufficient"), scene.settings.changeBuyGift.title.text);
 
         scene.collector.Collect("Revive Amulet");
         scene.player.SendMessage("UseReviveAmulet");

@@ -28,7 +28,7 @@ public class ShopTests : GameTest, IDisposable
     }
 
     /// <summary>A scene object with a T whose empty public component and object fields are filled, as a scene would wire them.</summary>
-    static T Make<T>(Action<T> wire = null) where T : MonoBehaviour
+    internal static T Make<T>(Action<T> wire = null) where T : MonoBehaviour
     {
         var go = new GameObject(typeof(T).Name);
         go.SetActive(false);
