@@ -57,6 +57,11 @@ partial class Program
         Console.WriteLine("debug level: " + Dbg.debugLevel + ", current order: " + LDGameState.CurrentOrder
             + ", server time fetched: " + LDGameState.hasGetServerTime);
         Console.WriteLine("frames run: " + Time.frameCount + ", game time: " + Time.time.ToString("F2") + " s");
+        // a script that throws: ErrorEye writes the exception to outLog.txt
+        var broken = new GameObject("Broken").AddComponent<Broken>();
+        Host.Run(2);
+        UnityEngine.Object.Destroy(broken);
+        Console.WriteLine("outLog.txt: " + File.ReadAllLines(Path.Combine(Application.persistentDataPath, "outLog.txt"))[0]);
 
         // the world: opened again on the next start, so the plank placed here is read back then
         Dbg.debugLevel = DEBUGLEVEL.WARNING;
@@ -520,6 +525,11 @@ partial class Program
         Host.Run(205);
         player.GetAttacked(-500);
         Console.WriteLine("Hardcore death: level " + (level + 1) + " -> " + (xp.curLvl + 1) + " (" + deathText.text.Split('\n')[0] + ")");
+    }
+
+    class Broken : MonoBehaviour
+    {
+        void Update() { throw new InvalidOperationException("a broken script"); }
     }
 
     static T New<T>(string name) where T : Component
