@@ -66,6 +66,33 @@ public class MeshingTests : GameTest
     }
 
     [Fact]
+    public void GrassSideTakesTheTopTextureOverAStepAndPlantsAreLitLikeFaces()
+    {
+        var blocks = new Block[32, 32, 32];
+        foreach (int i in Enumerable.Range(0, 32 * 32 * 32))
+            blocks[i / 1024, i / 32 % 32, i % 32] = new Block(BlockTypes.None, 0, new BlockLight(0, 0, 0, 15));
+        blocks[10, 10, 10] = new Block(BlockTypes.Sod);
+        blocks[10, 9, 11] = new Block(BlockTypes.Dirt); // below the grass's +z face
+        blocks[20, 10, 20] = new Block(BlockTypes.Wheat, 0, new BlockLight(0, 0, 0, 8));
+        var chunk = new Chunk(0, 0, 0, blocks, new RLE3D(32, 32, 32, (y, z, x) => blocks[x, y, z].id),
+            new RLE3D(32, 32, 32, (x, y, z) => blocks[x, y, z].id), null, new HashSet<Vector3i>(), null);
+        chunk.empty = false;
+        chunk.visibleSide = (ChunkSide)63;
+
+        var mesh = new Mesh();
+        new ChunkRendererRLE3().Render(chunk).ToMesh(mesh);
+
+        // a face's texture column is the high bits of its v; its normal's x, z plus one the low bits of red, blue
+        int[] quads = mesh.triangles;
+        int Texture(int dz) => quads.Where((v, q) => q % 4 == 0 && mesh.vertices[v].y == 10 && (mesh.colors32[v].b & 3) == dz + 1 && mesh.colors32[v].r % 4 == 1)
+            .Select(v => (int)mesh.uv[v].y >> 4).Single();
+        Assert.Equal(0, Texture(1));
+        Assert.Equal(1, Texture(-1));
+        // the wheat's two quads: sun 8 makes 8 * 16, as a face whose four corners have sun 8
+        Assert.All(quads.Where(v => mesh.vertices[v].x >= 20).Select(v => mesh.colors32[v].a), a => Assert.Equal(128, a));
+    }
+
+    [Fact]
     public void CameraRayThroughOpenAirFindsNoWall()
     {
         var at = new Vector3(8.5f, 62f, 8.5f);

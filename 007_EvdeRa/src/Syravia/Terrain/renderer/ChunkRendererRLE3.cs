@@ -261,7 +261,7 @@ namespace Syravia.Terrain.renderer {
 
         /// <summary>
         /// Draws two diagonal quads through the cell for plant-like blocks, lit flat by the block's
-        /// own light scaled by 16; faces 2 and 3 pick their textures.
+        /// own light scaled by 16 (four here, four in the builder); faces 2 and 3 pick their textures.
         /// </summary>
         public void drawCross(Chunk chunk, int x, int y, int z, BlockType type) {
             Block block = chunk[x, y, z];
@@ -271,7 +271,7 @@ namespace Syravia.Terrain.renderer {
             Vector3i v3 = new Vector3i(x + 1, y, z + 1);
             BlockLight light = block.light;
 
-            Color32 ul = new Color32((byte)(light.R << 4), (byte)(light.G << 4), (byte)(light.B << 4), (byte)(light.S << 4));
+            Color32 ul = new Color32((byte)(light.R << 2), (byte)(light.G << 2), (byte)(light.B << 2), (byte)(light.S << 2));
             Surface s = type.GetSurface(BlockTypes.None, 2);
             if (s == Surface.Unknown) {
                 s = type.GetSurface(chunk, x, y, z, 2);
