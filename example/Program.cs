@@ -67,8 +67,7 @@ partial class Program
         Dbg.debugLevel = DEBUGLEVEL.WARNING;
         var terrain = new GameObject("Terrain");
         var worlds = terrain.AddComponent<WorldManager>();
-        TerrainLoader.GlobalPersistence = worlds.List().Exists(w => w.name == "start") ? worlds.Load("start")
-            : new FSWorldPersistence(new DirectoryInfo(Path.Combine(Application.persistentDataPath, LDUtil.UserID, "worlds", "start")), "start");
+        TerrainLoader.GlobalPersistence = worlds.List().Exists(w => w.name == "start") ? worlds.Load("start") : worlds.Create("start", "start");
         var player = new GameObject("Player");
         player.transform.position = new Vector3(8, 60, 8);
         var loader = terrain.AddComponent<TerrainLoader>();
