@@ -71,6 +71,24 @@ public class ProtocolTests : GameTest, IDisposable
     }
 
     [Fact]
+    public void ShopBuyPaysTheConfigPriceFromTheHeldDiamondsAndIsRefusedWhenShort()
+    {
+        server.Data.User(1001).Diamonds = 100;
+        BSClient.getInstance().reconnect();
+        BaseUpCMD configUp = CmdMaker.getUpCmd(CmdMaker.CMD_Shop_RequestConfig);
+        Set(configUp, "userId", 1001);
+        MsgShop item = Ask<CMD_Shop_RequestConfigDown>(configUp).MsgShop_array.Find(m => m.name == "GiftBagMaterials");
+        Assert.Equal((60, 0), (item.price, item.costType));
+
+        BaseUpCMD buy = CmdMaker.getUpCmd(CmdMaker.CMD_Shop_BuyProduct);
+        Set(buy, "userId", 1001); Set(buy, "productName", item.name); Set(buy, "customOrderId", "c1"); Set(buy, "price", 1); Set(buy, "count", 1);
+        var bought = Ask<CMD_Shop_BuyProductDown>(buy);
+        Assert.Equal((1, 40, "GiftBagMaterials", "c1"), (bought.isOk, bought.curAmount, bought.productName, bought.customOrderId));
+        var refused = Ask<CMD_Shop_BuyProductDown>(buy);
+        Assert.Equal((0, 40), (refused.isOk, refused.curAmount));
+    }
+
+    [Fact]
     public void ClientConnectsPingsAndFetchesNewsAndMails()
     {
         server.Data.SendMail(1001, 0, "system", "Welcome", "hello", 100);
