@@ -98,6 +98,28 @@ public class CloudTests : GameTest, IDisposable
         Assert.Equal(new byte[] { 1, 2, 3 }, File.ReadAllBytes(Path.Combine(world, "level.data")));
     }
 
+    [Fact]
+    public void TheSyncMirrorsTheSignedInAccountsWorldsBothWays()
+    {
+        string store = Path.Combine(dataPath, "store", "sandbox", "worlds", "castle");
+        Environment.SetEnvironmentVariable("GAME_CLOUD_PATH", Path.Combine(dataPath, "store"));
+        LDUtil.UserID = "100001";
+        string world = Path.Combine(dataPath, "100001", "worlds", "castle");
+        Directory.CreateDirectory(world);
+        File.WriteAllBytes(Path.Combine(world, "level.data"), new byte[] { 1 });
+        Synchronize sync = Make<Synchronize>(s => { s.client = new GameObject("client").AddComponent<BoxitClient>(); s.fillLevel = new GameObject("fill").AddComponent<UIFilledSprite>(); s.indicator = new GameObject("busy"); });
+
+        sync.SendMessage("Sync");
+        StepUntil(() => sync.fillLevel.fillAmount == 1f);
+        Assert.Equal(new[] { "level.data" }, Directory.GetFiles(store).Select(Path.GetFileName));
+
+        Directory.Delete(world, true);
+        File.WriteAllBytes(Path.Combine(store, "level.data"), new byte[] { 2 });
+        sync.SendMessage("Sync");
+        StepUntil(() => sync.fillLevel.fillAmount == 1f && !sync.indicator.activeSelf);
+        Assert.Equal(new byte[] { 2 }, File.ReadAllBytes(Path.Combine(world, "level.data")));
+    }
+
     static PictureWindow Window()
     {
         var go = new GameObject("picture");

@@ -41,7 +41,8 @@ namespace Boxit
 	/// </summary>
 	public class BoxitClient : MonoBehaviour
 	{
-		/// <summary>The local folder that remote paths mirror when SyncFile has no metadata; persistentDataPath when unset.</summary>
+		/// <summary>The local folder that remote paths mirror when SyncFile has no metadata; when unset, the signed-in account's
+		/// folder (persistentDataPath/&lt;pref AccountID&gt;, as the game's sync maps remote paths), or persistentDataPath with none.</summary>
 		public string localRoot;
 		oAuthToken token;
 
@@ -89,7 +90,7 @@ namespace Boxit
 		{
 			return Run(() =>
 			{
-				string remote = Full(root, metadata != null ? metadata.Path : System.IO.Path.GetRelativePath(localRoot ?? Application.persistentDataPath, localPath));
+				string remote = Full(root, metadata != null ? metadata.Path : System.IO.Path.GetRelativePath(localRoot ?? System.IO.Path.Combine(Application.persistentDataPath, PlayerPrefs.GetString("AccountID", "")), localPath));
 				if (metadata != null && (!File.Exists(localPath) || File.GetLastWriteTimeUtc(localPath) < File.GetLastWriteTimeUtc(remote)))
 					Copy(remote, localPath);
 				else
