@@ -331,4 +331,39 @@ public class BodiesTests : GameTest, System.IDisposable
         Assert.NotNull(GameObject.Find("Stone(Clone)"));
         Assert.Null(GameObject.Find("Dirt(Clone)"));
     }
+
+    [Fact]
+    public void TheSaveKeepsThePlayersPlaceTiltAndTime_TheNextStartPutsThemBack()
+    {
+        for (int run = 0; run < 2; run++)
+        {
+            Host.Reset();
+            var playerObject = new GameObject("Player") { tag = "Player" };
+            playerObject.SetActive(false);
+            var loader = Make<TerrainLoader>("Terrain", t => t.player = playerObject.transform);
+            var rows = Make<StorageLockedRows>("Rows", r => { r.storage = r.gameObject.AddComponent<InventoryStorage>(); r.storageRows = new StorageLockedRows.StorageRow[0]; });
+            var save = playerObject.AddComponent<PlayerStateSave>();
+            save.terrain = loader;
+            save.time = new GameObject("Sky").AddComponent<DayTimeManager>();
+            save.inventory = Make<Inventory>("Settings", i => i.playerLockedRows = rows);
+            save.stats = playerObject.AddComponent<StatsCollector>();
+            save.playerSpawner = playerObject.AddComponent<TerrainAwareSpawner>();
+            save.playerSpawner.terrain = loader;
+            TouchControl.Tilt tilt = playerObject.AddComponent<TouchControl>().tilt;
+            playerObject.AddComponent<Experience>();
+            playerObject.SetActive(true);
+            Host.Run(3, 0.5f);
+            if (run == 0)
+            {
+                playerObject.transform.position = new Vector3(3, 70, 5);
+                tilt.calibrate = new Vector3(0.1f, 0.2f, 0.3f);
+                playerObject.BroadcastMessage("SaveCharacterData");
+                Host.Step(0.05f);
+                continue;
+            }
+            Assert.Equal(new Vector3(3, 70, 5), playerObject.transform.position);
+            Assert.Equal(new Vector3(0.1f, 0.2f, 0.3f), tilt.calibrate);
+            Assert.Equal(1.5f / 1200f, save.time.dayStart, 5);
+        }
+    }
 }
