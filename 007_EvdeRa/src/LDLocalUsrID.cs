@@ -31,8 +31,6 @@ public class LDLocalUsrID : MonoBehaviour
 			LDUtil.FoldersClearUp();
 			_path = Path.Combine(Application.persistentDataPath,LDUtil.UserID+"/worlds");
 		} else {
-			// Without a user id, this path adds a separator before "worlds", but the other methods
-			// in this class build it as persistentDataPath + "worlds" with no separator.
 			_path = Application.persistentDataPath+ "/worlds";
 		}
 		
@@ -80,7 +78,7 @@ public class LDLocalUsrID : MonoBehaviour
 		if (!string.IsNullOrEmpty (LDUtil.UserID)) {
 			path = Path.Combine (Application.persistentDataPath, LDUtil.UserID + "/worlds");
 		} else {
-			path = Application.persistentDataPath + "worlds";
+			path = Application.persistentDataPath + "/worlds";
 		}
 		string fileName = UserDataPrefs.GetInstance().GetWorldDataName();
 		if (!string.IsNullOrEmpty(fileName))
@@ -153,7 +151,7 @@ public class LDLocalUsrID : MonoBehaviour
 		if (!string.IsNullOrEmpty (LDUtil.UserID)) {
 			path = Path.Combine (Application.persistentDataPath, LDUtil.UserID + "/worlds");
 		} else {
-			path = Application.persistentDataPath + "worlds";
+			path = Application.persistentDataPath + "/worlds";
 		}
 		if (!Directory.Exists(path))
 		{
@@ -212,7 +210,7 @@ public class LDLocalUsrID : MonoBehaviour
 		{
 			path =Path.Combine(Application.persistentDataPath,LDUtil.UserID+"/worlds");
 		}else{
-			path = Application.persistentDataPath+ "worlds";
+			path = Application.persistentDataPath+ "/worlds";
 		}
 		
 		if (Directory.Exists (path))
@@ -230,7 +228,7 @@ public class LDLocalUsrID : MonoBehaviour
 		{
 			path =Path.Combine(Application.persistentDataPath,LDUtil.UserID+"/characters");
 		}else{
-			path = Application.persistentDataPath+ "characters";
+			path = Application.persistentDataPath+ "/characters";
 		}
 		
 		if (Directory.Exists (path))
