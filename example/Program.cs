@@ -159,15 +159,7 @@ partial class Program
         goblin.SetActive(false);
         goblin.transform.parent = mobs.transform;
         goblin.transform.position = new Vector3(75.5f, loader.world.GetEnvironment(new Vector3i(75, 0, 8), out yadj).height + 1.9f, 8.5f);
-        var health = goblin.AddComponent<Health>();
-        health.meshRender = goblin.AddComponent<MeshRenderer>();
-        health.nameLabel = goblin.AddComponent<UnityEngine.UI.Text>();
-        health.maxHealth = health.curHealth = 30;
-        health.allergies = new Allergy.Effect[0];
-        var ai = goblin.AddComponent<BehaviourController>();
-        ai.tree = "MOB_GoblinBehaviour";
-        ai.animation = goblin.AddComponent<Animation>();
-        goblin.GetComponent<AICharacterMotor>().movement.maxForwardSpeed = 3;
+        BehaviourController ai = Creature(goblin);
         goblin.SetActive(true);
         Vector3 from = goblin.transform.position;
         Host.Run(400);
@@ -529,6 +521,21 @@ partial class Program
     class Broken : MonoBehaviour
     {
         void Update() { throw new InvalidOperationException("a broken script"); }
+    }
+
+    // A creature as its prefab holds it: health 30 with a name label, and a goblin's behaviour tree.
+    static BehaviourController Creature(GameObject go)
+    {
+        var health = go.AddComponent<Health>();
+        health.meshRender = go.AddComponent<MeshRenderer>();
+        health.nameLabel = go.AddComponent<UnityEngine.UI.Text>();
+        health.maxHealth = health.curHealth = 30;
+        health.allergies = new Allergy.Effect[0];
+        var ai = go.AddComponent<BehaviourController>();
+        ai.tree = "MOB_GoblinBehaviour";
+        ai.animation = go.AddComponent<Animation>();
+        go.GetComponent<AICharacterMotor>().movement.maxForwardSpeed = 3;
+        return ai;
     }
 
     static T New<T>(string name) where T : Component

@@ -27,15 +27,7 @@ partial class Program
         // the wizard's prefab (an engine asset: a blank placeholder of that name) as the game's is: inactive until spawned, with health, a name label, a behaviour, a level
         var wizard = (GameObject)Resources.Load("MobsPrefabs/Wizard");
         wizard.SetActive(false);
-        var health = wizard.AddComponent<Health>();
-        health.meshRender = wizard.AddComponent<MeshRenderer>();
-        health.nameLabel = wizard.AddComponent<UnityEngine.UI.Text>();
-        health.maxHealth = health.curHealth = 30;
-        health.allergies = new Allergy.Effect[0];
-        var ai = wizard.AddComponent<BehaviourController>();
-        ai.tree = "MOB_GoblinBehaviour";
-        ai.animation = wizard.AddComponent<Animation>();
-        wizard.GetComponent<AICharacterMotor>().movement.maxForwardSpeed = 3;
+        Creature(wizard);
         wizard.AddComponent<MobLvl>();
         var spawner = new GameObject("MOBManager") { tag = "MOBManager" };
         var mobs = spawner.AddComponent<MOBManagement>();

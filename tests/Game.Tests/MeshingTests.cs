@@ -34,21 +34,34 @@ public class MeshingTests : GameTest
         Assert.True(done.Wait(120000));
     }
 
-    [Fact]
-    public void ChunkMeshMergesFacesWhereAirMeetsStoneLitByTheCellsInFront()
+    /// <summary>A chunk's cells, all air in full sun.</summary>
+    static Block[,,] Air()
     {
         var blocks = new Block[32, 32, 32];
         foreach (int i in Enumerable.Range(0, 32 * 32 * 32))
             blocks[i / 1024, i / 32 % 32, i % 32] = new Block(BlockTypes.None, 0, new BlockLight(0, 0, 0, 15));
-        blocks[10, 10, 10] = blocks[11, 10, 10] = new Block(BlockTypes.Rock);
-        blocks[12, 10, 10] = new Block(BlockTypes.None, 0, BlockLight.DARK);
+        return blocks;
+    }
+
+    /// <summary>The mesh of a chunk at the origin holding these cells, every side visible.</summary>
+    static Mesh Render(Block[,,] blocks)
+    {
         var chunk = new Chunk(0, 0, 0, blocks, new RLE3D(32, 32, 32, (y, z, x) => blocks[x, y, z].id),
             new RLE3D(32, 32, 32, (x, y, z) => blocks[x, y, z].id), null, new HashSet<Vector3i>(), null);
         chunk.empty = false;
         chunk.visibleSide = (ChunkSide)63;
-
         var mesh = new Mesh();
         new ChunkRendererRLE3().Render(chunk).ToMesh(mesh);
+        return mesh;
+    }
+
+    [Fact]
+    public void ChunkMeshMergesFacesWhereAirMeetsStoneLitByTheCellsInFront()
+    {
+        Block[,,] blocks = Air();
+        blocks[10, 10, 10] = blocks[11, 10, 10] = new Block(BlockTypes.Rock);
+        blocks[12, 10, 10] = new Block(BlockTypes.None, 0, BlockLight.DARK);
+        Mesh mesh = Render(blocks);
 
         // ten stone faces meet air; the two cells' faces on each side merge into one quad
         int[] quads = mesh.triangles;
@@ -68,19 +81,11 @@ public class MeshingTests : GameTest
     [Fact]
     public void GrassSideTakesTheTopTextureOverAStepAndPlantsAreLitLikeFaces()
     {
-        var blocks = new Block[32, 32, 32];
-        foreach (int i in Enumerable.Range(0, 32 * 32 * 32))
-            blocks[i / 1024, i / 32 % 32, i % 32] = new Block(BlockTypes.None, 0, new BlockLight(0, 0, 0, 15));
+        Block[,,] blocks = Air();
         blocks[10, 10, 10] = new Block(BlockTypes.Sod);
         blocks[10, 9, 11] = new Block(BlockTypes.Dirt); // below the grass's +z face
         blocks[20, 10, 20] = new Block(BlockTypes.Wheat, 0, new BlockLight(0, 0, 0, 8));
-        var chunk = new Chunk(0, 0, 0, blocks, new RLE3D(32, 32, 32, (y, z, x) => blocks[x, y, z].id),
-            new RLE3D(32, 32, 32, (x, y, z) => blocks[x, y, z].id), null, new HashSet<Vector3i>(), null);
-        chunk.empty = false;
-        chunk.visibleSide = (ChunkSide)63;
-
-        var mesh = new Mesh();
-        new ChunkRendererRLE3().Render(chunk).ToMesh(mesh);
+        Mesh mesh = Render(blocks);
 
         // a face's texture column is the high bits of its v; its normal's x, z plus one the low bits of red, blue
         int[] quads = mesh.triangles;
