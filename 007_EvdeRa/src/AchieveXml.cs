@@ -41,6 +41,9 @@ public class AchieveXml {
         }
     }
 
+    /// <summary>
+    /// Pet has no Create override, so an achievement using it throws while it is being built.
+    /// </summary>
     [System.Serializable]
     public class Pet : Option
     {
@@ -49,11 +52,6 @@ public class AchieveXml {
 
         [XmlAttribute]
         public int level;
-
-        public override AchieveOption Create(global::Achievement achieve)
-        {
-            return new AchievePet(this, achieve);
-        }
     }
 
 

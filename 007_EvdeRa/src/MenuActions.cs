@@ -32,7 +32,7 @@ public class MenuActions : MonoBehaviour
 		onConfirm = onOK;
 	}
 
-	/// <summary>Creates the world named in worldName (a new random seed), paid with cost diamonds, and makes it the world to play.</summary>
+	/// <summary>Creates the world named in worldName (a new random seed) and makes it the world to play; the caller (LDUnlock) has paid cost.</summary>
 	public void createWorld(int cost)
 	{
 		worldManager.Create(worldName.text, UnityEngine.Random.Range(0, int.MaxValue).ToString());

@@ -139,7 +139,7 @@ public class Synchronize : MonoBehaviour {
 			MetaData metadata = deltaQ.Dequeue();
 			
 			// The leading slash is removed so Path.Combine does not treat the remote path as
-			// rooted and drop persistentDataPath.
+			// rooted and drop localRoot.
 			string localRoot = string.IsNullOrEmpty(LDUtil.UserID) ? Application.persistentDataPath : Path.Combine(Application.persistentDataPath, LDUtil.UserID);
 			string localDir = Path.Combine(localRoot, metadata.Path.Remove(0, 1));
 			if(!IsUnderFolder(localDir, localRoot)) continue;

@@ -3,7 +3,6 @@ using UnityEngine;
 
 public class UIDraggablePanel : MonoBehaviour
 {
-    public UIScrollBar horizontalScrollBar;
     public UIScrollBar verticalScrollBar;
 
     /// <summary>Fits the bars to the panel's content (nothing is drawn here, so the bars keep their values).</summary>

@@ -1,8 +1,7 @@
 // Stand-in for NGUI's UIGrid: lays its children out in cells of a fixed size.
-using System.Collections.Generic;
 using UnityEngine;
 
-public class UIGrid : MonoBehaviour
+public class UIGrid : UILayout
 {
     public enum Arrangement { Horizontal, Vertical }
 
@@ -10,25 +9,11 @@ public class UIGrid : MonoBehaviour
     public int maxPerLine = 0;
     public float cellWidth = 200f;
     public float cellHeight = 200f;
-    public bool sorted = false;
-    public bool hideInactive = true;
-    public bool repositionNow = false;
 
-    void Start() { Reposition(); }
-
-    void Update()
+    public override void Reposition()
     {
-        if (repositionNow) { repositionNow = false; Reposition(); }
-    }
-
-    public void Reposition()
-    {
-        var children = new List<Transform>();
-        foreach (Transform t in transform)
-            if (!hideInactive || t.gameObject.activeSelf) children.Add(t);
-        if (sorted) children.Sort((a, b) => string.CompareOrdinal(a.name, b.name));
         int x = 0, y = 0;
-        foreach (Transform t in children)
+        foreach (Transform t in Children())
         {
             float depth = t.localPosition.z;
             t.localPosition = arrangement == Arrangement.Horizontal ?

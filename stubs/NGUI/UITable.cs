@@ -1,34 +1,19 @@
 // Stand-in for NGUI's UITable: lays its children out in rows, each as large as the widgets it holds.
-using System.Collections.Generic;
 using UnityEngine;
 
-public class UITable : MonoBehaviour
+public class UITable : UILayout
 {
     public enum Direction { Down, Up }
 
     public int columns = 0;
     public Direction direction = Direction.Down;
     public Vector2 padding = Vector2.zero;
-    public bool sorted = false;
-    public bool hideInactive = true;
-    public bool repositionNow = false;
 
-    void Start() { Reposition(); }
-
-    void LateUpdate()
+    public override void Reposition()
     {
-        if (repositionNow) { repositionNow = false; Reposition(); }
-    }
-
-    public void Reposition()
-    {
-        var children = new List<Transform>();
-        foreach (Transform t in transform)
-            if (!hideInactive || t.gameObject.activeSelf) children.Add(t);
-        if (sorted) children.Sort((a, b) => string.CompareOrdinal(a.name, b.name));
         float xOffset = 0f, yOffset = 0f, rowHeight = 0f;
         int x = 0;
-        foreach (Transform t in children)
+        foreach (Transform t in Children())
         {
             Vector3 min, max;
             Bounds(t, out min, out max);

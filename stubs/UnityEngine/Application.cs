@@ -27,10 +27,8 @@ namespace UnityEngine
                 return path;
             }
         }
-        public static string temporaryCachePath { get { string p = Path.Combine(persistentDataPath, "cache"); Directory.CreateDirectory(p); return p; } }
         public static string dataPath { get { return persistentDataPath; } }
         public static RuntimePlatform platform = RuntimePlatform.LinuxPlayer;
-        public static bool isEditor { get { return platform == RuntimePlatform.WindowsEditor || platform == RuntimePlatform.OSXEditor; } }
         public static bool isPlaying = true;
         public static bool isMobilePlatform { get { return platform == RuntimePlatform.Android || platform == RuntimePlatform.IPhonePlayer; } }
         public static string loadedLevelName { get; internal set; } = "";
@@ -49,7 +47,6 @@ namespace UnityEngine
             op.isDone = true;
             return op;
         }
-        public static void Quit() { }
 
         public static void RegisterLogCallback(LogCallback handler) { registered = handler; }
         public static void RegisterLogCallbackThreaded(LogCallback handler) { registered = handler; }

@@ -7,7 +7,6 @@ namespace UnityEngine
 
     public static class Debug
     {
-        public static bool isDebugBuild = true;
         static void Write(object message, LogType type, string stackTrace)
         {
             string text = message == null ? "Null" : message.ToString();

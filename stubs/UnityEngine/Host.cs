@@ -14,7 +14,6 @@ namespace UnityEngine
         static readonly List<KeyValuePair<Object, float>> pendingDestroy = new List<KeyValuePair<Object, float>>();
         static readonly Dictionary<(Type, string), MethodInfo> methodCache = new Dictionary<(Type, string), MethodInfo>();
         internal static readonly Stopwatch Clock = Stopwatch.StartNew();
-        internal static float levelLoadTime;
         internal static bool endOfFrame;
         internal static string pendingLevel;
 
@@ -72,7 +71,6 @@ namespace UnityEngine
             pendingDestroy.Clear();
             pendingLevel = null;
             Time.time = 0f; Time.frameCount = 0; Time.deltaTime = 0f;
-            levelLoadTime = 0f;
             PlayerPrefs.Reload();
         }
 
@@ -202,7 +200,6 @@ namespace UnityEngine
             pendingLevel = null;
             foreach (GameObject go in objects.ToArray())
                 if (!go.destroyed && go.transform.parent == null && !go.dontDestroyOnLoad) DestroyNow(go);
-            levelLoadTime = Time.time;
             foreach (MonoBehaviour mb in Running()) Invoke(mb, "OnLevelWasLoaded", Application.loadedLevel, true);
         }
 

@@ -18,7 +18,6 @@ namespace UnityEngine
             IEnumerator routine = Host.Invoke(this, methodName, value, true) as IEnumerator;
             return routine == null ? null : Host.StartCoroutine(this, routine, methodName);
         }
-        public Coroutine StartCoroutine_Auto(IEnumerator routine) { return StartCoroutine(routine); }
         public void StopCoroutine(string methodName) { coroutines.RemoveAll(c => c.methodName == methodName && c.Stop()); }
         public void StopCoroutine(IEnumerator routine) { coroutines.RemoveAll(c => c.routine == routine && c.Stop()); }
         public void StopCoroutine(Coroutine routine) { coroutines.RemoveAll(c => c == routine && c.Stop()); }

@@ -9,7 +9,6 @@ namespace UnityEngine
         public static float timeScale = 1f;
         public static int frameCount { get; internal set; }
         public static float realtimeSinceStartup { get { return (float)Host.Clock.Elapsed.TotalSeconds; } }
-        public static float timeSinceLevelLoad { get { return time - Host.levelLoadTime; } }
         public static float unscaledDeltaTime { get; internal set; }
     }
 }

@@ -1,11 +1,8 @@
 using System;
-using System.Collections;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
-using System.Threading;
 using Server;
 using UnityEngine;
 using Xunit;
@@ -31,40 +28,6 @@ public class AccountsTests : GameTest, IDisposable
         Application.logMessageReceived -= Log;
         server.Stop();
         base.Dispose();
-    }
-
-    static void StepUntil(Func<bool> done)
-    {
-        for (int i = 0; i < 1500 && !done(); i++) { Host.Step(0.05f); Thread.Sleep(10); }
-        Assert.True(done());
-    }
-
-    /// <summary>A scene object with a T whose empty public fields (objects, components, lists of 5) are filled, as a scene would wire them.</summary>
-    static T Make<T>(Action<T> wire = null) where T : MonoBehaviour
-    {
-        var go = new GameObject(typeof(T).Name);
-        go.SetActive(false);
-        T c = go.AddComponent<T>();
-        if (wire != null) wire(c);
-        foreach (FieldInfo f in typeof(T).GetFields(BindingFlags.Public | BindingFlags.Instance))
-            if (f.GetValue(c) == null) f.SetValue(c, New(f.FieldType, f.Name));
-        go.SetActive(true);
-        return c;
-    }
-
-    static object New(Type t, string name)
-    {
-        if (t == typeof(GameObject)) return new GameObject(name);
-        if (t.IsGenericType && t.GetGenericTypeDefinition() == typeof(List<>))
-        {
-            var list = (IList)Activator.CreateInstance(t);
-            for (int i = 0; i < 5 && New(t.GetGenericArguments()[0], name + i) is object item; i++) list.Add(item);
-            return list;
-        }
-        if (!typeof(Component).IsAssignableFrom(t) || t.IsAbstract) return null;
-        Component c = new GameObject(name).AddComponent(t);
-        if (c is UIInput input) input.label = new GameObject(name + "Label").AddComponent<UILabel>();
-        return c;
     }
 
     [Fact]

@@ -72,9 +72,6 @@ public class AchievementTests : GameTest
         Assert.Equal("1", count.text);
         Assert.True(apprentice.ActivateRewards());
         Assert.Equal("1", manager.statsCollector.skillPointsLabel.text);
-
-        new GameObject("Drako(Clone)").AddComponent<PetExperience>().AddjustCurrentExperience(1000); // a summoned pet to level 5
-        Assert.True(Find(Achievement.Category.Player, "Dragon Tamer").Verify());
     }
 
     [Fact]

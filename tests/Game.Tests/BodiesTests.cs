@@ -20,17 +20,6 @@ public class BodiesTests : GameTest, System.IDisposable
         Dispose();
     }
 
-    /// <summary>A component on an object that wakes once setup has filled its fields, as the editor would have.</summary>
-    static T Make<T>(string name, System.Action<T> setup, string tag = "Untagged") where T : Component
-    {
-        var go = new GameObject(name) { tag = tag };
-        go.SetActive(false);
-        T component = go.AddComponent<T>();
-        setup(component);
-        go.SetActive(true);
-        return component;
-    }
-
     static CharacterAttributeScaled Scaled(string name, int max)
     {
         var attribute = new GameObject(name).AddComponent<CharacterAttributeScaled>();

@@ -3,7 +3,6 @@ using System.Collections;
 using System.IO;
 using System.IO.Compression;
 using System.Linq;
-using System.Threading;
 using Boxit;
 using Server;
 using UnityEngine;
@@ -20,23 +19,6 @@ public class CloudTests : GameTest, IDisposable
         UmengShare.statusCode = UmengShare.NotShared;
         Environment.SetEnvironmentVariable("GAME_SERVER_URL", null);
         base.Dispose();
-    }
-
-    static void StepUntil(Func<bool> done)
-    {
-        for (int i = 0; i < 300 && !done(); i++) { Host.Step(0.05f); Thread.Sleep(5); }
-        Assert.True(done());
-    }
-
-    /// <summary>A scene object with a T, wired before it is enabled.</summary>
-    static T Make<T>(Action<T> wire) where T : MonoBehaviour
-    {
-        var go = new GameObject(typeof(T).Name);
-        go.SetActive(false);
-        T c = go.AddComponent<T>();
-        wire(c);
-        go.SetActive(true);
-        return c;
     }
 
     static GameObject Row(UITable table, string name)

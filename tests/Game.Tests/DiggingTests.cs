@@ -23,17 +23,6 @@ public class DiggingTests : GameTest
         return world;
     }
 
-    /// <summary>A component on an object that wakes once setup has filled its fields, as the editor would have.</summary>
-    static T Make<T>(string name, System.Action<T> setup) where T : Component
-    {
-        var go = new GameObject(name);
-        go.SetActive(false);
-        T component = go.AddComponent<T>();
-        setup(component);
-        go.SetActive(true);
-        return component;
-    }
-
     [Fact]
     public void HeldDiggerBreaksTheStoneInFrontDropsItAndAwardsExperience()
     {

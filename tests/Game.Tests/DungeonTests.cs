@@ -32,12 +32,6 @@ public class DungeonTests : GameTest, IDisposable
         base.Dispose();
     }
 
-    static void StepUntil(Func<bool> done)
-    {
-        for (int i = 0; i < 300 && !done(); i++) { Host.Step(0.05f); System.Threading.Thread.Sleep(10); }
-        Assert.True(done());
-    }
-
     [Fact]
     public void DungeonEntryHeartbeatsAndTimeOutBackToTheMainWorld()
     {

@@ -6,17 +6,6 @@ using Xunit;
 
 public class ItemsTests : GameTest
 {
-    /// <summary>A component on an object that wakes once setup has filled its fields, as the editor would have.</summary>
-    static T Make<T>(string name, Action<T> setup = null) where T : Component
-    {
-        var go = new GameObject(name);
-        go.SetActive(false);
-        T component = go.AddComponent<T>();
-        if (setup != null) setup(component);
-        go.SetActive(true);
-        return component;
-    }
-
     static InventoryCollector Bag(int size)
     {
         new GameObject("Items").AddComponent<InvDatabase>();

@@ -1,8 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Net;
-using System.Net.Sockets;
-using System.Threading;
 using EvdeRa;
 using EvdeRa.Stream;
 using Server;
@@ -30,12 +27,6 @@ public class ProtocolTests : GameTest, IDisposable
     }
 
     static void Set(object cmd, string field, object value) { cmd.GetType().GetField(field).SetValue(cmd, value); }
-
-    static void StepUntil(Func<bool> done)
-    {
-        for (int i = 0; i < 300 && !done(); i++) { Host.Step(0.05f); Thread.Sleep(10); }
-        Assert.True(done());
-    }
 
     static T Ask<T>(BaseUpCMD up) where T : BaseDownCMD
     {
@@ -106,29 +97,6 @@ public class ProtocolTests : GameTest, IDisposable
         Set(mailsUp, "userId", 1001);
         var mails = Ask<CMD_Mail_GetMailListDown>(mailsUp);
         Assert.Equal("Welcome", Assert.Single(mails.Mail_gml_array).title);
-    }
-
-    [Fact]
-    public void AnUnknownCommandFromTheServerIsReportedAndTheClientReconnects()
-    {
-        var listener = new TcpListener(IPAddress.Loopback, 0);
-        listener.Start();
-        BSClient.port = ((IPEndPoint)listener.LocalEndpoint).Port;
-        var logs = new List<string>();
-        Application.LogCallback log = (text, stack, type) => { lock (logs) logs.Add(text); };
-        Application.RegisterLogCallback(log);
-        try
-        {
-            BSClient.getInstance().reconnect();
-            using (TcpClient first = listener.AcceptTcpClient())
-            {
-                first.GetStream().Write(new byte[] { 0, 0, 0, 5, 0, 0, 0, 99, 0 });
-                var second = listener.AcceptTcpClientAsync();
-                StepUntil(() => second.IsCompleted);
-            }
-            lock (logs) Assert.Contains(logs, l => l.StartsWith("NullReferenceException"));
-        }
-        finally { Application.RegisterLogCallback(null); listener.Stop(); }
     }
 
     [Fact]

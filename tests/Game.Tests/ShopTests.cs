@@ -27,20 +27,6 @@ public class ShopTests : GameTest, IDisposable
         base.Dispose();
     }
 
-    /// <summary>A scene object with a T whose empty public component and object fields are filled, as a scene would wire them.</summary>
-    internal static T Make<T>(Action<T> wire = null) where T : MonoBehaviour
-    {
-        var go = new GameObject(typeof(T).Name);
-        go.SetActive(false);
-        T c = go.AddComponent<T>();
-        if (wire != null) wire(c);
-        foreach (FieldInfo f in typeof(T).GetFields(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance))
-            if ((f.IsPublic || f.IsDefined(typeof(SerializeField))) && f.GetValue(c) == null && (f.FieldType == typeof(GameObject) || typeof(Component).IsAssignableFrom(f.FieldType) && !f.FieldType.IsAbstract))
-                f.SetValue(c, f.FieldType == typeof(GameObject) ? new GameObject(f.Name) : (object)new GameObject(f.Name).AddComponent(f.FieldType));
-        go.SetActive(true);
-        return c;
-    }
-
     static InventoryCollector Bag()
     {
         new GameObject("Items").AddComponent<InvDatabase>();

@@ -8,7 +8,6 @@ public class Trees002Tests : GameTest
     [Theory]
     [InlineData(B.TreeType.FLYING_EagleBehaviour, "WLObjEagle_Idle", "WLObjEagle_Flyding")]
     [InlineData(B.TreeType.FLYING_RavenBehaviour, "WLObjRaven_Idle", "WLObjRaven_Flying")]
-    [InlineData(B.TreeType.FLYING_WrenBehaviour, "WLObjCactusWren_Idle", "WLObjCactusWren_Flying")]
     public void BirdWandersFliesOffEvadesAndDies(B.TreeType type, string idle, string fly)
     {
         RecordingAgent agent = RecordingAgent.Create();

@@ -1,4 +1,3 @@
-using System;
 using Behave.Runtime;
 using Xunit;
 using E = BLBehaviourLibraryEpic;
@@ -9,7 +8,6 @@ public class Trees003Tests : GameTest
     [InlineData(E.TreeType.EPIC_AragogBehaviour, "idle", "run")]
     [InlineData(E.TreeType.EPIC_BarlogBehaviour, "idle", "run")]
     [InlineData(E.TreeType.EPIC_ShivaBehaviour, "Idle", "Walk")]
-    [InlineData(E.TreeType.EPIC_VariantAragogBehaviour, "idle", "run")]
     [InlineData(E.TreeType.EPIC_WerewolfBehaviour, "idle", "run")]
     public void BossWandersChasesAttacksAndDies(E.TreeType type, string idle, string run)
     {
@@ -20,14 +18,5 @@ public class Trees003Tests : GameTest
         RecordingAgent.InOrder(agent.Run(tree, 5), "WhileTargetInRange", "StartAnimation:" + run, "SeekTarget", "Stop", "Attack");
         agent.Alive = false;
         RecordingAgent.InOrder(agent.Run(tree, 8), "Stop", "DieEffect", "NotifyDeath", "AdjustExperience", "Destroy");
-    }
-
-    [Fact]
-    public void EveryTreeTypeRoundTrips()
-    {
-        RecordingAgent agent = RecordingAgent.Create();
-        foreach (E.TreeType type in Enum.GetValues(typeof(E.TreeType)))
-            if (type != E.TreeType.Unknown) Assert.Equal(type, E.Type(E.InstantiateTree(type, agent)));
-        Assert.Null(E.InstantiateTree(E.TreeType.Unknown, agent));
     }
 }

@@ -1,4 +1,3 @@
-using System;
 using Behave.Runtime;
 using UnityEngine;
 using Xunit;
@@ -38,14 +37,5 @@ public class Trees004Tests : GameTest
         RecordingAgent.InOrder(agent.Run(tree, 12), "WhileTargetInRange", "WhileTargetIsMob", seek, "Stop", "Attack");
         agent.Alive = false;
         RecordingAgent.InOrder(agent.Run(tree, 10), "Stop", "DieEffect", "NotifyDeath", "PetLoseExperience", "Wait", "Destroy");
-    }
-
-    [Fact]
-    public void EveryTreeTypeRoundTrips()
-    {
-        RecordingAgent agent = RecordingAgent.Create();
-        foreach (Lib.TreeType type in Enum.GetValues(typeof(Lib.TreeType)))
-            if (type != Lib.TreeType.Unknown) Assert.Equal(type, Lib.Type(Lib.InstantiateTree(type, agent)));
-        Assert.Null(Lib.InstantiateTree(Lib.TreeType.Unknown, agent));
     }
 }

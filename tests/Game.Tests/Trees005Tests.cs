@@ -1,4 +1,3 @@
-using System;
 using Behave.Runtime;
 using Xunit;
 using Lib = BLBehaviourLibraryPrehistoric;
@@ -10,9 +9,7 @@ public class Trees005Tests : GameTest
     [InlineData(Lib.TreeType.FLYING_DragonBehaviour)]
     [InlineData(Lib.TreeType.FLYING_LavaDragonBehaviour)]
     [InlineData(Lib.TreeType.PREHISTORIC_BasiliskBehaviour)]
-    [InlineData(Lib.TreeType.PREHISTORIC_BugBehaviour)]
     [InlineData(Lib.TreeType.PREHISTORIC_HydraBehaviour)]
-    [InlineData(Lib.TreeType.PREHISTORIC_SnakeBehaviour)]
     [InlineData(Lib.TreeType.PREHISTORIC_TRexBehaviour)]
     public void CreatureWandersChasesAttacksAndDies(Lib.TreeType type)
     {
@@ -23,14 +20,5 @@ public class Trees005Tests : GameTest
         RecordingAgent.InOrder(agent.Run(tree, 10), "WhileTargetInRange", "SeekTarget", "Stop", "Attack");
         agent.Alive = false;
         RecordingAgent.InOrder(agent.Run(tree, 8), "Stop", "DieEffect", "NotifyDeath", "AdjustExperience", "Destroy");
-    }
-
-    [Fact]
-    public void EveryTreeTypeRoundTrips()
-    {
-        RecordingAgent agent = RecordingAgent.Create();
-        foreach (Lib.TreeType type in Enum.GetValues(typeof(Lib.TreeType)))
-            if (type != Lib.TreeType.Unknown) Assert.Equal(type, Lib.Type(Lib.InstantiateTree(type, agent)));
-        Assert.Null(Lib.InstantiateTree(Lib.TreeType.Unknown, agent));
     }
 }

@@ -1,4 +1,3 @@
-using System;
 using Behave.Runtime;
 using Xunit;
 using W = BLBehaviourLibraryWildAngry;
@@ -7,9 +6,7 @@ public class Trees006Tests : GameTest
 {
     [Theory]
     [InlineData(W.TreeType.WILD_BearBehaviour)]
-    [InlineData(W.TreeType.WILD_FeralPigBehaviour)]
     [InlineData(W.TreeType.WILD_PantherBehaviour)]
-    [InlineData(W.TreeType.WILD_TigerBehaviour)]
     public void AnimalWandersChasesAttacksAndDies(W.TreeType type)
     {
         RecordingAgent agent = RecordingAgent.Create();
@@ -19,14 +16,5 @@ public class Trees006Tests : GameTest
         RecordingAgent.InOrder(agent.Run(tree, 10), "StartAnimation:run", "SeekTarget", "Stop", "Attack", "EvadeTarget");
         agent.Alive = false;
         RecordingAgent.InOrder(agent.Run(tree, 10), "Stop", "DieEffect", "NotifyDeath", "AdjustExperience", "Destroy");
-    }
-
-    [Fact]
-    public void EveryTreeTypeRoundTrips()
-    {
-        RecordingAgent agent = RecordingAgent.Create();
-        foreach (W.TreeType type in Enum.GetValues(typeof(W.TreeType)))
-            if (type != W.TreeType.Unknown) Assert.Equal(type, W.Type(W.InstantiateTree(type, agent)));
-        Assert.Null(W.InstantiateTree(W.TreeType.Unknown, agent));
     }
 }

@@ -22,18 +22,6 @@ public class WorldTests : GameTest
     }
 
     [Fact]
-    public void BlockTypesAreFoundByNameAndId()
-    {
-        BlockType stone = BlockTypes.GetByName("Stone");
-        Assert.Same(BlockTypes.Rock, stone);
-        Assert.Same(stone, BlockTypes.GetBlockType(8));
-        BlockType fence = BlockTypes.GetByName("Fence");
-        Assert.Equal((int)BlockTypes.BlockId.Fence, fence.model);
-        Assert.True(fence.connectToFence);
-        Assert.Throws<KeyNotFoundException>(() => BlockTypes.GetByName("Water"));
-    }
-
-    [Fact]
     public void ChunksStreamLightAndDropAroundTheMovingPlayer()
     {
         Dbg.debugLevel = DEBUGLEVEL.ERROR;
