@@ -39,7 +39,7 @@ public class DownloadWorld : MonoBehaviour {
 	private string[] localCharacterArray;
 
 	void OnEnable(){
-		pathBasicStr = Application.persistentDataPath;
+		pathBasicStr = string.IsNullOrEmpty(LDUtil.UserID) ? Application.persistentDataPath : Path.Combine(Application.persistentDataPath, LDUtil.UserID);
 		downloadFilePath = Path.Combine(pathBasicStr, "download.zip");
 		localCharacterArray = CharPrefs.GetCharacters().ToArray();
 		if(AccountModel.GetInstance().IsLogin)
@@ -301,13 +301,14 @@ public class DownloadWorld : MonoBehaviour {
 				downloadStatusEnum = DownloadStatusEnum.Error_NetError;
 				return;
 			}
-			string charDir = Path.Combine(Application.persistentDataPath, "characters");
+			string charDir = Path.Combine(pathBasicStr, "characters");
 			string charFile = Path.Combine(charDir, AccountModel.GetInstance().serverCharacterList[downloadIndex] + ".chr");
 			if(!IsInsideFolder(charDir, charFile))
 			{
 				downloadStatusEnum = DownloadStatusEnum.Error_NetError;
 				return;
 			}
+			Directory.CreateDirectory(charDir);
 			FileInfo fi = new FileInfo(charFile);
 			if(fi.Exists)
 			{

@@ -186,7 +186,7 @@ namespace Server
                     .Select(p => worlds ? p[1] : p[1].Substring(0, p[1].Length - 4)).Distinct().Take(5).ToList();
         }
 
-        // A world of the backup as a zip of its own (entries relative to its folder), or a character's .chr file; index counts from 1.
+        // A world of the backup as a zip of its own (entries relative to its folder, each with its own time, so every build has the same bytes and MD5), or a character's .chr file; index counts from 1.
         static byte[] Part(User u, bool world, int index)
         {
             List<string> names = u == null ? new List<string>() : Names(u, world);
@@ -202,7 +202,11 @@ namespace Server
                 string prefix = "worlds/" + names[index - 1] + "/";
                 using (var part = new ZipArchive(result, ZipArchiveMode.Create, true))
                     foreach (ZipArchiveEntry e in zip.Entries.Where(e => e.FullName.StartsWith(prefix)))
-                        using (Stream from = e.Open(), to = part.CreateEntry(e.FullName.Substring(prefix.Length)).Open()) from.CopyTo(to);
+                    {
+                        ZipArchiveEntry copy = part.CreateEntry(e.FullName.Substring(prefix.Length));
+                        copy.LastWriteTime = e.LastWriteTime;
+                        using (Stream from = e.Open(), to = copy.Open()) from.CopyTo(to);
+                    }
             }
             return result.ToArray();
         }

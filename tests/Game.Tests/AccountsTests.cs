@@ -176,6 +176,7 @@ public class AccountsTests : GameTest, IDisposable
         StepUntil(() => AccountSystem.IsLogin && LDTimeManager._instance != null);
         Directory.CreateDirectory(Path.Combine(dataPath, "100001/worlds/home"));
         File.WriteAllBytes(Path.Combine(dataPath, "100001/worlds/home/chunk.dat"), Enumerable.Range(0, 5000).Select(i => (byte)(i * i)).ToArray());
+        File.WriteAllText(Path.Combine(dataPath, "100001/worlds/home/seed.txt"), "1");
         Directory.CreateDirectory(Path.Combine(dataPath, "100001/characters"));
         File.WriteAllText(Path.Combine(dataPath, "100001/characters/Hero.chr"), "Current Level\t7");
         SyncProfile sync = Make<SyncProfile>(s =>
@@ -215,15 +216,25 @@ public class AccountsTests : GameTest, IDisposable
     public void OneWorldOfTheCloudBackupIsDownloaded()
     {
         UploadedSaves();
+        string world = Path.Combine(dataPath, "100001/worlds/home/chunk.dat");
+        byte[] uploaded = File.ReadAllBytes(world);
+        Directory.Delete(Path.Combine(dataPath, "100001/worlds/home"), true);
+        Directory.Delete(Path.Combine(dataPath, "100001/characters"), true);
         bool listed = false;
         AccountModel.GetInstance().Login(() => listed = true, null);
-        StepUntil(() => listed && AccountModel.GetInstance().serverWorldList[0] == "home");
+        StepUntil(() => listed && AccountModel.GetInstance().serverWorldList[0] == "home" && AccountModel.GetInstance().serverCharacterList[0] == "Hero");
         DownloadWorld download = Make<DownloadWorld>();
         download.downloadBtns[0].transform.parent = new GameObject("0").transform;
+        download.downloadCharacterBtns[0].transform.parent = new GameObject("0").transform;
 
         download.SendMessage("DownloadBtnClick", download.downloadBtns[0]);
         StepUntil(() => download.downloadStatusTitle.text == "下载成功");
-        Assert.Equal(File.ReadAllBytes(Path.Combine(dataPath, "100001/worlds/home/chunk.dat")), File.ReadAllBytes(Path.Combine(dataPath, "worlds/home/chunk.dat")));
+        Assert.Equal(uploaded, File.ReadAllBytes(world));
+        Assert.Contains(download.worldManager.List(), w => w.name == "home");
+        download.SendMessage("DownloadCharacterBtnClick", download.downloadCharacterBtns[0]);
+        StepUntil(() => download.downloadStatusTitle.text == "下载成功");
+        PlayerPrefs.SetString("DefaultCharacter", "Hero");
+        Assert.Equal(7, CharPrefs.Current().GetInt("Current Level"));
     }
 
     [Theory]
