@@ -473,6 +473,7 @@ partial class Program
 
         go.AddComponent<CharacterMotor>();
         go.AddComponent<AABBCharacterController>();
+        go.AddComponent<TerrainAwareSpawner>().terrain = loader;
         var xp = go.AddComponent<Experience>();
         var player = go.AddComponent<PlayerHealth>();
         player.allergies = new Allergy.Effect[0];
@@ -516,6 +517,8 @@ partial class Program
         Host.Run(205);
         player.GetAttacked(-500);
         Console.WriteLine("Hardcore death: level " + (level + 1) + " -> " + (xp.curLvl + 1) + " (" + deathText.text.Split('\n')[0] + ")");
+        player.SendMessage("RespawnPlayer");
+        Console.WriteLine("free respawn: dead " + player.IsDead() + ", stands at " + go.transform.position + ", the world's starting place (no bed has set a spawn point)");
     }
 
     class Broken : MonoBehaviour

@@ -1,3 +1,4 @@
+using Syravia.MathLib;
 using UnityEngine;
 
 /// <summary>
@@ -23,5 +24,31 @@ public class TerrainAwareSpawner : MonoBehaviour
 	public void SaveLastPos()
 	{
 		terrain.world.persistence.Save("last.pos", transform.position);
+	}
+
+	/// <summary>
+	/// The free respawn (PlayerHealth sends it): at the spawn point the bed saved ("spawn.pos"), else at the
+	/// world's starting place, the origin as BedLocator takes it; standing on the ground of that column.
+	/// </summary>
+	void Respawn()
+	{
+		Vector3 spawn = Vector3.zero;
+		try
+		{
+			spawn = terrain.world.persistence.Load("spawn.pos");
+		}
+		catch
+		{
+			// No bed has set a spawn point yet.
+		}
+		int yadj;
+		Vector3i column = Vector3i.Floor(spawn);
+		// The block's centre, the feet on top of the ground block: the player's box is 0.9 high each side of its centre.
+		transform.position = new Vector3(column.X + 0.5f, terrain.world.GetEnvironment(column, out yadj).height + 1.9f, column.Z + 0.5f);
+	}
+
+	/// <summary>The in-place respawn (PlayerHealth sends it): the player stands up where he died.</summary>
+	void CurrentRespawn()
+	{
 	}
 }

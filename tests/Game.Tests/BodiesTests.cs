@@ -294,6 +294,20 @@ public class BodiesTests : GameTest, System.IDisposable
     }
 
     [Fact]
+    public void AFreeRespawnPutsThePlayerOnTheGroundAtTheSpawnPointHisBedSaved()
+    {
+        var scene = new Scene();
+        var loader = Make<TerrainLoader>("World", t => t.player = scene.player.transform);
+        Make<BedLocator>("Bed locator", b => b.terrain = loader).SetBedSpawn(new Syravia.Terrain.Bed(new Syravia.MathLib.Vector3i(40, 90, 8), "Home"));
+        scene.player.gameObject.AddComponent<TerrainAwareSpawner>().terrain = loader;
+
+        scene.player.GetAttacked(-200);
+        scene.player.SendMessage("RespawnPlayer");
+        int yadj;
+        Assert.Equal(new Vector3(40.5f, loader.world.GetEnvironment(new Syravia.MathLib.Vector3i(40, 0, 8), out yadj).height + 1.9f, 8.5f), scene.player.transform.position);
+    }
+
+    [Fact]
     public void ACreatureResistsFireDiesSharesItsExperienceWithThePlayerAndDropsTheLootOfTheWorldMode()
     {
         var scene = new Scene();
