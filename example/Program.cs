@@ -19,6 +19,17 @@ partial class Program
         if (string.IsNullOrEmpty(Environment.GetEnvironmentVariable("GAME_DATA_PATH")))
             Environment.SetEnvironmentVariable("GAME_DATA_PATH", Path.Combine(Path.GetTempPath(), "game-start"));
         Console.WriteLine("data folder: " + Application.persistentDataPath);
+        // The settings: the music switched off on the first start is still off after a restart (its checkbox starts first).
+        for (int run = 1; run <= 2; run++)
+        {
+            Host.Reset();
+            New<GameSettings>("Settings");
+            var music = Scene<BoolPreference>(p => { p.name = "Music"; p.checkbox = New<UICheckbox>("Music checkbox"); p.checkbox.eventReceiver = p.gameObject; p.checkbox.functionName = "OnCheckboxChange"; });
+            Host.Run(1);
+            if (run == 1) music.checkbox.isChecked = false; // the player unticks it; the frame saves it
+            else Console.WriteLine("after a restart: music checkbox " + (music.checkbox.isChecked ? "ticked" : "unticked") + ", music muted: " + GameSettings.backSoundsMute);
+            Host.Run(1);
+        }
 
         // The web server: the stand-in, in this process, unless GAME_SERVER_URL names one already running.
         ServerData data = ServerData.Load();

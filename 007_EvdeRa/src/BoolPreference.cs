@@ -1,13 +1,17 @@
 using UnityEngine;
 
-/// <summary>A settings checkbox: its value is kept in PlayerPrefs under the object's name, and handed to GameSettings at start and on each change.</summary>
+/// <summary>A settings checkbox: its value is kept in PlayerPrefs under the object's name, given to the checkbox before it starts, and handed to GameSettings at start and on each change.</summary>
 public class BoolPreference : MonoBehaviour
 {
 	public UICheckbox checkbox;
 
+	void Awake()
+	{
+		checkbox.isChecked = PlayerPrefs.GetInt(name, checkbox.startsChecked ? 1 : 0) == 1;
+	}
+
 	void Start()
 	{
-		checkbox.isChecked = PlayerPrefs.GetInt(name, checkbox.isChecked ? 1 : 0) == 1;
 		GameSettings.instance.SetPreference(name, checkbox.isChecked);
 	}
 

@@ -38,6 +38,8 @@ public class GameSettings : MonoBehaviour
 			case "ThirdPersonView": ThirdPersonView = value; if (ThirdviewAdjEvent != null) ThirdviewAdjEvent(); break;
 			case "SplitTouchControls": SplitTouchControls = value; break;
 			case "DigParticles": enableDigParticles = value; break;
+			case "Music": backSoundsMute = !value; break;
+			case "Sound": NGUITools.mute = !value; break;
 		}
 	}
 }
