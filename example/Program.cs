@@ -31,6 +31,15 @@ partial class Program
             PlayerPrefs.DeleteAll(); // a new server knows no account yet: this is the player's first start
             PlayerPrefs.Save();
         }
+        // The socket server: the stand-in, in this process, unless GAME_SOCKET_HOST names one already running; the game's sign-in connects to it.
+        SocketServer server = null;
+        if (Environment.GetEnvironmentVariable("GAME_SOCKET_HOST") == null)
+        {
+            server = new SocketServer(data);
+            server.Start(0);
+            Environment.SetEnvironmentVariable("GAME_SOCKET_HOST", "127.0.0.1");
+            Environment.SetEnvironmentVariable("GAME_SOCKET_PORT", server.Port.ToString());
+        }
         // The login screen: the first start registers an account and sets its password, the next start logs in with it.
         for (int run = 1; run <= 2; run++)
         {
@@ -372,20 +381,10 @@ partial class Program
         RunUntil(() => shots.pictureWindow.picturePath != null);
         Console.WriteLine("screenshot with the QR code of " + pictureWindow.GetComponent<SharePicture>().GetURLByQD() + ": " + shots.pictureWindow.picturePath);
 
-        // The socket server: the stand-in, in this process, unless GAME_SOCKET_HOST names one already running.
-        SocketServer server = null;
-        if (Environment.GetEnvironmentVariable("GAME_SOCKET_HOST") == null)
-        {
-            server = new SocketServer(data);
-            server.Start(0);
-            server.Data.SendMail(Convert.ToInt32(LDUtil.UserID), 0, "system", "Welcome", "Your first reward", 100);
-            Environment.SetEnvironmentVariable("GAME_SOCKET_HOST", "127.0.0.1");
-            Environment.SetEnvironmentVariable("GAME_SOCKET_PORT", server.Port.ToString());
-        }
-        if (string.IsNullOrEmpty(LDUtil.UserID)) LDUtil.UserID = "1001";
+        // The socket: the game's sign-in connected to it; the server's mail comes with the mail list.
+        server?.Data.SendMail(Convert.ToInt32(LDUtil.UserID), 0, "system", "Welcome", "Your first reward", 100);
         BSClient client = BSClient.getInstance();
         client.ping = -1;
-        client.reconnect();
         RunUntil(() => client.ping >= 0 && LDLogin.getInstance().loginResult != null);
         Console.WriteLine("socket " + BSClient.ipaddress + ":" + BSClient.port + ", login: " + LDLogin.getInstance().loginResult?.isOk + ", ping: " + client.ping + " ms");
         var news = (CMD_Server_GetNewsDown)Ask(CmdMaker.getUpCmd(CmdMaker.CMD_Server_GetNews));

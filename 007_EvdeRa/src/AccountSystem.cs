@@ -43,13 +43,31 @@ public class AccountSystem : MonoBehaviour
 		isLoginning = true;
 		if (string.IsNullOrEmpty(userId)) userId = LDUtil.UserID;
 		if (string.IsNullOrEmpty(pwd)) pwd = LDUtil.Pwd;
-		NetResquest(URLs.Login + "?userId=" + Uri.EscapeDataString(userId) + "&pwd=" + Secret(pwd) + "&uid=" + LDUtil.UID, ncb, GameCommon.TIMEOUT, false);
+		NetResquest(URLs.Login + "?userId=" + Uri.EscapeDataString(userId) + "&pwd=" + Secret(pwd) + "&uid=" + LDUtil.UID, SignIn(ncb), GameCommon.TIMEOUT, false);
 	}
 
 	public void LoginWithNickname(string nickName, string pwd, LDUtil.NetCallBack ncb)
 	{
 		isLoginning = true;
-		NetResquest(URLs.LoginWithNickname + "?nickName=" + Uri.EscapeDataString(nickName) + "&pwd=" + Secret(pwd) + "&uid=" + LDUtil.UID, ncb, GameCommon.TIMEOUT, false);
+		NetResquest(URLs.LoginWithNickname + "?nickName=" + Uri.EscapeDataString(nickName) + "&pwd=" + Secret(pwd) + "&uid=" + LDUtil.UID, SignIn(ncb), GameCommon.TIMEOUT, false);
+	}
+
+	/// <summary>A login answer: when signed in, the account's VIP day (0: not VIP) and lock come from it before ncb, and the socket connection opens after.</summary>
+	LDUtil.NetCallBack SignIn(LDUtil.NetCallBack ncb)
+	{
+		return table =>
+		{
+			bool signedIn = table["result"].ToString() == "1";
+			if (signedIn)
+			{
+				LDDailyAwards.currentVIPDay = int.Parse(table["vipDay"].ToString());
+				LDDailyAwards.Valid = LDDailyAwards.currentVIPDay > 0;
+				LDGameState.GetVIPinfo = true;
+				loginLock = int.Parse(table["loginLock"].ToString());
+			}
+			ncb(table);
+			if (signedIn) BSClient.getInstance().reconnect();
+		};
 	}
 
 	/// <summary>Sets the signed-in account's password (oldPwd empty when it has none).</summary>

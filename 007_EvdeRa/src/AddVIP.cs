@@ -23,6 +23,10 @@ public class AddVIP : MonoBehaviour {
         // missing "result" key throws.
         if (ncb["result"].ToString() == "1")
         {
+            // The server answers the account's VIP day (1 on the day it confirmed the order).
+            LDDailyAwards.currentVIPDay = int.Parse(ncb["vipDay"].ToString());
+            LDDailyAwards.Valid = true;
+            LDGameState.GetVIPinfo = true;
             Inventory.Instance.ShowPurchaseVipSuccessWindow();
             // The purchase is only reported to analytics after the server confirms it.
             LDReYun.GameSetPayment(GameCommon.payType.VIP);

@@ -43,6 +43,13 @@ public class LDTimeManager : MonoBehaviour {
 			Dictionary<string, object> table = Json.Deserialize(www.text) as Dictionary<string, object>;
 			string str = table["time"].ToString();
 			nowTime = Convert.ToDateTime(str);
+			LDGameState.hasGetServerTime = true;
+			// The first server time of a new day clears the once-a-day flags.
+			if (PlayerPrefs.GetString("EveryDayInitDate") != nowTime.ToString("yyyy-MM-dd"))
+			{
+				playerPrefManager.initEveryDay();
+				PlayerPrefs.SetString("EveryDayInitDate", nowTime.ToString("yyyy-MM-dd"));
+			}
 		}
 		// The value is in milliseconds. For example, 10,000,000 ticks become 1000 once the last
 		// four digits are dropped.

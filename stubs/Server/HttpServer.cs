@@ -125,7 +125,8 @@ namespace Server
                     if (u == null) return Res("10001");
                     if (u.Password != Arg("pwd")) return Res(path == "accountLogin" ? "3" : "10002");
                     return Res("1", "userId", u.Id.ToString(), "nickName", u.Nickname, "lastDownload", u.LastDownload.ToString(),
-                        "isDiscount", Data.DailyDeal < 0 ? "1" : "0", "discountId", Data.DailyDeal.ToString());
+                        "isDiscount", Data.DailyDeal < 0 ? "1" : "0", "discountId", Data.DailyDeal.ToString(),
+                        "vipDay", Data.VipDay(u).ToString(), "loginLock", u.Locked ? "20000" : "0"); // locked by a memory-tamper report
                 case "setPwd":
                     if (u == null) return Res("10001");
                     if (u.Password != Arg("oldPwd")) return Res("-1");
@@ -161,8 +162,11 @@ namespace Server
                     if (u == null) return Res("10001");
                     u.ActivityItems = Arg("contents");
                     return Res("1");
-                case "VIPSetPay": // a VIP order counts once the server finished it as paid
-                    return Res(Data.Orders.TryGetValue(Arg("orderId"), out Order vip) && vip.Status == 1 ? "1" : "0");
+                case "VIPSetPay": // a VIP order counts once the server finished it as paid; its account's VIP period starts that day
+                    if (!Data.Orders.TryGetValue(Arg("orderId"), out Order vip) || vip.Status != 1) return Res("0");
+                    User buyer = Data.User(vip.UserId);
+                    if (Data.VipDay(buyer) == 0) buyer.VipSince = DateTime.Today;
+                    return Res("1", "vipDay", Data.VipDay(buyer).ToString());
                 case "exchange":
                 {
                     // the gift code's awards, once per code and once per batch and role

@@ -26,6 +26,7 @@ namespace Server
         public string Password = "", BackupMd5 = "", UploadTime = "", ActivityItems = "";
         public byte[] Backup;
         public long LastDownload;
+        public DateTime? VipSince; // the day the server confirmed the account's VIP order
     }
 
     public class GiftCode
@@ -85,6 +86,13 @@ namespace Server
             int n = InstanceSeconds.Length;
             u = new User { Id = id, Nickname = id.ToString(), InstanceLeft = new double[n], InstanceRefresh = new DateTime[n], InstanceSince = new DateTime?[n] };
             return Users[id] = u;
+        }
+
+        /// <summary>The day (1-30) of the user's VIP period, counted from the day its VIP order was confirmed; 0: not VIP.</summary>
+        public int VipDay(User u)
+        {
+            int day = u.VipSince is DateTime since ? (DateTime.Today - since).Days + 1 : 0;
+            return day <= 30 ? day : 0;
         }
 
         /// <summary>Gives a user a mail (from the system or another user); diamond is its award.</summary>

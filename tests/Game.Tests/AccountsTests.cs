@@ -14,12 +14,17 @@ using Xunit;
 public class AccountsTests : GameTest, IDisposable
 {
     readonly HttpServer server = new HttpServer(ServerData.Load());
+    readonly SocketServer socket; // a sign-in connects to it
     readonly ConcurrentQueue<string> log = new ConcurrentQueue<string>(); // the world's worker threads log too
 
     public AccountsTests()
     {
         server.Start(0);
         Environment.SetEnvironmentVariable("GAME_SERVER_URL", "http://127.0.0.1:" + server.Port + "/");
+        socket = new SocketServer(server.Data);
+        socket.Start(0);
+        BSClient.ipaddress = "127.0.0.1";
+        BSClient.port = socket.Port;
         Application.logMessageReceived += Log;
         AccountSystem.IsLogin = false;
     }
@@ -29,6 +34,9 @@ public class AccountsTests : GameTest, IDisposable
     public new void Dispose()
     {
         Application.logMessageReceived -= Log;
+        BSClient client = UnityEngine.Object.FindObjectOfType<BSClient>();
+        if (client != null) { StepUntil(() => !client.s_needConnect); client.disconnect(); }
+        socket.Stop();
         server.Stop();
         base.Dispose();
     }
@@ -273,8 +281,10 @@ public class AccountsTests : GameTest, IDisposable
     }
 
     [Fact]
-    public void AVipOrderCountsOnlyOnceTheServerFinishedIt()
+    public void AReportedVipOrderCountsOnceTheServerFinishedItAndTheNextSignInReadsItBack()
     {
+        server.Data.User(100001).Registered = true;
+        LDUtil.UserID = "100001";
         new GameObject("LDUtil").AddComponent<LDUtil>();
         Inventory inventory = new GameObject("Settings").AddComponent<Inventory>();
         inventory.purchaseVipSuccessWindow = new GameObject("Success");
@@ -282,14 +292,41 @@ public class AccountsTests : GameTest, IDisposable
         inventory.purchaseVipSuccessWindow.SetActive(false);
         inventory.purchaseVipDefeatedWindow.SetActive(false);
         AddVIP vip = new GameObject("VIP").AddComponent<AddVIP>();
-        LDGameState.Orderid = "O7";
+        new GameObject("SDKService").AddComponent<SDKService>().NetPay((int)GameCommon.payType.VIP);
+        Assert.Contains("Notify: Payment failed", log);
 
-        vip.VIPSetPay();
+        CarrierBilling.ReportPaid();
         StepUntil(() => inventory.purchaseVipDefeatedWindow.activeSelf);
-        Assert.False(inventory.purchaseVipSuccessWindow.activeSelf);
+        Assert.False(inventory.purchaseVipSuccessWindow.activeSelf || LDGameState.VIP);
 
-        server.Data.Orders["O7"] = new Order { OrderId = "O7", Status = 1 };
+        server.Data.Orders[LDGameState.Orderid] = new Order { OrderId = LDGameState.Orderid, UserId = 100001, Status = 1 };
         vip.VIPSetPay();
         StepUntil(() => inventory.purchaseVipSuccessWindow.activeSelf);
+        Assert.True(LDGameState.VIP);
+        Assert.Equal(1, LDDailyAwards.currentVIPDay);
+
+        LDDailyAwards.Valid = false; // the next start knows only what its sign-in answers
+        LDDailyAwards.currentVIPDay = 0;
+        AccountSystem.GetInstance().Login(table => { }, "", "");
+        StepUntil(() => LDGameState.VIP && server.Data.Users[100001].Online);
+        Assert.Equal(1, LDDailyAwards.currentVIPDay);
+    }
+
+    [Fact]
+    public void ANewServerDayClearsTheDailyOffersOnceAndTheSameDayDoesNot()
+    {
+        PlayerPrefs.SetString("EveryDayInitDate", DateTime.Now.AddDays(-1).ToString("yyyy-MM-dd"));
+        playerPrefManager.saveBoolData(PlayerPrefEnums.PlayerPref_GJLB_Day, true);
+        GameObject clock = new GameObject("Time");
+        clock.AddComponent<LDTimeManager>();
+        StepUntil(() => LDGameState.hasGetServerTime);
+        Assert.False(playerPrefManager.getBoolData(PlayerPrefEnums.PlayerPref_GJLB_Day));
+
+        playerPrefManager.saveBoolData(PlayerPrefEnums.PlayerPref_GJLB_Day, true);
+        LDGameState.hasGetServerTime = false;
+        clock.SetActive(false);
+        clock.SetActive(true);
+        StepUntil(() => LDGameState.hasGetServerTime);
+        Assert.True(playerPrefManager.getBoolData(PlayerPrefEnums.PlayerPref_GJLB_Day));
     }
 }

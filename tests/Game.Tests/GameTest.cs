@@ -17,6 +17,7 @@ public abstract class GameTest : IDisposable
         Host.Reset();
         Inventory.isPaused = false; // a window a test left open would hold the next test's world
         TerrainLoader.GlobalPersistence = null;
+        LDGameState.hasGetServerTime = LDDailyAwards.Valid = false; // nor a server time or VIP another test fetched
     }
 
     public void Dispose()

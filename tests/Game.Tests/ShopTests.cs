@@ -137,33 +137,20 @@ public class ShopTests : GameTest, IDisposable
         }
     }
 
-    [Theory]
-    [InlineData(GameCommon.payType.Diamond_700, 700)]
-    [InlineData(GameCommon.payType.VIP, 0)]
-    public void OnlyAPaymentTheTestReportsGrantsTheCarrierPack(GameCommon.payType type, int diamonds)
+    [Fact]
+    public void OnlyAPaymentTheTestReportsGrantsTheCarrierPack()
     {
-        var server = new HttpServer(ServerData.Load());
-        server.Start(0);
-        Environment.SetEnvironmentVariable("GAME_SERVER_URL", "http://127.0.0.1:" + server.Port + "/");
-        new GameObject("LDUtil").AddComponent<LDUtil>();
-        GameObject vipGranted = new GameObject("Settings").AddComponent<Inventory>().purchaseVipSuccessWindow = new GameObject("VIP granted");
-        vipGranted.SetActive(false);
-        new GameObject("VIP").AddComponent<AddVIP>();
         var sdk = new GameObject("SDKService").AddComponent<SDKService>();
-        sdk.NetPay((int)type);
+        sdk.NetPay((int)GameCommon.payType.Diamond_700);
         Assert.Equal(0, DiamondManager.value);
         Assert.Contains("Notify: Payment failed", log);
 
-        server.Data.Orders[LDGameState.Orderid] = new Order { OrderId = LDGameState.Orderid, Status = 1 };
         CarrierBilling.ReportPaid();
-        for (int i = 0; i < 1500 && vipGranted.activeSelf != (type == GameCommon.payType.VIP); i++) { Host.Step(0.05f); Thread.Sleep(10); }
-        server.Stop();
-        Assert.Equal(diamonds, DiamondManager.value);
-        Assert.Equal(type == GameCommon.payType.VIP, vipGranted.activeSelf);
+        Assert.Equal(700, DiamondManager.value);
     }
 
     [Fact]
-    public void TheEveryDayBagShowsAgainTheDayAfterItWasBoughtAndDailyFlagsReset()
+    public void TheEveryDayBagShowsAgainTheDayAfterItWasBought()
     {
         var clock = new GameObject("Time");
         clock.SetActive(false);
@@ -178,10 +165,6 @@ public class ShopTests : GameTest, IDisposable
         LDTimeManager._instance.syncTime(LDTimeManager.ConvertDataTimeToLong(bought.AddDays(1)));
         Assert.False(tabs.updateDayGift());
         Assert.True(tabs.gift8.activeSelf);
-
-        playerPrefManager.saveBoolData(PlayerPrefEnums.PlayerPref_GJLB_Day, true);
-        playerPrefManager.initEveryDay();
-        Assert.False(playerPrefManager.getBoolData(PlayerPrefEnums.PlayerPref_GJLB_Day));
     }
 
     [Fact]
