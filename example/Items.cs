@@ -84,7 +84,7 @@ partial class Program
         output.OnLeftClick();
         Console.WriteLine("2 bark on the grid: the output offers " + offered + "; taken twice: planks " + collector.Count("Plank") + ", bark left on the grid " + (grid[3].item?.count ?? 0));
 
-        // the furnace: 3 iron ore and energy, an ingot a minute on the game clock, then a speed-up for diamonds
+        // the furnace: 3 iron ore and energy, an ingot a minute on the game clock, then a speed-up for the diamonds the stall left
         New<LDTimeManager>("Clock");
         int frame = Time.frameCount;
         RunUntil(() => Time.frameCount > frame + 10); // the clock asks the server's time (the device's when none answers)
@@ -120,7 +120,6 @@ partial class Program
         for (int i = 0; i < 70; i++) Host.Step(1);
         smelter.OnLeftClick();
         string smelted = "after 70 s iron " + collector.Count("Iron") + ", ore left " + furnace[0].item.count;
-        DiamondManager.Award(50, DiamondManager.DiamondSource.DIAMONDSOURCE_CDKEY);
         int diamonds = DiamondManager.value;
         speedUp.Purchase();
         Host.Step(0.05f);

@@ -258,7 +258,24 @@ partial class Program
         Console.WriteLine("shop: pressed buy on the " + pack.countLabel.text + "-diamond pack (" + pack.priceLabel.text + "), paid 700 diamonds by carrier: diamonds "
             + diamonds + " -> " + DiamondManager.value + ", premium " + IfPremium.Enabled());
 
-        // a stall: with 100 diamonds a 50-diamond bread is bought, a 200-diamond axe refused; a ticket plays no ad (no reward); the VIP window
+        // Gift codes: a code the server holds grants its items once (its 50 diamonds are all the start spends); a short code is refused with its message.
+        new GameObject("Items").AddComponent<InvDatabase>();
+        inventory.exchangeItemView = new GameObject("Exchange");
+        var collector = new GameObject("Inventory").AddComponent<InventoryCollector>();
+        collector.storage = new List<ItemStorage> { new GameObject("Bag").AddComponent<PlayerItemStorage>() };
+        LDExchange exchange = Scene<LDExchange>(e => e.inventoryCollector = collector);
+        string notice = null;
+        Application.logMessageReceived += (text, stackTrace, type) => { if (text.StartsWith("Notify: ")) notice = text.Substring(8); };
+        foreach (string code in new[] { "NEWPLAY", "NEWPLAYER8", "NEWPLAYER8" })
+        {
+            notice = null;
+            exchange.DuiHuanLabel.text = code;
+            exchange.ButtonClick();
+            RunUntil(() => notice != null);
+            Console.WriteLine("gift code " + code + ": " + notice + " (bread " + collector.Count("Bread", 0) + ", diamonds " + DiamondManager.value + ")");
+        }
+
+        // a stall: with those 50 diamonds a 40-diamond bread is bought, a 200-diamond axe refused; a ticket plays no ad (no reward); the VIP window with VIP off
         Scene<InvDatabase>();
         CharPrefs.Create("Hero");
         new GameObject("Sounds") { tag = "PurchaseSounds" }.AddComponent<AudioSource>();
@@ -273,8 +290,7 @@ partial class Program
             foreach (FieldInfo f in typeof(StoreItem).GetFields(BindingFlags.NonPublic | BindingFlags.Instance))
                 if (f.IsDefined(typeof(SerializeField))) f.SetValue(s, f.FieldType == typeof(DisplayCount) ? Scene<DisplayCount>(d => d.inventory = bag) : New(f.FieldType, f.Name));
         });
-        DiamondManager.Award(100 - DiamondManager.value, DiamondManager.DiamondSource.DIAMONDSOURCE_CDKEY);
-        foreach (StoreItem stall in new[] { Stall("Bread", 50), Stall("Iron Axe", 200) })
+        foreach (StoreItem stall in new[] { Stall("Bread", 40), Stall("Iron Axe", 200) })
         {
             Host.Run(1);
             stall.SendMessage("VerifyPurchase");
@@ -296,16 +312,15 @@ partial class Program
             for (int i = 0; i < 2; i++)
             {
                 VipDayItem row = Scene<VipDayItem>(r => { r.slot1 = Scene<VipRewardSlot>(); r.slot2 = Scene<VipRewardSlot>(); r.slot3 = Scene<VipRewardSlot>(); });
+                row.lockedSprite.SetActive(false); // a row locks once its day is claimed
                 new GameObject("Label").AddComponent<UILabel>().transform.parent = row.transform;
                 w.itemSlotList.Add(row);
             }
         });
         Host.Run(1);
-        LDDailyAwards.Valid = true;
-        LDDailyAwards.currentVIPDay = 2;
         vip.RefreshLocked();
         foreach (VipDayItem day in vip.itemSlotList)
-            Console.WriteLine("VIP " + day.transform.Find("Label").GetComponent<UILabel>().text + ": " + day.slot1.count.text + " " + day.slot1.item.name + ", " + day.slot2.count.text + " " + day.slot2.item.name
+            Console.WriteLine("VIP " + (LDGameState.VIP ? "on" : "off") + ", " + day.transform.Find("Label").GetComponent<UILabel>().text + ": " + day.slot1.count.text + " " + day.slot1.item.name + ", " + day.slot2.count.text + " " + day.slot2.item.name
                 + ", " + day.slot3.count.text + " " + day.slot3.item.name + (day.lockedSprite.activeSelf ? ", locked" : ""));
 
         // Cloud backup: the account's worlds and characters go up, are changed here, and come back as they were uploaded.
@@ -334,23 +349,6 @@ partial class Program
         RunUntil(() => cloud.downloadStatusTitle.text == "下载成功");
         Console.WriteLine("cloud backup: " + cloud.statusTitleText.text + " " + cloud.LastUploadTime.text + ", " + cloud.downloadStatusTitle.text
             + "; saves as uploaded: " + (Digest(saves) == uploaded));
-
-        // Gift codes: a code the server holds grants its items once; a short code is refused with its message.
-        new GameObject("Items").AddComponent<InvDatabase>();
-        inventory.exchangeItemView = new GameObject("Exchange");
-        var collector = new GameObject("Inventory").AddComponent<InventoryCollector>();
-        collector.storage = new List<ItemStorage> { new GameObject("Bag").AddComponent<PlayerItemStorage>() };
-        LDExchange exchange = Scene<LDExchange>(e => e.inventoryCollector = collector);
-        string notice = null;
-        Application.logMessageReceived += (text, stackTrace, type) => { if (text.StartsWith("Notify: ")) notice = text.Substring(8); };
-        foreach (string code in new[] { "NEWPLAY", "NEWPLAYER8", "NEWPLAYER8" })
-        {
-            notice = null;
-            exchange.DuiHuanLabel.text = code;
-            exchange.ButtonClick();
-            RunUntil(() => notice != null);
-            Console.WriteLine("gift code " + code + ": " + notice + " (bread " + collector.Count("Bread", 0) + ", diamonds " + DiamondManager.value + ")");
-        }
 
         // the cloud: the start world goes up through the world list to the store folder; a screenshot with the share link's QR code
         var boxit = new GameObject("Boxit").AddComponent<Boxit.BoxitClient>();
