@@ -442,7 +442,8 @@ partial class Program
         Transform path = deathText.transform.parent;
         foreach (string name in new[] { "CenterAnchor", "DeathPanel", "NonRewardedPanel" }) { path.parent = new GameObject(name).transform; path = path.parent; }
         path.parent = settings.dieGameObject.transform;
-        settings.windows = new[] { settings.dieGameObject };
+        settings.windows = new[] { settings.dieGameObject, settings.chargeOptionWindow = new GameObject("Charge") };
+        settings.changeBuyGift = Scene<LDChangeBuyGift>(g => g.GiftItems = new List<GiftItem> { Scene<GiftItem>() }); // the VIP offer a free respawn may open
 
         var bag = new GameObject("Inventory") { tag = "Inventory" };
         bag.SetActive(false);

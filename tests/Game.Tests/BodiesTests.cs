@@ -63,7 +63,7 @@ public class BodiesTests : GameTest, System.IDisposable
             deathText = new GameObject("Text").AddComponent<UILabel>();
             deathText.transform.parent = panel.transform;
             new GameObject("SDKService").AddComponent<SDKService>();
-            var offer = ShopTests.Make<LDChangeBuyGift>(g => g.GiftItems = new List<GiftItem> { ShopTests.Make<GiftItem>() });
+            var offer = Make<LDChangeBuyGift>(g => g.GiftItems = new List<GiftItem> { Make<GiftItem>() });
             settings = Make<Inventory>("Settings", i => { i.dieGameObject = die; i.chargeOptionWindow = new GameObject("Charge"); i.changeBuyGift = offer; i.windows = new[] { die, i.chargeOptionWindow }; }, "Settings");
             settings.GameMode();
 
