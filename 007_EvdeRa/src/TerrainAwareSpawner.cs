@@ -27,24 +27,27 @@ public class TerrainAwareSpawner : MonoBehaviour
 	}
 
 	/// <summary>
-	/// The free respawn (PlayerHealth sends it): at the spawn point the bed saved ("spawn.pos"), else at the
-	/// world's starting place, the origin as BedLocator takes it; standing on the ground of that column.
+	/// The free respawn (PlayerHealth sends it): on the block the bed saved ("spawn.pos"); without one, at the
+	/// world's starting place, the origin as BedLocator takes it, standing on the ground of that column.
 	/// </summary>
 	void Respawn()
 	{
-		Vector3 spawn = Vector3.zero;
+		Vector3i column;
+		float ground;
 		try
 		{
-			spawn = terrain.world.persistence.Load("spawn.pos");
+			column = Vector3i.Floor(terrain.world.persistence.Load("spawn.pos"));
+			ground = column.Y;
 		}
 		catch
 		{
 			// No bed has set a spawn point yet.
+			int yadj;
+			column = new Vector3i(0, 0, 0);
+			ground = terrain.world.GetEnvironment(column, out yadj).height;
 		}
-		int yadj;
-		Vector3i column = Vector3i.Floor(spawn);
 		// The block's centre, the feet on top of the ground block: the player's box is 0.9 high each side of its centre.
-		transform.position = new Vector3(column.X + 0.5f, terrain.world.GetEnvironment(column, out yadj).height + 1.9f, column.Z + 0.5f);
+		transform.position = new Vector3(column.X + 0.5f, ground + 1.9f, column.Z + 0.5f);
 	}
 
 	/// <summary>The in-place respawn (PlayerHealth sends it): the player stands up where he died.</summary>

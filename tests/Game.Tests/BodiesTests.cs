@@ -283,7 +283,7 @@ public class BodiesTests : GameTest, System.IDisposable
     }
 
     [Fact]
-    public void AFreeRespawnPutsThePlayerOnTheGroundAtTheSpawnPointHisBedSaved()
+    public void AFreeRespawnStandsThePlayerOnTheBlockHisBedSaved()
     {
         var scene = new Scene();
         var loader = Make<TerrainLoader>("World", t => t.player = scene.player.transform);
@@ -292,8 +292,7 @@ public class BodiesTests : GameTest, System.IDisposable
 
         scene.player.GetAttacked(-200);
         scene.player.SendMessage("RespawnPlayer");
-        int yadj;
-        Assert.Equal(new Vector3(40.5f, loader.world.GetEnvironment(new Syravia.MathLib.Vector3i(40, 0, 8), out yadj).height + 1.9f, 8.5f), scene.player.transform.position);
+        Assert.Equal(new Vector3(40.5f, 91.9f, 8.5f), scene.player.transform.position);
     }
 
     [Fact]
