@@ -329,7 +329,7 @@ public class BTBehaviourLibraryEpicT21 : Tree
          // 1 and the sequence recurses once so the attack action is ticked in the same tick.
          // Reaching idx0 2 ends the sequence with Success and resets it; any Failure resets and
          // fails the whole sequence.
-         switch (__result0) { case BehaveResult.Success: idx0 += 1; if ((idx0 >= 2)) { Reset0(sender); return BehaveResult.Success; } if(idx0-1 == 1) return Tick0(sender); return BehaveResult.Running ; case BehaveResult.Failure: Reset0(sender); return BehaveResult.Failure ; default: return BehaveResult.Running; } ;
+         switch (__result0) { case BehaveResult.Success: idx0 += 1; if ((idx0 >= 2)) { Reset0(sender); return BehaveResult.Success; } if(idx0 == 1) return Tick0(sender); return BehaveResult.Running ; case BehaveResult.Failure: Reset0(sender); return BehaveResult.Failure ; default: return BehaveResult.Running; } ;
     }
     void Reset0(Tree sender)
 
