@@ -698,7 +698,7 @@ public class BTBehaviourLibraryPrehistoricT0 : Tree
 						if (idx0 >= 2) { Reset0(sender); return BehaveResult.Success; }
 						// Only when the step just finished was index 0. After index 1 succeeds,
 						// idx0 is 2 and the check above has already returned Success.
-						if (idx0 - 1 == 1) return Tick0(sender);
+						if (idx0 - 1 == 0) return Tick0(sender);
 						break;
 					}
 					case BehaveResult.Failure: { Reset0(sender); return BehaveResult.Failure; }
