@@ -1191,10 +1191,9 @@ public class BTBehaviourLibraryPrehistoricT18 : Tree
                 {
                     case BehaveResult.Success:
                         idx3 = 9;
-                        // Stops after the last pause and reports Running, so the follow-up tree
-                        // only starts on the next Tick call and not in the same frame as the final
-                        // fireball.
-                        return BehaveResult.Running;
+                        // Moves on after the last pause, so the follow-up tree starts in the same
+                        // Tick call.
+                        return Tick3(sender);
                     case BehaveResult.Failure:
                         Reset3(sender);
                         return BehaveResult.Failure;
