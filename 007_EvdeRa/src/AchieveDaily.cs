@@ -26,6 +26,7 @@ public class AchieveDaily: AchieveOption {
         manager.OnQuestComplete += OnQuestComplete;
         // Progress comes from the quest records, not from CharPrefs. Two daily quests done 3 and 4
         // times give 7.
+        complete = 0;
         foreach (Quest quest in manager.questsTitle.Values) {
             if (quest.isDaily) {
                 complete += quest.timesCompleted;
