@@ -63,10 +63,10 @@ public class AchievementManager : MonoBehaviour {
 		if (achievementsList.Count > 0) {
 			achievements = new Dictionary<Achievement.Category, List<Achievement>>();
 			foreach (AchieveData achieveData in achievementsList) {
-				// Stops the whole loop, so every category listed after Share is also skipped when
-				// sharing is unavailable.
+				// Skips only the Share category when sharing is unavailable; later categories still
+				// load.
 				if (achieveData.category == Achievement.Category.Share && !PictureWindow.isCanShare())
-					break;
+					continue;
 				if (achieveData.achievements != null) {
 					List<Achievement> list = new List<Achievement>();
 					AchieveXml xml = (AchieveXml)serial.Deserialize(new System.IO.StringReader(achieveData.achievements.text));
