@@ -117,12 +117,12 @@ public class AchieveKillItem : AchieveKill {
 	}
 
 	/// <summary>
-	/// Kills without a weapon are ignored, so the "Hand" branch below is never reached.
+	/// Kills without a weapon count only toward a "Hand" goal.
 	/// </summary>
 	void OnKilled (byte mob, InvBaseItem hitBy) {
-		if (hitBy == null)
+		if (hitBy == null && item.name != "Hand")
 			return;
-		string name = hitBy.name;
+		string name = hitBy != null ? hitBy.name : string.Empty;
 		// Any weapon whose name contains "Arrow" counts as the bow.
 		if (name.Contains("Arrow"))
 			name = "Bow";
