@@ -412,7 +412,8 @@ public class BSClient : MonoBehaviour
         {
             // While connected is false, or the socket has dropped, the writer polls every 20 ms
             // and leaves queued commands in s_SendBuff.
-            if (!s_Connected || !clientSocket.Connected)
+            Socket currentSocket = clientSocket;
+            if (!s_Connected || currentSocket == null || !currentSocket.Connected)
             {
                 Thread.Sleep(20);
             }
@@ -570,7 +571,7 @@ public class BSClient : MonoBehaviour
                                 // The handler over-read into the next frame, so the reader is
                                 // moved back by the surplus. For example, with packLength 13 and
                                 // 17 bytes consumed, the reader goes back 4.
-                                s_MessageReciver.setReaderIndex(s_MessageReciver.getReaderIndex() - (packLength - realReadedLength));
+                                s_MessageReciver.setReaderIndex(s_MessageReciver.getReaderIndex() - (realReadedLength - packLength));
                             }
                         }
 
