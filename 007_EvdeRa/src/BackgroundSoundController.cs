@@ -22,6 +22,8 @@ public class BackgroundSoundController : MonoBehaviour
 
 	public SoundSet[] biomes;
 	private Biome previousBiome;
+	private bool biomeRestart = false;
+	private IEnumerator fadeRoutine;
 
 	public AudioSource backgroundSoundsSource;
 
@@ -59,16 +61,17 @@ public class BackgroundSoundController : MonoBehaviour
 						biome = Biome.Cave;
 
 
-					if(this.previousBiome != biome)
+					if(this.previousBiome != biome || this.biomeRestart)
 					{
 						// biomes is indexed by the byte value of Biome, so the array order must
 						// follow the enum.
 						SoundSet set = this.biomes[(byte)biome];
 						this.previousBiome = biome;
+						this.biomeRestart = false;
 
 						if(set.backgroundSounds.Length > 0)
 						{
-							StartCoroutine(this.StartPlayer(set.backgroundSounds[UnityEngine.Random.Range(0, set.backgroundSounds.Length)]));
+							this.RunFade(this.StartPlayer(set.backgroundSounds[UnityEngine.Random.Range(0, set.backgroundSounds.Length)]));
 						}
 						else
 						{
@@ -78,14 +81,15 @@ public class BackgroundSoundController : MonoBehaviour
         }
 				else if (this.bossSounds.Length > 0 && !this.bossMusicPlaying)
 				{
-					StartCoroutine(this.StartPlayer(this.bossSounds[UnityEngine.Random.Range(0, this.bossSounds.Length)]));
+					this.RunFade(this.StartPlayer(this.bossSounds[UnityEngine.Random.Range(0, this.bossSounds.Length)]));
 					// This flag stops the boss track from restarting on every 2 s check.
 					this.bossMusicPlaying = true;
 				}
         
 			} else {
 				// Turn off sound.
-				StartCoroutine(this.StopPlayer());
+				this.biomeRestart = true;
+				this.RunFade(this.StopPlayer());
 			}
 		}
 	}
@@ -132,6 +136,16 @@ public class BackgroundSoundController : MonoBehaviour
 		yield return new WaitForEndOfFrame();
 	}
 
+	private void RunFade(IEnumerator routine)
+	{
+		if (this.fadeRoutine != null)
+		{
+			StopCoroutine(this.fadeRoutine);
+		}
+		this.fadeRoutine = routine;
+		StartCoroutine(routine);
+	}
+
 	public void BossNear()
 	{
 		this.bossNear = true;
@@ -141,10 +155,11 @@ public class BackgroundSoundController : MonoBehaviour
 	{
 		if (this.bossMusicPlaying)
 		{
-			StartCoroutine(this.StopPlayer());
+			this.RunFade(this.StopPlayer());
 		}
 
         this.bossNear = false;
 		this.bossMusicPlaying = false;
+		this.biomeRestart = true;
 	}
 }
