@@ -1063,7 +1063,7 @@ public class BehaviourController : BABehaviourLibrary_BehaviourImpl
 			{
 				if(!inSpendTimer)
 				{
-					StartCoroutine(SpendTimer());
+					StartCoroutine("SpendTimer");
 					inSpendTimer = true;
 				}
 				else
@@ -2265,6 +2265,8 @@ public class BehaviourController : BABehaviourLibrary_BehaviourImpl
         // here relies on this mob being a pet.
         m_Tree = main_Tree;
         m_Tree.Reset();
+        StopCoroutine("SpendTimer");
+        inSpendTimer = false;
     }
 
     public void UseBackButton()
