@@ -33,14 +33,15 @@ public class ChatTest : MonoBehaviour {
 		// Tracks the highest id seen in this batch so it is kept even if the array is not sorted
 		// by id.
 		long lastMsg = lastMsgId;
+		long shownMsgId = lastMsgId;
 		for (int i = 0; i < count; i++) {
-			if(lastMsgId < down2.MsgDetail_crm_array[i].msgId){
+			if(shownMsgId < down2.MsgDetail_crm_array[i].msgId){
 				if(lastMsg < down2.MsgDetail_crm_array[i].msgId){
 					lastMsg = down2.MsgDetail_crm_array[i].msgId;
 				}
 
-				// Raising lastMsgId per message also skips later entries in this batch with lower
-				// ids.
+				// lastMsgId is raised per message; the check above uses the id from before this
+				// batch.
 				lastMsgId = down2.MsgDetail_crm_array[i].msgId; 
 				MessageText.text += "\n";
 				long msglongTime = down2.MsgDetail_crm_array[i].time;
