@@ -725,8 +725,8 @@ public class CraftingOutputSlotSpeedUp : CraftingOutputSlot
  
 	        if (drag <= 0) return;
 
-			// Drags a full stack size, not the count left over from the reserved batch.
-			drag = available.topStack;
+			// Drags at most a full stack size, never the reserved batch.
+			drag = Mathf.Min(drag, available.topStack);
 
 			longHoldEnabled = false;
 			UIItemSlot.mDraggedItem = InvDatabase.CreateItem (available.baseItem,available.data,drag);
