@@ -456,6 +456,11 @@ public class DownloadWorld : MonoBehaviour {
 			//Uncompress
 			downloadStatusEnum = DownloadStatusEnum.Uncompressing;
 
+			Directory.CreateDirectory(Path.Combine(pathBasicStr, "backup"));
+			if (Directory.Exists(Path.Combine(pathBasicStr, "backup/worlds")))
+				Directory.Delete(Path.Combine(pathBasicStr, "backup/worlds"), true);
+			if (Directory.Exists(Path.Combine(pathBasicStr, "backup/characters")))
+				Directory.Delete(Path.Combine(pathBasicStr, "backup/characters"), true);
 			Directory.Move(Path.Combine(pathBasicStr, "worlds"), Path.Combine(pathBasicStr, "backup/worlds"));
 			Directory.Move(Path.Combine(pathBasicStr, "characters"), Path.Combine(pathBasicStr, "backup/characters"));
 

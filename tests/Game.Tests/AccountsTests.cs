@@ -181,6 +181,15 @@ public class AccountsTests : GameTest, IDisposable
         Assert.Equal(uploaded, File.ReadAllBytes(world));
         Assert.Equal("Current Level\t7", File.ReadAllText(hero));
         Assert.Equal(new byte[] { 9 }, File.ReadAllBytes(Path.Combine(dataPath, "100001/backup/worlds/home/chunk.dat")));
+
+        // eight hours later, the download window's restore, with that backup still there
+        server.Data.Users[100001].LastDownload = 0;
+        DownloadWorld download = Make<DownloadWorld>();
+        File.WriteAllBytes(world, new byte[] { 8 });
+        download.SendMessage("DownloadFromCloudDir");
+        StepUntil(() => !download.isStatusPanelUpdate);
+        Assert.Equal("下载成功", download.downloadStatusTitle.text);
+        Assert.Equal(uploaded, File.ReadAllBytes(world));
     }
 
     [Fact]
