@@ -46,8 +46,8 @@ public sealed partial class FilterHelper {
 	//设置过滤规则
 	public static void initStringFilter(TextAsset asset){
 		if (!Inited){
-			// Only CRLF line breaks split the list; a file with bare LF gives one long key.
-			string[] SensitiveWords = asset.text.Split(new string[]{"\r\n"}, StringSplitOptions.None);
+			// CRLF and bare LF line breaks both split the list.
+			string[] SensitiveWords = asset.text.Split(new string[]{"\r\n", "\n"}, StringSplitOptions.None);
 			foreach(string sw in SensitiveWords){
 				if (sw!=null && sw != string.Empty){
 					bwFilter.AddKey(sw);
@@ -115,11 +115,11 @@ public sealed partial class FilterHelper {
 		
 		for(int i = 0; i < pattens.Length; i++) {
 			if(!string.IsNullOrEmpty(pattens[i].Trim())) {
-				// Each piece is used as a regex, but it is replaced as literal text, and only the
+				// Each piece is used as a regex for both the match and the replace, and only the
 				// first matching piece is masked.
 				if(Regex.IsMatch(temp, "(" + pattens[i] + ")")) {
 					Dbg.ERROR_MSG(true + pattens[i]);
-					temp = temp.Replace(pattens[i], "***");
+					temp = Regex.Replace(temp, "(" + pattens[i] + ")", "***");
 					return true;
 				}
 			}
