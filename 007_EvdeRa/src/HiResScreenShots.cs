@@ -163,7 +163,7 @@ public class HiResScreenShots : MonoBehaviour
 				byte[] bytes = screenShot.EncodeToPNG();
 				
 				pathname = GameCommon.s_DCIM_Path;
-				string[] time = DateTime.Now.ToString(System.Globalization.CultureInfo.InvariantCulture).Split('/');
+				string[] time = DateTime.Now.ToString("MM/dd/yyyy_HHmmss", System.Globalization.CultureInfo.InvariantCulture).Split('/');
 				name = "/" + time[0] + time[1] + time[2] + ".png";
 				//创建截图目录
 				if (!System.IO.File.Exists(pathname))
