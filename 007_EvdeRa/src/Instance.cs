@@ -37,7 +37,7 @@ public class Instance : MonoBehaviour
 
 	private void Start()
 	{
-		logoTexture = Resources.Load<Texture>("MainMenu/Images/LoadingLogo.png");
+		logoTexture = Resources.Load<Texture>("MainMenu/Images/LoadingLogo");
 	}
 
 	private void OnEnable()
@@ -161,7 +161,7 @@ public class Instance : MonoBehaviour
 
 	private IEnumerator LoadSceneLogo(string level, float fadeLength, float fadeBackLength, Action afterLoad)
 	{
-		GameObject loadingbar = (GameObject)Resources.Load("MainMemu/Prefabs/LoadingBar.prefab");
+		GameObject loadingbar = (GameObject)Resources.Load("MainMenu/Prefabs/LoadingBar");
 		GameObject temp_loadingBar = UnityEngine.Object.Instantiate(loadingbar) as GameObject;
 		LoadWithProgress loading = null;
 		if (temp_loadingBar != null)
@@ -304,8 +304,9 @@ public class Instance : MonoBehaviour
 			second = Mathf.CeilToInt(elapsed);
 			if ((bool)label)
 			{
-				int minutes = remainSeconds / 60;
-				int seconds = remainSeconds % 60;
+				int left = Mathf.Max(0, remainSeconds - second);
+				int minutes = left / 60;
+				int seconds = left % 60;
 				string tempStr = minutes + ":" + seconds;
 				// The label is rewritten only when the minute:second text changes, not on every
 				// 0.1s pass.
@@ -335,13 +336,13 @@ public class Instance : MonoBehaviour
 					label.text = tempStr;
 				}
 			}
-			// The loop ends as soon as remainSeconds is zero or below; CloseTimer also stops it by
+			// The loop ends as soon as the time left is zero or below; CloseTimer also stops it by
 			// clearing cycleFlag.
-			cycleFlag = (remainSeconds > 0);
+			cycleFlag = cycleFlag && (remainSeconds - second > 0);
 			yield return new WaitForSeconds(0.1f);
 		}
 		CharPrefs.Current().Save();
-		if (remainSeconds <= 0)
+		if (remainSeconds - second <= 0)
 		{
 			try
 			{
