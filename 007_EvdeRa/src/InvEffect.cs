@@ -433,8 +433,11 @@ public class InvEffectTimedDamage : InvEffectTimed
 
 public class InvEffectSlowTime : InvEffectTimed
 {
+	private static InvEffectSlowTime current;
+
 	public InvEffectSlowTime(InvEffect effect, HealthBase health) : base(effect)
 	{
+		current = this;
 		health.StartCoroutine(SlowTime());
 	}
 
@@ -477,7 +480,8 @@ public class InvEffectSlowTime : InvEffectTimed
 	void StopEffect()
 	{
 		_stopEffect = false;
-		Time.timeScale = 1;
+		if (current == this)
+			Time.timeScale = 1;
 		ActivateComplete(this);
 	}
 }
