@@ -394,7 +394,10 @@ public class InvEquipment : PlayerItemStorage
 				}
 				else
 				{
-					ItemChanged(itemSlot);
+					ItemSlot s = this[slot];
+					if (s != null)
+						s.item = null;
+					ItemChanged(s);
 				}
 				break;
 		}
@@ -413,7 +416,7 @@ public class InvEquipment : PlayerItemStorage
 		yield return new WaitForEndOfFrame(); //Give some time to load
 		if (itemSlot == null)
 			yield break;
-		if (leftHand.item == itemSlot.item || leftHand.item == UIItemSlot.draggedItem)
+		if (leftHand.item != null && (leftHand.item == itemSlot.item || leftHand.item == UIItemSlot.draggedItem))
 		{
 			Unequip(InvBaseItem.Slot.LeftHand);
 		}
@@ -533,11 +536,11 @@ public class InvEquipment : PlayerItemStorage
 	public void ActivateStatsItem(InvGameItem item)
 	{
 		// Suit counts are rebuilt before the suit bonus is applied, so the tier for the new piece
-		// count is used; this reads the item before its null check.
+		// count is used.
 		this.suit();
 		for (int i = 0; i < enabledSuits.Count; i++)
 		{
-			if (item.baseItem.suitName.CompareTo(enabledSuits[i]) == 0)
+			if (item != null && item.baseItem.suitName.CompareTo(enabledSuits[i]) == 0)
 			{
 				suitName = item.baseItem.suitName;
 				this.suitAdd(id[i]);
@@ -592,7 +595,7 @@ public class InvEquipment : PlayerItemStorage
 		this.suit();
 		for (int i = 0; i < enabledSuits.Count; i++)
 		{
-			if (item.baseItem.suitName.CompareTo(enabledSuits[i]) == 0)
+			if (item != null && item.baseItem.suitName.CompareTo(enabledSuits[i]) == 0)
 			{
 				suitName = item.baseItem.suitName;
 				this.suitSub(id[i]);

@@ -144,6 +144,12 @@ public class ItemsTests : GameTest
         Assert.NotNull(player.sword.GetComponent<AutoLoadResource>().child);
         player.equipment.Unequip(InvBaseItem.Slot.Weapon);
         Assert.Equal(3f, player.swordDamage.maxValue);
+
+        // the bag slot's unequip, with nothing in the left hand
+        player.equipment.Equip(player.bag[0]);
+        player.equipment.Unequip(player.bag[0]);
+        Host.Run(2);
+        Assert.Null(player.collector.weapon);
     }
 
     [Fact]
