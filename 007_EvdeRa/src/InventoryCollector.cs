@@ -757,7 +757,6 @@ public class InventoryCollector : MonoBehaviour
                             //drop stuff here
                             AddDropLootList(selectedItem.name, selectedItem.data, droppedCount * selectedItem.durability);
                             RemoveDrop(selectedItem.name, selectedItem.data, droppedCount);
-                            RemoveOnHand(selectedItem.name);
                         }
 
                     }
