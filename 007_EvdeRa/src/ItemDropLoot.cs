@@ -26,6 +26,7 @@ public class ItemDropLoot : MonoBehaviour
 
 	public void OnDisable()
 	{
+		ABTestingManager.OnInit -= Init;
 		if (number != null)
 			number.Deactivate();
 	}

@@ -43,6 +43,10 @@ public class RecipeExperimentManager : RecipeManager
         // template children.
         ABTestingManager.OnInit -= Init;
     }
+    private void OnDestroy()
+    {
+        ABTestingManager.OnInit -= Init;
+    }
     private void Activate()
     {
         _didInit = true;

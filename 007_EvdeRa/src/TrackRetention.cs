@@ -30,6 +30,11 @@ public class TrackRetention : MonoBehaviour {
         ABTestingManager.OnInit -= Init;
     }
 
+    void OnDestroy()
+    {
+        ABTestingManager.OnInit -= Init;
+    }
+
     public void Activate()
     {
         DateTime CurrentTime = DateTime.Now;
