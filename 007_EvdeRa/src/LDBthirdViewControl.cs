@@ -70,9 +70,9 @@ public class LDBthirdViewControl : MonoBehaviour {
 			
 			transform.GetComponent<Camera>().enabled = true ;
 			
-			// The cast to uint truncates toward zero, so 5.9 - 1.5 = 4.4 becomes 4; a hit closer
-			// than 1.5 would go negative and wrap to a huge value before the clamp.
-			d = (uint)(RayCastForSolid(rayOrigin.position , rayEnd.position) - 1.5f ) ;
+			// The distance keeps its fraction, so 5.9 - 1.5 = 4.4; a hit closer than 1.5 goes
+			// negative and is raised by the clamp below.
+			d = RayCastForSolid(rayOrigin.position , rayEnd.position) - 1.5f ;
 			
 			
 			// The camera distance is kept between 0.3 and 4, so the check below never sees more
