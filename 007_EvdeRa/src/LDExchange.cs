@@ -251,6 +251,7 @@ public class LDExchange:ExchangeBase
 
 	public void getItemName()
 	{
+		ListgameItem.Clear ();
 		for (int i = 0; i <list.Count; i++) {
 			InvDatabase.GameItem item = new InvDatabase.GameItem();
 			// Each award is "x|id|count". An id starting with 9 is an Antique Spawner, and the
@@ -297,7 +298,7 @@ public class LDExchange:ExchangeBase
 		}
 		SetIcon ();
 		
-		// list is cleared after use, but ListgameItem keeps growing with every redemption.
+		// list is cleared after use; ListgameItem is cleared when the next redemption starts.
 		list.Clear ();
 		
 	}
