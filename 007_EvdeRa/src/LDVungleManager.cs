@@ -19,13 +19,19 @@ public class LDVungleManager : MonoBehaviour
     private string iosAppID = "YOUR_VUNGLE_IOS_APP_ID";
     private string androidAppID = "android_app_id";
     private string windowsAppID = "windows_app_id";
-    static string[] placements = new string[0];
+    static string[] placements = new string[] { "YOUR_VUNGLE_PLACEMENT_ID_1", "YOUR_VUNGLE_PLACEMENT_ID_2" };
 
     public void initVungle()
     {
         // Handlers are attached before init so the SDK's initialize event is not missed.
         initializeEventHandlers();
+#if UNITY_ANDROID
+        appID = androidAppID;
+#elif UNITY_WSA
+        appID = windowsAppID;
+#else
         appID = iosAppID;
+#endif
         Vungle.init(appID, placements);
     }
 
