@@ -122,15 +122,22 @@ public class ListAvailableWorlds : MonoBehaviour
         // A failure has already been reported by the error callback.
         if (!succeed) yield break;
 
+        // Extract zip to a staging folder, so the existing world stays if unpacking fails
+        string stagingPath = Path.Combine(tmpPath, worldName);
+        if (Directory.Exists(stagingPath))
+            Directory.Delete(stagingPath, true);
+        if (!Zipper.UnzipFolder(zipPath, stagingPath)) yield break;
+
         // Delete any existing world directory
         if (Directory.Exists(worldPath))
             Directory.Delete(worldPath, true);
 
-        // Extract zip to world folder
-        Zipper.UnzipFolder(zipPath, worldPath);
+        // Move the unpacked world into the world folder
+        Directory.CreateDirectory(Path.GetDirectoryName(worldPath));
+        Directory.Move(stagingPath, worldPath);
 
-        // The archive is removed only after unpacking returns. The old world folder was deleted
-        // first, so no stale files remain next to the new ones.
+        // The archive is removed only after unpacking returns. The old world folder is deleted
+        // before the new one is moved in, so no stale files remain next to the new ones.
         File.Delete(zipPath);
         menuActions.Confirm(T.UI("Sucessfully downloaded world {0}", worldName), () => { });
     }

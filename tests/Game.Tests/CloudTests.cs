@@ -78,6 +78,12 @@ public class CloudTests : GameTest, IDisposable
 
         Assert.Equal(chunk, File.ReadAllBytes(Path.Combine(world, "chunks", "0_0.data")));
         Assert.Equal(new byte[] { 1, 2, 3 }, File.ReadAllBytes(Path.Combine(world, "level.data")));
+
+        // a broken cloud copy leaves the local world as it was
+        File.WriteAllBytes(Path.Combine(store, "dropbox", "worlds", "castle.zip"), new byte[] { 1, 2 });
+        cloud.OnClickItem(Row(cloud.table, "castle"));
+        Host.Run(30);
+        Assert.Equal(chunk, File.ReadAllBytes(Path.Combine(world, "chunks", "0_0.data")));
     }
 
     [Fact]
