@@ -231,7 +231,6 @@ public class LoadGiftItem : MonoBehaviour
             // The stored count is the bag count times durability. For example, 3 items with
             // durability 10 give 30.
             newItem.count = newItem.count * newItem.durability;
-            tempList.Add(gItem);
             tempItemDic.Add(GiftItemInfo.strEnName, newItem);
             // Reaching a Diamond row returns true at once, and any rows after it are not checked.
             if (newItem.itemName != "Diamond")
@@ -249,6 +248,7 @@ public class LoadGiftItem : MonoBehaviour
                 {
 					// The trial items are only removed and true returned once the last row has
 					// been collected.
+					tempList.Add(gItem);
 					if (inventoryCollector.Collect(newItem)&&i==needAddGiftBagItems.Count-1)
 					{
                         foreach (InvDatabase.GameItem gItemInfo in tempList)
@@ -261,6 +261,10 @@ public class LoadGiftItem : MonoBehaviour
             }
             else
             {
+                foreach (InvDatabase.GameItem gItemInfo in tempList)
+                {
+                    inventoryCollector.Remove(gItemInfo.name, gItemInfo.data, gItemInfo.count);
+                }
                 return true;
             }
         }
