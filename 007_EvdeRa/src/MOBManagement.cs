@@ -127,9 +127,9 @@ public partial class MOBManagement : MonoBehaviour
     public Color32 toRGB(BlockLight light)
     {
         Color a = timeManager.realSun;
-        // Each channel is block light plus sun colour weighted by S, times 16, so it stays within
-        // a byte only while the sum is below 16. Example: R=4, S=10, sun r=0.5 gives (4+5)*16=144.
-        return new Color32((byte)((light.R + a.r * light.S)* 16), (byte)((light.G + a.g * light.S)* 16), (byte)((light.B + a.b * light.S)* 16), 255);
+        // Each channel is block light plus sun colour weighted by S, times 16, capped at 255.
+        // Example: R=4, S=10, sun r=0.5 gives (4+5)*16=144.
+        return new Color32((byte)Mathf.Min((light.R + a.r * light.S)* 16, 255f), (byte)Mathf.Min((light.G + a.g * light.S)* 16, 255f), (byte)Mathf.Min((light.B + a.b * light.S)* 16, 255f), 255);
     }
     IEnumerator SpawnMobs()
     {
@@ -149,7 +149,7 @@ public partial class MOBManagement : MonoBehaviour
         }
         else
         {
-            return (value <= min) || (value >= max);
+            return (value >= min) || (value <= max);
         }
     }
     public bool InRange(Color32 minLight, Color32 maxLight, Color32 light)
