@@ -56,8 +56,8 @@ public class OSParticleController : MonoBehaviour {
 				while(thisStep < timeStep){
 					// Sets both _TintColor and the main colour, so shaders using either one show
 					// the tint.
-					_material.SetColor("_TintColor", Color.Lerp (animationColor[i], animationColor[i+1], thisStep));
-					_material.color = Color.Lerp (animationColor[i], animationColor[i+1], thisStep);
+					_material.SetColor("_TintColor", Color.Lerp (animationColor[i], animationColor[i+1], thisStep/timeStep));
+					_material.color = Color.Lerp (animationColor[i], animationColor[i+1], thisStep/timeStep);
 					thisStep += Time.deltaTime;
 					yield return null;
 				}
