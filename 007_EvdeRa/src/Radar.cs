@@ -34,6 +34,11 @@ public class Radar : MonoBehaviour
     }
 		
 				
+	void OnDestroy() {
+		if(GameSettings.instance != null)
+			GameSettings.instance.ThirdviewAdjEvent -= ChangeView;
+	}
+
 	void OnEnable()	{
 		// Delayed a little after enabling, before the hand attachment is adjusted.
 		Invoke("ThirdViewAdj", 0.1f);				
