@@ -85,7 +85,7 @@ public class RecipeManager : MonoBehaviour
 		{
 			for (int x = 0; x < w; x++)
 			{
-				result[y, x] = ToGameItem(rows[y].items[x]);
+				result[y, x] = x < rows[y].items.Length ? ToGameItem(rows[y].items[x]) : null;
 			}
 		}
 
@@ -280,7 +280,7 @@ public class RecipeManager : MonoBehaviour
 		// value wins.
 		foreach (string line in (recipeOrderAsset.text.Replace("\n", "%")).Split(new char[] { '%' }))
 		{
-			if (!string.IsNullOrEmpty(line))
+			if (!string.IsNullOrEmpty(line.Trim()))
 			{
 				string[] tmp = line.Split(new char[] { '|' });
 				string recipeName = tmp[0].Trim();
