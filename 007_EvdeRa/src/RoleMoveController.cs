@@ -90,10 +90,9 @@ public class RoleMoveController : MonoBehaviour
         
         //-------------角色移动UI控制--------------
         upRotation %= 360f; //keep this number small
-        // upRotation goes into the Y slot of the move vector, so after normalising, a nonzero
-        // upRotation also shrinks x and y; e.g. x=1, upRotation=45 gives length about 45.01,
-        // scaled to a magnitude of 1.
-        Vector3 localFacingDirection = new Vector3(x, upRotation, y);
+        // The move vector is horizontal only; upRotation is not part of it, so x and y alone
+        // set its direction and length.
+        Vector3 localFacingDirection = new Vector3(x, 0, y);
         if (localFacingDirection != Vector3.zero)
         {
             // Normalise first, then scale by the clamped length squared: a full diagonal of
