@@ -11,7 +11,7 @@ public class Saddle : Use
 
 	void OnEnable()
 	{
-		handTool.SetActiveRecursively(true);
+		if (handTool != null) handTool.SetActiveRecursively(true);
 		if (handTool != null) { handTool.SendMessage("Enable", SendMessageOptions.DontRequireReceiver); }
 		// Messages are static and built once, on the first enable of any Saddle, then shared.
 		vehicleWarning = vehicleWarning ?? new Notify.TimedMessage(T.UI("Can't mount a vehicle with the Saddle!"), Color.red, 2);
