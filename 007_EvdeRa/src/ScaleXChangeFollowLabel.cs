@@ -22,6 +22,9 @@ public class ScaleXChangeFollowLabel : MonoBehaviour {
 
         // Start always overwrites paddingX with 50, replacing any value set in the inspector.
         paddingX = 50;
+
+        RemoveEvent();
+        AddEvent();
     }
 
     void OnEnable()
