@@ -745,6 +745,23 @@ public class SyncProfile : MonoBehaviour
 		}catch(Exception e){
 			
 			Dbg.WARNING_MSG(e);
+
+			// An abort or error while unpacking puts the backed-up folders back in place.
+			if(downloadStatusEnum == DownloadStatusEnum.Uncompressing)
+			{
+				if(SyncProfileManager.currentIdIsExists)
+				{
+					IOUtils.moveFolder(Path.Combine(pathBasicStr, SyncProfileManager.currentId + "/backup/characters"), Path.Combine(pathBasicStr, SyncProfileManager.currentId + "/characters"));
+					IOUtils.moveFolder(Path.Combine(pathBasicStr, SyncProfileManager.currentId + "/backup/worlds"), Path.Combine(pathBasicStr, SyncProfileManager.currentId + "/worlds"));
+					IOUtils.moveFolder(Path.Combine(pathBasicStr, SyncProfileManager.currentId + "/backup/Mines"), Path.Combine(pathBasicStr, SyncProfileManager.currentId + "/Mines"));
+				}
+				else
+				{
+					IOUtils.moveFolder(Path.Combine(pathBasicStr, "backup/characters"), Path.Combine(pathBasicStr, "characters"));
+					IOUtils.moveFolder(Path.Combine(pathBasicStr, "backup/worlds"), Path.Combine(pathBasicStr, "worlds"));
+					IOUtils.moveFolder(Path.Combine(pathBasicStr, "backup/Mines"), Path.Combine(pathBasicStr, "Mines"));
+				}
+			}
 			
 			downloadStatusEnum = DownloadStatusEnum.Error_NetError;
 		}
