@@ -194,6 +194,7 @@ public class SynchronizeZip : MonoBehaviour {
 	IEnumerator DownloadWorld(string worldName, DateTime modifiedTime)
 	{
 		Dbg.DEBUG_MSG("Downloading world " + worldName);
+		bool failed = false;
 		string worldPath = GetWorldPath(worldName);
 		string remoteWorldPath = GetRemoteWorldPath(worldName);
 		
@@ -214,9 +215,11 @@ public class SynchronizeZip : MonoBehaviour {
 		}, 
 		(string error) => {
 			Dbg.DEBUG_MSG(error);
+			failed = true;
 		});
 		while(syncYield.MoveNext()) yield return syncYield.Current;
 		
+		if(failed) yield break;
 		Zipper.UnzipFolder(zipPath, worldPath);
 
 		// Creating and removing a subdirectory bumps the world folder's last write time.
@@ -224,12 +227,14 @@ public class SynchronizeZip : MonoBehaviour {
 		dummyPath = Path.Combine(dummyPath, "dummy");
 		Directory.CreateDirectory(dummyPath);
 		Directory.Delete(dummyPath);
+		Directory.SetLastWriteTime(worldPath, modifiedTime);
 		File.Delete(zipPath);
 	}
 
 	IEnumerator DownloadChar(string charName, DateTime modifiedTime)
 	{
 		Dbg.DEBUG_MSG("Downloading char " + charName);
+		bool failed = false;
 		string charPath = GetCharPath(charName);
 
 		string remoteCharPath = GetRemoteCharPath(charName);
@@ -250,9 +255,11 @@ public class SynchronizeZip : MonoBehaviour {
 		}, 
 		(string error) => {
 			Dbg.DEBUG_MSG(error);
+			failed = true;
 		});
 		while(syncYield.MoveNext()) yield return syncYield.Current;
 		
+		if(failed) yield break;
 		// Stamps the file with the remote modification date rather than the download time.
 		File.SetLastWriteTime(charPath, modifiedTime);
 	}
