@@ -209,6 +209,9 @@ namespace Syravia.Terrain.chunk
 				var cy = (ly >> Chunk.LogSizeY) + 1;
 				var cz = (lz >> Chunk.LogSizeZ) + 1;
 				var c = this.neighbors[cx, cy, cz];
+				if (c == null) {
+					return;
+				}
 				c.dirty = true;
 				c.blocks[lx & Chunk.MaskX, ly & Chunk.MaskY, lz & Chunk.MaskZ] = value;
 			}
