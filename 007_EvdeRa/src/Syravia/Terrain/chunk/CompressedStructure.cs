@@ -137,6 +137,8 @@ namespace Syravia.Terrain.chunk {
 			case 4: newFace = 3; break;
 			}
 			newFace += rotation;
+			if(mirrorx && (newFace & 1) == 0) newFace += 2;
+			if(mirrorz && (newFace & 1) == 1) newFace += 2;
 			switch(newFace & 3) {
 			case 0: face = 2; break;
 			case 1: face = 5; break;
