@@ -61,13 +61,13 @@ public class TipsWindow : MonoBehaviour
     }
 
     /// <summary>
-    /// Cancel does not hide by itself; only the overload that sets HideWindow as the cancel action
-    /// closes the window.
+    /// Cancel hides the window before running the cancel action; a cancel action that is HideWindow
+    /// itself is not run again.
     /// </summary>
     public void Cancel()
     {
-
-        if (CancelAction != null)
+        HideWindow();
+        if (CancelAction != null && CancelAction != (System.Action)HideWindow)
             CancelAction();
     }
 
