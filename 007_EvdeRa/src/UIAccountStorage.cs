@@ -211,9 +211,12 @@ public class UIAccountStorage : MonoBehaviour {
 			{
 				AccountSystem.account_List.Add(list[i].ToString());
 			}
-			// The first returned ID becomes the current user, so an empty list would throw here.
-			LDUtil.UserID = AccountSystem.account_List[0];
-			AccountSystem.GetInstance().GetUsersName();
+			// The first returned ID, if any, becomes the current user.
+			if (AccountSystem.account_List.Count > 0)
+			{
+				LDUtil.UserID = AccountSystem.account_List[0];
+				AccountSystem.GetInstance().GetUsersName();
+			}
 			Refresh();
 			SetFocus();
 		}
