@@ -190,15 +190,25 @@ public class DownloadWorld : MonoBehaviour {
 				return;
 			}
 
+			//Unpack beside the world first, so a broken archive leaves the world as it was
+			string stagingDir = Path.Combine(pathBasicStr, "download");
+			if(Directory.Exists(stagingDir))
+				Directory.Delete(stagingDir, true);
+			Directory.CreateDirectory(stagingDir);
+			if(!Zipper.UnzipFolder(downloadFilePath, stagingDir))
+			{
+				downloadStatusEnum = DownloadStatusEnum.Map_Broken;
+				return;
+			}
+
 			//Delete same-name world
 			DirectoryInfo dir = new DirectoryInfo(worldDir);
 			if(dir.Exists)
 			{
 				dir.Delete(true);
 			}
-			dir.Create();
-
-			Zipper.UnzipFolder(downloadFilePath, worldDir);
+			dir.Parent.Create();
+			Directory.Move(stagingDir, worldDir);
 			downloadStatusEnum = DownloadStatusEnum.Success;
 			DeleteZip();
 			
@@ -472,7 +482,14 @@ public class DownloadWorld : MonoBehaviour {
 				dir.Create();
 			}
 			
-			Zipper.UnzipFolder(downloadFilePath, pathBasicStr);
+			//A broken archive puts the backed-up folders back in place
+			if(!Zipper.UnzipFolder(downloadFilePath, pathBasicStr))
+			{
+				IOUtils.moveFolder(Path.Combine(pathBasicStr, "backup/characters"), Path.Combine(pathBasicStr, "characters"));
+				IOUtils.moveFolder(Path.Combine(pathBasicStr, "backup/worlds"), Path.Combine(pathBasicStr, "worlds"));
+				downloadStatusEnum = DownloadStatusEnum.Map_Broken;
+				return;
+			}
 			downloadStatusEnum = DownloadStatusEnum.Success;
 			DeleteZip();
 			
