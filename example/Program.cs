@@ -110,7 +110,7 @@ partial class Program
         var above = new Vector3i(8, height + 1, 8);
         Console.WriteLine("world '" + WorldManager.loadedWorldName + "': " + loader.world.ChunkCount + " chunks, " + loaded + " chunk loads; surface "
             + loader.world[8, height, 8].type.name + " at y " + height + ", above it " + loader.world[above].type.name + " with sun " + loader.world[above].light.S);
-        ChunkLoader surface = UnityEngine.Object.FindObjectsOfType<ChunkLoader>().First(l => l.chunk.wx == 0 && l.chunk.wz == 0 && l.chunk.wy == (height & ~31));
+        ChunkLoader surface = UnityEngine.Object.FindObjectsOfType<ChunkLoader>().First(l => l.chunk.wx == 0 && l.chunk.wz == 0 && l.chunk.wy == (height & ~Chunk.MaskY));
         Mesh mesh = surface.GetComponent<MeshFilter>().sharedMesh;
         Console.WriteLine("the surface chunk's object " + mesh.name + " of " + UnityEngine.Object.FindObjectsOfType<ChunkLoader>().Length
             + " holds its mesh: " + mesh.triangles.Length / 4 + " faces where air meets ground, " + mesh.vertices.Length + " vertices");
@@ -399,7 +399,7 @@ partial class Program
         var news = (CMD_Server_GetNewsDown)Ask(CmdMaker.getUpCmd(CmdMaker.CMD_Server_GetNews));
         Console.WriteLine("news: " + news?.content);
         var mails = (CMD_Mail_GetMailListDown)Ask(Up(CmdMaker.CMD_Mail_GetMailList));
-        foreach (Mail_gml mail in mails?.Mail_gml_array ?? new System.Collections.Generic.List<Mail_gml>())
+        foreach (Mail_gml mail in mails?.Mail_gml_array ?? new List<Mail_gml>())
             Console.WriteLine("mail " + mail.mailId + " from " + mail.fromUserNickname + ": " + mail.title);
         // the dungeon's clock on the server: enter, a heartbeat a second later, exit
         var entry = (CMD_Instance_EntryInstanceDown)Ask(Up(CmdMaker.CMD_Instance_EntryInstance));

@@ -56,7 +56,7 @@ public class ItemsTests : GameTest
     public void DraggedStonesJoinTheirStackButAWornSwordSwapsWithAWornSword()
     {
         var inventory = Bag(4);
-        var bag = (ItemStorage)inventory.storage[0];
+        var bag = inventory.storage[0];
         bag[0].item = InvDatabase.CreateItem("Stone", 0, 4);
         bag[1].item = InvDatabase.CreateItem("Stone", 0, 6);
         bag[2].item = InvDatabase.CreateItem("Sword", 0, 20);

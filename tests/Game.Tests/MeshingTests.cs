@@ -37,17 +37,17 @@ public class MeshingTests : GameTest
     /// <summary>A chunk's cells, all air in full sun.</summary>
     static Block[,,] Air()
     {
-        var blocks = new Block[32, 32, 32];
+        var blocks = new Block[Chunk.SizeX, Chunk.SizeY, Chunk.SizeZ];
         foreach (int i in Enumerable.Range(0, 32 * 32 * 32))
-            blocks[i / 1024, i / 32 % 32, i % 32] = new Block(BlockTypes.None, 0, new BlockLight(0, 0, 0, 15));
+            blocks[i / 1024, i / 32 % 32, i % 32] = new Block(BlockTypes.None, 0, new BlockLight(0, 0, 0, BlockLight.MAX));
         return blocks;
     }
 
     /// <summary>The mesh of a chunk at the origin holding these cells, every side visible.</summary>
     static Mesh Render(Block[,,] blocks)
     {
-        var chunk = new Chunk(0, 0, 0, blocks, new RLE3D(32, 32, 32, (y, z, x) => blocks[x, y, z].id),
-            new RLE3D(32, 32, 32, (x, y, z) => blocks[x, y, z].id), null, new HashSet<Vector3i>(), null);
+        var chunk = new Chunk(0, 0, 0, blocks, new RLE3D(Chunk.SizeX, Chunk.SizeY, Chunk.SizeZ, (y, z, x) => blocks[x, y, z].id),
+            new RLE3D(Chunk.SizeX, Chunk.SizeY, Chunk.SizeZ, (x, y, z) => blocks[x, y, z].id), null, new HashSet<Vector3i>(), null);
         chunk.empty = false;
         chunk.visibleSide = (ChunkSide)63;
         var mesh = new Mesh();
