@@ -26,8 +26,8 @@ public class DayTimeManager : MonoBehaviour
 	/// </summary>
 	public Color realSun {
 		get {
-			float hour = time - Mathf.Floor(time);
-			return Color.Lerp(nightSun, daySun, 0.5f - 0.5f * Mathf.Cos(hour * 2f * Mathf.PI));
+			float dayFraction = time - Mathf.Floor(time);
+			return Color.Lerp(nightSun, daySun, 0.5f - 0.5f * Mathf.Cos(dayFraction * 2f * Mathf.PI));
 		}
 	}
 
