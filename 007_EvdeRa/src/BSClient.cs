@@ -614,10 +614,10 @@ public class BSClient : MonoBehaviour
         }
         sendToServerMessage.startRead();
         byte[] data = sendToServerMessage.ReadBytes((int)((Stream)sendToServerMessage).Length);
-        int forRecvSize = 0;
+        int sentSize = 0;
         try
         {
-            forRecvSize = clientSocket.Send(data);
+            sentSize = clientSocket.Send(data);
         }
         catch (Exception e)
         {
@@ -627,7 +627,7 @@ public class BSClient : MonoBehaviour
         s_TempSendBuff.Clear();
         // The batch is cleared even when Send failed, so queued commands are dropped rather than
         // resent after reconnect.
-        return forRecvSize > 0;
+        return sentSize > 0;
     }
 
     private void OnDestroy()

@@ -69,10 +69,10 @@ public class BedPoint : RadarPoint {
 			}
 
 		int index  = vertices.Count;
-		Vector3 magic = new Vector3(v.x, v.z, 0);
+		Vector3 center = new Vector3(v.x, v.z, 0);
 		
 		for(int i = 0; i < 4; i++)
-			vertices.Add(magic + vQuad[(i+offset)&3]);
+			vertices.Add(center + vQuad[(i+offset)&3]);
 		
 		uv.Add(new Vector2(r.xMin, r.yMin));
 		uv.Add(new Vector2(r.xMin, r.yMax));

@@ -1768,15 +1768,15 @@ public class BehaviourController : BABehaviourLibrary_BehaviourImpl
         {
             if (spawnChildAtOnce)
             {
-                Vector3 uicircle = transform.position;
+                Vector3 spawnCenter = transform.position;
                 if (spawnAroundPlayer)
                 {
-                    uicircle = player.transform.position;
+                    spawnCenter = player.transform.position;
                 }
                 // Children appear on a ring between childRange and childRange + 2 around the mob
                 // or the player, lifted by childOffset.
                 Vector2 v2 = UnityEngine.Random.insideUnitCircle.normalized * UnityEngine.Random.Range(this.childRange, this.childRange + 2f);
-                Vector3 pos = new Vector3(v2.x, this.childOffset, v2.y) + uicircle;
+                Vector3 pos = new Vector3(v2.x, this.childOffset, v2.y) + spawnCenter;
                 // The mob id is the text after the last '/', e.g. "Mobs/Spider" gives "Spider".
                 // With no '/' the whole string is used.
                 int splitchar = sender.ActiveStringParameter.LastIndexOf("/") + 1;
@@ -1807,13 +1807,13 @@ public class BehaviourController : BABehaviourLibrary_BehaviourImpl
                 if (children.Count < sender.ActiveFloatParameter)
                 {
 
-                    Vector3 uicircle = transform.position;
+                    Vector3 spawnCenter = transform.position;
                     if (spawnAroundPlayer)
                     {
-                        uicircle = player.transform.position;
+                        spawnCenter = player.transform.position;
                     }
                     Vector2 v2 = UnityEngine.Random.insideUnitCircle.normalized * UnityEngine.Random.Range(this.childRange, this.childRange + 2f);
-                    Vector3 pos = new Vector3(v2.x, this.childOffset, v2.y) + uicircle;
+                    Vector3 pos = new Vector3(v2.x, this.childOffset, v2.y) + spawnCenter;
                     int splitchar = sender.ActiveStringParameter.LastIndexOf("/") + 1;
                     string id = sender.ActiveStringParameter.Substring(splitchar);
                     float amount = sender.ActiveFloatParameter;

@@ -18,13 +18,13 @@ public class ChatTest : MonoBehaviour {
 	}
 
 	public void getMessage(){
-		CMD_Chat_RecevMsgUp down = new CMD_Chat_RecevMsgUp();
-		down.userId = Convert.ToInt32(LDUtil.UserID);
+		CMD_Chat_RecevMsgUp up = new CMD_Chat_RecevMsgUp();
+		up.userId = Convert.ToInt32(LDUtil.UserID);
 		// Always asks from id 0, so each reply can repeat messages already shown; the callback
 		// filters them by id.
-		down.lastMsgId = 0;
-		down.count = 5;
-		BSClient.getInstance().AddToCommandList(down, getMessageCallback, false);
+		up.lastMsgId = 0;
+		up.count = 5;
+		BSClient.getInstance().AddToCommandList(up, getMessageCallback, false);
 	}
 
 	public void getMessageCallback (BaseDownCMD down ){
@@ -64,11 +64,11 @@ public class ChatTest : MonoBehaviour {
 	}
 
 	public void sendMessage(){
-		CMD_Chat_SendMsgUp down = new CMD_Chat_SendMsgUp();
-		down.msgType = 0;
-		down.userId = 14265988;
-		down.content = MessageInput.text;
-		BSClient.getInstance().AddToCommandList(down, NetCallBack, false);
+		CMD_Chat_SendMsgUp up = new CMD_Chat_SendMsgUp();
+		up.msgType = 0;
+		up.userId = 14265988;
+		up.content = MessageInput.text;
+		BSClient.getInstance().AddToCommandList(up, NetCallBack, false);
 	}
 
 	public void NetCallBack (BaseDownCMD down){

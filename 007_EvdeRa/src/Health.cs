@@ -1110,13 +1110,13 @@ public class Health : HealthBase
 		if (string.IsNullOrEmpty(eggTime))
 		{
 			GameObject changeEgg = Instantiate(changeEggEffect, this.gameObject.transform.position + Vector3.up * 0.8f, Quaternion.identity) as GameObject;
-			var phenixHealth = changeEgg.GetComponent<PhenixChangeEgg>();
-			phenixHealth.phenixPet = this.gameObject;
+			var changeEggControl = changeEgg.GetComponent<PhenixChangeEgg>();
+			changeEggControl.phenixPet = this.gameObject;
 			changeEgg.SetActive(true);
 			isChongSheng = true;
 			if (changeEgg)
 			{
-				phenixHealth.StartCoroutine(phenixHealth.ChongSheng());
+				changeEggControl.StartCoroutine(changeEggControl.ChongSheng());
 			}
 			DateTime currentTime = DateTime.Now;
 			CharPrefs.Current().SetString(this.gameObject.name + "_changeEeg", currentTime.ToString());
@@ -1132,13 +1132,13 @@ public class Health : HealthBase
 			if ((DateTime.Now - lastTime).Minutes > 15 || (DateTime.Now - lastTime).Hours > 0 || (DateTime.Now - lastTime).Days > 0)
 			{
 				GameObject changeEgg = Instantiate(changeEggEffect,  this.gameObject.transform.position + Vector3.up * 0.8f, Quaternion.identity) as GameObject;
-				var phenixHealth = changeEgg.GetComponent<PhenixChangeEgg>();
-				phenixHealth.phenixPet = this.gameObject;
+				var changeEggControl = changeEgg.GetComponent<PhenixChangeEgg>();
+				changeEggControl.phenixPet = this.gameObject;
 				changeEgg.SetActive(true);
 				isChongSheng = true;
 				if (changeEgg)
 				{
-					phenixHealth.StartCoroutine(phenixHealth.ChongSheng());
+					changeEggControl.StartCoroutine(changeEggControl.ChongSheng());
 				}
 				DateTime currentTime = DateTime.Now;
 				CharPrefs.Current().SetString(this.gameObject.name + "_changeEeg", currentTime.ToString());

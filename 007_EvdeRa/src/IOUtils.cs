@@ -19,19 +19,19 @@ public class IOUtils
 
 			// The parent is created first because MoveTo fails when the destination's parent
 			// directory is missing.
-			DirectoryInfo destFolder = Directory.GetParent( destFilePath );
-			if ( !destFolder.Exists )
+			DirectoryInfo destParent = Directory.GetParent( destFilePath );
+			if ( !destParent.Exists )
 			{
-				destFolder.Create();
+				destParent.Create();
 			}
 
-			DirectoryInfo destFolder2 = new DirectoryInfo( destFilePath );
+			DirectoryInfo destFolder = new DirectoryInfo( destFilePath );
 
-			if ( destFolder2.Exists )
+			if ( destFolder.Exists )
 			{
 				// Delete without recursion only removes an empty directory; a non-empty one throws
 				// and the method returns false.
-				destFolder2.Delete();
+				destFolder.Delete();
 			}
 
 			srcFolder.MoveTo( destFilePath );

@@ -12,10 +12,10 @@ public class IfTouch : MonoBehaviour
 	public GameObject poison;
 
 	/// <summary>
-	/// Seconds left to show the fire indicator; delta2 does the same for poison.
+	/// Seconds left to show the fire indicator; poisonSeconds does the same for poison.
 	/// </summary>
-	float delta;
-	float delta2;
+	float fireSeconds;
+	float poisonSeconds;
 
 	void Start()
 	{
@@ -25,24 +25,24 @@ public class IfTouch : MonoBehaviour
 
 	void Update()
 	{
-		delta -= Time.deltaTime;
-		if (delta <= 0f) delta = 0f;
+		fireSeconds -= Time.deltaTime;
+		if (fireSeconds <= 0f) fireSeconds = 0f;
 
-		fire.SetActive(delta > 0f);
+		fire.SetActive(fireSeconds > 0f);
 
-		delta2 -= Time.deltaTime;
-		if (delta2 <= 0f) delta2 = 0f;
+		poisonSeconds -= Time.deltaTime;
+		if (poisonSeconds <= 0f) poisonSeconds = 0f;
 
-		poison.SetActive(delta2 > 0f);
+		poison.SetActive(poisonSeconds > 0f);
 	}
 
 	void OnFire(Block block)
 	{
 		if (block.type == BlockTypes.Acid || block.type == BlockTypes.Lava)
-			delta = 5f;
+			fireSeconds = 5f;
 
 		if (block.type == BlockTypes.Cactus)
-			delta2 = 5f;
+			poisonSeconds = 5f;
 	}
 
 

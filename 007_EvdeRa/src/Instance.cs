@@ -263,33 +263,33 @@ public class Instance : MonoBehaviour
 	/// </summary>
 	private IEnumerator InstanceHeartBeat()
 	{
-		float t1 = Time.realtimeSinceStartup;
+		float startTime = Time.realtimeSinceStartup;
 		GameObject uiRoot = GameObject.Find("UI Root (2D)");
 		if ((bool)uiRoot)
 		{
-			GameObject original = uiRoot.transform.Find("PlayerHUD/Panel2/Buttons/Transform/Tween/Table").gameObject;
-			if ((bool)original)
+			GameObject buttonTable = uiRoot.transform.Find("PlayerHUD/Panel2/Buttons/Transform/Tween/Table").gameObject;
+			if ((bool)buttonTable)
 			{
 				// The main-world button table is removed so the mines button table takes its
 				// place.
-				UnityEngine.Object.Destroy(original);
+				UnityEngine.Object.Destroy(buttonTable);
 			}
 			label = uiRoot.transform.Find("PlayerHUD/Panel2/Buttons/Transform/Tween/MinesTabel/shijian").GetComponent<UILabel>();
 			if ((bool)label)
 			{
 				label.gameObject.SetActive(true);
 			}
-			GameObject gameObject = GameObject.Find("MasterDatabase/Settings");
-			if ((bool)gameObject)
+			GameObject settings = GameObject.Find("MasterDatabase/Settings");
+			if ((bool)settings)
 			{
-				StatsCollector component = gameObject.GetComponent<StatsCollector>();
-				if ((bool)component)
+				StatsCollector statsCollector = settings.GetComponent<StatsCollector>();
+				if ((bool)statsCollector)
 				{
-					Transform transform = uiRoot.transform.Find("PlayerHUD/Panel2/Buttons/Transform/Tween/MinesTabel/XSkillsButton/Label");
-					if ((bool)transform)
+					Transform skillPointsLabel = uiRoot.transform.Find("PlayerHUD/Panel2/Buttons/Transform/Tween/MinesTabel/XSkillsButton/Label");
+					if ((bool)skillPointsLabel)
 					{
-						component.skillPointsLabel = transform.GetComponent<UILabel>();
-						component.RefreshSkillPointsLabel();
+						statsCollector.skillPointsLabel = skillPointsLabel.GetComponent<UILabel>();
+						statsCollector.RefreshSkillPointsLabel();
 					}
 				}
 			}
@@ -298,7 +298,7 @@ public class Instance : MonoBehaviour
 		int second = 0;
 		while (cycleFlag)
 		{
-			float elapsed = Time.realtimeSinceStartup - t1;
+			float elapsed = Time.realtimeSinceStartup - startTime;
 			// Rounds up, so any part of a second counts as a full second when checking the time
 			// left.
 			second = Mathf.CeilToInt(elapsed);
@@ -372,37 +372,37 @@ public class Instance : MonoBehaviour
 		TerrainLoader.GlobalPersistence = GameObject.FindGameObjectWithTag("Terrain").GetComponent<WorldManager>().Load(PlayerPrefs.GetString("DefaultWorld"));
 		StartCoroutine(LoadSceneLogo("PlayingMobile", 0.5f, 2f, delegate
 		{
-			GameObject gameObject = GameObject.Find("UI Root (2D)");
-			if ((bool)gameObject)
+			GameObject uiRoot = GameObject.Find("UI Root (2D)");
+			if ((bool)uiRoot)
 			{
-				Transform original = gameObject.transform.Find("PlayerHUD/Panel2/Buttons/Transform/Tween/MinesTabel");
-				if ((bool)original)
+				Transform minesTable = uiRoot.transform.Find("PlayerHUD/Panel2/Buttons/Transform/Tween/MinesTabel");
+				if ((bool)minesTable)
 				{
-					UnityEngine.Object.Destroy(original.gameObject);
+					UnityEngine.Object.Destroy(minesTable.gameObject);
 				}
 			}
-			GameObject gameObject2 = GameObject.Find("wQuestGUI");
-			if ((bool)gameObject2)
+			GameObject questGui = GameObject.Find("wQuestGUI");
+			if ((bool)questGui)
 			{
-				GameObject original2 = gameObject2.transform.Find("FubenCamera/Panel/ExitBtn").gameObject;
-				if ((bool)original2)
+				GameObject exitButton = questGui.transform.Find("FubenCamera/Panel/ExitBtn").gameObject;
+				if ((bool)exitButton)
 				{
-					UnityEngine.Object.Destroy(original2);
+					UnityEngine.Object.Destroy(exitButton);
 				}
 			}
-			GameObject gameObject3 = GameObject.Find("MasterDatabase/Settings");
-			if ((bool)gameObject3)
+			GameObject settings = GameObject.Find("MasterDatabase/Settings");
+			if ((bool)settings)
 			{
-				StatsCollector component = gameObject3.GetComponent<StatsCollector>();
-				if ((bool)component)
+				StatsCollector statsCollector = settings.GetComponent<StatsCollector>();
+				if ((bool)statsCollector)
 				{
 					// Skill points are linked back to the main button table, since the mines table
 					// was destroyed just above.
-					Transform transform = gameObject.transform.Find("PlayerHUD/Panel2/Buttons/Transform/Tween/Table/XSkillsButton/Label");
-					if ((bool)transform)
+					Transform skillPointsLabel = uiRoot.transform.Find("PlayerHUD/Panel2/Buttons/Transform/Tween/Table/XSkillsButton/Label");
+					if ((bool)skillPointsLabel)
 					{
-						component.skillPointsLabel = transform.GetComponent<UILabel>();
-						component.RefreshSkillPointsLabel();
+						statsCollector.skillPointsLabel = skillPointsLabel.GetComponent<UILabel>();
+						statsCollector.RefreshSkillPointsLabel();
 					}
 				}
 			}

@@ -366,12 +366,12 @@ public class InstanceLoader : MonoBehaviour {
 			var canvasobject = GameObject.Find("UI Root (2D)");
 			if(canvasobject)
 			{
-				Transform temp_exitButtonTransform = canvasobject.transform.Find("PlayerHUD/Panel2/Buttons/Transform/Tween/MinesTabel");
-				if(temp_exitButtonTransform)
+				Transform minesTableTransform = canvasobject.transform.Find("PlayerHUD/Panel2/Buttons/Transform/Tween/MinesTabel");
+				if(minesTableTransform)
 				{
 					// The dungeon HUD table is removed on return, so the skill label is rebound to
 					// the main table's button below.
-					UnityEngine.Object.Destroy(temp_exitButtonTransform.gameObject);
+					UnityEngine.Object.Destroy(minesTableTransform.gameObject);
 				}
 			}
 			
