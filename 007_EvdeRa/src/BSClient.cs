@@ -605,7 +605,7 @@ public class BSClient : MonoBehaviour
             sendToServerMessage.WriteInt(0);
             BaseUpCMD cmdUp = s_TempSendBuff[i];
             sendToServerMessage.WriteInt(cmdUp.getCMDID());
-            ((Stream)sendToServerMessage).WriteByte(0);
+            sendToServerMessage.WriteByte(0);
             cmdUp.RebuildCMD(sendToServerMessage);
             int forCurrIndex = sendToServerMessage.getWriterIndex();
             sendToServerMessage.resetWriterIndex();
@@ -613,7 +613,7 @@ public class BSClient : MonoBehaviour
             sendToServerMessage.setWriterIndex(forCurrIndex);
         }
         sendToServerMessage.startRead();
-        byte[] data = sendToServerMessage.ReadBytes((int)((Stream)sendToServerMessage).Length);
+        byte[] data = sendToServerMessage.ReadBytes((int)sendToServerMessage.Length);
         int sentSize = 0;
         try
         {

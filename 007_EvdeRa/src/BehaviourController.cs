@@ -1782,7 +1782,7 @@ public class BehaviourController : BABehaviourLibrary_BehaviourImpl
                 int splitchar = sender.ActiveStringParameter.LastIndexOf("/") + 1;
                 string id = sender.ActiveStringParameter.Substring(splitchar);
                 float amount = sender.ActiveFloatParameter;
-                MOBTypes type = (MOBTypes)Helper.ParseEnum<MOBTypes>(id);
+                MOBTypes type = Helper.ParseEnum<MOBTypes>(id);
                 for (int i = 0; i < amount; i++)
                 {
                     // Every spawn in this loop uses the same point. The count comes from the float
@@ -1817,7 +1817,7 @@ public class BehaviourController : BABehaviourLibrary_BehaviourImpl
                     int splitchar = sender.ActiveStringParameter.LastIndexOf("/") + 1;
                     string id = sender.ActiveStringParameter.Substring(splitchar);
                     float amount = sender.ActiveFloatParameter;
-                    MOBTypes type = (MOBTypes)Helper.ParseEnum<MOBTypes>(id);
+                    MOBTypes type = Helper.ParseEnum<MOBTypes>(id);
                     if (!spawnSameIdChild)
                     {
                         for (int i = 0; i < children.Count; i++)

@@ -88,10 +88,10 @@ public class BiomeSpawner : MonoBehaviour
 		int selector = UnityEngine.Random.Range (0, Presition);
 		// A selector past the filled slots spawns nothing, so in that example 20% of ticks are
 		// empty.
-		if (selector >= indexCount [(int)(byte) biome])
+		if (selector >= indexCount [(byte)biome])
 			return;
 
-		MOBTypes selectedMOB = mobIndex [(int)(byte) biome, selector];
+		MOBTypes selectedMOB = mobIndex [(byte)biome, selector];
 		var mob = mobManager.mobs [(byte)selectedMOB];
 		mobManager.TrySpawn (curr, selectedMOB, 10, null, false);
 	}

@@ -57,11 +57,10 @@ public class CinStream{
         byte b2 = readByte();
         byte b3 = readByte();
         byte b4 = readByte();
-        int tt = (int)((b4 & 0xFF) 
+        return (b4 & 0xFF) 
                 | (b3 & 0xFF) << 8
                 | (b2 & 0xFF) << 16 
-                | (b1 & 0xFF) << 24);
-        return tt;
+                | (b1 & 0xFF) << 24;
     }
 
     public string readUTF(){

@@ -337,7 +337,7 @@ public class Health : HealthBase
 				if (this.meshWillRender.nowIsRender)
 				{
 					lable = LabelObjPool.GetLabelObjPool.CreateLabelFromPool(LabelObjPool.LabelType.Normal);
-					if ((bool)lable)
+					if (lable)
 					{
 						// adjust labelPos
 						lable.transform.position = new Vector3(this.transform.position.x + Random.Range(-0.5f, 0.5f), this.transform.position.y,
@@ -454,7 +454,7 @@ public class Health : HealthBase
 			if(this.meshWillRender.nowIsRender && adj != 0f)
 			{
 				lable = LabelObjPool.GetLabelObjPool.CreateLabelFromPool(LabelObjPool.LabelType.Normal);
-				if ((bool)lable)
+				if (lable)
 				{
 					if (GameSettings.ThirdPersonView)
 					{

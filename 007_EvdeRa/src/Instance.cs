@@ -265,28 +265,28 @@ public class Instance : MonoBehaviour
 	{
 		float startTime = Time.realtimeSinceStartup;
 		GameObject uiRoot = GameObject.Find("UI Root (2D)");
-		if ((bool)uiRoot)
+		if (uiRoot)
 		{
 			GameObject buttonTable = uiRoot.transform.Find("PlayerHUD/Panel2/Buttons/Transform/Tween/Table").gameObject;
-			if ((bool)buttonTable)
+			if (buttonTable)
 			{
 				// The main-world button table is removed so the mines button table takes its
 				// place.
 				UnityEngine.Object.Destroy(buttonTable);
 			}
 			label = uiRoot.transform.Find("PlayerHUD/Panel2/Buttons/Transform/Tween/MinesTabel/shijian").GetComponent<UILabel>();
-			if ((bool)label)
+			if (label)
 			{
 				label.gameObject.SetActive(true);
 			}
 			GameObject settings = GameObject.Find("MasterDatabase/Settings");
-			if ((bool)settings)
+			if (settings)
 			{
 				StatsCollector statsCollector = settings.GetComponent<StatsCollector>();
-				if ((bool)statsCollector)
+				if (statsCollector)
 				{
 					Transform skillPointsLabel = uiRoot.transform.Find("PlayerHUD/Panel2/Buttons/Transform/Tween/MinesTabel/XSkillsButton/Label");
-					if ((bool)skillPointsLabel)
+					if (skillPointsLabel)
 					{
 						statsCollector.skillPointsLabel = skillPointsLabel.GetComponent<UILabel>();
 						statsCollector.RefreshSkillPointsLabel();
@@ -302,7 +302,7 @@ public class Instance : MonoBehaviour
 			// Rounds up, so any part of a second counts as a full second when checking the time
 			// left.
 			second = Mathf.CeilToInt(elapsed);
-			if ((bool)label)
+			if (label)
 			{
 				int left = Mathf.Max(0, remainSeconds - second);
 				int minutes = left / 60;
@@ -373,33 +373,33 @@ public class Instance : MonoBehaviour
 		StartCoroutine(LoadSceneLogo("PlayingMobile", 0.5f, 2f, delegate
 		{
 			GameObject uiRoot = GameObject.Find("UI Root (2D)");
-			if ((bool)uiRoot)
+			if (uiRoot)
 			{
 				Transform minesTable = uiRoot.transform.Find("PlayerHUD/Panel2/Buttons/Transform/Tween/MinesTabel");
-				if ((bool)minesTable)
+				if (minesTable)
 				{
 					UnityEngine.Object.Destroy(minesTable.gameObject);
 				}
 			}
 			GameObject questGui = GameObject.Find("wQuestGUI");
-			if ((bool)questGui)
+			if (questGui)
 			{
 				GameObject exitButton = questGui.transform.Find("FubenCamera/Panel/ExitBtn").gameObject;
-				if ((bool)exitButton)
+				if (exitButton)
 				{
 					UnityEngine.Object.Destroy(exitButton);
 				}
 			}
 			GameObject settings = GameObject.Find("MasterDatabase/Settings");
-			if ((bool)settings)
+			if (settings)
 			{
 				StatsCollector statsCollector = settings.GetComponent<StatsCollector>();
-				if ((bool)statsCollector)
+				if (statsCollector)
 				{
 					// Skill points are linked back to the main button table, since the mines table
 					// was destroyed just above.
 					Transform skillPointsLabel = uiRoot.transform.Find("PlayerHUD/Panel2/Buttons/Transform/Tween/Table/XSkillsButton/Label");
-					if ((bool)skillPointsLabel)
+					if (skillPointsLabel)
 					{
 						statsCollector.skillPointsLabel = skillPointsLabel.GetComponent<UILabel>();
 						statsCollector.RefreshSkillPointsLabel();

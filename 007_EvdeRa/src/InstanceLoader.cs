@@ -420,13 +420,13 @@ public class InstanceLoader : MonoBehaviour {
 				// has MAX_MODE entries.
 				if(getTimeDownCMD.InstanceDetail_igt_array[i].instanceId >= (int)InstanceMode.MAX_MODE)
 					continue;
-                instanceDatas[ (int)getTimeDownCMD.InstanceDetail_igt_array[i].instanceId ].remainSecond = getTimeDownCMD.InstanceDetail_igt_array[i].remainTime;
+                instanceDatas[ getTimeDownCMD.InstanceDetail_igt_array[i].instanceId ].remainSecond = getTimeDownCMD.InstanceDetail_igt_array[i].remainTime;
                 // Refresh time and diamond cost are stored only for instances whose time has run
                 // out; other entries keep their earlier values.
-                if(instanceDatas[ (int)getTimeDownCMD.InstanceDetail_igt_array[i].instanceId ].remainSecond == 0)
+                if(instanceDatas[ getTimeDownCMD.InstanceDetail_igt_array[i].instanceId ].remainSecond == 0)
                 {
-					instanceDatas[ (int)getTimeDownCMD.InstanceDetail_igt_array[i].instanceId ].instanceRefeshTime = getTimeDownCMD.InstanceDetail_igt_array[i].refreshTime;
-					instanceDatas[ (int)getTimeDownCMD.InstanceDetail_igt_array[i].instanceId ].instanceCost = getTimeDownCMD.InstanceDetail_igt_array[i].diamondCost;
+					instanceDatas[ getTimeDownCMD.InstanceDetail_igt_array[i].instanceId ].instanceRefeshTime = getTimeDownCMD.InstanceDetail_igt_array[i].refreshTime;
+					instanceDatas[ getTimeDownCMD.InstanceDetail_igt_array[i].instanceId ].instanceCost = getTimeDownCMD.InstanceDetail_igt_array[i].diamondCost;
                 }
             }
         }
