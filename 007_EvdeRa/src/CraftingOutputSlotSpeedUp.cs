@@ -274,8 +274,7 @@ public class CraftingOutputSlotSpeedUp : CraftingOutputSlot
 					Recipe rcp = maximalRecipe as Recipe;
 					// Fuel caps the batch count first, then each non-energy ingredient can lower
 					// it to stock divided by the amount per batch.
-					int _maxCraftAmount = (int)(burnDuration / rcp.RequireMinutes);
-					maxCraftAmount = _maxCraftAmount;
+					maxCraftAmount = (int)(burnDuration / rcp.RequireMinutes);
 					if(maxCraftAmount > 0)
 						for (int i = 0; i < rcp.ingredients.GetLength(0); i++)
 						{
@@ -301,8 +300,7 @@ public class CraftingOutputSlotSpeedUp : CraftingOutputSlot
 			// Normal batches are timed first, then the rest run at half time if the buff covers
 			// them all, else speedCount/2 minutes of full time are saved. Example: 4 batches of 10
 			// minutes, noSpeedCount 1, speedCount 2 gives 10 + (3 - 1) * 10 = 30 minutes.
-			double normalCraftTime = noSpeedCount*originalSingleCraftTime + (speedCount >= batch ? batch*originalSingleCraftTime/2 : (batch - speedCount/2.0)*originalSingleCraftTime);
-			double totalCraftTime = normalCraftTime;
+			double totalCraftTime = noSpeedCount*originalSingleCraftTime + (speedCount >= batch ? batch*originalSingleCraftTime/2 : (batch - speedCount/2.0)*originalSingleCraftTime);
 			
 			if(maxCraftAmount > 0)
 			{

@@ -187,11 +187,10 @@ public class HiResScreenShots : MonoBehaviour
 				RenderTexture.active = null;
 				Destroy(rt);
 				Destroy(photoCameraObj);
-				string savedAt = filename;
 
 				SA_Singleton<UM_Camera>.instance.SaveImageToGalalry(screenShot);
 				// screenShot is not destroyed here, because the picture window keeps using it.
-				pictureWindow.Show(screenShot, savedAt);
+				pictureWindow.Show(screenShot, filename);
 
 		}
 }
