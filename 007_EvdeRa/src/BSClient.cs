@@ -536,9 +536,9 @@ public class BSClient : MonoBehaviour
                         cmdRecv.AnalyzeCMD(s_MessageReciver);
 
                         // Ping replies are consumed on this thread to compute the round trip in
-                        // milliseconds. They are never queued, so a callback registered for id 17
-                        // is never invoked.
-                        if (cmdid == 17)
+                        // milliseconds. They are never queued, so a callback registered for
+                        // CMD_HeartBeat_Ping is never invoked.
+                        if (cmdid == CmdMaker.CMD_HeartBeat_Ping)
                         {
                             CMD_HeartBeat_PingDown cmdPingDown = cmdRecv as CMD_HeartBeat_PingDown;
 							ping = LDTimeManager.ConvertDataTimeToLong(System.DateTime.Now) - cmdPingDown.currMillis;
