@@ -607,10 +607,10 @@ public class LoginView : MonoBehaviour {
     }
     
 	public void TestGetAccount(LDUtil.NetCallBack GetAccounIDDone){
-		StartCoroutine(hh(GetAccounIDDone));
+		StartCoroutine(GetAccountAfterDelay(GetAccounIDDone));
 	}
 	
-	private IEnumerator hh(LDUtil.NetCallBack GetAccounIDDone){
+	private IEnumerator GetAccountAfterDelay(LDUtil.NetCallBack GetAccounIDDone){
 		yield return new WaitForSeconds(2);
 		
 		Dictionary<string, object> dic = new Dictionary<string, object>();
@@ -619,10 +619,10 @@ public class LoginView : MonoBehaviour {
 	}
 	
 	public void TestSetAccountSecret(LDUtil.NetCallBack SetAccounSecretDone){
-		StartCoroutine(hh1(SetAccounSecretDone));
+		StartCoroutine(SetAccountSecretAfterDelay(SetAccounSecretDone));
 	}
 	
-	private IEnumerator hh1(LDUtil.NetCallBack SetAccounSecretDone){
+	private IEnumerator SetAccountSecretAfterDelay(LDUtil.NetCallBack SetAccounSecretDone){
 		yield return new WaitForSeconds(2);
 		
 		Dictionary<string, object> dic = new Dictionary<string, object>();
@@ -633,10 +633,10 @@ public class LoginView : MonoBehaviour {
 	}
 
 	public void TestLogin(LDUtil.NetCallBack LoginDone){
-		StartCoroutine(hh2(LoginDone));
+		StartCoroutine(LoginAfterDelay(LoginDone));
 	}
 	
-	private IEnumerator hh2(LDUtil.NetCallBack LoginDone){
+	private IEnumerator LoginAfterDelay(LDUtil.NetCallBack LoginDone){
 		yield return new WaitForSeconds(2);
 		
 		Dictionary<string, object> dic = new Dictionary<string, object>();

@@ -338,10 +338,10 @@ public partial class MOBManagement : MonoBehaviour
 
     public void TrySpawn(Vector3i spawnerPos, MOBTypes mobId, int spawnerDistance = -1, Action<GameObject> mobFunc=null, bool renWuGuai = false)//怪物类型， 中心位置
     {
-        Vector3 vocation = player.position;
-        float y=vocation.y;
+        Vector3 playerPos = player.position;
+        float y=playerPos.y;
         // Near the origin area the child cap drops to 10, whatever maxMobs is.
-        if (y< 20 && y > -10 && Vector3.SqrMagnitude(vocation) < 90f * 90f)
+        if (y< 20 && y > -10 && Vector3.SqrMagnitude(playerPos) < 90f * 90f)
         {
             if (transform.childCount > 10)
             {

@@ -24,14 +24,14 @@ public class clzHelper : MonoBehaviour {
 	}
 
 	[ContextMenu("删除注册表")]
-	public void d()
+	public void DeletePrefs()
 	{
 		// Clears every PlayerPrefs key, not only those listed in PlayerPrefEnums.
 		playerPrefManager.deleteAll ();
 	}
 
 	[ContextMenu("删除世界")]
-	public void d2()
+	public void DeleteWorlds()
 	{
 		string path;
 		
@@ -50,7 +50,7 @@ public class clzHelper : MonoBehaviour {
 	}
 
 	[ContextMenu("删除人物")]
-	public void d3()
+	public void DeleteCharacters()
 	{
 		string path;
 		
@@ -65,7 +65,7 @@ public class clzHelper : MonoBehaviour {
 	}
 
 	[ContextMenu("无限能量")]
-	public void c1()
+	public void MakeInvincible()
 	{
 		GameObject Attributes = GameObject.Find ("Attributes");
 		if (Attributes == null)
@@ -82,14 +82,14 @@ public class clzHelper : MonoBehaviour {
 	}
 
 	[ContextMenu("大量钻石")]
-	public void c2()
+	public void AwardDiamonds()
 	{
 		DiamondManager.Award (800000, DiamondManager.DiamondSource.DIAMONDSOURCE_TEST);
 
 	}
 
 	[ContextMenu("是否暂停")]
-	public void p()
+	public void LogPause()
 	{
 		
 		Dbg.DEBUG_MSG(WindowManager.IsPause);
@@ -97,7 +97,7 @@ public class clzHelper : MonoBehaviour {
 	}
 
 	[ContextMenu("完成任务")]
-	public void q()
+	public void AdvanceQuest()
 	{
 		
 		QuestManager.instance.currentQuest.AdvanceNext();
@@ -105,7 +105,7 @@ public class clzHelper : MonoBehaviour {
 	}
 
 	[ContextMenu("test_create")]
-	public void r1()
+	public void PlaceCoalOre()
 	{
 		IWorld world = MasterDatabase.instance.terrain.world;
 		Block block = new Block(BlockTypes.CoalOre);
@@ -115,7 +115,7 @@ public class clzHelper : MonoBehaviour {
 
 	
 	[ContextMenu("test_del")]
-	public void r2()
+	public void ClearBlock()
 	{
 		IWorld world = MasterDatabase.instance.terrain.world;
 		Block block = new Block(BlockTypes.None);
