@@ -51,7 +51,7 @@ public class ListAvailableWorlds : MonoBehaviour
             isRefreshing = true;
             StartCoroutine(client.GetMetaData(ROOT.dropbox, "worlds",
                 metadata => Success(metadata),
-                error => Failure((string)error)));
+                error => Failure(error)));
         }
         else
         {
@@ -115,8 +115,8 @@ public class ListAvailableWorlds : MonoBehaviour
         var _syncYield = client.DownloadFile(ROOT.dropbox, remoteWorldPath, zipPath,
             (string m) => {succeed = true; },
             (error) => {
-                Analytics.LogError("downloadfail", (string)error, this.GetType().Name);
-                menuActions.Confirm(T.UI("Failed to download {0}, {1}", worldName, (string)error), () => { }); Dbg.DEBUG_MSG((string)error); });
+                Analytics.LogError("downloadfail", error, this.GetType().Name);
+                menuActions.Confirm(T.UI("Failed to download {0}, {1}", worldName, error), () => { }); Dbg.DEBUG_MSG(error); });
         while (_syncYield.MoveNext()) { yield return _syncYield.Current; }
 
         // A failure has already been reported by the error callback.

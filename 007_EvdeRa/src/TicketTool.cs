@@ -27,7 +27,7 @@ public class TicketTool : MonoBehaviour {
 
 		Debug.Log ("TICKET: Requesting ad");
 		// The diamonds and ticket consumption come only through the TicketReward callback.
-		SDKService.Instance.ShowAD(TicketReward, (System.Action)null, (System.Action)null);
+		SDKService.Instance.ShowAD(TicketReward, null, null);
 		Analytics.LogEvent("Ticket Used");
 	}
 	void TicketReward(){

@@ -33,7 +33,7 @@ public class VipRewardSlot : MonoBehaviour
     }
     public void OnClick()
     {
-        info.Initialize(item, Color.white, (NumberExperiment)null, true);
+        info.Initialize(item, Color.white, null, true);
 
     }
 }
