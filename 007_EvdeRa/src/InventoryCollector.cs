@@ -141,9 +141,7 @@ public class InventoryCollector : MonoBehaviour
     /// </summary>
     public float DurabilityFillAmount(string name, int data) {
         InvBaseItem item = InvDatabase.FindByName(name);
-        float CurrentDurability = 0.0f;
-        CurrentDurability = (float)this.CurrentDurability(name, data) / (float)item.durability;
-        return CurrentDurability;
+        return (float)this.CurrentDurability(name, data) / (float)item.durability;
     }
 
     public InvGameItem weapon {

@@ -598,7 +598,7 @@ public partial class MOBManagement : MonoBehaviour
         if (PinexSpawnEffect != null)
         {
             // Placed at the raw block position, without the mob's spawnOffset.
-            GameObject removeEffect = Instantiate(PinexSpawnEffect, new Vector3(position.X, position.Y, position.Z), Quaternion.identity) as GameObject;
+            Instantiate(PinexSpawnEffect, new Vector3(position.X, position.Y, position.Z), Quaternion.identity);
         }
     }
     //阿什科傀儡

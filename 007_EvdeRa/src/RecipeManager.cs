@@ -361,13 +361,11 @@ public class RecipeManager : MonoBehaviour
 		Recipe result = recipe.Clone();
 
 		// Rule says recipe produces one block per ingredient; so will we!
-		InvGameItem i;
 		// Setting each ingredient count to 1 means one of each is used up per craft.
-		foreach(var is_ in result.ingredients) 
+		foreach(var ingredient in result.ingredients) 
 		{
-			i = is_;
-			if(i != null)
-				i.count = 1;
+			if(ingredient != null)
+				ingredient.count = 1;
 		}
 
 		// Hand the snow to customer!
