@@ -176,7 +176,7 @@ public class LDExchange:ExchangeBase
 		{
 			try
 			{			
-				LDUtil.instance.NetResquest(url, DicAward, 10f, true, null, true);
+				LDUtil.instance.NetResquest(url, DicAward, GameCommon.TIMEOUT, true, null, true);
 				Dbg.DEBUG_MSG("url=" + url);
 				isBreak = false;
 			}
