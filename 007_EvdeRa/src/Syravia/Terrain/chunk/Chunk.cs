@@ -25,7 +25,7 @@ namespace Syravia.Terrain.chunk
 		private static readonly ILog log = LogManager.GetLogger (typeof(Chunk));
 
 		public static RLE3D unknown = new RLE3D (Chunk.SizeX, Chunk.SizeY, Chunk.SizeZ, BlockTypes.Unknown.id);
-		private static RLE3D.Row _unknownRunZ = unknown [0, 0];
+		private static RLE3D.Row _unknownRun = unknown [0, 0];
 		private static LightRLE3D darkRLE = new LightRLE3D (Chunk.SizeX, Chunk.SizeY, Chunk.SizeZ, BlockLight.DARK);
 		private static LightRLE3D.Row _darkRun = darkRLE[0,0];
 		
@@ -134,7 +134,7 @@ namespace Syravia.Terrain.chunk
 			var cy = (ly >> LogSizeY) + 1;
 			var cz = (lz >> LogSizeZ) + 1;
 			var c = this.neighbors[1, cy, cz];
-			if (null == c) return _unknownRunZ;
+			if (null == c) return _unknownRun;
 			return c.runLengthX[ly & Chunk.MaskY, lz & Chunk.MaskZ];
 		}
 		
@@ -142,7 +142,7 @@ namespace Syravia.Terrain.chunk
 			var cx = (lx >> LogSizeX) + 1;
 			var cy = (ly >> LogSizeY) + 1;
 			var c = this.neighbors[cx, cy, 1];
-			if (null == c) return _unknownRunZ;
+			if (null == c) return _unknownRun;
 			return c.runLengthZ[lx & Chunk.MaskX, ly & Chunk.MaskY];
 		}
 		

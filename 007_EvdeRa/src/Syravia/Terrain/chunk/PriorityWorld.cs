@@ -275,7 +275,7 @@ namespace Syravia.Terrain.chunk
         /// <returns>true if we did something that may need that we call this method again</returns>
         private bool UpdateChunks(List<Vector3i> dirtyChunks, Vector3i PlayerPos)
         {
-            bool shift = false;
+            bool loaded = false;
             foreach (Vector3i chunkId in dirtyChunks)
             {
                 if (worker.Pending() > 0)
@@ -297,7 +297,7 @@ namespace Syravia.Terrain.chunk
                         // The new chunk is linked to the neighbours that are already present in
                         // the grid.
                         linkChunk(cx, cy, cz);
-                        shift = true;
+                        loaded = true;
                     }
                 }
 
@@ -344,7 +344,7 @@ namespace Syravia.Terrain.chunk
                     }
                 }
             }
-            return shift;
+            return loaded;
         }
 
 
