@@ -23,7 +23,7 @@ namespace Syravia.Terrain.chunk
 						  float hammerstrength,
 						  BlockType.DigSound digSound,
 						  bool connectToFence)
-			: base(name, solid, liquid, diggable, scoopable, spawner, opacity, light, material, (short)-1, (short)-1, strength, shovelstrength, axestrength, hammerstrength, digSound, connectToFence) {
+			: base(name, solid, liquid, diggable, scoopable, spawner, opacity, light, material, -1, -1, strength, shovelstrength, axestrength, hammerstrength, digSound, connectToFence) {
 			this.leftTextures = leftTexture;
 			this.rightTextures = rightTexture;
 			this.material = material;

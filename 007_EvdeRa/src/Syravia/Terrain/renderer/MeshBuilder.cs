@@ -10,8 +10,8 @@ namespace Syravia.Terrain.renderer {
 
 	public class MeshBuilder : IMeshBuilder {
 
-		private const float hueadjust = 1.0f / (float) 4096;
-		private const float uvadjust = 1.0f / (float) 256;
+		private const float hueadjust = 1.0f / 4096;
+		private const float uvadjust = 1.0f / 256;
 
 		private int vertexCount = 0;
 		private Vector3[] vertexBuffer = new Vector3[256 * 256];
