@@ -159,11 +159,10 @@ namespace EvdeRa.Stream{
 		public int ReadInt(){
 			byte[] tb = ReadBytes(4);
 			// Big-endian: tb[0] is the most significant byte, e.g. 00 00 01 00 gives 256.
-			int tt = (int)((tb[3] & 0xFF) | 
+			return (tb[3] & 0xFF) | 
 				(tb[2] & 0xFF) << 8 |
 				(tb[1] & 0xFF) << 16 |
-				(tb[0] & 0xFF) << 24);
-			return tt;
+				(tb[0] & 0xFF) << 24;
 		}
 		
 		/// <summary>
@@ -176,9 +175,8 @@ namespace EvdeRa.Stream{
 		public short ReadShort(){
 			byte[] tb = ReadBytes(2);
 			// Result is signed, so a length prefix of 0x8000 or above reads as negative.
-			short s = (short)((tb[1] & 0xFF) | 
+			return (short)((tb[1] & 0xFF) | 
 				(tb[0] & 0xFF) << 8);
-			return s;
 		}
 		
 		/// <summary>
@@ -192,8 +190,7 @@ namespace EvdeRa.Stream{
 			long high_n = ReadInt();
 			long low_n = ReadInt();
 			// Masking keeps the sign of the low int from filling the high 32 bits.
-			long n = ((high_n & 0xFFFFFFFFL) << 32) | (low_n & 0xFFFFFFFFL);
-			return n;
+			return ((high_n & 0xFFFFFFFFL) << 32) | (low_n & 0xFFFFFFFFL);
 		}
 		
 		/// <summary>
@@ -207,8 +204,7 @@ namespace EvdeRa.Stream{
 			// A negative size makes ReadBytes allocate with a negative length and throw.
 			int size = ReadShort();
 			byte[] tb = ReadBytes(size);
-			string ss =  System.Text.Encoding.UTF8.GetString(tb, 0, size); 
-			return ss;
+			return System.Text.Encoding.UTF8.GetString(tb, 0, size);
 		}
 		
 		/// <summary>
@@ -228,7 +224,7 @@ namespace EvdeRa.Stream{
 				byte[] result = new byte[length];
 				// Bytes come from the stream's current Position, not readerIndex; startRead must
 				// have aligned them.
-				int count = Read(result,0,length);
+				Read(result,0,length);
 				return result;
 			}
 			return null;

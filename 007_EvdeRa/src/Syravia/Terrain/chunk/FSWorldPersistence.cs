@@ -66,10 +66,7 @@ namespace Syravia.Terrain.chunk
             using (var binaryReader = new BinaryReader(fileStream))
             {
                 log.InfoFormat("Deserializing");
-                {
-                    var ret = ChunkPersistence.Deserialize(binaryReader);
-                    return ret;
-                }
+                return ChunkPersistence.Deserialize(binaryReader);
             }
         }
 
@@ -160,13 +157,11 @@ namespace Syravia.Terrain.chunk
             if (sizex <= 0 || sizey <= 0 || sizez <= 0)
             {
                 coordMin = new Vector3i(0, 0, 0);
-                Structure s = new Structure(blocks, coordMin, coordMin);
-                return s;
+                return new Structure(blocks, coordMin, coordMin);
             }
             else
             {
-                Structure s = new Structure(blocks, coordMin, coordMax);
-                return s;
+                return new Structure(blocks, coordMin, coordMax);
             }
         }
 
@@ -234,8 +229,7 @@ namespace Syravia.Terrain.chunk
             using (var binaryReader = new BinaryReader(fileStream))
             {
                 log.InfoFormat("Deserializing");
-                float value = binaryReader.ReadSingle();
-                return value;
+                return binaryReader.ReadSingle();
             }
         }
 

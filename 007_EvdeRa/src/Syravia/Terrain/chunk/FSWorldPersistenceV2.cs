@@ -79,8 +79,7 @@ namespace Syravia.Terrain.chunk
             using (BinaryReader reader = new BinaryReader(File.OpenRead(cdata_path)))
             {
                 log.InfoFormat("Deserializing");
-                ChunkPersistence chunkPersistence = ChunkPersistence.Deserialize(reader);
-                return chunkPersistence;
+                return ChunkPersistence.Deserialize(reader);
             }
         }
 
@@ -168,8 +167,7 @@ namespace Syravia.Terrain.chunk
             }
             else
             {
-                Structure structure = new Structure(data, offset, end);
-                return structure;
+                return new Structure(data, offset, end);
             }
         }
 
@@ -410,8 +408,7 @@ namespace Syravia.Terrain.chunk
             using (BinaryReader reader = new BinaryReader(File.OpenRead(path)))
             {
                 log.InfoFormat("Deserializing");
-                var x = reader.ReadSingle();
-                return x;
+                return reader.ReadSingle();
             }
         }
 
