@@ -12,7 +12,7 @@ namespace Syravia.Terrain.chunk {
 		public const byte HELL = 2;
 		
 		readonly BlockLight regularLight = new BlockLight(0,0,0,0);
-		readonly BlockLight sunLight = new BlockLight(0,0,0,15);
+		readonly BlockLight sunLight = new BlockLight(0,0,0,BlockLight.MAX);
 		readonly BlockLight hellLight = new BlockLight(6,4,0,0);
 		
 		public AirBlock(string name) : base(name, false, false, false, false, false, true, BlockLight.TRANSPARENT, Surface.OPAQUEMAT, -1, -1, -1, -1, -1, -1, new BlockLight(0,0,0,0), 0, 1, 1, 1, 1, DigSound.None, false, false) {}

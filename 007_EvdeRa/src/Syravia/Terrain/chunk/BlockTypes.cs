@@ -281,7 +281,7 @@ namespace Syravia.Terrain.chunk
             // differ from each other only in the light values they pass.
             Sunlit = new BlockType("Sun", false, false, false,false,false,true, 
                         BlockLight.TRANSPARENT, Surface.OPAQUEMAT, (short)-1, (short)-1, (short)-1, (short)-1, (short)-1,(short)-1,
-                        new BlockLight(0, 0, 0, 15), 0, 3F,3F,3F,3F, Syravia.Terrain.chunk.BlockType.DigSound.Grass, false, false);
+                        new BlockLight(0, 0, 0, BlockLight.MAX), 0, 3F,3F,3F,3F, Syravia.Terrain.chunk.BlockType.DigSound.Grass, false, false);
 
             UnderworldSunlit = new BlockType("Underworld Sun", false, false, false,false,false,true, 
                         BlockLight.TRANSPARENT, Surface.OPAQUEMAT, (short)-1, (short)-1, (short)-1, (short)-1, (short)-1,(short)-1,

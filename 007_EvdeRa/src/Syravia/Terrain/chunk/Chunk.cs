@@ -9,15 +9,15 @@ using Syravia.Terrain.util;
 namespace Syravia.Terrain.chunk
 {
 	public class Chunk {
-		public static readonly Vector3i LogSize = new Vector3i(5, 5, 5);
-		public static readonly Vector3i Size = new Vector3i(1 << 5, 1 << 5, 1 << 5);
+		public static readonly Vector3i LogSize = new Vector3i(LogSizeX, LogSizeY, LogSizeZ);
+		public static readonly Vector3i Size = new Vector3i(SizeX, SizeY, SizeZ);
 		public const int LogSizeX = 5;
 		public const int LogSizeY = 5;
 		public const int LogSizeZ = 5;
 		public const int SizeX = 1 << LogSizeX;
 		public const int SizeY = 1 << LogSizeY;
 		public const int SizeZ = 1 << LogSizeZ;
-		public static readonly Vector3i Max = new Vector3i ((1<<5) - 1, (1<<5) - 1, (1<<5) - 1);
+		public static readonly Vector3i Max = new Vector3i (MaskX, MaskY, MaskZ);
 		public const int MaskX = SizeX - 1;
 		public const int MaskY = SizeY - 1;
 		public const int MaskZ = SizeZ - 1;
@@ -232,7 +232,7 @@ namespace Syravia.Terrain.chunk
 		internal Block updateBlock(int lx, int ly, int lz, Block block, out ChunkSide affected) {
 			log.InfoFormat ("Updated block {0},{1},{2} from chunk {3},{4},{5}", 
 			                lx, ly, lz,
-			                wx>>5, wy>>5, wz>>5);
+			                wx >> LogSizeX, wy >> LogSizeY, wz >> LogSizeZ);
 			var oldBlock = this.blocks[lx, ly, lz];
 			var spawners = new HashSet<Vector3i>(this._spawners, new Vector3iEqualityComparer());
 			if (oldBlock.type.spawner) {

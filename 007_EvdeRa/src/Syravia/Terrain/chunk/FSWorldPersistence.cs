@@ -127,9 +127,9 @@ namespace Syravia.Terrain.chunk
                 max_cz = cz > max_cz ? cz : max_cz;
             }
 
-            int sizex = (max_cx - min_cx + 1) * 32;
-            int sizey = (max_cy - min_cy + 1) * 32;
-            int sizez = (max_cz - min_cz + 1) * 32;
+            int sizex = (max_cx - min_cx + 1) * Chunk.SizeX;
+            int sizey = (max_cy - min_cy + 1) * Chunk.SizeY;
+            int sizez = (max_cz - min_cz + 1) * Chunk.SizeZ;
             if (sizex <= 0 || sizey <= 0 || sizez <= 0)
             {
                 sizex = 0;
@@ -147,13 +147,13 @@ namespace Syravia.Terrain.chunk
                         Dbg.DEBUG_MSG(string.Format("decompressing chunk {0} {1} {2}", cx, cy, cz));
                         // read the chunk persistence and decompress it in to the blocks array
                         var cp = Load(cx, cy, cz);
-                        cp.DecompressInto(blocks, (cx - min_cx) * 32, (cy - min_cy) * 32, (cz - min_cz) * 32);
+                        cp.DecompressInto(blocks, (cx - min_cx) * Chunk.SizeX, (cy - min_cy) * Chunk.SizeY, (cz - min_cz) * Chunk.SizeZ);
                     }
                 }
             }
             //Create the structure
-            Vector3i coordMin = new Vector3i(min_cx * 32, min_cy * 32, min_cz * 32);
-            Vector3i coordMax = new Vector3i((max_cx + 1) * 32, (max_cy + 1) * 32, (max_cz + 1) * 32);
+            Vector3i coordMin = new Vector3i(min_cx * Chunk.SizeX, min_cy * Chunk.SizeY, min_cz * Chunk.SizeZ);
+            Vector3i coordMax = new Vector3i((max_cx + 1) * Chunk.SizeX, (max_cy + 1) * Chunk.SizeY, (max_cz + 1) * Chunk.SizeZ);
             if (sizex <= 0 || sizey <= 0 || sizez <= 0)
             {
                 coordMin = new Vector3i(0, 0, 0);

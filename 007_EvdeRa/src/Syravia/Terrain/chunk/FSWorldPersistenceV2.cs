@@ -135,9 +135,9 @@ namespace Syravia.Terrain.chunk
                 maxy = cy > maxy ? cy : maxy;
                 maxz = cz > maxz ? cz : maxz;
             }
-            int sizex = (maxx - minx + 1) * 32;
-            int sizey = (maxy - miny + 1) * 32;
-            int sizez = (maxz - minz + 1) * 32;
+            int sizex = (maxx - minx + 1) * Chunk.SizeX;
+            int sizey = (maxy - miny + 1) * Chunk.SizeY;
+            int sizez = (maxz - minz + 1) * Chunk.SizeZ;
             if (chunks.Length == 0 || sizex <= 0 || sizey <= 0 || sizez <= 0)
             {
                 sizex = 0;
@@ -153,13 +153,13 @@ namespace Syravia.Terrain.chunk
                     {
                         Dbg.DEBUG_MSG(String.Format("decompressing chunk {0} {1} {2}", x, y, z));
                         ChunkPersistence chunkPersistence = this.Load(x, y, z);
-                        chunkPersistence.DecompressInto(data, (x - minx) * 32, (y - miny) * 32, (z - minz) * 32);
+                        chunkPersistence.DecompressInto(data, (x - minx) * Chunk.SizeX, (y - miny) * Chunk.SizeY, (z - minz) * Chunk.SizeZ);
                     }
                 }
             }
 
-            Vector3i offset = new Vector3i(minx * 32, miny * 32, minz * 32);
-            Vector3i end = new Vector3i((maxx + 1) * 32, (maxy + 1) * 32, (maxz + 1) * 32);
+            Vector3i offset = new Vector3i(minx * Chunk.SizeX, miny * Chunk.SizeY, minz * Chunk.SizeZ);
+            Vector3i end = new Vector3i((maxx + 1) * Chunk.SizeX, (maxy + 1) * Chunk.SizeY, (maxz + 1) * Chunk.SizeZ);
             if (sizex <= 0 || sizey <= 0 || sizez <= 0)
             {
                 offset = new Vector3i(0, 0, 0);

@@ -420,9 +420,9 @@ namespace Syravia.Terrain.chunk
                     continue;
 
                 // compute new relative position for that chunk
-                int cx = (ch.wx >> 5) - newc0x;
-                int cy = (ch.wy >> 5) - newc0y;
-                int cz = (ch.wz >> 5) - newc0z;
+                int cx = (ch.wx >> Chunk.LogSizeX) - newc0x;
+                int cy = (ch.wy >> Chunk.LogSizeY) - newc0y;
+                int cz = (ch.wz >> Chunk.LogSizeZ) - newc0z;
 
                 Vector3i chunkCenter = new Vector3i(ch.wx + 16, ch.wy + 16, ch.wz + 16);
 

@@ -325,16 +325,16 @@ namespace Syravia.Terrain.renderer {
                 for (int x = 0; x < 32; x++) {
                     for (int z = 0; z < 32; z++) {
                         if ((chunk.visibleSide & ChunkSide.Up) != 0) {
-                            FindRowSurfaces(chunk, x, z, 0, 1, 0);
+                            FindRowSurfaces(chunk, x, z, BlockFace.UP, 1, 0);
                         }
                         if ((chunk.visibleSide & ChunkSide.Down) != 0) {
-                            FindRowSurfaces(chunk, x, z, 1, -1, 0);
+                            FindRowSurfaces(chunk, x, z, BlockFace.DOWN, -1, 0);
                         }
                         if ((chunk.visibleSide & ChunkSide.South) != 0) {
-                            FindRowSurfaces(chunk, x, z, 4, 0, -1);
+                            FindRowSurfaces(chunk, x, z, BlockFace.SOUTH, 0, -1);
                         }
                         if ((chunk.visibleSide & ChunkSide.North) != 0) {
-                            FindRowSurfaces(chunk, x, z, 5, 0, 1);
+                            FindRowSurfaces(chunk, x, z, BlockFace.NORTH, 0, 1);
                         }
                     }
                 }
@@ -345,10 +345,10 @@ namespace Syravia.Terrain.renderer {
                 for (int y = 0; y < 32; y++) {
                     for (int z = 0; z < 32; z++) {
                         if ((chunk.visibleSide & ChunkSide.West) != 0) {
-                            FindRowSurfaces(chunk, y, z, 2, -1, 0);
+                            FindRowSurfaces(chunk, y, z, BlockFace.WEST, -1, 0);
                         }
                         if ((chunk.visibleSide & ChunkSide.East) != 0) {
-                            FindRowSurfaces(chunk, y, z, 3, 1, 0);
+                            FindRowSurfaces(chunk, y, z, BlockFace.EAST, 1, 0);
                         }
                         FindModels(chunk, y, z);
                     }
@@ -362,7 +362,7 @@ namespace Syravia.Terrain.renderer {
 		/// back depth cells.
 		/// </summary>
 		private void DrawBottom() {
-			SurfaceRun[,] surfas = surfaceRuns[1];
+			SurfaceRun[,] surfas = surfaceRuns[BlockFace.DOWN];
 			int y = 0;
 			int z = 0;
             SurfaceMerged surfaceMerged = (s, x1, x2, depth, light) => {
@@ -371,7 +371,7 @@ namespace Syravia.Terrain.renderer {
                 Vector3i v1 = new Vector3i(x2, y, z2);
                 Vector3i v2 = new Vector3i(x1, y, z2);
                 Vector3i v3 = new Vector3i(x1, y, z1);
-                meshBuilder.AddFace(v0, v1, v2, v3, s, light, 1);
+                meshBuilder.AddFace(v0, v1, v2, v3, s, light, BlockFace.DOWN);
             };
             for (y = 0; y < 32; y++) {
                 SurfaceRun target = surfas[y, 0];
@@ -389,7 +389,7 @@ namespace Syravia.Terrain.renderer {
             }
 		}
 		private void DrawTop() {
-			SurfaceRun[,] surfas = surfaceRuns[0];
+			SurfaceRun[,] surfas = surfaceRuns[BlockFace.UP];
 			int y = 0;
 			int z = 0;
             SurfaceMerged surfaceMerged = (s, x1, x2, depth, light) => {
@@ -398,7 +398,7 @@ namespace Syravia.Terrain.renderer {
                 Vector3i v1 = new Vector3i(x1, y + 1, z2);
                 Vector3i v2 = new Vector3i(x2, y + 1, z2);
                 Vector3i v3 = new Vector3i(x2, y + 1, z1);
-                meshBuilder.AddFace(v0, v1, v2, v3, s, light, 0);
+                meshBuilder.AddFace(v0, v1, v2, v3, s, light, BlockFace.UP);
             };
             for (y = 0; y < 32; y++) {
                 SurfaceRun target = surfas[y, 0];
@@ -415,7 +415,7 @@ namespace Syravia.Terrain.renderer {
 		}
 
 		private void DrawWest() {
-			SurfaceRun[,] surfas = surfaceRuns[2];
+			SurfaceRun[,] surfas = surfaceRuns[BlockFace.WEST];
 			int x = 0;
 			int y = 0;
             SurfaceMerged surfaceMerged = (s, z1, z2, depth, light) => {
@@ -424,7 +424,7 @@ namespace Syravia.Terrain.renderer {
                 Vector3i v1 = new Vector3i(x, y2, z2);
                 Vector3i v2 = new Vector3i(x, y2, z1);
                 Vector3i v3 = new Vector3i(x, y1, z1);
-                meshBuilder.AddFace(v0, v1, v2, v3, s, light, 2);
+                meshBuilder.AddFace(v0, v1, v2, v3, s, light, BlockFace.WEST);
             };
             for (x = 0; x < 32; x++) {
                 SurfaceRun target = surfas[x, 0];
@@ -441,7 +441,7 @@ namespace Syravia.Terrain.renderer {
 		}
 
 		private void DrawEast() {
-			SurfaceRun[,] surfas = surfaceRuns[3];
+			SurfaceRun[,] surfas = surfaceRuns[BlockFace.EAST];
 			int x = 0;
 			int y = 0;
             SurfaceMerged surfaceMerged = (s, z1, z2, depth, light) => {
@@ -450,7 +450,7 @@ namespace Syravia.Terrain.renderer {
                 Vector3i v1 = new Vector3i(x + 1, y2, z1);
                 Vector3i v2 = new Vector3i(x + 1, y2, z2);
                 Vector3i v3 = new Vector3i(x + 1, y1, z2);
-                meshBuilder.AddFace(v0, v1, v2, v3, s, light, 3);
+                meshBuilder.AddFace(v0, v1, v2, v3, s, light, BlockFace.EAST);
             };
             for (x = 0; x < 32; x++) {
                 SurfaceRun target = surfas[x, 0];
@@ -467,7 +467,7 @@ namespace Syravia.Terrain.renderer {
         }
 
 		private void DrawSouth() {
-			SurfaceRun[,] surfas = surfaceRuns[4];
+			SurfaceRun[,] surfas = surfaceRuns[BlockFace.SOUTH];
 			int y = 0;
 			int z = 0;
             SurfaceMerged surfaceMerged = (s, x1, x2, depth, light) => {
@@ -476,7 +476,7 @@ namespace Syravia.Terrain.renderer {
                 Vector3i v1 = new Vector3i(x1, y2, z);
                 Vector3i v2 = new Vector3i(x2, y2, z);
                 Vector3i v3 = new Vector3i(x2, y1, z);
-                meshBuilder.AddFace(v0, v1, v2, v3, s, light, 4);
+                meshBuilder.AddFace(v0, v1, v2, v3, s, light, BlockFace.SOUTH);
             };
             for (z = 0; z < 32; z++) {
                 SurfaceRun target = surfas[0, z];
@@ -493,7 +493,7 @@ namespace Syravia.Terrain.renderer {
         }
 
 		private void DrawNorth() {
-			SurfaceRun[,] surfas = surfaceRuns[5];
+			SurfaceRun[,] surfas = surfaceRuns[BlockFace.NORTH];
 			int y = 0;
 			int z = 0;
             SurfaceMerged surfaceMerged = (s, x1, x2, depth, light) => {
@@ -502,7 +502,7 @@ namespace Syravia.Terrain.renderer {
                 Vector3i v1 = new Vector3i(x2, y2, z + 1);
                 Vector3i v2 = new Vector3i(x1, y2, z + 1);
                 Vector3i v3 = new Vector3i(x1, y1, z + 1);
-                meshBuilder.AddFace(v0, v1, v2, v3, s, light, 5);
+                meshBuilder.AddFace(v0, v1, v2, v3, s, light, BlockFace.NORTH);
             };
             for (z = 0; z < 32; z++) {
                 SurfaceRun target = surfas[0, z];

@@ -20,7 +20,7 @@ namespace Syravia.Terrain.renderer {
 		private Vector2[] uvBuffer = new Vector2[256*256];
 		private int[] trianglesCount = new int[4];
         private int[,,]
-            vertexIndex = new int[32, 32, 32];
+            vertexIndex = new int[Chunk.SizeX, Chunk.SizeY, Chunk.SizeZ];
 
 		private Dictionary<Vector3i, int> models = new Dictionary<Vector3i, int>(new Vector3iEqualityComparer());
 
@@ -42,9 +42,9 @@ namespace Syravia.Terrain.renderer {
 		private int AddVertex(Vector3i v, Vector2 uv1, Color32 light) {
             // Masking by 31 folds coordinate 32 onto 0, so those slots collide; the equality check
             // below keeps such collisions from merging different vertices.
-            int x = v.X & 31;
-            int y = v.Y & 31;
-            int z = v.Z & 31;
+            int x = v.X & Chunk.MaskX;
+            int y = v.Y & Chunk.MaskY;
+            int z = v.Z & Chunk.MaskZ;
             int index = vertexIndex[x, y, z];
             Vector3 fv = new Vector3(v.X, v.Y, v.Z);
             // Index 0 also means empty, so the vertex at slot 0 is never shared; an entry counts
