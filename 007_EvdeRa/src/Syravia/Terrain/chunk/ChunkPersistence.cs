@@ -74,7 +74,7 @@ namespace Syravia.Terrain.chunk {
 		
 		public Block this [int x, int y, int z] {
 			set {
-				int position = y + (z << Chunk.LogSizeY) + (x << (Chunk.LogSizeY + Chunk.LogSizeX));
+				int position = y + (z << Chunk.LogSizeY) + (x << (Chunk.LogSizeY + Chunk.LogSizeZ));
 				bufferIndex = 0;
 				
 				// find runs
