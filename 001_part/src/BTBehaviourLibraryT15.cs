@@ -798,16 +798,16 @@ rst8 = false;
 BehaveResult Tick9(Tree sender) {
 rst9 = true;
 SetActiveComponent(9);
-BehaveResult resA = sender.TickAgent(25, init9, sender, "ChangeNameColor", 0.0F);
+BehaveResult res9 = sender.TickAgent(25, init9, sender, "ChangeNameColor", 0.0F);
 sender.LastTickedAction = 25;
 // init9 is cleared only while the action reports Running. Any finished result sets it back to
 // true, so the next start calls the init handler again.
-this.init9 = resA == BehaveResult.Running ? false : true;
-if (resA == BehaveResult.Success) {
+this.init9 = res9 == BehaveResult.Running ? false : true;
+if (res9 == BehaveResult.Success) {
 Reset9(sender);
 return BehaveResult.Success;
 }
-if (resA == BehaveResult.Failure) {
+if (res9 == BehaveResult.Failure) {
 Reset9(sender);
 return BehaveResult.Failure;
 }

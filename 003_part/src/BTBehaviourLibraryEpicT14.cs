@@ -708,27 +708,27 @@ public class BTBehaviourLibraryEpicT14 : Tree
         // Breakpoint
         if (Behave.Debugger.Debugging.ShouldBreak(this, 0))
         {
-            var bbTemp = sender.Plugged;
+            var plugged = sender.Plugged;
             sender.Plugged = false;
 
-            if (bbTemp)
+            if (plugged)
             {
                 return BehaveResult.Running;
             }
         }
 
-        BehaveResult bbRunningResult;
+        BehaveResult result;
 
         switch (idx0)
         {
             case 0:
-                bbRunningResult = Tick1(sender);
+                result = Tick1(sender);
                 break;
             case 1:
-                bbRunningResult = Tick4(sender);
+                result = Tick4(sender);
                 break;
             case 2:
-                bbRunningResult = Tick6(sender);
+                result = Tick6(sender);
                 break;
             // An index past the last child means the sequence is already done, so it rewinds and
             // reports Success.
@@ -737,7 +737,7 @@ public class BTBehaviourLibraryEpicT14 : Tree
                 return BehaveResult.Success;
         }
 
-        switch (bbRunningResult)
+        switch (result)
         {
             case BehaveResult.Success:
                 // Unlike Tick4 and Tick6, this sequence returns Running after each child succeeds.
@@ -788,9 +788,9 @@ public class BTBehaviourLibraryEpicT14 : Tree
         // Breakpoint
         if (Behave.Debugger.Debugging.ShouldBreak(this, 1))
         {
-            var bbTemp = sender.Plugged;
+            var plugged = sender.Plugged;
             sender.Plugged = false;
-            if (bbTemp)
+            if (plugged)
             {
                 return BehaveResult.Running;
             }
@@ -852,9 +852,9 @@ public class BTBehaviourLibraryEpicT14 : Tree
         // Breakpoint
         if (Behave.Debugger.Debugging.ShouldBreak(this, 2))
         {
-            var bbTemp = sender.Plugged;
+            var plugged = sender.Plugged;
             sender.Plugged = false;
-            if (bbTemp)
+            if (plugged)
             {
                 return BehaveResult.Running;
             }
@@ -902,9 +902,9 @@ public class BTBehaviourLibraryEpicT14 : Tree
         // Breakpoint
         if (Behave.Debugger.Debugging.ShouldBreak(this, 3))
         {
-            var bbTemp = sender.Plugged;
+            var plugged = sender.Plugged;
             sender.Plugged = false;
-            if (bbTemp)
+            if (plugged)
             {
                 return BehaveResult.Running;
             }
@@ -953,9 +953,9 @@ public class BTBehaviourLibraryEpicT14 : Tree
         // Breakpoint
         if (Behave.Debugger.Debugging.ShouldBreak(this, 4))
         {
-            var bbTemp = sender.Plugged;
+            var plugged = sender.Plugged;
             sender.Plugged = false;
-            if (bbTemp)
+            if (plugged)
             {
                 return BehaveResult.Running;
             }
@@ -1018,9 +1018,9 @@ public class BTBehaviourLibraryEpicT14 : Tree
         // Breakpoint
         if (Behave.Debugger.Debugging.ShouldBreak(this, 5))
         {
-            var bbTemp = sender.Plugged;
+            var plugged = sender.Plugged;
             sender.Plugged = false;
-            if (bbTemp)
+            if (plugged)
             {
                 return BehaveResult.Running;
             }
@@ -1068,9 +1068,9 @@ public class BTBehaviourLibraryEpicT14 : Tree
         // Breakpoint
         if (Behave.Debugger.Debugging.ShouldBreak(this, 6))
         {
-            var bbTemp = sender.Plugged;
+            var plugged = sender.Plugged;
             sender.Plugged = false;
-            if (bbTemp)
+            if (plugged)
             {
                 return BehaveResult.Running;
             }
@@ -1137,9 +1137,9 @@ public class BTBehaviourLibraryEpicT14 : Tree
         // Breakpoint
         if (Behave.Debugger.Debugging.ShouldBreak(this, 7))
         {
-            var bbTemp = sender.Plugged;
+            var plugged = sender.Plugged;
             sender.Plugged = false;
-            if (bbTemp)
+            if (plugged)
             {
                 return BehaveResult.Running;
             }
@@ -1183,9 +1183,9 @@ public class BTBehaviourLibraryEpicT14 : Tree
         // Breakpoint
         if (Behave.Debugger.Debugging.ShouldBreak(this, 8))
         {
-            var bbTemp = sender.Plugged;
+            var plugged = sender.Plugged;
             sender.Plugged = false;
-            if (bbTemp)
+            if (plugged)
             {
                 return BehaveResult.Running;
             }
@@ -1264,9 +1264,9 @@ public class BTBehaviourLibraryEpicT14 : Tree
         // Breakpoint
         if (Behave.Debugger.Debugging.ShouldBreak(this, 9))
         {
-            var bbTemp = sender.Plugged;
+            var plugged = sender.Plugged;
             sender.Plugged = false;
-            if (bbTemp)
+            if (plugged)
             {
                 return BehaveResult.Running;
             }
@@ -1310,9 +1310,9 @@ public class BTBehaviourLibraryEpicT14 : Tree
         // Breakpoint
         if (Behave.Debugger.Debugging.ShouldBreak(this, 10))
         {
-            var bbTemp = sender.Plugged;
+            var plugged = sender.Plugged;
             sender.Plugged = false;
-            if (bbTemp)
+            if (plugged)
             {
                 return BehaveResult.Running;
             }
@@ -1356,9 +1356,9 @@ public class BTBehaviourLibraryEpicT14 : Tree
         // Breakpoint
         if (Behave.Debugger.Debugging.ShouldBreak(this, 11))
         {
-            var bbTemp = sender.Plugged;
+            var plugged = sender.Plugged;
             sender.Plugged = false;
-            if (bbTemp)
+            if (plugged)
             {
                 return BehaveResult.Running;
             }

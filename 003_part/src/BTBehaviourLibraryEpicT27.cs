@@ -329,7 +329,7 @@ public class BTBehaviourLibraryEpicT27 : Behave.Runtime.Tree
 		activeAgent = agent;
 		activeData = data;
 		lastTickTime = Behave.Runtime.Resources.Time;
-		BehaveResult ticknl = Tick0(sender);
+		BehaveResult result = Tick0(sender);
 		activeData = null;
 		activeAgent = null;
 		tickActive = false;
@@ -339,7 +339,7 @@ public class BTBehaviourLibraryEpicT27 : Behave.Runtime.Tree
 		{
 			Reset(agent, sender, data);
 		}
-		return ticknl;
+		return result;
 	}
 
 	public override void Reset (IAgent agent, Behave.Runtime.Tree sender, System.Object data)
@@ -365,7 +365,7 @@ public class BTBehaviourLibraryEpicT27 : Behave.Runtime.Tree
 
 	public override BehaveResult TickAgent (int id, bool init, Behave.Runtime.Tree sender, string stringParameter, float floatParameter)
 	{
-		BehaveResult procNl0 = BehaveResult.Success;
+		BehaveResult result = BehaveResult.Success;
 		activeID = id;
 		this.init = init; 
 		activeStringParameter = stringParameter;
@@ -379,77 +379,77 @@ public class BTBehaviourLibraryEpicT27 : Behave.Runtime.Tree
 			// own Tick when none is set.
 			if (init && AIFStartAnimation != null && AIFStartAnimation(sender) == BehaveResult.Failure) 
 			{
-				procNl0 = BehaveResult.Failure;
+				result = BehaveResult.Failure;
 			}
 			else if (ATFStartAnimation != null)
 			{
-				procNl0 = ATFStartAnimation(sender);
+				result = ATFStartAnimation(sender);
 			}
 			else 
 			{
-				procNl0 = sender.ActiveAgent.Tick(sender);
+				result = sender.ActiveAgent.Tick(sender);
 			}
 			break;
 		case 15:
 			if (init && AIFStop != null && AIFStop(sender) == BehaveResult.Failure) 
 			{
-				procNl0 = BehaveResult.Failure;
+				result = BehaveResult.Failure;
 			}
 			else if (ATFStop != null)
 			{
-				procNl0 = ATFStop(sender);
+				result = ATFStop(sender);
 			}
 			else 
 			{
-				procNl0 = sender.ActiveAgent.Tick(sender);
+				result = sender.ActiveAgent.Tick(sender);
 			}
 			break;
 		case 16:
 			if (init && AIFWait != null && AIFWait(sender) == BehaveResult.Failure) 
 			{
-				procNl0 = BehaveResult.Failure;
+				result = BehaveResult.Failure;
 			}
 			else if (ATFWait != null)
 			{
-				procNl0 = ATFWait(sender);
+				result = ATFWait(sender);
 			}
 			else 
 			{
-				procNl0 = sender.ActiveAgent.Tick(sender);
+				result = sender.ActiveAgent.Tick(sender);
 			}
 			break;
 		case 17:
 			if (init && AIFWalkRandomDir != null && AIFWalkRandomDir(sender) == BehaveResult.Failure) 
 			{
-				procNl0 = BehaveResult.Failure;
+				result = BehaveResult.Failure;
 			}
 			else if (ATFWalkRandomDir != null)
 			{
-				procNl0 = ATFWalkRandomDir(sender);
+				result = ATFWalkRandomDir(sender);
 			}
 			else 
 			{
-				procNl0 = sender.ActiveAgent.Tick(sender);
+				result = sender.ActiveAgent.Tick(sender);
 			}
 			break;
 		case 19:
 			if (init && DIFDuration != null && DIFDuration(sender) == BehaveResult.Failure) 
 			{
-				procNl0 = BehaveResult.Failure;
+				result = BehaveResult.Failure;
 			}
 			else if (DTFDuration != null)
 			{
-				procNl0 = DTFDuration(sender);
+				result = DTFDuration(sender);
 			}
 			else 
 			{
-				procNl0 = sender.ActiveAgent.Tick(sender);
+				result = sender.ActiveAgent.Tick(sender);
 			}
 			break;
 		// An ID outside the five wired components is logged and treated as Failure.
 		default:
 			Behave.Runtime.Resources.LogError ("Tree evaluation error: Invalid ID: " + id);
-			procNl0 = BehaveResult.Failure;
+			result = BehaveResult.Failure;
 			break;
 		}
 
@@ -457,21 +457,21 @@ public class BTBehaviourLibraryEpicT27 : Behave.Runtime.Tree
 		activeStringParameter = string.Empty;
 		activeFloatParameter = 0f;
 
-		string ikey = string.Empty;
+		string name = string.Empty;
 		
 		// A debugger override for an action replaces the real result after the handler has already
 		// run, so side effects still happen but the tree sees the overridden result.
 		if (BLBehaviourLibraryEpic.IsAction(id))
 		{
-			ikey = ((BLBehaviourLibraryEpic.ActionType)id).ToString();
+			name = ((BLBehaviourLibraryEpic.ActionType)id).ToString();
 		
-			if (Debugging.HasOverride (sender, ikey))
+			if (Debugging.HasOverride (sender, name))
 			{
-				procNl0 = Debugging.GetOverride (sender , ikey);
+				result = Debugging.GetOverride (sender , name);
 			}
 		}
 		
-		return procNl0;
+		return result;
 	}
 
 	public override void ResetAgent (int id, Behave.Runtime.Tree sender, string stringParameter, float floatParameter)

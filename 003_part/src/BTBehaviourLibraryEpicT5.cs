@@ -526,10 +526,10 @@ public class BTBehaviourLibraryEpicT5 : Tree
         {
             // The override is looked up by the enum name of the action ID, so the names in
             // BLBehaviourLibraryEpic.ActionType must match the names used by the debugger.
-            string nID = ((BLBehaviourLibraryEpic.ActionType)id).ToString();
-            if(Debugging.HasOverride(sender, nID))
+            string name = ((BLBehaviourLibraryEpic.ActionType)id).ToString();
+            if(Debugging.HasOverride(sender, name))
             {
-                result = Debugging.GetOverride(sender, nID);
+                result = Debugging.GetOverride(sender, name);
             }
         }
 

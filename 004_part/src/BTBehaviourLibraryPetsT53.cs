@@ -539,7 +539,7 @@ public class BTBehaviourLibraryPetsT53: Tree {
 		this.activeData = data;
 		// Resources.Time is sampled once per tick, before any node runs.
 		lastTickTime = Resources.Time;
-		BehaveResult blackboardTempResult = Tick0(sender);
+		BehaveResult result = Tick0(sender);
 		// The agent and data are cleared once the tick returns. ActiveAgent and ActiveData are
 		// only meaningful during Tick or Reset.
 		activeData = null;
@@ -551,7 +551,7 @@ public class BTBehaviourLibraryPetsT53: Tree {
 		{
 			Reset(agent,sender,data);
 		}
-		return(blackboardTempResult);
+		return(result);
 	}
 
 	/// <summary>

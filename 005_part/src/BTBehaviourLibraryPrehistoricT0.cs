@@ -1043,17 +1043,17 @@ public class BTBehaviourLibraryPrehistoricT0 : Tree
 		//  Action FlyAction
 		rst7 = true;
 		SetActiveComponent(7);
-		var alife = sender.TickAgent((int)BLBehaviourLibraryPrehistoric.ActionType.Fly, init7, sender, String.Empty, 0f);
+		var aret = sender.TickAgent((int)BLBehaviourLibraryPrehistoric.ActionType.Fly, init7, sender, String.Empty, 0f);
 		sender.LastTickedAction = 10;
 		// init7 stays false only while the action keeps returning Running. When it returns Success
 		// or Failure, the next tick starts the action again with its init forward.
-		init7 = !(alife == BehaveResult.Running);
-		if (alife == BehaveResult.Success)
+		init7 = !(aret == BehaveResult.Running);
+		if (aret == BehaveResult.Success)
 		{
 			Reset7(sender);
 			return BehaveResult.Success;
 		}
-		if (alife == BehaveResult.Failure)
+		if (aret == BehaveResult.Failure)
 		{
 			Reset7(sender);
 			return BehaveResult.Failure;
@@ -1212,15 +1212,15 @@ public class BTBehaviourLibraryPrehistoricT0 : Tree
 		//  Action FlyAction
 		rst11 = true;
 		SetActiveComponent(11);
-		var alife = sender.TickAgent((int)BLBehaviourLibraryPrehistoric.ActionType.Fly, init11, sender, String.Empty, 0f);
+		var aret = sender.TickAgent((int)BLBehaviourLibraryPrehistoric.ActionType.Fly, init11, sender, String.Empty, 0f);
 		sender.LastTickedAction = 10;
-		init11 = !(alife == BehaveResult.Running);
-		if (alife == BehaveResult.Success)
+		init11 = !(aret == BehaveResult.Running);
+		if (aret == BehaveResult.Success)
 		{
 			Reset11(sender);
 			return BehaveResult.Success;
 		}
-		if (alife == BehaveResult.Failure)
+		if (aret == BehaveResult.Failure)
 		{
 			Reset11(sender);
 			return BehaveResult.Failure;
@@ -1383,15 +1383,15 @@ public class BTBehaviourLibraryPrehistoricT0 : Tree
 		//  Action FlyAction
 		rst16 = true;
 		SetActiveComponent(16);
-		var alife = sender.TickAgent((int)BLBehaviourLibraryPrehistoric.ActionType.Fly, init16, sender, String.Empty, 0f);
+		var aret = sender.TickAgent((int)BLBehaviourLibraryPrehistoric.ActionType.Fly, init16, sender, String.Empty, 0f);
 		sender.LastTickedAction = 10;
-		init16 = !(alife == BehaveResult.Running);
-		if (alife == BehaveResult.Success)
+		init16 = !(aret == BehaveResult.Running);
+		if (aret == BehaveResult.Success)
 		{
 			Reset16(sender);
 			return BehaveResult.Success;
 		}
-		if (alife == BehaveResult.Failure)
+		if (aret == BehaveResult.Failure)
 		{
 			Reset16(sender);
 			return BehaveResult.Failure;

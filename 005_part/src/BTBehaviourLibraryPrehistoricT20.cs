@@ -1464,15 +1464,15 @@ public class BTBehaviourLibraryPrehistoricT20 : Tree
 	private BehaveResult Tick1(Tree sender) {
 		rst1 = true;
 		SetActiveComponent (1);
-		BehaveResult cfrResult_ = sender.TickAgent (8, init1, sender, "false", 0f);
+		BehaveResult resultEnableBreath_ = sender.TickAgent (8, init1, sender, "false", 0f);
 		sender.LastTickedAction = 8;
 		// init1 stays true until the action returns Running; while it is false, TickAgent skips
 		// the init forward, so the init handler runs once per activation, not on every tick.
-		init1 = (cfrResult_ == BehaveResult.Running) ? false : true;
-		if (cfrResult_ == BehaveResult.Success) {
+		init1 = (resultEnableBreath_ == BehaveResult.Running) ? false : true;
+		if (resultEnableBreath_ == BehaveResult.Success) {
 			Reset1(sender);
 			return BehaveResult.Success;
-		} else if (cfrResult_ == BehaveResult.Failure) {
+		} else if (resultEnableBreath_ == BehaveResult.Failure) {
 			Reset1(sender);
 			return BehaveResult.Failure;
 		} else {						

@@ -62,7 +62,7 @@ public class BTBehaviourLibraryPrehistoricT34 : Behave.Runtime.Tree
 	}
 
 	internal BTBehaviourLibraryPrehistoricT34(Behave.Runtime.IAgent agent) : this(agent, true) { }
-	public BLBehaviourLibraryPrehistoric.ContextType c17p0 = BLBehaviourLibraryPrehistoric.ContextType.Unknown;
+	public BLBehaviourLibraryPrehistoric.ContextType ref17Context = BLBehaviourLibraryPrehistoric.ContextType.Unknown;
 	private bool init1 = true;
 	private bool init12 = true;
 	private bool init13 = true;
@@ -230,9 +230,9 @@ public class BTBehaviourLibraryPrehistoricT34 : Behave.Runtime.Tree
 		this.lastTickedAction = BLBehaviourLibraryPrehistoric.ActionType.Unknown;
 	this.lastTickedDecorator = BLBehaviourLibraryPrehistoric.DecoratorType.Unknown;
 	this.activeContext = BLBehaviourLibraryPrehistoric.ContextType.Unknown;
-	// Clearing c17p0 means the follow-up tree is ticked with an Unknown context unless it is set
+	// Clearing ref17Context means the follow-up tree is ticked with an Unknown context unless it is set
 	// again before the next Tick17.
-	this.c17p0 = BLBehaviourLibraryPrehistoric.ContextType.Unknown;
+	this.ref17Context = BLBehaviourLibraryPrehistoric.ContextType.Unknown;
 	}
 
 	/// <summary>
@@ -1107,9 +1107,9 @@ public class BTBehaviourLibraryPrehistoricT34 : Behave.Runtime.Tree
 			this.rst17 = true;
 		}
 		this.SetActiveComponent(17);
-		// The referenced tree reads its context from the sender, so c17p0 is written there before
+		// The referenced tree reads its context from the sender, so ref17Context is written there before
 		// every tick of ref17.
-		sender.ActiveContext = (int)this.c17p0;
+		sender.ActiveContext = (int)this.ref17Context;
 		// The follow-up tree runs with the sender's agent and data, not with values held by this
 		// tree. The sender must still be inside its own Tick for ActiveAgent and ActiveData to be
 		// set.
