@@ -117,7 +117,7 @@ ReflectForwards((Object)agent);
 }
 internal BTBehaviourLibraryT15(IAgent agent): this(agent, true) {
 }
-internal BTBehaviourLibraryT15(BABehaviourLibrary_BehaviourImpl agent): this((IAgent)agent, false) {
+internal BTBehaviourLibraryT15(BABehaviourLibrary_BehaviourImpl agent): this(agent, false) {
 }
 internal BTBehaviourLibraryT15() {
 Core.Init();

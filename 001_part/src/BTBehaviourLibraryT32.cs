@@ -2062,7 +2062,7 @@ public class BTBehaviourLibraryT32 : Tree {
 
 		// The referenced subtree is ticked with the outer sender's agent and data. It does not own
 		// a separate agent.
-		BehaveResult result = ref6.Tick(sender.ActiveAgent, sender, (object)sender.ActiveData);
+		BehaveResult result = ref6.Tick(sender.ActiveAgent, sender, sender.ActiveData);
 
 		switch (result) {
 			case BehaveResult.Success:
@@ -2081,7 +2081,7 @@ public class BTBehaviourLibraryT32 : Tree {
 
 		// The referenced subtree is reset only if it was ticked, which the rst6 guard above
 		// ensures.
-		ref6.Reset(sender.ActiveAgent, sender, (object)sender.ActiveData);
+		ref6.Reset(sender.ActiveAgent, sender, sender.ActiveData);
 
 		rst6 = false;
 	}
@@ -2252,7 +2252,7 @@ public class BTBehaviourLibraryT32 : Tree {
 
 		SetActiveComponent(10);
 
-		BehaveResult result = ref10.Tick(sender.ActiveAgent, sender, (object)sender.ActiveData);
+		BehaveResult result = ref10.Tick(sender.ActiveAgent, sender, sender.ActiveData);
 
 		switch (result) {
 			case BehaveResult.Success:
@@ -2269,7 +2269,7 @@ public class BTBehaviourLibraryT32 : Tree {
 	private void Reset10(Tree sender) {
 		if (!rst10) return;
 
-		ref10.Reset(sender.ActiveAgent, sender, (object)sender.ActiveData);
+		ref10.Reset(sender.ActiveAgent, sender, sender.ActiveData);
 
 		rst10 = false;
 	}
@@ -2331,7 +2331,7 @@ public class BTBehaviourLibraryT32 : Tree {
 
 		SetActiveComponent(12);
 
-		BehaveResult result = ref12.Tick(sender.ActiveAgent, sender, (object)sender.ActiveData);
+		BehaveResult result = ref12.Tick(sender.ActiveAgent, sender, sender.ActiveData);
 
 		switch (result) {
 			case BehaveResult.Success:
@@ -2348,7 +2348,7 @@ public class BTBehaviourLibraryT32 : Tree {
 	private void Reset12(Tree sender) {
 		if (!rst12) return;
 
-		ref12.Reset(sender.ActiveAgent, sender, (object)sender.ActiveData);
+		ref12.Reset(sender.ActiveAgent, sender, sender.ActiveData);
 
 		rst12 = false;
 	}
@@ -2358,7 +2358,7 @@ public class BTBehaviourLibraryT32 : Tree {
 
 		SetActiveComponent(13);
 
-		BehaveResult result = ref13.Tick(sender.ActiveAgent, sender, (object)sender.ActiveData);
+		BehaveResult result = ref13.Tick(sender.ActiveAgent, sender, sender.ActiveData);
 
 		switch (result) {
 			case BehaveResult.Success:
@@ -2375,7 +2375,7 @@ public class BTBehaviourLibraryT32 : Tree {
 	private void Reset13(Tree sender) {
 		if (!rst13) return;
 
-		ref13.Reset(sender.ActiveAgent, sender, (object)sender.ActiveData);
+		ref13.Reset(sender.ActiveAgent, sender, sender.ActiveData);
 
 		rst13 = false;
 	}
@@ -2389,7 +2389,7 @@ public class BTBehaviourLibraryT32 : Tree {
 
 		SetActiveComponent(14);
 
-		BehaveResult result = ref14.Tick(sender.ActiveAgent, sender, (object)sender.ActiveData);
+		BehaveResult result = ref14.Tick(sender.ActiveAgent, sender, sender.ActiveData);
 
 		switch (result) {
 			case BehaveResult.Success:
@@ -2406,7 +2406,7 @@ public class BTBehaviourLibraryT32 : Tree {
 	private void Reset14(Tree sender) {
 		if (!rst14) return;
 
-		ref14.Reset(sender.ActiveAgent, sender, (object)sender.ActiveData);
+		ref14.Reset(sender.ActiveAgent, sender, sender.ActiveData);
 
 		rst14 = false;
 	}

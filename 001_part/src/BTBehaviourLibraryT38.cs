@@ -91,7 +91,7 @@ public class BTBehaviourLibraryT38  : Behave.Runtime.Tree {
   }
 
   internal BTBehaviourLibraryT38(Behave.Runtime.IAgent agent)
-    : this((Behave.Runtime.IAgent)agent, true) {
+    : this(agent, true) {
   }
 
   /// <summary>
@@ -99,7 +99,7 @@ public class BTBehaviourLibraryT38  : Behave.Runtime.Tree {
   /// forwards are set later.
   /// </summary>
   internal BTBehaviourLibraryT38(BABehaviourLibrary_BehaviourImpl agent)
-    : this((Behave.Runtime.IAgent)agent, false) {
+    : this(agent, false) {
   }
 
   /// <summary>

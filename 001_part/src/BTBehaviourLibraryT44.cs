@@ -148,7 +148,7 @@ public class BTBehaviourLibraryT44 : Behave.Runtime.Tree
 	/// methods directly through the type checks.
 	/// </summary>
 	internal BTBehaviourLibraryT44(BABehaviourLibrary_BehaviourImpl agent)
-		: this((Behave.Runtime.IAgent)agent, false)
+		: this(agent, false)
 	{
 		
 	}
@@ -2695,7 +2695,7 @@ private Behave.Runtime.BehaveResult Tick6(Behave.Runtime.Tree sender)
 	SetActiveComponent(6);
 	// The reference tree is ticked with this tree's current agent and data. It keeps its own state
 	// between ticks until Reset6 rewinds it.
-	Behave.Runtime.BehaveResult result = ref6.Tick(sender.ActiveAgent, sender, (object)sender.ActiveData);
+	Behave.Runtime.BehaveResult result = ref6.Tick(sender.ActiveAgent, sender, sender.ActiveData);
 	switch(result)
 	{
 	case Behave.Runtime.BehaveResult.Success:
@@ -2719,7 +2719,7 @@ private void Reset6(Behave.Runtime.Tree sender)
 		return;
 	}
 	
-	ref6.Reset(sender.ActiveAgent, sender, (object)sender.ActiveData);
+	ref6.Reset(sender.ActiveAgent, sender, sender.ActiveData);
 	
 	
 	rst6 = false;
@@ -2953,7 +2953,7 @@ private Behave.Runtime.BehaveResult Tick10(Behave.Runtime.Tree sender)
 {
 	rst10 = true;
 	SetActiveComponent(10);
-	Behave.Runtime.BehaveResult result = ref10.Tick(sender.ActiveAgent, sender, (object)sender.ActiveData);
+	Behave.Runtime.BehaveResult result = ref10.Tick(sender.ActiveAgent, sender, sender.ActiveData);
 	switch(result)
 	{
 	case Behave.Runtime.BehaveResult.Success:
@@ -2977,7 +2977,7 @@ private void Reset10(Behave.Runtime.Tree sender)
 		return;
 	}
 	
-	ref10.Reset(sender.ActiveAgent, sender, (object)sender.ActiveData);
+	ref10.Reset(sender.ActiveAgent, sender, sender.ActiveData);
 	
 	
 	rst10 = false;
@@ -3065,7 +3065,7 @@ private Behave.Runtime.BehaveResult Tick12(Behave.Runtime.Tree sender)
 {
 	rst12 = true;
 	SetActiveComponent(12);
-	Behave.Runtime.BehaveResult result = ref12.Tick(sender.ActiveAgent, sender, (object)sender.ActiveData);
+	Behave.Runtime.BehaveResult result = ref12.Tick(sender.ActiveAgent, sender, sender.ActiveData);
 	switch(result)
 	{
 	case Behave.Runtime.BehaveResult.Success:
@@ -3089,7 +3089,7 @@ private void Reset12(Behave.Runtime.Tree sender)
 		return;
 	}
 	
-	ref12.Reset(sender.ActiveAgent, sender, (object)sender.ActiveData);
+	ref12.Reset(sender.ActiveAgent, sender, sender.ActiveData);
 	
 	
 	rst12 = false;
@@ -3102,7 +3102,7 @@ private Behave.Runtime.BehaveResult Tick13(Behave.Runtime.Tree sender)
 {
 	rst13 = true;
 	SetActiveComponent(13);
-	Behave.Runtime.BehaveResult result = ref13.Tick(sender.ActiveAgent, sender, (object)sender.ActiveData);
+	Behave.Runtime.BehaveResult result = ref13.Tick(sender.ActiveAgent, sender, sender.ActiveData);
 	switch(result)
 	{
 	case Behave.Runtime.BehaveResult.Success:
@@ -3126,7 +3126,7 @@ private void Reset13(Behave.Runtime.Tree sender)
 		return;
 	}
 	
-	ref13.Reset(sender.ActiveAgent, sender, (object)sender.ActiveData);
+	ref13.Reset(sender.ActiveAgent, sender, sender.ActiveData);
 	
 	
 	rst13 = false;
@@ -3143,7 +3143,7 @@ private Behave.Runtime.BehaveResult Tick14(Behave.Runtime.Tree sender)
 {
 	rst14 = true;
 	SetActiveComponent(14);
-	Behave.Runtime.BehaveResult result = ref14.Tick(sender.ActiveAgent, sender, (object)sender.ActiveData);
+	Behave.Runtime.BehaveResult result = ref14.Tick(sender.ActiveAgent, sender, sender.ActiveData);
 	switch(result)
 	{
 	case Behave.Runtime.BehaveResult.Success:
@@ -3167,7 +3167,7 @@ private void Reset14(Behave.Runtime.Tree sender)
 		return;
 	}
 	
-	ref14.Reset(sender.ActiveAgent, sender, (object)sender.ActiveData);
+	ref14.Reset(sender.ActiveAgent, sender, sender.ActiveData);
 	
 	
 	rst14 = false;

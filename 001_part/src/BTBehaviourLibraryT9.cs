@@ -1733,7 +1733,7 @@ private BehaveResult Tick6(Tree sender) {
 SetActiveComponent(6);
   // Subtree nodes pass the caller's agent and data straight through. The result is mapped
   // one-to-one, and Running leaves the subtree's internal state in place for the next tick.
-  BehaveResult result1 = ref6.Tick(sender.ActiveAgent, sender, (object)sender.ActiveData);switch (result1) {
+  BehaveResult result1 = ref6.Tick(sender.ActiveAgent, sender, sender.ActiveData);switch (result1) {
   case BehaveResult.Success: {
     Reset6(sender); 
     return BehaveResult.Success;
@@ -1752,13 +1752,13 @@ private void Reset6(Tree sender) {
   if (!rst6) return;
   // Resetting a subtree uses sender.ActiveAgent. This is only meaningful while the outer Tick or
   // Reset has set the agent, which is how every Reset in this tree is reached.
-  ref6.Reset(sender.ActiveAgent, sender, (object)sender.ActiveData);
+  ref6.Reset(sender.ActiveAgent, sender, sender.ActiveData);
 rst6 = false;}
 //BehaveBackAssembler: TIC method
 private BehaveResult Tick7(Tree sender) {
   rst7 = true;
 SetActiveComponent(7);
-  BehaveResult result1 = ref7.Tick(sender.ActiveAgent, sender, (object)sender.ActiveData);switch (result1) {
+  BehaveResult result1 = ref7.Tick(sender.ActiveAgent, sender, sender.ActiveData);switch (result1) {
   case BehaveResult.Success: {
     Reset7(sender); 
     return BehaveResult.Success;
@@ -1775,13 +1775,13 @@ SetActiveComponent(7);
 //BehaveBackAssembler: RST method
 private void Reset7(Tree sender) {
   if (!rst7) return;
-  ref7.Reset(sender.ActiveAgent, sender, (object)sender.ActiveData);
+  ref7.Reset(sender.ActiveAgent, sender, sender.ActiveData);
 rst7 = false;}
 //BehaveBackAssembler: TIC method
 private BehaveResult Tick8(Tree sender) {
   rst8 = true;
 SetActiveComponent(8);
-  BehaveResult result1 = ref8.Tick(sender.ActiveAgent, sender, (object)sender.ActiveData);switch (result1) {
+  BehaveResult result1 = ref8.Tick(sender.ActiveAgent, sender, sender.ActiveData);switch (result1) {
   case BehaveResult.Success: {
     Reset8(sender); 
     return BehaveResult.Success;
@@ -1798,7 +1798,7 @@ SetActiveComponent(8);
 //BehaveBackAssembler: RST method
 private void Reset8(Tree sender) {
   if (!rst8) return;
-  ref8.Reset(sender.ActiveAgent, sender, (object)sender.ActiveData);
+  ref8.Reset(sender.ActiveAgent, sender, sender.ActiveData);
 rst8 = false;}
 //BehaveBackAssembler: TIC method
 private BehaveResult Tick9(Tree sender) {
@@ -1892,7 +1892,7 @@ Reset11(sender); rst10 = false;}
 private BehaveResult Tick11(Tree sender) {
   rst11 = true;
 SetActiveComponent(11);
-  BehaveResult result1 = ref11.Tick(sender.ActiveAgent, sender, (object)sender.ActiveData);switch (result1) {
+  BehaveResult result1 = ref11.Tick(sender.ActiveAgent, sender, sender.ActiveData);switch (result1) {
   case BehaveResult.Success: {
     Reset11(sender); 
     return BehaveResult.Success;
@@ -1909,7 +1909,7 @@ SetActiveComponent(11);
 //BehaveBackAssembler: RST method
 private void Reset11(Tree sender) {
   if (!rst11) return;
-  ref11.Reset(sender.ActiveAgent, sender, (object)sender.ActiveData);
+  ref11.Reset(sender.ActiveAgent, sender, sender.ActiveData);
 rst11 = false;}
 //BehaveBackAssembler: TIC method
 private BehaveResult Tick12(Tree sender) {
@@ -2210,7 +2210,7 @@ Reset19(sender); rst18 = false;}
 private BehaveResult Tick19(Tree sender) {
   rst19 = true;
 SetActiveComponent(19);
-  BehaveResult result1 = ref19.Tick(sender.ActiveAgent, sender, (object)sender.ActiveData);switch (result1) {
+  BehaveResult result1 = ref19.Tick(sender.ActiveAgent, sender, sender.ActiveData);switch (result1) {
   case BehaveResult.Success: {
     Reset19(sender); 
     return BehaveResult.Success;
@@ -2227,7 +2227,7 @@ SetActiveComponent(19);
 //BehaveBackAssembler: RST method
 private void Reset19(Tree sender) {
   if (!rst19) return;
-  ref19.Reset(sender.ActiveAgent, sender, (object)sender.ActiveData);
+  ref19.Reset(sender.ActiveAgent, sender, sender.ActiveData);
 rst19 = false;}
 //BehaveBackAssembler: TIC method
 private BehaveResult Tick20(Tree sender) {
@@ -2276,7 +2276,7 @@ Reset21(sender); rst20 = false;}
 private BehaveResult Tick21(Tree sender) {
   rst21 = true;
 SetActiveComponent(21);
-  BehaveResult result1 = ref21.Tick(sender.ActiveAgent, sender, (object)sender.ActiveData);switch (result1) {
+  BehaveResult result1 = ref21.Tick(sender.ActiveAgent, sender, sender.ActiveData);switch (result1) {
   case BehaveResult.Success: {
     Reset21(sender); 
     return BehaveResult.Success;
@@ -2293,7 +2293,7 @@ SetActiveComponent(21);
 //BehaveBackAssembler: RST method
 private void Reset21(Tree sender) {
   if (!rst21) return;
-  ref21.Reset(sender.ActiveAgent, sender, (object)sender.ActiveData);
+  ref21.Reset(sender.ActiveAgent, sender, sender.ActiveData);
 rst21 = false;}
 //BehaveBackAssembler: TIC method
 private BehaveResult Tick22(Tree sender) {
@@ -2330,7 +2330,7 @@ rst22 = false;}
 private BehaveResult Tick23(Tree sender) {
   rst23 = true;
 SetActiveComponent(23);
-  BehaveResult result1 = ref23.Tick(sender.ActiveAgent, sender, (object)sender.ActiveData);switch (result1) {
+  BehaveResult result1 = ref23.Tick(sender.ActiveAgent, sender, sender.ActiveData);switch (result1) {
   case BehaveResult.Success: {
     Reset23(sender); 
     return BehaveResult.Success;
@@ -2347,6 +2347,6 @@ SetActiveComponent(23);
 //BehaveBackAssembler: RST method
 private void Reset23(Tree sender) {
   if (!rst23) return;
-  ref23.Reset(sender.ActiveAgent, sender, (object)sender.ActiveData);
+  ref23.Reset(sender.ActiveAgent, sender, sender.ActiveData);
 rst23 = false;}
 }

@@ -2191,7 +2191,7 @@ public class BTBehaviourLibraryEpicT13 : Tree
         }
         // The nested tree gets the outer sender's agent and data, not its own, so handlers see the
         // same agent context throughout.
-        BehaveResult result = this.ref6.Tick(sender.ActiveAgent, sender, ((object)(sender.ActiveData)));
+        BehaveResult result = this.ref6.Tick(sender.ActiveAgent, sender, sender.ActiveData);
         switch (result)
         {
             case BehaveResult.Success:
@@ -2213,7 +2213,7 @@ public class BTBehaviourLibraryEpicT13 : Tree
         }
         // The reset uses the sender's active agent. That is only valid while the outer tree is
         // ticking or resetting, because Tick and Reset null it afterwards.
-        this.ref6.Reset(sender.ActiveAgent, sender, ((object)(sender.ActiveData)));
+        this.ref6.Reset(sender.ActiveAgent, sender, sender.ActiveData);
         this.rst6 = false;
     }
     
@@ -2301,7 +2301,7 @@ public class BTBehaviourLibraryEpicT13 : Tree
                 return BehaveResult.Running;
             }
         }
-        BehaveResult result = this.ref8.Tick(sender.ActiveAgent, sender, ((object)(sender.ActiveData)));
+        BehaveResult result = this.ref8.Tick(sender.ActiveAgent, sender, sender.ActiveData);
         switch (result)
         {
             case BehaveResult.Success:
@@ -2321,7 +2321,7 @@ public class BTBehaviourLibraryEpicT13 : Tree
         {
             return;
         }
-        this.ref8.Reset(sender.ActiveAgent, sender, ((object)(sender.ActiveData)));
+        this.ref8.Reset(sender.ActiveAgent, sender, sender.ActiveData);
         this.rst8 = false;
     }
     
@@ -2341,7 +2341,7 @@ public class BTBehaviourLibraryEpicT13 : Tree
                 return BehaveResult.Running;
             }
         }
-        BehaveResult result0 = this.ref9.Tick(sender.ActiveAgent, sender, ((object)(sender.ActiveData)));
+        BehaveResult result0 = this.ref9.Tick(sender.ActiveAgent, sender, sender.ActiveData);
         switch (result0)
         {
             case BehaveResult.Success:
@@ -2361,7 +2361,7 @@ public class BTBehaviourLibraryEpicT13 : Tree
         {
             return;
         }
-        this.ref9.Reset(sender.ActiveAgent, sender, ((object)(sender.ActiveData)));
+        this.ref9.Reset(sender.ActiveAgent, sender, sender.ActiveData);
         this.rst9 = false;
     }
     
@@ -2381,7 +2381,7 @@ public class BTBehaviourLibraryEpicT13 : Tree
                 return BehaveResult.Running;
             }
         }
-        BehaveResult result0 = this.ref10.Tick(sender.ActiveAgent, sender, ((object)(sender.ActiveData)));
+        BehaveResult result0 = this.ref10.Tick(sender.ActiveAgent, sender, sender.ActiveData);
         switch (result0)
         {
             case BehaveResult.Success:
@@ -2401,7 +2401,7 @@ public class BTBehaviourLibraryEpicT13 : Tree
         {
             return;
         }
-        this.ref10.Reset(sender.ActiveAgent, sender, ((object)(sender.ActiveData)));
+        this.ref10.Reset(sender.ActiveAgent, sender, sender.ActiveData);
         this.rst10 = false;
     }
 }

@@ -97,7 +97,7 @@ public class BTBehaviourLibraryEpicT14 : Tree
     {
         Core.Init();
         if (resetRequest) { }
-        Behave.Debugger.Debugging.Register((Tree) this, agent);
+        Behave.Debugger.Debugging.Register(this, agent);
         m_DidRegisterDebug = true;
         Init(agent);
 
@@ -147,7 +147,7 @@ public class BTBehaviourLibraryEpicT14 : Tree
     /// </summary>
     ~BTBehaviourLibraryEpicT14()
     {
-        Behave.Debugger.Debugging.Unregister((Tree) this);
+        Behave.Debugger.Debugging.Unregister(this);
     }
 
     public override bool DebugAvailable { get { return true; } }
@@ -246,11 +246,11 @@ public class BTBehaviourLibraryEpicT14 : Tree
             case 13: // StartAnimationAction
                 // The cast to object compares the delegate reference directly with null and skips
                 // delegate equality operators.
-                if (init && ((object) AIFStartAnimation != null) && AIFStartAnimation(sender) == BehaveResult.Failure)
+                if (init && (AIFStartAnimation != null) && AIFStartAnimation(sender) == BehaveResult.Failure)
                 { 
                     result = BehaveResult.Failure;
                 }
-                else if ((object) ATFStartAnimation != null)
+                else if (ATFStartAnimation != null)
                 {
                     result = ATFStartAnimation(sender);
                 }
@@ -260,11 +260,11 @@ public class BTBehaviourLibraryEpicT14 : Tree
                 }
                 break;
             case 2: // AttackAction
-                if (init && ((object) AIFAttack != null) && AIFAttack(sender) == BehaveResult.Failure)
+                if (init && (AIFAttack != null) && AIFAttack(sender) == BehaveResult.Failure)
                 { 
                     result = BehaveResult.Failure;
                 }
-                else if ((object) ATFAttack != null)
+                else if (ATFAttack != null)
                 {
                     result = ATFAttack(sender);
                 }
@@ -274,11 +274,11 @@ public class BTBehaviourLibraryEpicT14 : Tree
                 }
                 break;
             case 12: // SpawnChildAction
-                if (init && ((object) AIFSpawnChild != null) && AIFSpawnChild(sender) == BehaveResult.Failure)
+                if (init && (AIFSpawnChild != null) && AIFSpawnChild(sender) == BehaveResult.Failure)
                 { 
                     result = BehaveResult.Failure;
                 }
-                else if ((object) ATFSpawnChild != null)
+                else if (ATFSpawnChild != null)
                 {
                     result = ATFSpawnChild(sender);
                 }
@@ -288,11 +288,11 @@ public class BTBehaviourLibraryEpicT14 : Tree
                 }
                 break;
             case 8: // LookAtTargetAction
-                if (init && ((object) AIFLookAtTarget != null) && AIFLookAtTarget(sender) == BehaveResult.Failure)
+                if (init && (AIFLookAtTarget != null) && AIFLookAtTarget(sender) == BehaveResult.Failure)
                 { 
                     result = BehaveResult.Failure;
                 }
-                else if ((object) ATFLookAtTarget != null)
+                else if (ATFLookAtTarget != null)
                 {
                     result = ATFLookAtTarget(sender);
                 }
@@ -302,11 +302,11 @@ public class BTBehaviourLibraryEpicT14 : Tree
                 }
                 break;
             case 7: // JumpTowardTargetAction
-                if (init && ((object) AIFJumpTowardTarget != null) && AIFJumpTowardTarget(sender) == BehaveResult.Failure)
+                if (init && (AIFJumpTowardTarget != null) && AIFJumpTowardTarget(sender) == BehaveResult.Failure)
                 { 
                     result = BehaveResult.Failure;
                 }
-                else if ((object) ATFJumpTowardTarget != null)
+                else if (ATFJumpTowardTarget != null)
                 {
                     result = ATFJumpTowardTarget(sender);
                 }
@@ -316,11 +316,11 @@ public class BTBehaviourLibraryEpicT14 : Tree
                 }
                 break;
             case 11: // ShivaEarthQuakeAction
-                if (init && ((object) AIFShivaEarthQuake != null) && AIFShivaEarthQuake(sender) == BehaveResult.Failure)
+                if (init && (AIFShivaEarthQuake != null) && AIFShivaEarthQuake(sender) == BehaveResult.Failure)
                 { 
                     result = BehaveResult.Failure;
                 }
-                else if ((object) ATFShivaEarthQuake != null)
+                else if (ATFShivaEarthQuake != null)
                 {
                     result = ATFShivaEarthQuake(sender);
                 }
@@ -330,11 +330,11 @@ public class BTBehaviourLibraryEpicT14 : Tree
                 }
                 break;
             case 5: // EarthQuakeEffectAction
-                if (init && ((object) AIFEarthQuakeEffect != null) && AIFEarthQuakeEffect(sender) == BehaveResult.Failure)
+                if (init && (AIFEarthQuakeEffect != null) && AIFEarthQuakeEffect(sender) == BehaveResult.Failure)
                 { 
                     result = BehaveResult.Failure;
                 }
-                else if ((object) ATFEarthQuakeEffect != null)
+                else if (ATFEarthQuakeEffect != null)
                 {
                     result = ATFEarthQuakeEffect(sender);
                 }
@@ -344,11 +344,11 @@ public class BTBehaviourLibraryEpicT14 : Tree
                 }
                 break;
             case 15: // StopAction
-                if (init && ((object) AIFStop != null) && AIFStop(sender) == BehaveResult.Failure)
+                if (init && (AIFStop != null) && AIFStop(sender) == BehaveResult.Failure)
                 { 
                     result = BehaveResult.Failure;
                 }
-                else if ((object) ATFStop != null)
+                else if (ATFStop != null)
                 {
                     result = ATFStop(sender);
                 }
@@ -358,11 +358,11 @@ public class BTBehaviourLibraryEpicT14 : Tree
                 }
                 break;
             case 10: // SeekTargetAction
-                if (init && ((object) AIFSeekTarget != null) && AIFSeekTarget(sender) == BehaveResult.Failure)
+                if (init && (AIFSeekTarget != null) && AIFSeekTarget(sender) == BehaveResult.Failure)
                 { 
                     result = BehaveResult.Failure;
                 }
-                else if ((object) ATFSeekTarget != null)
+                else if (ATFSeekTarget != null)
                 {
                     result = ATFSeekTarget(sender);
                 }
@@ -372,11 +372,11 @@ public class BTBehaviourLibraryEpicT14 : Tree
                 }
                 break;
             case 6: // EvadeTargetAction
-                if (init && ((object) AIFEvadeTarget != null) && AIFEvadeTarget(sender) == BehaveResult.Failure)
+                if (init && (AIFEvadeTarget != null) && AIFEvadeTarget(sender) == BehaveResult.Failure)
                 { 
                     result = BehaveResult.Failure;
                 }
-                else if ((object) ATFEvadeTarget != null)
+                else if (ATFEvadeTarget != null)
                 {
                     result = ATFEvadeTarget(sender);
                 }
@@ -386,11 +386,11 @@ public class BTBehaviourLibraryEpicT14 : Tree
                 }
                 break;
             case 19: // DurationDecorator
-                if (init && ((object) DIFDuration != null) && DIFDuration(sender) == BehaveResult.Failure)
+                if (init && (DIFDuration != null) && DIFDuration(sender) == BehaveResult.Failure)
                 { 
                     result = BehaveResult.Failure;
                 }
-                else if ((object) DTFDuration != null)
+                else if (DTFDuration != null)
                 {
                     result = DTFDuration(sender);
                 }
@@ -400,11 +400,11 @@ public class BTBehaviourLibraryEpicT14 : Tree
                 }
                 break;
             case 20: // IfRandomDecorator
-                if (init && ((object) DIFIfRandom != null) && DIFIfRandom(sender) == BehaveResult.Failure)
+                if (init && (DIFIfRandom != null) && DIFIfRandom(sender) == BehaveResult.Failure)
                 { 
                     result = BehaveResult.Failure;
                 }
-                else if ((object) DTFIfRandom != null)
+                else if (DTFIfRandom != null)
                 {
                     result = DTFIfRandom(sender);
                 }

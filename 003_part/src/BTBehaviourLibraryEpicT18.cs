@@ -291,43 +291,43 @@ public class BTBehaviourLibraryEpicT18 : Tree
 		case 13:
 			// With init set, a failing init forward skips the tick forward entirely. If no tick
 			// forward is bound, the action goes to the agent's own Tick.
-			if (init && AIFStartAnimation != null && AIFStartAnimation(sender) == (BehaveResult)BehaveResult.Failure) { result = (BehaveResult)BehaveResult.Failure; break; }
+			if (init && AIFStartAnimation != null && AIFStartAnimation(sender) == BehaveResult.Failure) { result = BehaveResult.Failure; break; }
 			if (ATFStartAnimation != null) { result = ATFStartAnimation(sender); }
-			else { result = sender.ActiveAgent.Tick((Tree)sender); }
+			else { result = sender.ActiveAgent.Tick(sender); }
 			break;
 		case 12:
-			if (init && AIFSpawnChild != null && AIFSpawnChild(sender) == (BehaveResult)BehaveResult.Failure) { result = (BehaveResult)BehaveResult.Failure; break; }
+			if (init && AIFSpawnChild != null && AIFSpawnChild(sender) == BehaveResult.Failure) { result = BehaveResult.Failure; break; }
 			if (ATFSpawnChild != null) { result = ATFSpawnChild(sender); }
-			else { result = sender.ActiveAgent.Tick((Tree)sender); }
+			else { result = sender.ActiveAgent.Tick(sender); }
 			break;
 		case 8:
-			if (init && AIFLookAtTarget != null && AIFLookAtTarget(sender) == (BehaveResult)BehaveResult.Failure) { result = (BehaveResult)BehaveResult.Failure; break; }
+			if (init && AIFLookAtTarget != null && AIFLookAtTarget(sender) == BehaveResult.Failure) { result = BehaveResult.Failure; break; }
 			if (ATFLookAtTarget != null) { result = ATFLookAtTarget(sender); }
-			else { result = sender.ActiveAgent.Tick((Tree)sender); }
+			else { result = sender.ActiveAgent.Tick(sender); }
 			break;
 		case 7:
-			if (init && AIFJumpTowardTarget != null && AIFJumpTowardTarget(sender) == (BehaveResult)BehaveResult.Failure) { result = (BehaveResult)BehaveResult.Failure; break; }
+			if (init && AIFJumpTowardTarget != null && AIFJumpTowardTarget(sender) == BehaveResult.Failure) { result = BehaveResult.Failure; break; }
 			if (ATFJumpTowardTarget != null) { result = ATFJumpTowardTarget(sender); }
-			else { result = sender.ActiveAgent.Tick((Tree)sender); }
+			else { result = sender.ActiveAgent.Tick(sender); }
 			break;
 		case 2:
-			if (init && AIFAttack != null && AIFAttack(sender) == (BehaveResult)BehaveResult.Failure) { result = (BehaveResult)BehaveResult.Failure; break; }
+			if (init && AIFAttack != null && AIFAttack(sender) == BehaveResult.Failure) { result = BehaveResult.Failure; break; }
 			if (ATFAttack != null) { result = ATFAttack(sender); }
-			else { result = sender.ActiveAgent.Tick((Tree)sender); }
+			else { result = sender.ActiveAgent.Tick(sender); }
 			break;
 		case 19:
-			if (init && DIFDuration != null && DIFDuration(sender) == (BehaveResult)BehaveResult.Failure) { result = (BehaveResult)BehaveResult.Failure; break; }
+			if (init && DIFDuration != null && DIFDuration(sender) == BehaveResult.Failure) { result = BehaveResult.Failure; break; }
 			if (DTFDuration != null) { result = DTFDuration(sender); }
-			else { result = sender.ActiveAgent.Tick((Tree)sender); }
+			else { result = sender.ActiveAgent.Tick(sender); }
 			break;
 		case 20:
-			if (init && DIFIfRandom != null && DIFIfRandom(sender) == (BehaveResult)BehaveResult.Failure) { result = (BehaveResult)BehaveResult.Failure; break; }
+			if (init && DIFIfRandom != null && DIFIfRandom(sender) == BehaveResult.Failure) { result = BehaveResult.Failure; break; }
 			if (DTFIfRandom != null) { result = DTFIfRandom(sender); }
-			else { result = sender.ActiveAgent.Tick((Tree)sender); }
+			else { result = sender.ActiveAgent.Tick(sender); }
 			break;
 		default:
 			Resources.LogError("Tree evaluation error: Invalid ID: " + id);
-			result = (BehaveResult)BehaveResult.Failure;
+			result = BehaveResult.Failure;
 			break;
 		}
 		// Per-call state is cleared so ActiveID, ActiveStringParameter and ActiveFloatParameter
@@ -380,7 +380,7 @@ public class BTBehaviourLibraryEpicT18 : Tree
 			break;
 		}
 		// Unknown ids and ids without a reset forward fall through to the agent's own Reset.
-		sender.ActiveAgent.Reset((Tree)sender);
+		sender.ActiveAgent.Reset(sender);
 		activeID = -1;
 		activeStringParameter = string.Empty;
 		activeFloatParameter = 0f;
@@ -536,7 +536,7 @@ public class BTBehaviourLibraryEpicT18 : Tree
 		{
 			bool wasPlugged = sender.Plugged;
 			sender.Plugged = false;
-			if (wasPlugged) { return (BehaveResult)BehaveResult.Running; }
+			if (wasPlugged) { return BehaveResult.Running; }
 		}
 		BehaveResult result;
 		switch (idx0)
@@ -557,26 +557,26 @@ public class BTBehaviourLibraryEpicT18 : Tree
 		// Success.
 		default:
 			Reset0(sender);
-			return (BehaveResult)BehaveResult.Success;
+			return BehaveResult.Success;
 		}
 		switch (result)
 		{
-		case (BehaveResult)BehaveResult.Success:
+		case BehaveResult.Success:
 			idx0++;
 			// Four children in all. Success of the last one ends the sequence and rewinds it, so
 			// the next Tick starts again from the jump animation.
-			if (idx0 >= 4) { Reset0(sender); return (BehaveResult)BehaveResult.Success; }
+			if (idx0 >= 4) { Reset0(sender); return BehaveResult.Success; }
 			// After the jump animation (child 0) or the look phase (child 2) succeeds, the next
 			// child is ticked in the same call rather than on the next tick. After the spawn step
 			// (child 1), Running is returned for one tick first.
 			if (idx0 - 1 == 0) { return Tick0(sender); }
 			if (idx0 - 1 == 2) { return Tick0(sender); }
-			return (BehaveResult)BehaveResult.Running;
-		case (BehaveResult)BehaveResult.Failure:
+			return BehaveResult.Running;
+		case BehaveResult.Failure:
 			Reset0(sender);
-			return (BehaveResult)BehaveResult.Failure;
+			return BehaveResult.Failure;
 		default:
-			return (BehaveResult)BehaveResult.Running;
+			return BehaveResult.Running;
 		}
 	}
 
@@ -601,31 +601,31 @@ public class BTBehaviourLibraryEpicT18 : Tree
 		{
 			bool wasPlugged = sender.Plugged;
 			sender.Plugged = false;
-			if (wasPlugged) { return (BehaveResult)BehaveResult.Running; }
+			if (wasPlugged) { return BehaveResult.Running; }
 		}
-		BehaveResult result = sender.TickAgent(13, init1, (Tree)sender, @"Jump", 0f);
+		BehaveResult result = sender.TickAgent(13, init1, sender, @"Jump", 0f);
 		sender.LastTickedAction = 13;
 		// An action is given init = true again after any result other than Running. A later tick
 		// therefore restarts it instead of continuing it.
-		init1 = !(result == (BehaveResult)BehaveResult.Running);
-		if (result == (BehaveResult)BehaveResult.Success) 
+		init1 = !(result == BehaveResult.Running);
+		if (result == BehaveResult.Success) 
 		{
 			Reset1(sender);
-			return (BehaveResult)BehaveResult.Success;
+			return BehaveResult.Success;
 		}
-		if (result == (BehaveResult)BehaveResult.Failure) 
+		if (result == BehaveResult.Failure) 
 		{
 			Reset1(sender);
-			return (BehaveResult)BehaveResult.Failure;
+			return BehaveResult.Failure;
 		}
-		return (BehaveResult)BehaveResult.Running;
+		return BehaveResult.Running;
 	}
 
 	private void Reset1(Tree sender)
 	{
 		if (!rst1) { return; }
 		init1 = true;
-		sender.ResetAgent(13, (Tree)sender, @"Jump", 0f);
+		sender.ResetAgent(13, sender, @"Jump", 0f);
 		rst1 = false;
 	}
 
@@ -637,31 +637,31 @@ public class BTBehaviourLibraryEpicT18 : Tree
 		{
 			bool wasPlugged = sender.Plugged;
 			sender.Plugged = false;
-			if (wasPlugged) { return (BehaveResult)BehaveResult.Running; }
+			if (wasPlugged) { return BehaveResult.Running; }
 		}
 		// The string parameter is a resource path for the spawned creature. The handler interprets
 		// the 5 passed as the float parameter.
-		BehaveResult result = sender.TickAgent(12, init2, (Tree)sender, @"MobsPrefabs/DragonBat", 5f);
+		BehaveResult result = sender.TickAgent(12, init2, sender, @"MobsPrefabs/DragonBat", 5f);
 		sender.LastTickedAction = 12;
-		init2 = !(result == (BehaveResult)BehaveResult.Running);
-		if (result == (BehaveResult)BehaveResult.Success) 
+		init2 = !(result == BehaveResult.Running);
+		if (result == BehaveResult.Success) 
 		{
 			Reset2(sender);
-			return (BehaveResult)BehaveResult.Success;
+			return BehaveResult.Success;
 		}
-		if (result == (BehaveResult)BehaveResult.Failure) 
+		if (result == BehaveResult.Failure) 
 		{
 			Reset2(sender);
-			return (BehaveResult)BehaveResult.Failure;
+			return BehaveResult.Failure;
 		}
-		return (BehaveResult)BehaveResult.Running;
+		return BehaveResult.Running;
 	}
 
 	private void Reset2(Tree sender)
 	{
 		if (!rst2) { return; }
 		init2 = true;
-		sender.ResetAgent(12, (Tree)sender, @"MobsPrefabs/DragonBat", 5f);
+		sender.ResetAgent(12, sender, @"MobsPrefabs/DragonBat", 5f);
 		rst2 = false;
 	}
 
@@ -673,54 +673,54 @@ public class BTBehaviourLibraryEpicT18 : Tree
 		{
 			bool wasPlugged = sender.Plugged;
 			sender.Plugged = false;
-			if (wasPlugged) { return (BehaveResult)BehaveResult.Running; }
+			if (wasPlugged) { return BehaveResult.Running; }
 		}
 		// The float parameter 0.5 is given to the duration decorator and to the look action below
 		// it.
-		BehaveResult result = sender.TickAgent(19, init3, (Tree)sender, string.Empty, 0.5f);
+		BehaveResult result = sender.TickAgent(19, init3, sender, string.Empty, 0.5f);
 		sender.LastTickedDecorator = 19;
 		switch (result)
 		{
-			case (BehaveResult)BehaveResult.Success: {
+			case BehaveResult.Success: {
 				switch (Tick4(sender))
 				{
-				case (BehaveResult)BehaveResult.Success:
+				case BehaveResult.Success:
 					Reset3(sender);
-					return (BehaveResult)BehaveResult.Success;
-				case (BehaveResult)BehaveResult.Failure:
+					return BehaveResult.Success;
+				case BehaveResult.Failure:
 					Reset3(sender);
-					return (BehaveResult)BehaveResult.Failure;
+					return BehaveResult.Failure;
 				default:
 					// After this, the decorator is ticked with init false until Reset3 sets it
 					// back.
 					init3 = false;
-					return (BehaveResult)BehaveResult.Running;
+					return BehaveResult.Running;
 				}
 			}
-			case (BehaveResult)BehaveResult.Failure:
+			case BehaveResult.Failure:
 				Reset3(sender);
 				// A Failure from the duration decorator is turned into Success. Running out of
 				// time ends this step normally instead of failing the whole sequence.
-				return (BehaveResult)BehaveResult.Success;
+				return BehaveResult.Success;
 		}
 		// The decorator returned Running. The child is still ticked, and it is reset if it
 		// finishes, so it can start over while the decorator keeps running.
 		switch (Tick4(sender))
 		{
-			case (BehaveResult)BehaveResult.Success:
-			case (BehaveResult)BehaveResult.Failure:
+			case BehaveResult.Success:
+			case BehaveResult.Failure:
 				Reset4(sender);
 				break;
 		}
 		init3 = false;
-		return (BehaveResult)BehaveResult.Running;
+		return BehaveResult.Running;
 	}
 
 	private void Reset3(Tree sender)
 	{
 		if (!rst3) { return; }
 		init3 = true;
-		sender.ResetAgent(19, (Tree)sender, string.Empty, 0.5f);
+		sender.ResetAgent(19, sender, string.Empty, 0.5f);
 		Reset4(sender);
 		rst3 = false;
 	}
@@ -733,29 +733,29 @@ public class BTBehaviourLibraryEpicT18 : Tree
 		{
 			bool wasPlugged = sender.Plugged;
 			sender.Plugged = false;
-			if (wasPlugged) { return (BehaveResult)BehaveResult.Running; }
+			if (wasPlugged) { return BehaveResult.Running; }
 		}
-		BehaveResult result = sender.TickAgent(8, init4, (Tree)sender, string.Empty, 0.5f);
+		BehaveResult result = sender.TickAgent(8, init4, sender, string.Empty, 0.5f);
 		sender.LastTickedAction = 8;
-		init4 = !(result == (BehaveResult)BehaveResult.Running);
-		if (result == (BehaveResult)BehaveResult.Success) 
+		init4 = !(result == BehaveResult.Running);
+		if (result == BehaveResult.Success) 
 		{
 			Reset4(sender);
-			return (BehaveResult)BehaveResult.Success;
+			return BehaveResult.Success;
 		}
-		if (result == (BehaveResult)BehaveResult.Failure) 
+		if (result == BehaveResult.Failure) 
 		{
 			Reset4(sender);
-			return (BehaveResult)BehaveResult.Failure;
+			return BehaveResult.Failure;
 		}
-		return (BehaveResult)BehaveResult.Running;
+		return BehaveResult.Running;
 	}
 
 	private void Reset4(Tree sender)
 	{
 		if (!rst4) { return; }
 		init4 = true;
-		sender.ResetAgent(8, (Tree)sender, string.Empty, 0.5f);
+		sender.ResetAgent(8, sender, string.Empty, 0.5f);
 		rst4 = false;
 	}
 
@@ -767,51 +767,51 @@ public class BTBehaviourLibraryEpicT18 : Tree
 		{
 			bool wasPlugged = sender.Plugged;
 			sender.Plugged = false;
-			if (wasPlugged) { return (BehaveResult)BehaveResult.Running; }
+			if (wasPlugged) { return BehaveResult.Running; }
 		}
 		// The float parameter 0.5 is given to the random decorator. The handler decides how it
 		// uses that value.
-		BehaveResult result = sender.TickAgent(20, init5, (Tree)sender, string.Empty, 0.5f);
+		BehaveResult result = sender.TickAgent(20, init5, sender, string.Empty, 0.5f);
 		sender.LastTickedDecorator = 20;
 		switch (result)
 		{
-			case (BehaveResult)BehaveResult.Success: {
+			case BehaveResult.Success: {
 				switch (Tick6(sender))
 				{
-				case (BehaveResult)BehaveResult.Success:
+				case BehaveResult.Success:
 					Reset5(sender);
-					return (BehaveResult)BehaveResult.Success;
-				case (BehaveResult)BehaveResult.Failure:
+					return BehaveResult.Success;
+				case BehaveResult.Failure:
 					Reset5(sender);
-					return (BehaveResult)BehaveResult.Failure;
+					return BehaveResult.Failure;
 				default:
 					init5 = false;
-					return (BehaveResult)BehaveResult.Running;
+					return BehaveResult.Running;
 				}
 			}
-			case (BehaveResult)BehaveResult.Failure:
+			case BehaveResult.Failure:
 				Reset5(sender);
 				// A Failure from the random decorator is turned into Success. When the roll does
 				// not pass, the leap-and-attack branch is skipped and the root sequence still
 				// succeeds.
-				return (BehaveResult)BehaveResult.Success;
+				return BehaveResult.Success;
 		}
 		switch (Tick6(sender))
 		{
-			case (BehaveResult)BehaveResult.Success:
-			case (BehaveResult)BehaveResult.Failure:
+			case BehaveResult.Success:
+			case BehaveResult.Failure:
 				Reset6(sender);
 				break;
 		}
 		init5 = false;
-		return (BehaveResult)BehaveResult.Running;
+		return BehaveResult.Running;
 	}
 
 	private void Reset5(Tree sender)
 	{
 		if (!rst5) { return; }
 		init5 = true;
-		sender.ResetAgent(20, (Tree)sender, string.Empty, 0.5f);
+		sender.ResetAgent(20, sender, string.Empty, 0.5f);
 		Reset6(sender);
 		rst5 = false;
 	}
@@ -824,7 +824,7 @@ public class BTBehaviourLibraryEpicT18 : Tree
 		{
 			bool wasPlugged = sender.Plugged;
 			sender.Plugged = false;
-			if (wasPlugged) { return (BehaveResult)BehaveResult.Running; }
+			if (wasPlugged) { return BehaveResult.Running; }
 		}
 		BehaveResult result;
 		switch (idx6)
@@ -839,22 +839,22 @@ public class BTBehaviourLibraryEpicT18 : Tree
 		// Success.
 		default:
 			Reset6(sender);
-			return (BehaveResult)BehaveResult.Success;
+			return BehaveResult.Success;
 		}
 		switch (result)
 		{
-		case (BehaveResult)BehaveResult.Success:
+		case BehaveResult.Success:
 			idx6++;
 			// Two children: leap, then attack. After the attack succeeds, the sequence is rewound.
-			if (idx6 >= 2) { Reset6(sender); return (BehaveResult)BehaveResult.Success; }
+			if (idx6 >= 2) { Reset6(sender); return BehaveResult.Success; }
 			// After the timed leap (child 0) succeeds, the attack is ticked in the same call.
 			if (idx6 - 1 == 1) { return Tick6(sender); }
-			return (BehaveResult)BehaveResult.Running;
-		case (BehaveResult)BehaveResult.Failure:
+			return BehaveResult.Running;
+		case BehaveResult.Failure:
 			Reset6(sender);
-			return (BehaveResult)BehaveResult.Failure;
+			return BehaveResult.Failure;
 		default:
-			return (BehaveResult)BehaveResult.Running;
+			return BehaveResult.Running;
 		}
 	}
 
@@ -875,48 +875,48 @@ public class BTBehaviourLibraryEpicT18 : Tree
 		{
 			bool wasPlugged = sender.Plugged;
 			sender.Plugged = false;
-			if (wasPlugged) { return (BehaveResult)BehaveResult.Running; }
+			if (wasPlugged) { return BehaveResult.Running; }
 		}
-		BehaveResult result = sender.TickAgent(19, init7, (Tree)sender, string.Empty, 0.8f);
+		BehaveResult result = sender.TickAgent(19, init7, sender, string.Empty, 0.8f);
 		sender.LastTickedDecorator = 19;
 		switch (result)
 		{
-			case (BehaveResult)BehaveResult.Success: {
+			case BehaveResult.Success: {
 				switch (Tick8(sender))
 				{
-				case (BehaveResult)BehaveResult.Success:
+				case BehaveResult.Success:
 					Reset7(sender);
-					return (BehaveResult)BehaveResult.Success;
-				case (BehaveResult)BehaveResult.Failure:
+					return BehaveResult.Success;
+				case BehaveResult.Failure:
 					Reset7(sender);
-					return (BehaveResult)BehaveResult.Failure;
+					return BehaveResult.Failure;
 				default:
 					init7 = false;
-					return (BehaveResult)BehaveResult.Running;
+					return BehaveResult.Running;
 				}
 			}
-			case (BehaveResult)BehaveResult.Failure:
+			case BehaveResult.Failure:
 				Reset7(sender);
 				// When the 0.8 duration decorator fails, the leap counts as done, and the sequence
 				// goes on to the attack.
-				return (BehaveResult)BehaveResult.Success;
+				return BehaveResult.Success;
 		}
 		switch (Tick8(sender))
 		{
-			case (BehaveResult)BehaveResult.Success:
-			case (BehaveResult)BehaveResult.Failure:
+			case BehaveResult.Success:
+			case BehaveResult.Failure:
 				Reset8(sender);
 				break;
 		}
 		init7 = false;
-		return (BehaveResult)BehaveResult.Running;
+		return BehaveResult.Running;
 	}
 
 	private void Reset7(Tree sender)
 	{
 		if (!rst7) { return; }
 		init7 = true;
-		sender.ResetAgent(19, (Tree)sender, string.Empty, 0.8f);
+		sender.ResetAgent(19, sender, string.Empty, 0.8f);
 		Reset8(sender);
 		rst7 = false;
 	}
@@ -929,30 +929,30 @@ public class BTBehaviourLibraryEpicT18 : Tree
 		{
 			bool wasPlugged = sender.Plugged;
 			sender.Plugged = false;
-			if (wasPlugged) { return (BehaveResult)BehaveResult.Running; }
+			if (wasPlugged) { return BehaveResult.Running; }
 		}
 		// The leap action uses the animation name "Jump" and a float parameter of 2.
-		BehaveResult result = sender.TickAgent(7, init8, (Tree)sender, @"Jump", 2f);
+		BehaveResult result = sender.TickAgent(7, init8, sender, @"Jump", 2f);
 		sender.LastTickedAction = 7;
-		init8 = !(result == (BehaveResult)BehaveResult.Running);
-		if (result == (BehaveResult)BehaveResult.Success) 
+		init8 = !(result == BehaveResult.Running);
+		if (result == BehaveResult.Success) 
 		{
 			Reset8(sender);
-			return (BehaveResult)BehaveResult.Success;
+			return BehaveResult.Success;
 		}
-		if (result == (BehaveResult)BehaveResult.Failure) 
+		if (result == BehaveResult.Failure) 
 		{
 			Reset8(sender);
-			return (BehaveResult)BehaveResult.Failure;
+			return BehaveResult.Failure;
 		}
-		return (BehaveResult)BehaveResult.Running;
+		return BehaveResult.Running;
 	}
 
 	private void Reset8(Tree sender)
 	{
 		if (!rst8) { return; }
 		init8 = true;
-		sender.ResetAgent(7, (Tree)sender, @"Jump", 2f);
+		sender.ResetAgent(7, sender, @"Jump", 2f);
 		rst8 = false;
 	}
 
@@ -964,29 +964,29 @@ public class BTBehaviourLibraryEpicT18 : Tree
 		{
 			bool wasPlugged = sender.Plugged;
 			sender.Plugged = false;
-			if (wasPlugged) { return (BehaveResult)BehaveResult.Running; }
+			if (wasPlugged) { return BehaveResult.Running; }
 		}
-		BehaveResult result = sender.TickAgent(2, init9, (Tree)sender, string.Empty, 0f);
+		BehaveResult result = sender.TickAgent(2, init9, sender, string.Empty, 0f);
 		sender.LastTickedAction = 2;
-		init9 = !(result == (BehaveResult)BehaveResult.Running);
-		if (result == (BehaveResult)BehaveResult.Success) 
+		init9 = !(result == BehaveResult.Running);
+		if (result == BehaveResult.Success) 
 		{
 			Reset9(sender);
-			return (BehaveResult)BehaveResult.Success;
+			return BehaveResult.Success;
 		}
-		if (result == (BehaveResult)BehaveResult.Failure) 
+		if (result == BehaveResult.Failure) 
 		{
 			Reset9(sender);
-			return (BehaveResult)BehaveResult.Failure;
+			return BehaveResult.Failure;
 		}
-		return (BehaveResult)BehaveResult.Running;
+		return BehaveResult.Running;
 	}
 
 	private void Reset9(Tree sender)
 	{
 		if (!rst9) { return; }
 		init9 = true;
-		sender.ResetAgent(2, (Tree)sender, string.Empty, 0f);
+		sender.ResetAgent(2, sender, string.Empty, 0f);
 		rst9 = false;
 	}
 }

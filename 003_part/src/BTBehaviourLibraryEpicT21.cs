@@ -211,7 +211,7 @@ public class BTBehaviourLibraryEpicT21 : Tree
         activeFloatParameter = 0;
         // A debugger override for the action name replaces whatever result the handler produced,
         // including Failure from the init check.
-        if (BLBehaviourLibraryEpic.IsAction((int)id))
+        if (BLBehaviourLibraryEpic.IsAction(id))
         {
             string overrideName = ((BLBehaviourLibraryEpic.ActionType)id).ToString();
         	if (Debugging.HasOverride(sender, overrideName)) result = Debugging.GetOverride(sender, overrideName);

@@ -839,7 +839,7 @@ public class BTBehaviourLibraryEpicT7 : Behave.Runtime.Tree {
 		// The float argument is handed to the decorator handler. Here it is 0, and for nodes 5 and
 		// 7 it is 15, for 9 and 11 it is 0.2. Reset passes the same value, so both must be changed
 		// together.
-		Behave.Runtime.BehaveResult result = sender.TickAgent(21,init1,sender,string.Empty,0f); sender.LastTickedDecorator = (int)(21);
+		Behave.Runtime.BehaveResult result = sender.TickAgent(21,init1,sender,string.Empty,0f); sender.LastTickedDecorator = 21;
 		switch (result) {
 			case Behave.Runtime.BehaveResult.Success: {
 				switch (Tick2(sender)) {
@@ -930,7 +930,7 @@ public class BTBehaviourLibraryEpicT7 : Behave.Runtime.Tree {
 		rst3 = true;
 		SetActiveComponent(3);
 		if (Behave.Debugger.Debugging.ShouldBreak(this,3)) { bool t = sender.Plugged; sender.Plugged = false; if (t) { return Behave.Runtime.BehaveResult.Running; } }
-		Behave.Runtime.BehaveResult result = sender.TickAgent(23,init3,sender,string.Empty,0f); sender.LastTickedDecorator = (int)(23);
+		Behave.Runtime.BehaveResult result = sender.TickAgent(23,init3,sender,string.Empty,0f); sender.LastTickedDecorator = 23;
 		switch (result) {
 			case Behave.Runtime.BehaveResult.Success: {
 				switch (Tick4(sender)) {
@@ -1014,7 +1014,7 @@ public class BTBehaviourLibraryEpicT7 : Behave.Runtime.Tree {
 		rst5 = true;
 		SetActiveComponent(5);
 		if (Behave.Debugger.Debugging.ShouldBreak(this,5)) { bool t = sender.Plugged; sender.Plugged = false; if (t) { return Behave.Runtime.BehaveResult.Running; } }
-		Behave.Runtime.BehaveResult result = sender.TickAgent(26,init5,sender,string.Empty,15f); sender.LastTickedDecorator = (int)(26);
+		Behave.Runtime.BehaveResult result = sender.TickAgent(26,init5,sender,string.Empty,15f); sender.LastTickedDecorator = 26;
 		switch (result) {
 			case Behave.Runtime.BehaveResult.Success: {
 				switch (Tick6(sender)) {
@@ -1095,7 +1095,7 @@ public class BTBehaviourLibraryEpicT7 : Behave.Runtime.Tree {
 		rst7 = true;
 		SetActiveComponent(7);
 		if (Behave.Debugger.Debugging.ShouldBreak(this,7)) { bool t = sender.Plugged; sender.Plugged = false; if (t) { return Behave.Runtime.BehaveResult.Running; } }
-		Behave.Runtime.BehaveResult result = sender.TickAgent(25,init7,sender,string.Empty,15f); sender.LastTickedDecorator = (int)(25);
+		Behave.Runtime.BehaveResult result = sender.TickAgent(25,init7,sender,string.Empty,15f); sender.LastTickedDecorator = 25;
 		switch (result) {
 			case Behave.Runtime.BehaveResult.Success: {
 				switch (Tick8(sender)) {
@@ -1179,7 +1179,7 @@ public class BTBehaviourLibraryEpicT7 : Behave.Runtime.Tree {
 		rst9 = true;
 		SetActiveComponent(9);
 		if (Behave.Debugger.Debugging.ShouldBreak(this,9)) { bool t = sender.Plugged; sender.Plugged = false; if (t) { return Behave.Runtime.BehaveResult.Running; } }
-		Behave.Runtime.BehaveResult result = sender.TickAgent(22,init9,sender,string.Empty,0.2f); sender.LastTickedDecorator = (int)(22);
+		Behave.Runtime.BehaveResult result = sender.TickAgent(22,init9,sender,string.Empty,0.2f); sender.LastTickedDecorator = 22;
 		switch (result) {
 			case Behave.Runtime.BehaveResult.Success: {
 				switch (Tick10(sender)) {
@@ -1253,7 +1253,7 @@ public class BTBehaviourLibraryEpicT7 : Behave.Runtime.Tree {
 		rst11 = true;
 		SetActiveComponent(11);
 		if (Behave.Debugger.Debugging.ShouldBreak(this,11)) { bool t = sender.Plugged; sender.Plugged = false; if (t) { return Behave.Runtime.BehaveResult.Running; } }
-		Behave.Runtime.BehaveResult result = sender.TickAgent(24,init11,sender,string.Empty,0.2f); sender.LastTickedDecorator = (int)(24);
+		Behave.Runtime.BehaveResult result = sender.TickAgent(24,init11,sender,string.Empty,0.2f); sender.LastTickedDecorator = 24;
 		switch (result) {
 			case Behave.Runtime.BehaveResult.Success: {
 				switch (Tick12(sender)) {

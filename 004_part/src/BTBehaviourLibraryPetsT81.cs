@@ -1520,7 +1520,7 @@ public class BTBehaviourLibraryPetsT81 : Tree
     {
         rst13 = true;
         SetActiveComponent(13);
-        BehaveResult r = refT13.Tick(sender.ActiveAgent, sender, (object)sender.ActiveData);
+        BehaveResult r = refT13.Tick(sender.ActiveAgent, sender, sender.ActiveData);
         switch (r)
         {   case BehaveResult.Success:
             Reset13(sender);
@@ -1534,7 +1534,7 @@ public class BTBehaviourLibraryPetsT81 : Tree
     private void Reset13(Tree sender)
     {
         if (rst13 == false) return;
-        refT13.Reset(sender.ActiveAgent, sender, (object)sender.ActiveData);
+        refT13.Reset(sender.ActiveAgent, sender, sender.ActiveData);
         rst13 = false;
     }
     private BehaveResult Tick14(Tree sender) // Decorator
@@ -1859,7 +1859,7 @@ public class BTBehaviourLibraryPetsT81 : Tree
     {
         rst22 = true;
         SetActiveComponent(22);
-        BehaveResult r = refT22.Tick(sender.ActiveAgent, sender, (object)sender.ActiveData);
+        BehaveResult r = refT22.Tick(sender.ActiveAgent, sender, sender.ActiveData);
         switch (r)
         {   case BehaveResult.Success:
             Reset22(sender);
@@ -1873,14 +1873,14 @@ public class BTBehaviourLibraryPetsT81 : Tree
     private void Reset22(Tree sender)
     {
         if (rst22 == false) return;
-        refT22.Reset(sender.ActiveAgent, sender, (object)sender.ActiveData);
+        refT22.Reset(sender.ActiveAgent, sender, sender.ActiveData);
         rst22 = false;
     }
     private BehaveResult Tick23(Tree sender) // Call
     {
         rst23 = true;
         SetActiveComponent(23);
-        BehaveResult r = refT23.Tick(sender.ActiveAgent, sender, (object)sender.ActiveData);
+        BehaveResult r = refT23.Tick(sender.ActiveAgent, sender, sender.ActiveData);
         switch (r)
         {   case BehaveResult.Success:
             Reset23(sender);
@@ -1894,7 +1894,7 @@ public class BTBehaviourLibraryPetsT81 : Tree
     private void Reset23(Tree sender)
     {
         if (rst23 == false) return;
-        refT23.Reset(sender.ActiveAgent, sender, (object)sender.ActiveData);
+        refT23.Reset(sender.ActiveAgent, sender, sender.ActiveData);
         rst23 = false;
     }
     private BehaveResult Tick24(Tree sender) // Action
@@ -1928,7 +1928,7 @@ public class BTBehaviourLibraryPetsT81 : Tree
     {
         rst25 = true;
         SetActiveComponent(25);
-        BehaveResult r = refT25.Tick(sender.ActiveAgent, sender, (object)sender.ActiveData);
+        BehaveResult r = refT25.Tick(sender.ActiveAgent, sender, sender.ActiveData);
         switch (r)
         {   case BehaveResult.Success:
             Reset25(sender);
@@ -1942,7 +1942,7 @@ public class BTBehaviourLibraryPetsT81 : Tree
     private void Reset25(Tree sender)
     {
         if (rst25 == false) return;
-        refT25.Reset(sender.ActiveAgent, sender, (object)sender.ActiveData);
+        refT25.Reset(sender.ActiveAgent, sender, sender.ActiveData);
         rst25 = false;
     }
     private BehaveResult Tick26(Tree sender) // Action
@@ -1976,7 +1976,7 @@ public class BTBehaviourLibraryPetsT81 : Tree
     {
         rst27 = true;
         SetActiveComponent(27);
-        BehaveResult r = refT27.Tick(sender.ActiveAgent, sender, (object)sender.ActiveData);
+        BehaveResult r = refT27.Tick(sender.ActiveAgent, sender, sender.ActiveData);
         switch (r)
         {   case BehaveResult.Success:
             Reset27(sender);
@@ -1990,14 +1990,14 @@ public class BTBehaviourLibraryPetsT81 : Tree
     private void Reset27(Tree sender)
     {
         if (rst27 == false) return;
-        refT27.Reset(sender.ActiveAgent, sender, (object)sender.ActiveData);
+        refT27.Reset(sender.ActiveAgent, sender, sender.ActiveData);
         rst27 = false;
     }
     private BehaveResult Tick28(Tree sender) // Call
     {
         rst28 = true;
         SetActiveComponent(28);
-        BehaveResult r = refT28.Tick(sender.ActiveAgent, sender, (object)sender.ActiveData);
+        BehaveResult r = refT28.Tick(sender.ActiveAgent, sender, sender.ActiveData);
         switch (r)
         {   case BehaveResult.Success:
             Reset28(sender);
@@ -2011,7 +2011,7 @@ public class BTBehaviourLibraryPetsT81 : Tree
     private void Reset28(Tree sender)
     {
         if (rst28 == false) return;
-        refT28.Reset(sender.ActiveAgent, sender, (object)sender.ActiveData);
+        refT28.Reset(sender.ActiveAgent, sender, sender.ActiveData);
         rst28 = false;
     }
     private BehaveResult Tick29(Tree sender) // Action
@@ -2045,7 +2045,7 @@ public class BTBehaviourLibraryPetsT81 : Tree
     {
         rst30 = true;
         SetActiveComponent(30);
-        BehaveResult r = refT30.Tick(sender.ActiveAgent, sender, (object)sender.ActiveData);
+        BehaveResult r = refT30.Tick(sender.ActiveAgent, sender, sender.ActiveData);
         switch (r)
         {   case BehaveResult.Success:
             Reset30(sender);
@@ -2059,14 +2059,14 @@ public class BTBehaviourLibraryPetsT81 : Tree
     private void Reset30(Tree sender)
     {
         if (rst30 == false) return;
-        refT30.Reset(sender.ActiveAgent, sender, (object)sender.ActiveData);
+        refT30.Reset(sender.ActiveAgent, sender, sender.ActiveData);
         rst30 = false;
     }
     private BehaveResult Tick31(Tree sender) // Call
     {
         rst31 = true;
         SetActiveComponent(31);
-        BehaveResult r = refT31.Tick(sender.ActiveAgent, sender, (object)sender.ActiveData);
+        BehaveResult r = refT31.Tick(sender.ActiveAgent, sender, sender.ActiveData);
         switch (r)
         {   case BehaveResult.Success:
             Reset31(sender);
@@ -2080,7 +2080,7 @@ public class BTBehaviourLibraryPetsT81 : Tree
     private void Reset31(Tree sender)
     {
         if (rst31 == false) return;
-        refT31.Reset(sender.ActiveAgent, sender, (object)sender.ActiveData);
+        refT31.Reset(sender.ActiveAgent, sender, sender.ActiveData);
         rst31 = false;
     }
     #endregion Node Execution

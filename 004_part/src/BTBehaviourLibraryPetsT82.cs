@@ -885,7 +885,7 @@ public class BTBehaviourLibraryPetsT82: Tree {
   private BehaveResult Tick4(Tree sender) {
     rst4 = true;
     SetActiveComponent(4);
-    BehaveResult ret = ref4.Tick(sender.ActiveAgent, sender, (object) sender.ActiveData);
+    BehaveResult ret = ref4.Tick(sender.ActiveAgent, sender, sender.ActiveData);
     switch (ret) {
       case BehaveResult.Success:
         Reset4(sender);
@@ -904,7 +904,7 @@ public class BTBehaviourLibraryPetsT82: Tree {
     if (!rst4) {
       return;
     }
-    ref4.Reset(sender.ActiveAgent, sender, (object) sender.ActiveData);
+    ref4.Reset(sender.ActiveAgent, sender, sender.ActiveData);
     rst4 = false;
   }
   /// <summary>
@@ -913,7 +913,7 @@ public class BTBehaviourLibraryPetsT82: Tree {
   private BehaveResult Tick5(Tree sender) {
     rst5 = true;
     SetActiveComponent(5);
-    BehaveResult ret = ref5.Tick(sender.ActiveAgent, sender, (object) sender.ActiveData);
+    BehaveResult ret = ref5.Tick(sender.ActiveAgent, sender, sender.ActiveData);
     switch (ret) {
       case BehaveResult.Success:
         Reset5(sender);
@@ -929,7 +929,7 @@ public class BTBehaviourLibraryPetsT82: Tree {
     if (!rst5) {
       return;
     }
-    ref5.Reset(sender.ActiveAgent, sender, (object) sender.ActiveData);
+    ref5.Reset(sender.ActiveAgent, sender, sender.ActiveData);
     rst5 = false;
   }
   /// <summary>
@@ -1111,7 +1111,7 @@ public class BTBehaviourLibraryPetsT82: Tree {
   private BehaveResult Tick10(Tree sender) {
     rst10 = true;
     SetActiveComponent(10);
-    BehaveResult ret = ref10.Tick(sender.ActiveAgent, sender, (object) sender.ActiveData);
+    BehaveResult ret = ref10.Tick(sender.ActiveAgent, sender, sender.ActiveData);
     switch (ret) {
       case BehaveResult.Success:
         Reset10(sender);
@@ -1130,7 +1130,7 @@ public class BTBehaviourLibraryPetsT82: Tree {
     if (!rst10) {
       return;
     }
-    ref10.Reset(sender.ActiveAgent, sender, (object) sender.ActiveData);
+    ref10.Reset(sender.ActiveAgent, sender, sender.ActiveData);
     rst10 = false;
   }
 }

@@ -101,7 +101,7 @@ public class BTBehaviourLibraryPrehistoricT0 : Tree
 	{
 		Behave.Runtime.Core.Init();
 		Init(agent);
-		if (reflectAgent) ReflectForwards((object)agent);
+		if (reflectAgent) ReflectForwards(agent);
 	}
 	internal BTBehaviourLibraryPrehistoricT0(IAgent agent)
 	 : this(agent, true)

@@ -397,89 +397,89 @@ public class BTBehaviourLibraryPrehistoricT18 : Tree
                 // The init handler runs only on the first tick of an action. If it fails, the tick
                 // handler is skipped for that tick. Without a tick handler the call goes to the
                 // sender's agent.
-                if(init && (object)AIFStartAnimation != null && AIFStartAnimation(sender) == BehaveResult.Failure)
+                if(init && AIFStartAnimation != null && AIFStartAnimation(sender) == BehaveResult.Failure)
                     result = BehaveResult.Failure;
-                else if((object)ATFStartAnimation != null)
+                else if(ATFStartAnimation != null)
                     result = ATFStartAnimation(sender);
                 else
                     result = sender.ActiveAgent.Tick(sender);
                 break;
             case BLBehaviourLibraryPrehistoric.ActionType.Wait:
-                if(init && (object)AIFWait != null && AIFWait(sender) == BehaveResult.Failure)
+                if(init && AIFWait != null && AIFWait(sender) == BehaveResult.Failure)
                     result = BehaveResult.Failure;
-                else if((object)ATFWait != null)
+                else if(ATFWait != null)
                     result = ATFWait(sender);
                 else
                     result = sender.ActiveAgent.Tick(sender);
                 break;
             case BLBehaviourLibraryPrehistoric.ActionType.SeekTarget:
-                if(init && (object)AIFSeekTarget != null && AIFSeekTarget(sender) == BehaveResult.Failure)
+                if(init && AIFSeekTarget != null && AIFSeekTarget(sender) == BehaveResult.Failure)
                     result = BehaveResult.Failure;
-                else if((object)ATFSeekTarget != null)
+                else if(ATFSeekTarget != null)
                     result = ATFSeekTarget(sender);
                 else
                     result = sender.ActiveAgent.Tick(sender);
                 break;
             case BLBehaviourLibraryPrehistoric.ActionType.StopFlying:
-                if(init && (object)AIFStopFlying != null && AIFStopFlying(sender) == BehaveResult.Failure)
+                if(init && AIFStopFlying != null && AIFStopFlying(sender) == BehaveResult.Failure)
                     result = BehaveResult.Failure;
-                else if((object)ATFStopFlying != null)
+                else if(ATFStopFlying != null)
                     result = ATFStopFlying(sender);
                 else
                     result = sender.ActiveAgent.Tick(sender);
                 break;
             case BLBehaviourLibraryPrehistoric.ActionType.AttackWizard:
-                if(init && (object)AIFAttackWizard != null && AIFAttackWizard(sender) == BehaveResult.Failure)
+                if(init && AIFAttackWizard != null && AIFAttackWizard(sender) == BehaveResult.Failure)
                     result = BehaveResult.Failure;
-                else if((object)ATFAttackWizard != null)
+                else if(ATFAttackWizard != null)
                     result = ATFAttackWizard(sender);
                 else
                     result = sender.ActiveAgent.Tick(sender);
                 break;
             case BLBehaviourLibraryPrehistoric.ActionType.Stop:
-                if(init && (object)AIFStop != null && AIFStop(sender) == BehaveResult.Failure)
+                if(init && AIFStop != null && AIFStop(sender) == BehaveResult.Failure)
                     result = BehaveResult.Failure;
-                else if((object)ATFStop != null)
+                else if(ATFStop != null)
                     result = ATFStop(sender);
                 else
                     result = sender.ActiveAgent.Tick(sender);
                 break;
             case BLBehaviourLibraryPrehistoric.ActionType.Attack:
-                if(init && (object)AIFAttack != null && AIFAttack(sender) == BehaveResult.Failure)
+                if(init && AIFAttack != null && AIFAttack(sender) == BehaveResult.Failure)
                     result = BehaveResult.Failure;
-                else if((object)ATFAttack != null)
+                else if(ATFAttack != null)
                     result = ATFAttack(sender);
                 else
                     result = sender.ActiveAgent.Tick(sender);
                 break;
             case BLBehaviourLibraryPrehistoric.ActionType.EnableBreath:
-                if(init && (object)AIFEnableBreath != null && AIFEnableBreath(sender) == BehaveResult.Failure)
+                if(init && AIFEnableBreath != null && AIFEnableBreath(sender) == BehaveResult.Failure)
                     result = BehaveResult.Failure;
-                else if((object)ATFEnableBreath != null)
+                else if(ATFEnableBreath != null)
                     result = ATFEnableBreath(sender);
                 else
                     result = sender.ActiveAgent.Tick(sender);
                 break;
             case BLBehaviourLibraryPrehistoric.ActionType.FlyRandomDir:
-                if(init && (object)AIFFlyRandomDir != null && AIFFlyRandomDir(sender) == BehaveResult.Failure)
+                if(init && AIFFlyRandomDir != null && AIFFlyRandomDir(sender) == BehaveResult.Failure)
                     result = BehaveResult.Failure;
-                else if((object)ATFFlyRandomDir != null)
+                else if(ATFFlyRandomDir != null)
                     result = ATFFlyRandomDir(sender);
                 else
                     result = sender.ActiveAgent.Tick(sender);
                 break;
             case BLBehaviourLibraryPrehistoric.ActionType.EvadeTarget:
-                if(init && (object)AIFEvadeTarget != null && AIFEvadeTarget(sender) == BehaveResult.Failure)
+                if(init && AIFEvadeTarget != null && AIFEvadeTarget(sender) == BehaveResult.Failure)
                     result = BehaveResult.Failure;
-                else if((object)ATFEvadeTarget != null)
+                else if(ATFEvadeTarget != null)
                     result = ATFEvadeTarget(sender);
                 else
                     result = sender.ActiveAgent.Tick(sender);
                 break;
             case BLBehaviourLibraryPrehistoric.ActionType.FlyRandomDirHorisontal:
-                if(init && (object)AIFFlyRandomDirHorisontal != null && AIFFlyRandomDirHorisontal(sender) == BehaveResult.Failure)
+                if(init && AIFFlyRandomDirHorisontal != null && AIFFlyRandomDirHorisontal(sender) == BehaveResult.Failure)
                     result = BehaveResult.Failure;
-                else if((object)ATFFlyRandomDirHorisontal != null)
+                else if(ATFFlyRandomDirHorisontal != null)
                     result = ATFFlyRandomDirHorisontal(sender);
                 else
                     result = sender.ActiveAgent.Tick(sender);
@@ -487,25 +487,25 @@ public class BTBehaviourLibraryPrehistoricT18 : Tree
             // Decorator ids share the switch with action ids through the cast, so DecoratorType
             // values must not overlap ActionType values, or one case would hide the other.
             case (BLBehaviourLibraryPrehistoric.ActionType)BLBehaviourLibraryPrehistoric.DecoratorType.IfGrounded:
-                if(init && (object)DIFIfGrounded != null && DIFIfGrounded(sender) == BehaveResult.Failure)
+                if(init && DIFIfGrounded != null && DIFIfGrounded(sender) == BehaveResult.Failure)
                     result = BehaveResult.Failure;
-                else if((object)DTFIfGrounded != null)
+                else if(DTFIfGrounded != null)
                     result = DTFIfGrounded(sender);
                 else
                     result = sender.ActiveAgent.Tick(sender);
                 break;
             case (BLBehaviourLibraryPrehistoric.ActionType)BLBehaviourLibraryPrehistoric.DecoratorType.Duration:
-                if(init && (object)DIFDuration != null && DIFDuration(sender) == BehaveResult.Failure)
+                if(init && DIFDuration != null && DIFDuration(sender) == BehaveResult.Failure)
                     result = BehaveResult.Failure;
-                else if((object)DTFDuration != null)
+                else if(DTFDuration != null)
                     result = DTFDuration(sender);
                 else
                     result = sender.ActiveAgent.Tick(sender);
                 break;
             case (BLBehaviourLibraryPrehistoric.ActionType)BLBehaviourLibraryPrehistoric.DecoratorType.IfRandom:
-                if(init && (object)DIFIfRandom != null && DIFIfRandom(sender) == BehaveResult.Failure)
+                if(init && DIFIfRandom != null && DIFIfRandom(sender) == BehaveResult.Failure)
                     result = BehaveResult.Failure;
-                else if((object)DTFIfRandom != null)
+                else if(DTFIfRandom != null)
                     result = DTFIfRandom(sender);
                 else
                     result = sender.ActiveAgent.Tick(sender);
@@ -532,7 +532,7 @@ public class BTBehaviourLibraryPrehistoricT18 : Tree
         switch((BLBehaviourLibraryPrehistoric.ActionType)id)
         {
             case BLBehaviourLibraryPrehistoric.ActionType.StartAnimation:
-                if((object)ARFStartAnimation != null)
+                if(ARFStartAnimation != null)
                 {
                     ARFStartAnimation(sender);
                     // When a specific reset handler exists, the method returns early, so the
@@ -543,7 +543,7 @@ public class BTBehaviourLibraryPrehistoricT18 : Tree
                 }
                 break;
             case BLBehaviourLibraryPrehistoric.ActionType.Wait:
-                if((object)ARFWait != null)
+                if(ARFWait != null)
                 {
                     ARFWait(sender);
                     activeID = -1;
@@ -551,7 +551,7 @@ public class BTBehaviourLibraryPrehistoricT18 : Tree
                 }
                 break;
             case BLBehaviourLibraryPrehistoric.ActionType.SeekTarget:
-                if((object)ARFSeekTarget != null)
+                if(ARFSeekTarget != null)
                 {
                     ARFSeekTarget(sender);
                     activeID = -1;
@@ -559,7 +559,7 @@ public class BTBehaviourLibraryPrehistoricT18 : Tree
                 }
                 break;
             case BLBehaviourLibraryPrehistoric.ActionType.StopFlying:
-                if((object)ARFStopFlying != null)
+                if(ARFStopFlying != null)
                 {
                     ARFStopFlying(sender);
                     activeID = -1;
@@ -567,7 +567,7 @@ public class BTBehaviourLibraryPrehistoricT18 : Tree
                 }
                 break;
             case BLBehaviourLibraryPrehistoric.ActionType.AttackWizard:
-                if((object)ARFAttackWizard != null)
+                if(ARFAttackWizard != null)
                 {
                     ARFAttackWizard(sender);
                     activeID = -1;
@@ -575,7 +575,7 @@ public class BTBehaviourLibraryPrehistoricT18 : Tree
                 }
                 break;
             case BLBehaviourLibraryPrehistoric.ActionType.Stop:
-                if((object)ARFStop != null)
+                if(ARFStop != null)
                 {
                     ARFStop(sender);
                     activeID = -1;
@@ -583,7 +583,7 @@ public class BTBehaviourLibraryPrehistoricT18 : Tree
                 }
                 break;
             case BLBehaviourLibraryPrehistoric.ActionType.Attack:
-                if((object)ARFAttack != null)
+                if(ARFAttack != null)
                 {
                     ARFAttack(sender);
                     activeID = -1;
@@ -591,7 +591,7 @@ public class BTBehaviourLibraryPrehistoricT18 : Tree
                 }
                 break;
             case BLBehaviourLibraryPrehistoric.ActionType.EnableBreath:
-                if((object)ARFEnableBreath != null)
+                if(ARFEnableBreath != null)
                 {
                     ARFEnableBreath(sender);
                     activeID = -1;
@@ -599,7 +599,7 @@ public class BTBehaviourLibraryPrehistoricT18 : Tree
                 }
                 break;
             case BLBehaviourLibraryPrehistoric.ActionType.FlyRandomDir:
-                if((object)ARFFlyRandomDir != null)
+                if(ARFFlyRandomDir != null)
                 {
                     ARFFlyRandomDir(sender);
                     activeID = -1;
@@ -607,7 +607,7 @@ public class BTBehaviourLibraryPrehistoricT18 : Tree
                 }
                 break;
             case BLBehaviourLibraryPrehistoric.ActionType.EvadeTarget:
-                if((object)ARFEvadeTarget != null)
+                if(ARFEvadeTarget != null)
                 {
                     ARFEvadeTarget(sender);
                     activeID = -1;
@@ -615,7 +615,7 @@ public class BTBehaviourLibraryPrehistoricT18 : Tree
                 }
                 break;
             case BLBehaviourLibraryPrehistoric.ActionType.FlyRandomDirHorisontal:
-                if((object)ARFFlyRandomDirHorisontal != null)
+                if(ARFFlyRandomDirHorisontal != null)
                 {
                     ARFFlyRandomDirHorisontal(sender);
                     activeID = -1;
@@ -623,7 +623,7 @@ public class BTBehaviourLibraryPrehistoricT18 : Tree
                 }
                 break;
             case (BLBehaviourLibraryPrehistoric.ActionType)BLBehaviourLibraryPrehistoric.DecoratorType.IfGrounded:
-                if((object)DRFIfGrounded != null)
+                if(DRFIfGrounded != null)
                 {
                     DRFIfGrounded(sender);
                     activeID = -1;
@@ -631,7 +631,7 @@ public class BTBehaviourLibraryPrehistoricT18 : Tree
                 }
                 break;
             case (BLBehaviourLibraryPrehistoric.ActionType)BLBehaviourLibraryPrehistoric.DecoratorType.Duration:
-                if((object)DRFDuration != null)
+                if(DRFDuration != null)
                 {
                     DRFDuration(sender);
                     activeID = -1;
@@ -639,7 +639,7 @@ public class BTBehaviourLibraryPrehistoricT18 : Tree
                 }
                 break;
             case (BLBehaviourLibraryPrehistoric.ActionType)BLBehaviourLibraryPrehistoric.DecoratorType.IfRandom:
-                if((object)DRFIfRandom != null)
+                if(DRFIfRandom != null)
                 {
                     DRFIfRandom(sender);
                     activeID = -1;

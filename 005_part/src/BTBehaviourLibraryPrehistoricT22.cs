@@ -793,7 +793,7 @@ public class BTBehaviourLibraryPrehistoricT22 : Tree
 		#region UserVars_LibraryTree_Code_4
 		// The nested tree is ticked with the sender's current agent and data, so it acts on the
 		// same agent. Its Running result is passed up unchanged.
-		BehaveResult result4 = subLibrary4.Tick(sender.ActiveAgent, sender, (object)sender.ActiveData);
+		BehaveResult result4 = subLibrary4.Tick(sender.ActiveAgent, sender, sender.ActiveData);
 
 		switch (result4)
 		{
@@ -808,7 +808,7 @@ public class BTBehaviourLibraryPrehistoricT22 : Tree
 	{
 		if (rst4 == false) return;
 		#region UserVars_LibraryTree_Reset_4
-		subLibrary4.Reset(sender.ActiveAgent, sender, (object)sender.ActiveData);
+		subLibrary4.Reset(sender.ActiveAgent, sender, sender.ActiveData);
 				#endregion UserVars_LibraryTree_Reset_4
 		rst4 = false;
 	}

@@ -321,7 +321,7 @@ public class BTBehaviourLibraryPrehistoricT36 : Tree {
         if (reflectAgent) {
             // With reflectAgent false the forwards stay null, and TickAgent falls back to
             // sender.ActiveAgent.Tick until ReflectForwards is called.
-            ReflectForwards((object)agent);
+            ReflectForwards(agent);
         }
     }
 
@@ -359,7 +359,7 @@ public class BTBehaviourLibraryPrehistoricT36 : Tree {
     /// </summary>
     public override System.Type LibraryActions {
         get {
-            return (System.Type)typeof(BLBehaviourLibraryPrehistoric.ActionType);
+            return typeof(BLBehaviourLibraryPrehistoric.ActionType);
         }
     }
 
@@ -368,7 +368,7 @@ public class BTBehaviourLibraryPrehistoricT36 : Tree {
     /// </summary>
     public override bool TickActive {
         get {
-            return (bool)tickActive;
+            return tickActive;
         }
     }
 
@@ -377,7 +377,7 @@ public class BTBehaviourLibraryPrehistoricT36 : Tree {
     /// </summary>
     public override int ActiveContext {
         get {
-            return (int)(BLBehaviourLibraryPrehistoric.ContextType)activeContext;
+            return (int)activeContext;
         }
         set {
             activeContext = (BLBehaviourLibraryPrehistoric.ContextType)value;
@@ -391,7 +391,7 @@ public class BTBehaviourLibraryPrehistoricT36 : Tree {
         // Requested tick rate of 3 per unit of time, so the tree is not meant to be ticked every
         // frame.
         get {
-            return (float)3.0f;
+            return 3.0f;
         }
     }
 
@@ -401,7 +401,7 @@ public class BTBehaviourLibraryPrehistoricT36 : Tree {
     /// </summary>
     public override int ActiveID {
         get {
-            return (int)activeID;
+            return activeID;
         }
     }
 
@@ -411,7 +411,7 @@ public class BTBehaviourLibraryPrehistoricT36 : Tree {
     /// </summary>
     public override string ActiveStringParameter {
         get {
-            return (string)activeStringParameter;
+            return activeStringParameter;
         }
     }
 
@@ -421,7 +421,7 @@ public class BTBehaviourLibraryPrehistoricT36 : Tree {
     /// </summary>
     public override float ActiveFloatParameter {
         get {
-            return (float)activeFloatParameter;
+            return activeFloatParameter;
         }
     }
 
@@ -431,7 +431,7 @@ public class BTBehaviourLibraryPrehistoricT36 : Tree {
     /// </summary>
     public override IAgent ActiveAgent {
         get {
-            return (IAgent)activeAgent;
+            return activeAgent;
         }
     }
 
@@ -441,7 +441,7 @@ public class BTBehaviourLibraryPrehistoricT36 : Tree {
     /// </summary>
     public override object ActiveData {
         get {
-            return (object)activeData;
+            return activeData;
         }
     }
 
@@ -450,7 +450,7 @@ public class BTBehaviourLibraryPrehistoricT36 : Tree {
     /// </summary>
     public override int LastTicked {
         get {
-            return (int)lastTicked;
+            return lastTicked;
         }
     }
 
@@ -459,7 +459,7 @@ public class BTBehaviourLibraryPrehistoricT36 : Tree {
     /// </summary>
     public override int LastTickedAction {
         get {
-            return (int)(BLBehaviourLibraryPrehistoric.ActionType)lastTickedAction;
+            return (int)lastTickedAction;
         }
         set {
             lastTickedAction = (BLBehaviourLibraryPrehistoric.ActionType)value;
@@ -473,7 +473,7 @@ public class BTBehaviourLibraryPrehistoricT36 : Tree {
     /// </summary>
     public override int LastTickedDecorator {
         get {
-            return (int)(BLBehaviourLibraryPrehistoric.DecoratorType)lastTickedDecorator;
+            return (int)lastTickedDecorator;
         }
         set {
             lastTickedDecorator = (BLBehaviourLibraryPrehistoric.DecoratorType)value;
@@ -488,7 +488,7 @@ public class BTBehaviourLibraryPrehistoricT36 : Tree {
     /// </summary>
     public override float LastTickTime {
         get {
-            return (float)lastTickTime;
+            return lastTickTime;
         }
     }
 
@@ -497,7 +497,7 @@ public class BTBehaviourLibraryPrehistoricT36 : Tree {
     /// </summary>
     public override string Name {
         get {
-            return (string)"PHENIX/PhenixBehaviour";
+            return "PHENIX/PhenixBehaviour";
         }
     }
 
@@ -514,7 +514,7 @@ public class BTBehaviourLibraryPrehistoricT36 : Tree {
     /// </summary>
     public override int ActiveComponent {
         get {
-            return (int)activeComponent;
+            return activeComponent;
         }
     }
 
@@ -523,7 +523,7 @@ public class BTBehaviourLibraryPrehistoricT36 : Tree {
     /// </summary>
     public override bool TickInit {
         get {
-            return (bool)init;
+            return init;
         }
     }
 
@@ -543,7 +543,7 @@ public class BTBehaviourLibraryPrehistoricT36 : Tree {
     public override int DataSize {
         get {
             // Fixed size reported to the runtime. It is not derived from any field shown here.
-            return (int)1368;
+            return 1368;
         }
     }
 
@@ -552,7 +552,7 @@ public class BTBehaviourLibraryPrehistoricT36 : Tree {
     /// </summary>
     public override bool DebugAvailable {
         get {
-            return (bool)false;
+            return false;
         }
     }
 

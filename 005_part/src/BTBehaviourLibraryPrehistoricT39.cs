@@ -851,8 +851,8 @@ public class BTBehaviourLibraryPrehistoricT39 : Tree
 		SetActiveComponent(1);
 		// Resets only happen on Success or Failure. init1 turns false only while Stop is Running,
 		// so each new run of Stop is ticked in init mode.
-		BehaveResult result = sender.TickAgent((int)20, init1, sender, string.Empty, 0);
-		sender.LastTickedAction = (int)20;
+		BehaveResult result = sender.TickAgent(20, init1, sender, string.Empty, 0);
+		sender.LastTickedAction = 20;
 		init1 = result != BehaveResult.Running;
 		if(result == BehaveResult.Success)
 		{
@@ -874,7 +874,7 @@ public class BTBehaviourLibraryPrehistoricT39 : Tree
 		if(!rst1)
 			return;
 		init1 = true;
-		sender.ResetAgent((int)20, sender, string.Empty, 0);
+		sender.ResetAgent(20, sender, string.Empty, 0);
 		rst1 = false;
 	}
 
@@ -885,8 +885,8 @@ public class BTBehaviourLibraryPrehistoricT39 : Tree
 	{
 		rst2 = true;
 		SetActiveComponent(2);
-		BehaveResult result = sender.TickAgent((int)28, init2, sender, string.Empty, 0);
-		sender.LastTickedDecorator = (int)28;
+		BehaveResult result = sender.TickAgent(28, init2, sender, string.Empty, 0);
+		sender.LastTickedDecorator = 28;
 		// Decorator result handling. Failure skips the child and counts as Success for the parent
 		// sequence, so the death sequence goes on.
 		switch(result)
@@ -927,7 +927,7 @@ public class BTBehaviourLibraryPrehistoricT39 : Tree
 		if(!rst2)
 			return;
 		init2 = true;
-		sender.ResetAgent((int)28, sender, string.Empty, 0);
+		sender.ResetAgent(28, sender, string.Empty, 0);
 		// The child is reset along with the decorator, so a later run starts the animation from
 		// its init state.
 		Reset3(sender);
@@ -943,8 +943,8 @@ public class BTBehaviourLibraryPrehistoricT39 : Tree
 		SetActiveComponent(3);
 		// "Die" is passed as the string parameter, and it reaches the forward through
 		// ActiveStringParameter.
-		BehaveResult result = sender.TickAgent((int)19, init3, sender, "Die", 0);
-		sender.LastTickedAction = (int)19;
+		BehaveResult result = sender.TickAgent(19, init3, sender, "Die", 0);
+		sender.LastTickedAction = 19;
 		init3 = result != BehaveResult.Running;
 		if(result == BehaveResult.Success)
 		{
@@ -966,7 +966,7 @@ public class BTBehaviourLibraryPrehistoricT39 : Tree
 		if(!rst3)
 			return;
 		init3 = true;
-		sender.ResetAgent((int)19, sender, "Die", 0);
+		sender.ResetAgent(19, sender, "Die", 0);
 		rst3 = false;
 	}
 
@@ -977,8 +977,8 @@ public class BTBehaviourLibraryPrehistoricT39 : Tree
 	{
 		rst4 = true;
 		SetActiveComponent(4);
-		BehaveResult result = sender.TickAgent((int)26, init4, sender, string.Empty, 0);
-		sender.LastTickedDecorator = (int)26;
+		BehaveResult result = sender.TickAgent(26, init4, sender, string.Empty, 0);
+		sender.LastTickedDecorator = 26;
 		// Same rules as IfNotFlyingDecorator. Failure skips the flying branch and counts as
 		// Success.
 		switch(result)
@@ -1014,7 +1014,7 @@ public class BTBehaviourLibraryPrehistoricT39 : Tree
 		if(!rst4)
 			return;
 		init4 = true;
-		sender.ResetAgent((int)26, sender, string.Empty, 0);
+		sender.ResetAgent(26, sender, string.Empty, 0);
 		// Resetting the decorator also rewinds the flying branch sequence.
 		Reset5(sender);
 		rst4 = false;
@@ -1088,8 +1088,8 @@ public class BTBehaviourLibraryPrehistoricT39 : Tree
 	{
 		rst6 = true;
 		SetActiveComponent(6);
-		BehaveResult result = sender.TickAgent((int)21, init6, sender, string.Empty, 0);
-		sender.LastTickedAction = (int)21;
+		BehaveResult result = sender.TickAgent(21, init6, sender, string.Empty, 0);
+		sender.LastTickedAction = 21;
 		init6 = result != BehaveResult.Running;
 		if(result == BehaveResult.Success)
 		{
@@ -1111,7 +1111,7 @@ public class BTBehaviourLibraryPrehistoricT39 : Tree
 		if(!rst6)
 			return;
 		init6 = true;
-		sender.ResetAgent((int)21, sender, string.Empty, 0);
+		sender.ResetAgent(21, sender, string.Empty, 0);
 		rst6 = false;
 	}
 
@@ -1124,8 +1124,8 @@ public class BTBehaviourLibraryPrehistoricT39 : Tree
 		SetActiveComponent(7);
 		// This is the same action ID, with the same "Die" parameter, as Tick3. It keeps its own
 		// init7 and rst7 flags, so the two uses do not share init state.
-		BehaveResult result = sender.TickAgent((int)19, init7, sender, "Die", 0);
-		sender.LastTickedAction = (int)19;
+		BehaveResult result = sender.TickAgent(19, init7, sender, "Die", 0);
+		sender.LastTickedAction = 19;
 		init7 = result != BehaveResult.Running;
 		if(result == BehaveResult.Success)
 		{
@@ -1147,7 +1147,7 @@ public class BTBehaviourLibraryPrehistoricT39 : Tree
 		if(!rst7)
 			return;
 		init7 = true;
-		sender.ResetAgent((int)19, sender, "Die", 0);
+		sender.ResetAgent(19, sender, "Die", 0);
 		rst7 = false;
 	}
 
@@ -1159,8 +1159,8 @@ public class BTBehaviourLibraryPrehistoricT39 : Tree
 		rst8 = true;
 		SetActiveComponent(8);
 		// DieEffect only runs after both flying checks have finished with Success.
-		BehaveResult result = sender.TickAgent((int)6, init8, sender, string.Empty, 0);
-		sender.LastTickedAction = (int)6;
+		BehaveResult result = sender.TickAgent(6, init8, sender, string.Empty, 0);
+		sender.LastTickedAction = 6;
 		init8 = result != BehaveResult.Running;
 		if(result == BehaveResult.Success)
 		{
@@ -1182,7 +1182,7 @@ public class BTBehaviourLibraryPrehistoricT39 : Tree
 		if(!rst8)
 			return;
 		init8 = true;
-		sender.ResetAgent((int)6, sender, string.Empty, 0);
+		sender.ResetAgent(6, sender, string.Empty, 0);
 		rst8 = false;
 	}
 
@@ -1194,8 +1194,8 @@ public class BTBehaviourLibraryPrehistoricT39 : Tree
 		rst9 = true;
 		SetActiveComponent(9);
 		// NotifyDeath runs before experience is awarded and before the agent is destroyed.
-		BehaveResult result = sender.TickAgent((int)15, init9, sender, string.Empty, 0);
-		sender.LastTickedAction = (int)15;
+		BehaveResult result = sender.TickAgent(15, init9, sender, string.Empty, 0);
+		sender.LastTickedAction = 15;
 		init9 = result != BehaveResult.Running;
 		if(result == BehaveResult.Success)
 		{
@@ -1217,7 +1217,7 @@ public class BTBehaviourLibraryPrehistoricT39 : Tree
 		if(!rst9)
 			return;
 		init9 = true;
-		sender.ResetAgent((int)15, sender, string.Empty, 0);
+		sender.ResetAgent(15, sender, string.Empty, 0);
 		rst9 = false;
 	}
 
@@ -1228,8 +1228,8 @@ public class BTBehaviourLibraryPrehistoricT39 : Tree
 	{
 		rst10 = true;
 		SetActiveComponent(10);
-		BehaveResult result = sender.TickAgent((int)1, init10, sender, string.Empty, 0);
-		sender.LastTickedAction = (int)1;
+		BehaveResult result = sender.TickAgent(1, init10, sender, string.Empty, 0);
+		sender.LastTickedAction = 1;
 		init10 = result != BehaveResult.Running;
 		if(result == BehaveResult.Success)
 		{
@@ -1251,7 +1251,7 @@ public class BTBehaviourLibraryPrehistoricT39 : Tree
 		if(!rst10)
 			return;
 		init10 = true;
-		sender.ResetAgent((int)1, sender, string.Empty, 0);
+		sender.ResetAgent(1, sender, string.Empty, 0);
 		rst10 = false;
 	}
 
@@ -1263,8 +1263,8 @@ public class BTBehaviourLibraryPrehistoricT39 : Tree
 		rst12 = true;
 		SetActiveComponent(12);
 		// Destroy is the final step. Its Success completes the sequence and resets the root.
-		BehaveResult result = sender.TickAgent((int)5, init12, sender, string.Empty, 0);
-		sender.LastTickedAction = (int)5;
+		BehaveResult result = sender.TickAgent(5, init12, sender, string.Empty, 0);
+		sender.LastTickedAction = 5;
 		init12 = result != BehaveResult.Running;
 		if(result == BehaveResult.Success)
 		{
@@ -1286,7 +1286,7 @@ public class BTBehaviourLibraryPrehistoricT39 : Tree
 		if(!rst12)
 			return;
 		init12 = true;
-		sender.ResetAgent((int)5, sender, string.Empty, 0);
+		sender.ResetAgent(5, sender, string.Empty, 0);
 		rst12 = false;
 	}
 }

@@ -805,7 +805,7 @@ public class BTBehaviourLibraryPrehistoricT4 : Tree
     {
         rst2 = true;
         SetActiveComponent(2);
-        BehaveResult result = (BehaveResult)sender.TickAgent((int)BLBehaviourLibraryPrehistoric.ActionType.Stop, init2, sender, string.Empty, 0);
+        BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryPrehistoric.ActionType.Stop, init2, sender, string.Empty, 0);
         sender.LastTickedAction = (int)BLBehaviourLibraryPrehistoric.ActionType.Stop;
         // init2 stays false only while the action is Running, so the init handler fires again on
         // the next fresh start.
@@ -926,7 +926,7 @@ public class BTBehaviourLibraryPrehistoricT4 : Tree
         rst4 = true;
         SetActiveComponent(4);
         // The string parameter names the animation passed to the handlers.
-        BehaveResult result = (BehaveResult)sender.TickAgent((int)BLBehaviourLibraryPrehistoric.ActionType.StartAnimation, init4, sender, "Fly in place", 0);
+        BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryPrehistoric.ActionType.StartAnimation, init4, sender, "Fly in place", 0);
         sender.LastTickedAction = (int)BLBehaviourLibraryPrehistoric.ActionType.StartAnimation;
         init4 = result != BehaveResult.Running;
         if (result == BehaveResult.Success)
@@ -959,7 +959,7 @@ public class BTBehaviourLibraryPrehistoricT4 : Tree
     {
         rst5 = true;
         SetActiveComponent(5);
-        BehaveResult result = (BehaveResult)sender.TickAgent((int)BLBehaviourLibraryPrehistoric.ActionType.StartAnimation, init5, sender, "Roar", 0);
+        BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryPrehistoric.ActionType.StartAnimation, init5, sender, "Roar", 0);
         sender.LastTickedAction = (int)BLBehaviourLibraryPrehistoric.ActionType.StartAnimation;
         init5 = result != BehaveResult.Running;
         if (result == BehaveResult.Success)
@@ -993,7 +993,7 @@ public class BTBehaviourLibraryPrehistoricT4 : Tree
         rst6 = true;
         SetActiveComponent(6);
         // The float parameter, 0.5, is passed to the wait handlers as ActiveFloatParameter.
-        BehaveResult result = (BehaveResult)sender.TickAgent((int)BLBehaviourLibraryPrehistoric.ActionType.Wait, init6, sender, string.Empty, 0.5f);
+        BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryPrehistoric.ActionType.Wait, init6, sender, string.Empty, 0.5f);
         sender.LastTickedAction = (int)BLBehaviourLibraryPrehistoric.ActionType.Wait;
         init6 = result != BehaveResult.Running;
         if (result == BehaveResult.Success)
@@ -1211,7 +1211,7 @@ public class BTBehaviourLibraryPrehistoricT4 : Tree
     {
         rst8 = true;
         SetActiveComponent(8);
-        BehaveResult result = (BehaveResult)sender.TickAgent((int)BLBehaviourLibraryPrehistoric.ActionType.Stop, init8, sender, string.Empty, 0);
+        BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryPrehistoric.ActionType.Stop, init8, sender, string.Empty, 0);
         sender.LastTickedAction = (int)BLBehaviourLibraryPrehistoric.ActionType.Stop;
         init8 = result != BehaveResult.Running;
         if (result == BehaveResult.Success)
@@ -1244,7 +1244,7 @@ public class BTBehaviourLibraryPrehistoricT4 : Tree
     {
         rst9 = true;
         SetActiveComponent(9);
-        BehaveResult result = (BehaveResult)sender.TickAgent((int)BLBehaviourLibraryPrehistoric.ActionType.StartAnimation, init9, sender, "Fly forward", 0);
+        BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryPrehistoric.ActionType.StartAnimation, init9, sender, "Fly forward", 0);
         sender.LastTickedAction = (int)BLBehaviourLibraryPrehistoric.ActionType.StartAnimation;
         init9 = result != BehaveResult.Running;
         if (result == BehaveResult.Success)
@@ -1279,7 +1279,7 @@ public class BTBehaviourLibraryPrehistoricT4 : Tree
         SetActiveComponent(10);
         // The duration decorator is ticked through TickAgent like an action, with 1.5 as its float
         // parameter.
-        BehaveResult result = (BehaveResult)sender.TickAgent((int)BLBehaviourLibraryPrehistoric.DecoratorType.Duration, init10, sender, string.Empty, 1.5f);
+        BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryPrehistoric.DecoratorType.Duration, init10, sender, string.Empty, 1.5f);
         sender.LastTickedDecorator = (int)BLBehaviourLibraryPrehistoric.DecoratorType.Duration;
         // Success from the duration handler means the decorator is still open, so its child is
         // ticked and the child's result becomes the result.
@@ -1360,7 +1360,7 @@ public class BTBehaviourLibraryPrehistoricT4 : Tree
         rst11 = true;
         SetActiveComponent(11);
         // Passes 0.7 as the float parameter to the random-direction fly handlers.
-        BehaveResult result = (BehaveResult)sender.TickAgent((int)BLBehaviourLibraryPrehistoric.ActionType.FlyRandomDir, init11, sender, string.Empty, 0.7f);
+        BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryPrehistoric.ActionType.FlyRandomDir, init11, sender, string.Empty, 0.7f);
         sender.LastTickedAction = (int)BLBehaviourLibraryPrehistoric.ActionType.FlyRandomDir;
         init11 = result != BehaveResult.Running;
         if (result == BehaveResult.Success)
@@ -1393,7 +1393,7 @@ public class BTBehaviourLibraryPrehistoricT4 : Tree
     {
         rst12 = true;
         SetActiveComponent(12);
-        BehaveResult result = (BehaveResult)sender.TickAgent((int)BLBehaviourLibraryPrehistoric.ActionType.Stop, init12, sender, string.Empty, 0);
+        BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryPrehistoric.ActionType.Stop, init12, sender, string.Empty, 0);
         sender.LastTickedAction = (int)BLBehaviourLibraryPrehistoric.ActionType.Stop;
         init12 = result != BehaveResult.Running;
         if (result == BehaveResult.Success)

@@ -20,7 +20,7 @@ public class BTBehaviourLibraryPrehistoricT57 : Tree
         Init(agent);
 
         if (reflectAgent)
-            ReflectForwards((object)agent);
+            ReflectForwards(agent);
     }
 
     internal BTBehaviourLibraryPrehistoricT57(IAgent agent)
