@@ -181,8 +181,7 @@ set {}
 /// </summary>
 private void SetActiveComponent(Int32 id) {
 activeComponent = id;
-Int32 id0 = id;
-switch (id0) {
+switch (id) {
 case 8: {
 activeReferenceTree = ref8;
 }
@@ -1059,8 +1058,7 @@ activeID = id;
 this.init = init;
 activeStringParameter = stringParameter;
 activeFloatParameter = floatParameter;
-Int32 id0 = id;
-switch (id0) {
+switch (id) {
 case 29: {
 if (init) {
 if (AIFStop != null) {
@@ -1662,8 +1660,7 @@ public override void ResetAgent(Int32 id, Tree sender, String stringParameter, S
 activeID = id;
 activeStringParameter = stringParameter;
 activeFloatParameter = floatParameter;
-Int32 id0 = id;
-switch (id0) {
+switch (id) {
 case 29: {
 if (ARFStop != null) {
 ARFStop(sender);
@@ -1964,8 +1961,7 @@ activeFloatParameter = 0.0F;
 /// whether a binding took effect.
 /// </summary>
 public override Boolean SetInitForward(Int32 id, TickForward init) {
-Int32 id0 = id;
-switch (id0) {
+switch (id) {
 case 29:
 AIFStop = init;
 break;
@@ -2045,8 +2041,7 @@ return true;
 }
 
 public override Boolean SetTickForward(Int32 id, TickForward tick) {
-Int32 id0 = id;
-switch (id0) {
+switch (id) {
 case 29:
 ATFStop = tick;
 break;
@@ -2126,8 +2121,7 @@ return true;
 }
 
 public override Boolean SetResetForward(Int32 id, ResetForward reset) {
-Int32 id0 = id;
-switch (id0) {
+switch (id) {
 case 29:
 ARFStop = reset;
 break;

@@ -84,8 +84,7 @@ public class BLBehaviourLibraryByrds
   /// </summary>
   public static Tree InstantiateTree(TreeType treeType, IAgent agent)
   {
-    TreeType type = treeType;
-    switch (type)
+    switch (treeType)
     {
       case TreeType.FLYING_Death:
         return new BTBehaviourLibraryByrdsT0(agent);

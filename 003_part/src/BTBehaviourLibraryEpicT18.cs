@@ -286,8 +286,7 @@ public class BTBehaviourLibraryEpicT18 : Tree
 		this.init = init;
 		activeStringParameter = stringParameter;
 		activeFloatParameter = floatParameter;
-		int type = id;
-		switch(type){
+		switch(id){
 		case 13:
 			// With init set, a failing init forward skips the tick forward entirely. If no tick
 			// forward is bound, the action goes to the agent's own Tick.
@@ -353,8 +352,7 @@ public class BTBehaviourLibraryEpicT18 : Tree
 		activeID = id;
 		activeStringParameter = stringParameter;
 		activeFloatParameter = floatParameter;
-		int type = id;
-		switch(type){
+		switch(id){
 		case 13:
 			// A bound reset forward takes over completely. It returns before the agent Reset, and
 			// the string and float parameters are left set.
@@ -388,8 +386,7 @@ public class BTBehaviourLibraryEpicT18 : Tree
 
 	public override bool SetInitForward(int id, TickForward init)
 	{
-		int type = id;
-		switch(type){
+		switch(id){
 		case 13:
 			AIFStartAnimation = init;
 			break;
@@ -421,8 +418,7 @@ public class BTBehaviourLibraryEpicT18 : Tree
 
 	public override bool SetTickForward(int id, TickForward tick)
 	{
-		int type = id;
-		switch(type){
+		switch(id){
 		case 13:
 			ATFStartAnimation = tick;
 			break;
@@ -452,8 +448,7 @@ public class BTBehaviourLibraryEpicT18 : Tree
 
 	public override bool SetResetForward(int id, ResetForward reset)
 	{
-		int type = id;
-		switch(type){
+		switch(id){
 		case 13:
 			ARFStartAnimation = reset;
 			break;

@@ -305,8 +305,6 @@ public class BTBehaviourLibraryEpicT27 : Behave.Runtime.Tree
 	private void SetActiveComponent (int id)
 	{
 		activeComponent = id;
-		// nl0 is assigned but never read.
-		int nl0 = id;
 		// activeReferenceTree is cleared every time, so the registration check below never runs.
 		activeReferenceTree = null;
 		

@@ -975,9 +975,7 @@ public class BTBehaviourLibraryPetsT52 : Behave.Runtime.Tree
 				return BehaveResult.Success;
 		}
 
-		BehaveResult cr = result;
-
-		switch (cr)
+		switch (result)
 		{
 			case BehaveResult.Success:
 				idx0++;
@@ -1198,9 +1196,7 @@ public class BTBehaviourLibraryPetsT52 : Behave.Runtime.Tree
 				return BehaveResult.Success;
 		}
 
-		BehaveResult cr = result;
-
-		switch (cr)
+		switch (result)
 		{
 			case BehaveResult.Success:
 				idx4++;

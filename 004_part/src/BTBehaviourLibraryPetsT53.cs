@@ -1308,8 +1308,7 @@ public class BTBehaviourLibraryPetsT53: Tree {
 		   // reports Success without ticking anything.
 		   default:Reset0(sender);return(BehaveResult.Success);
 		}
-		BehaveResult s0_result0 = result;
-		switch(s0_result0)
+		switch(result)
 		{
 		   case BehaveResult.Success:
 		   {
@@ -1377,8 +1376,7 @@ public class BTBehaviourLibraryPetsT53: Tree {
 		   case 1:result = Tick3(sender);break;
 		   default:Reset1(sender);return(BehaveResult.Success);
 		}
-		BehaveResult s0_result0 = result;
-		switch(s0_result0)
+		switch(result)
 		{
 		   case BehaveResult.Success:
 		   {
@@ -1481,8 +1479,7 @@ public class BTBehaviourLibraryPetsT53: Tree {
 		// The nested tree is ticked with this tree's agent and data. Its Success, Failure or
 		// Running is passed straight up.
 		BehaveResult result = ref4.Tick(sender.ActiveAgent,sender,sender.ActiveData);
-		BehaveResult s0_result0 = result;
-		switch(s0_result0)
+		switch(result)
 		{
 		   case BehaveResult.Success:
 		   {
@@ -1684,8 +1681,7 @@ public class BTBehaviourLibraryPetsT53: Tree {
 		SetActiveComponent(8);
 		// Nested tree ref8 is ticked only while IfRandom is Success or Running.
 		BehaveResult result = ref8.Tick(sender.ActiveAgent,sender,sender.ActiveData);
-		BehaveResult s0_result0 = result;
-		switch(s0_result0)
+		switch(result)
 		{
 		   case BehaveResult.Success:
 		   {
