@@ -51,7 +51,6 @@ public class BTBehaviourLibraryPrehistoricT34 : Behave.Runtime.Tree
 	{
 		// Core.Init runs before base.Init so the runtime is ready before the agent is attached.
 		Behave.Runtime.Core.Init();
-		if (resetRequest) { } // Get rid of `unused variable` warning
 		base.Init(agent);
 		// Passing false leaves every forward unbound until SetInitForward, SetTickForward or
 		// SetResetForward, or a later ReflectForwards, binds them.

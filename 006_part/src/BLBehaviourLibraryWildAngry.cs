@@ -1,7 +1,6 @@
 using System;
 using Behave.Runtime;
 using System.Collections.Generic;
-using AssetType = BLBehaviourLibraryWildAngry.TreeType;
 public class BLBehaviourLibraryWildAngry{
  /// <summary>
  /// Each value equals the numeric suffix of the tree class it maps to, so WILD_TigerWander=22 pairs
