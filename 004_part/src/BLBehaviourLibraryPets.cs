@@ -138,7 +138,7 @@ public class BLBehaviourLibraryPets {
 	{
 		/// <summary>
 		/// Numbering starts at 1, so 0 is never a valid action id and IsAction rejects it. Unknown
-		/// (28) also lies outside the range IsAction accepts.
+		/// (28) still lies inside the range IsAction accepts.
 		/// </summary>
 		Attack = 1,
 		AttackMechRocket = 2,
@@ -941,14 +941,14 @@ public class BLBehaviourLibraryPets {
 	}
 	public static bool IsAction(int id)
 	{
-		// Ids 1 to 28 are actions, so ActionType.Unknown (28) falls outside the range. If an
+		// Ids 1 to 28 are actions, so ActionType.Unknown (28) falls inside the range. If an
 		// action is added, this bound, the first DecoratorType value and IsDecorator must all move
 		// together, or an action id would be read as a decorator.
 		return (id >= 1 && id < 29);
 	}
 	public static bool IsDecorator(int id)
 	{
-		// Ids 29 to 48 are decorators, which excludes DecoratorType.Unknown (48). Because the
+		// Ids 29 to 48 are decorators, which includes DecoratorType.Unknown (48). Because the
 		// action and decorator ranges are contiguous and do not overlap, a given id satisfies at
 		// most one of IsAction and IsDecorator. Any id below 1 or above 48 satisfies neither.
 		return (id >= 29 && id < 49);
