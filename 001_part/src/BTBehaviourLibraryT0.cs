@@ -267,8 +267,7 @@ public class BTBehaviourLibraryT0 : Tree
 		this.init = init;
 		activeStringParameter = stringParameter;
 		activeFloatParameter = floatParameter;
-		int num = id;
-		switch (num)
+		switch (id)
 		{
 		case 29:
 			if (init)
@@ -466,8 +465,7 @@ public class BTBehaviourLibraryT0 : Tree
 		activeID = id;
 		activeStringParameter = stringParameter;
 		activeFloatParameter = floatParameter;
-		int num = id;
-		switch (num)
+		switch (id)
 		{
 		case 29:
 			if (ARFStop != null)
@@ -550,8 +548,7 @@ public class BTBehaviourLibraryT0 : Tree
 
 	public override bool SetInitForward(int id, TickForward init)
 	{
-		int num = id;
-		switch (num)
+		switch (id)
 		{
 		case 29:
 			AIFStop = init;
@@ -579,8 +576,7 @@ public class BTBehaviourLibraryT0 : Tree
 
 	public override bool SetTickForward(int id, TickForward tick)
 	{
-		int num = id;
-		switch (num)
+		switch (id)
 		{
 		case 29:
 			ATFStop = tick;
@@ -608,8 +604,7 @@ public class BTBehaviourLibraryT0 : Tree
 
 	public override bool SetResetForward(int id, ResetForward reset)
 	{
-		int num = id;
-		switch (num)
+		switch (id)
 		{
 		case 29:
 			ARFStop = reset;

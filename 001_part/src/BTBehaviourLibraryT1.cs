@@ -322,8 +322,7 @@ public class BTBehaviourLibraryT1 : Tree
 		this.init = init;
 		activeStringParameter = stringParameter;
 		activeFloatParameter = floatParameter;
-		int num = id;
-		switch (num)
+		switch (id)
 		{
 		case 29:
 			if (init)
@@ -731,8 +730,7 @@ public class BTBehaviourLibraryT1 : Tree
 		activeID = id;
 		activeStringParameter = stringParameter;
 		activeFloatParameter = floatParameter;
-		int num = id;
-		switch (num)
+		switch (id)
 		{
 		case 29:
 			if (ARFStop != null)
@@ -899,8 +897,7 @@ public class BTBehaviourLibraryT1 : Tree
 
 	public override bool SetInitForward(int id, TickForward init)
 	{
-		int num = id;
-		switch (num)
+		switch (id)
 		{
 		case 29:
 			AIFStop = init;
@@ -949,8 +946,7 @@ public class BTBehaviourLibraryT1 : Tree
 
 	public override bool SetTickForward(int id, TickForward tick)
 	{
-		int num = id;
-		switch (num)
+		switch (id)
 		{
 		case 29:
 			ATFStop = tick;
@@ -999,8 +995,7 @@ public class BTBehaviourLibraryT1 : Tree
 
 	public override bool SetResetForward(int id, ResetForward reset)
 	{
-		int num = id;
-		switch (num)
+		switch (id)
 		{
 		case 29:
 			ARFStop = reset;

@@ -265,8 +265,7 @@ public class BTBehaviourLibraryT10 : Tree
 		this.init = init;
 		activeStringParameter = stringParameter;
 		activeFloatParameter = floatParameter;
-		int num = id;
-		switch (num)
+		switch (id)
 		{
 		case 27:
 			if (init && AIFStartAnimation != null && AIFStartAnimation(sender) == BehaveResult.Failure)
@@ -368,8 +367,7 @@ public class BTBehaviourLibraryT10 : Tree
 		activeID = id;
 		activeStringParameter = stringParameter;
 		activeFloatParameter = floatParameter;
-		int num = id;
-		switch (num)
+		switch (id)
 		{
 		case 27:
 			if (ARFStartAnimation != null)
@@ -428,8 +426,7 @@ public class BTBehaviourLibraryT10 : Tree
 
 	public override bool SetInitForward(int id, TickForward init)
 	{
-		int num = id;
-		switch (num)
+		switch (id)
 		{
 		case 27:
 			AIFStartAnimation = init;
@@ -457,8 +454,7 @@ public class BTBehaviourLibraryT10 : Tree
 
 	public override bool SetTickForward(int id, TickForward tick)
 	{
-		int num = id;
-		switch (num)
+		switch (id)
 		{
 		case 27:
 			ATFStartAnimation = tick;
@@ -486,8 +482,7 @@ public class BTBehaviourLibraryT10 : Tree
 
 	public override bool SetResetForward(int id, ResetForward reset)
 	{
-		int num = id;
-		switch (num)
+		switch (id)
 		{
 		case 27:
 			ARFStartAnimation = reset;

@@ -282,8 +282,7 @@ public class BTBehaviourLibraryT11 : Tree
 		this.init = init;
 		activeStringParameter = stringParameter;
 		activeFloatParameter = floatParameter;
-		int num = id;
-		switch (num)
+		switch (id)
 		{
 		case 29:
 			if (init && AIFStop != null && AIFStop(sender) == BehaveResult.Failure)
@@ -399,8 +398,7 @@ public class BTBehaviourLibraryT11 : Tree
 		activeID = id;
 		activeStringParameter = stringParameter;
 		activeFloatParameter = floatParameter;
-		int num = id;
-		switch (num)
+		switch (id)
 		{
 		case 29:
 			if (ARFStop != null)
@@ -467,8 +465,7 @@ public class BTBehaviourLibraryT11 : Tree
 
 	public override bool SetInitForward(int id, TickForward init)
 	{
-		int num = id;
-		switch (num)
+		switch (id)
 		{
 		case 29:
 			AIFStop = init;
@@ -499,8 +496,7 @@ public class BTBehaviourLibraryT11 : Tree
 
 	public override bool SetTickForward(int id, TickForward tick)
 	{
-		int num = id;
-		switch (num)
+		switch (id)
 		{
 		case 29:
 			ATFStop = tick;
@@ -531,8 +527,7 @@ public class BTBehaviourLibraryT11 : Tree
 
 	public override bool SetResetForward(int id, ResetForward reset)
 	{
-		int num = id;
-		switch (num)
+		switch (id)
 		{
 		case 29:
 			ARFStop = reset;

@@ -232,8 +232,7 @@ public class BTBehaviourLibraryT12 : Tree
 		this.init = init;
 		activeStringParameter = stringParameter;
 		activeFloatParameter = floatParameter;
-		int num = id;
-		switch (num)
+		switch (id)
 		{
 		case 29:
 			if (init && AIFStop != null && AIFStop(sender) == BehaveResult.Failure)
@@ -293,8 +292,7 @@ public class BTBehaviourLibraryT12 : Tree
 		activeID = id;
 		activeStringParameter = stringParameter;
 		activeFloatParameter = floatParameter;
-		int num = id;
-		switch (num)
+		switch (id)
 		{
 		case 29:
 			if (ARFStop != null)
@@ -329,8 +327,7 @@ public class BTBehaviourLibraryT12 : Tree
 
 	public override bool SetInitForward(int id, TickForward init)
 	{
-		int num = id;
-		switch (num)
+		switch (id)
 		{
 		case 29:
 			AIFStop = init;
@@ -349,8 +346,7 @@ public class BTBehaviourLibraryT12 : Tree
 
 	public override bool SetTickForward(int id, TickForward tick)
 	{
-		int num = id;
-		switch (num)
+		switch (id)
 		{
 		case 29:
 			ATFStop = tick;
@@ -369,8 +365,7 @@ public class BTBehaviourLibraryT12 : Tree
 
 	public override bool SetResetForward(int id, ResetForward reset)
 	{
-		int num = id;
-		switch (num)
+		switch (id)
 		{
 		case 29:
 			ARFStop = reset;

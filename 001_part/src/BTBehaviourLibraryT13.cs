@@ -288,8 +288,7 @@ public class BTBehaviourLibraryT13 : Tree
 		this.init = init;
 		activeStringParameter = stringParameter;
 		activeFloatParameter = floatParameter;
-		int num = id;
-		switch (num)
+		switch (id)
 		{
 		case 29:
 			if (init && AIFStop != null && AIFStop(sender) == BehaveResult.Failure)
@@ -382,8 +381,7 @@ public class BTBehaviourLibraryT13 : Tree
 		activeID = id;
 		activeStringParameter = stringParameter;
 		activeFloatParameter = floatParameter;
-		int num = id;
-		switch (num)
+		switch (id)
 		{
 		case 29:
 			if (ARFStop != null)
@@ -439,8 +437,7 @@ public class BTBehaviourLibraryT13 : Tree
 	/// </summary>
 	public override bool SetInitForward(int id, TickForward init)
 	{
-		int num = id;
-		switch (num)
+		switch (id)
 		{
 		case 29:
 			AIFStop = init;
@@ -465,8 +462,7 @@ public class BTBehaviourLibraryT13 : Tree
 
 	public override bool SetTickForward(int id, TickForward tick)
 	{
-		int num = id;
-		switch (num)
+		switch (id)
 		{
 		case 29:
 			ATFStop = tick;
@@ -491,8 +487,7 @@ public class BTBehaviourLibraryT13 : Tree
 
 	public override bool SetResetForward(int id, ResetForward reset)
 	{
-		int num = id;
-		switch (num)
+		switch (id)
 		{
 		case 29:
 			ARFStop = reset;

@@ -297,8 +297,7 @@ public class BTBehaviourLibraryT28 : Tree
 		this.init = init;
 		activeStringParameter = stringParameter;
 		activeFloatParameter = floatParameter;
-		int num = id;
-		switch (num)
+		switch (id)
 		{
 		case 27:
 			if (init)
@@ -496,8 +495,7 @@ public class BTBehaviourLibraryT28 : Tree
 		activeID = id;
 		activeStringParameter = stringParameter;
 		activeFloatParameter = floatParameter;
-		int num = id;
-		switch (num)
+		switch (id)
 		{
 		case 27:
 			if (ARFStartAnimation != null)
@@ -580,8 +578,7 @@ public class BTBehaviourLibraryT28 : Tree
 
 	public override bool SetInitForward(int id, TickForward init)
 	{
-		int num = id;
-		switch (num)
+		switch (id)
 		{
 		case 27:
 			AIFStartAnimation = init;
@@ -609,8 +606,7 @@ public class BTBehaviourLibraryT28 : Tree
 
 	public override bool SetTickForward(int id, TickForward tick)
 	{
-		int num = id;
-		switch (num)
+		switch (id)
 		{
 		case 27:
 			ATFStartAnimation = tick;
@@ -638,8 +634,7 @@ public class BTBehaviourLibraryT28 : Tree
 
 	public override bool SetResetForward(int id, ResetForward reset)
 	{
-		int num = id;
-		switch (num)
+		switch (id)
 		{
 		case 27:
 			ARFStartAnimation = reset;

@@ -307,8 +307,7 @@ public class BTBehaviourLibraryT33 : Tree
 		this.init = init;
 		activeStringParameter = stringParameter;
 		activeFloatParameter = floatParameter;
-		int num = id;
-		switch (num)
+		switch (id)
 		{
 		case 27:
 			if (init)
@@ -536,8 +535,7 @@ public class BTBehaviourLibraryT33 : Tree
 		activeID = id;
 		activeStringParameter = stringParameter;
 		activeFloatParameter = floatParameter;
-		int num = id;
-		switch (num)
+		switch (id)
 		{
 		case 27:
 			if (ARFStartAnimation != null)
@@ -632,8 +630,7 @@ public class BTBehaviourLibraryT33 : Tree
 
 	public override bool SetInitForward(int id, TickForward init)
 	{
-		int num = id;
-		switch (num)
+		switch (id)
 		{
 		case 27:
 			AIFStartAnimation = init;
@@ -664,8 +661,7 @@ public class BTBehaviourLibraryT33 : Tree
 
 	public override bool SetTickForward(int id, TickForward tick)
 	{
-		int num = id;
-		switch (num)
+		switch (id)
 		{
 		case 27:
 			ATFStartAnimation = tick;
@@ -696,8 +692,7 @@ public class BTBehaviourLibraryT33 : Tree
 
 	public override bool SetResetForward(int id, ResetForward reset)
 	{
-		int num = id;
-		switch (num)
+		switch (id)
 		{
 		case 27:
 			ARFStartAnimation = reset;

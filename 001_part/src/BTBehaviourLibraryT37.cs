@@ -367,8 +367,7 @@ public class BTBehaviourLibraryT37 : Tree
 		this.init = init;
 		activeStringParameter = stringParameter;
 		activeFloatParameter = floatParameter;
-		int num = id;
-		switch (num)
+		switch (id)
 		{
 		case 29:
 			// The init forward runs only on the first tick of a node. If it fails, the tick
@@ -575,8 +574,7 @@ public class BTBehaviourLibraryT37 : Tree
 		activeID = id;
 		activeStringParameter = stringParameter;
 		activeFloatParameter = floatParameter;
-		int num = id;
-		switch (num)
+		switch (id)
 		{
 		case 29:
 			if (ARFStop != null)

@@ -227,8 +227,7 @@ public class BTBehaviourLibraryT47 : Tree
 		this.init = init;
 		activeStringParameter = stringParameter;
 		activeFloatParameter = floatParameter;
-		int num = id;
-		switch (num)
+		switch (id)
 		{
 		case 27:
 			if (init)
@@ -306,8 +305,7 @@ public class BTBehaviourLibraryT47 : Tree
 		activeID = id;
 		activeStringParameter = stringParameter;
 		activeFloatParameter = floatParameter;
-		int num = id;
-		switch (num)
+		switch (id)
 		{
 		case 27:
 			if (ARFStartAnimation != null)
@@ -342,8 +340,7 @@ public class BTBehaviourLibraryT47 : Tree
 
 	public override bool SetInitForward(int id, TickForward init)
 	{
-		int num = id;
-		switch (num)
+		switch (id)
 		{
 		case 27:
 			AIFStartAnimation = init;
@@ -359,8 +356,7 @@ public class BTBehaviourLibraryT47 : Tree
 
 	public override bool SetTickForward(int id, TickForward tick)
 	{
-		int num = id;
-		switch (num)
+		switch (id)
 		{
 		case 27:
 			ATFStartAnimation = tick;
@@ -376,8 +372,7 @@ public class BTBehaviourLibraryT47 : Tree
 
 	public override bool SetResetForward(int id, ResetForward reset)
 	{
-		int num = id;
-		switch (num)
+		switch (id)
 		{
 		case 27:
 			ARFStartAnimation = reset;

@@ -387,8 +387,7 @@ public class BTBehaviourLibraryByrdsT0 : Tree
     this.init = init;
     activeStringParameter = stringParameter;
     activeFloatParameter = floatParameter;
-    int num = id;
-    switch (num)
+    switch (id)
     {
       case 9:
         if (init && AIFStop != null && AIFStop(sender) == BehaveResult.Failure)
@@ -506,8 +505,7 @@ public class BTBehaviourLibraryByrdsT0 : Tree
     activeID = id;
     activeStringParameter = stringParameter;
     activeFloatParameter = floatParameter;
-    int num = id;
-    switch (num)
+    switch (id)
     {
       case 9:
         if (ARFStop != null)
@@ -580,8 +578,7 @@ public class BTBehaviourLibraryByrdsT0 : Tree
   /// </summary>
   public override bool SetInitForward(int id, TickForward init)
   {
-    int num = id;
-    switch (num)
+    switch (id)
     {
       case 9:
         AIFStop = init;
@@ -612,8 +609,7 @@ public class BTBehaviourLibraryByrdsT0 : Tree
 
   public override bool SetTickForward(int id, TickForward tick)
   {
-    int num = id;
-    switch (num)
+    switch (id)
     {
       case 9:
         ATFStop = tick;
@@ -644,8 +640,7 @@ public class BTBehaviourLibraryByrdsT0 : Tree
 
   public override bool SetResetForward(int id, ResetForward reset)
   {
-    int num = id;
-    switch (num)
+    switch (id)
     {
       case 9:
         ARFStop = reset;

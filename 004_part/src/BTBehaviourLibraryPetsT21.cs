@@ -889,8 +889,7 @@ public class BTBehaviourLibraryPetsT21 : Behave.Runtime.Tree {
             Reset0(sender);
             return Behave.Runtime.BehaveResult.Success;
         }
-        Behave.Runtime.BehaveResult t = r;
-        switch (t) {
+        switch (r) {
         case Behave.Runtime.BehaveResult.Success:
             idx0++;
             if (idx0 >= 2) {
@@ -937,8 +936,7 @@ public class BTBehaviourLibraryPetsT21 : Behave.Runtime.Tree {
             Reset1(sender);
             return Behave.Runtime.BehaveResult.Success;
         }
-        Behave.Runtime.BehaveResult t = r;
-        switch (t) {
+        switch (r) {
         case Behave.Runtime.BehaveResult.Success:
             idx1++;
             if (idx1 >= 2) {
@@ -975,8 +973,7 @@ public class BTBehaviourLibraryPetsT21 : Behave.Runtime.Tree {
         // Reset2, so the decorator sees the same argument on tick and on reset.
         Behave.Runtime.BehaveResult r = sender.TickAgent(41, init2, sender, string.Empty, 15f);
         sender.LastTickedDecorator = 41;
-        Behave.Runtime.BehaveResult s = r;
-        switch (s) {
+        switch (r) {
         case Behave.Runtime.BehaveResult.Success:
             switch (Tick3(sender)) {
             case Behave.Runtime.BehaveResult.Success:
@@ -1035,8 +1032,7 @@ public class BTBehaviourLibraryPetsT21 : Behave.Runtime.Tree {
             Reset3(sender);
             return Behave.Runtime.BehaveResult.Success;
         }
-        Behave.Runtime.BehaveResult t = r;
-        switch (t) {
+        switch (r) {
         case Behave.Runtime.BehaveResult.Success:
             idx3++;
             if (idx3 >= 2) {
@@ -1069,8 +1065,7 @@ public class BTBehaviourLibraryPetsT21 : Behave.Runtime.Tree {
         SetActiveComponent(4);
         Behave.Runtime.BehaveResult r = sender.TickAgent(47, init4, sender, string.Empty, 10f);
         sender.LastTickedDecorator = 47;
-        Behave.Runtime.BehaveResult s = r;
-        switch (s) {
+        switch (r) {
         case Behave.Runtime.BehaveResult.Success:
             switch (Tick5(sender)) {
             case Behave.Runtime.BehaveResult.Success:
@@ -1125,8 +1120,7 @@ public class BTBehaviourLibraryPetsT21 : Behave.Runtime.Tree {
             Reset5(sender);
             return Behave.Runtime.BehaveResult.Success;
         }
-        Behave.Runtime.BehaveResult t = r;
-        switch (t) {
+        switch (r) {
         case Behave.Runtime.BehaveResult.Success:
             idx5++;
             if (idx5 >= 2) {
@@ -1159,8 +1153,7 @@ public class BTBehaviourLibraryPetsT21 : Behave.Runtime.Tree {
         SetActiveComponent(6);
         Behave.Runtime.BehaveResult r = sender.TickAgent(41, init6, sender, string.Empty, 3f);
         sender.LastTickedDecorator = 41;
-        Behave.Runtime.BehaveResult s = r;
-        switch (s) {
+        switch (r) {
         case Behave.Runtime.BehaveResult.Success:
             switch (Tick7(sender)) {
             case Behave.Runtime.BehaveResult.Success:
@@ -1220,8 +1213,7 @@ public class BTBehaviourLibraryPetsT21 : Behave.Runtime.Tree {
             Reset7(sender);
             return Behave.Runtime.BehaveResult.Success;
         }
-        Behave.Runtime.BehaveResult t = r;
-        switch (t) {
+        switch (r) {
         case Behave.Runtime.BehaveResult.Success:
             idx7++;
             if (idx7 >= 3) {
@@ -1339,8 +1331,7 @@ public class BTBehaviourLibraryPetsT21 : Behave.Runtime.Tree {
         SetActiveComponent(11);
         Behave.Runtime.BehaveResult r = sender.TickAgent(42, init11, sender, string.Empty, 3f);
         sender.LastTickedDecorator = 42;
-        Behave.Runtime.BehaveResult s = r;
-        switch (s) {
+        switch (r) {
         case Behave.Runtime.BehaveResult.Success:
             switch (Tick12(sender)) {
             case Behave.Runtime.BehaveResult.Success:
@@ -1384,8 +1375,7 @@ public class BTBehaviourLibraryPetsT21 : Behave.Runtime.Tree {
         rst12 = true;
         SetActiveComponent(12);
         Behave.Runtime.BehaveResult r = ref12.Tick(sender.ActiveAgent, sender, sender.ActiveData);
-        Behave.Runtime.BehaveResult s = r;
-        switch (s) {
+        switch (r) {
         case Behave.Runtime.BehaveResult.Success:
             Reset12(sender);
             return Behave.Runtime.BehaveResult.Success;
@@ -1416,8 +1406,7 @@ public class BTBehaviourLibraryPetsT21 : Behave.Runtime.Tree {
         SetActiveComponent(13);
         Behave.Runtime.BehaveResult r = sender.TickAgent(44, init13, sender, string.Empty, 10f);
         sender.LastTickedDecorator = 44;
-        Behave.Runtime.BehaveResult s = r;
-        switch (s) {
+        switch (r) {
         case Behave.Runtime.BehaveResult.Success:
             switch (Tick14(sender)) {
             case Behave.Runtime.BehaveResult.Success:
@@ -1471,8 +1460,7 @@ public class BTBehaviourLibraryPetsT21 : Behave.Runtime.Tree {
             Reset14(sender);
             return Behave.Runtime.BehaveResult.Success;
         }
-        Behave.Runtime.BehaveResult t = r;
-        switch (t) {
+        switch (r) {
         case Behave.Runtime.BehaveResult.Success:
             idx14++;
             if (idx14 >= 2) {
@@ -1505,8 +1493,7 @@ public class BTBehaviourLibraryPetsT21 : Behave.Runtime.Tree {
         SetActiveComponent(15);
         Behave.Runtime.BehaveResult r = sender.TickAgent(39, init15, sender, string.Empty, 0f);
         sender.LastTickedDecorator = 39;
-        Behave.Runtime.BehaveResult s = r;
-        switch (s) {
+        switch (r) {
         case Behave.Runtime.BehaveResult.Success:
             switch (Tick16(sender)) {
             case Behave.Runtime.BehaveResult.Success:
@@ -1560,8 +1547,7 @@ public class BTBehaviourLibraryPetsT21 : Behave.Runtime.Tree {
             Reset16(sender);
             return Behave.Runtime.BehaveResult.Success;
         }
-        Behave.Runtime.BehaveResult t = r;
-        switch (t) {
+        switch (r) {
         case Behave.Runtime.BehaveResult.Success:
             idx16++;
             if (idx16 >= 2) {
@@ -1594,8 +1580,7 @@ public class BTBehaviourLibraryPetsT21 : Behave.Runtime.Tree {
         SetActiveComponent(17);
         Behave.Runtime.BehaveResult r = sender.TickAgent(45, init17, sender, string.Empty, 0f);
         sender.LastTickedDecorator = 45;
-        Behave.Runtime.BehaveResult s = r;
-        switch (s) {
+        switch (r) {
         case Behave.Runtime.BehaveResult.Success:
             switch (Tick18(sender)) {
             case Behave.Runtime.BehaveResult.Success:
@@ -1635,8 +1620,7 @@ public class BTBehaviourLibraryPetsT21 : Behave.Runtime.Tree {
         rst18 = true;
         SetActiveComponent(18);
         Behave.Runtime.BehaveResult r = ref18.Tick(sender.ActiveAgent, sender, sender.ActiveData);
-        Behave.Runtime.BehaveResult s = r;
-        switch (s) {
+        switch (r) {
         case Behave.Runtime.BehaveResult.Success:
             Reset18(sender);
             return Behave.Runtime.BehaveResult.Success;
@@ -1672,8 +1656,7 @@ public class BTBehaviourLibraryPetsT21 : Behave.Runtime.Tree {
             Reset19(sender);
             return Behave.Runtime.BehaveResult.Success;
         }
-        Behave.Runtime.BehaveResult t = r;
-        switch (t) {
+        switch (r) {
         case Behave.Runtime.BehaveResult.Success:
             idx19++;
             if (idx19 >= 2) {
@@ -1702,8 +1685,7 @@ public class BTBehaviourLibraryPetsT21 : Behave.Runtime.Tree {
         SetActiveComponent(20);
         Behave.Runtime.BehaveResult r = sender.TickAgent(45, init20, sender, string.Empty, 0f);
         sender.LastTickedDecorator = 45;
-        Behave.Runtime.BehaveResult s = r;
-        switch (s) {
+        switch (r) {
         case Behave.Runtime.BehaveResult.Success:
             switch (Tick21(sender)) {
             case Behave.Runtime.BehaveResult.Success:
@@ -1743,8 +1725,7 @@ public class BTBehaviourLibraryPetsT21 : Behave.Runtime.Tree {
         rst21 = true;
         SetActiveComponent(21);
         Behave.Runtime.BehaveResult r = ref21.Tick(sender.ActiveAgent, sender, sender.ActiveData);
-        Behave.Runtime.BehaveResult s = r;
-        switch (s) {
+        switch (r) {
         case Behave.Runtime.BehaveResult.Success:
             Reset21(sender);
             return Behave.Runtime.BehaveResult.Success;
@@ -1766,8 +1747,7 @@ public class BTBehaviourLibraryPetsT21 : Behave.Runtime.Tree {
         rst22 = true;
         SetActiveComponent(22);
         Behave.Runtime.BehaveResult r = ref22.Tick(sender.ActiveAgent, sender, sender.ActiveData);
-        Behave.Runtime.BehaveResult s = r;
-        switch (s) {
+        switch (r) {
         case Behave.Runtime.BehaveResult.Success:
             Reset22(sender);
             return Behave.Runtime.BehaveResult.Success;
@@ -1794,8 +1774,7 @@ public class BTBehaviourLibraryPetsT21 : Behave.Runtime.Tree {
         SetActiveComponent(23);
         Behave.Runtime.BehaveResult r = sender.TickAgent(42, init23, sender, string.Empty, 15f);
         sender.LastTickedDecorator = 42;
-        Behave.Runtime.BehaveResult s = r;
-        switch (s) {
+        switch (r) {
         case Behave.Runtime.BehaveResult.Success:
             switch (Tick24(sender)) {
             case Behave.Runtime.BehaveResult.Success:
@@ -1846,8 +1825,7 @@ public class BTBehaviourLibraryPetsT21 : Behave.Runtime.Tree {
             Reset24(sender);
             return Behave.Runtime.BehaveResult.Success;
         }
-        Behave.Runtime.BehaveResult t = r;
-        switch (t) {
+        switch (r) {
         case Behave.Runtime.BehaveResult.Success:
             idx24++;
             if (idx24 >= 2) {
@@ -1880,8 +1858,7 @@ public class BTBehaviourLibraryPetsT21 : Behave.Runtime.Tree {
         SetActiveComponent(25);
         Behave.Runtime.BehaveResult r = sender.TickAgent(41, init25, sender, string.Empty, 30f);
         sender.LastTickedDecorator = 41;
-        Behave.Runtime.BehaveResult s = r;
-        switch (s) {
+        switch (r) {
         case Behave.Runtime.BehaveResult.Success:
             switch (Tick26(sender)) {
             case Behave.Runtime.BehaveResult.Success:
@@ -1921,8 +1898,7 @@ public class BTBehaviourLibraryPetsT21 : Behave.Runtime.Tree {
         rst26 = true;
         SetActiveComponent(26);
         Behave.Runtime.BehaveResult r = ref26.Tick(sender.ActiveAgent, sender, sender.ActiveData);
-        Behave.Runtime.BehaveResult s = r;
-        switch (s) {
+        switch (r) {
         case Behave.Runtime.BehaveResult.Success:
             Reset26(sender);
             return Behave.Runtime.BehaveResult.Success;
@@ -1944,8 +1920,7 @@ public class BTBehaviourLibraryPetsT21 : Behave.Runtime.Tree {
         rst27 = true;
         SetActiveComponent(27);
         Behave.Runtime.BehaveResult r = ref27.Tick(sender.ActiveAgent, sender, sender.ActiveData);
-        Behave.Runtime.BehaveResult s = r;
-        switch (s) {
+        switch (r) {
         case Behave.Runtime.BehaveResult.Success:
             Reset27(sender);
             return Behave.Runtime.BehaveResult.Success;
@@ -1967,8 +1942,7 @@ public class BTBehaviourLibraryPetsT21 : Behave.Runtime.Tree {
         rst28 = true;
         SetActiveComponent(28);
         Behave.Runtime.BehaveResult r = ref28.Tick(sender.ActiveAgent, sender, sender.ActiveData);
-        Behave.Runtime.BehaveResult s = r;
-        switch (s) {
+        switch (r) {
         case Behave.Runtime.BehaveResult.Success:
             Reset28(sender);
             return Behave.Runtime.BehaveResult.Success;
@@ -1995,8 +1969,7 @@ public class BTBehaviourLibraryPetsT21 : Behave.Runtime.Tree {
         SetActiveComponent(29);
         Behave.Runtime.BehaveResult r = sender.TickAgent(36, init29, sender, string.Empty, 0f);
         sender.LastTickedDecorator = 36;
-        Behave.Runtime.BehaveResult s = r;
-        switch (s) {
+        switch (r) {
         case Behave.Runtime.BehaveResult.Success:
             switch (Tick1(sender)) {
             case Behave.Runtime.BehaveResult.Success:
@@ -2039,8 +2012,7 @@ public class BTBehaviourLibraryPetsT21 : Behave.Runtime.Tree {
         rst30 = true;
         SetActiveComponent(30);
         Behave.Runtime.BehaveResult r = ref30.Tick(sender.ActiveAgent, sender, sender.ActiveData);
-        Behave.Runtime.BehaveResult s = r;
-        switch (s) {
+        switch (r) {
         case Behave.Runtime.BehaveResult.Success:
             Reset30(sender);
             return Behave.Runtime.BehaveResult.Success;

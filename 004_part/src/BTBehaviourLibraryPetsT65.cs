@@ -1690,8 +1690,7 @@ public class BTBehaviourLibraryPetsT65 : Tree
 				return BehaveResult.Success;
 			}
 		}
-		BehaveResult rslt0 = rsltTick0;
-		switch (rslt0)
+		switch (rsltTick0)
 		{
 			case BehaveResult.Success:
 			{
@@ -1743,8 +1742,7 @@ public class BTBehaviourLibraryPetsT65 : Tree
 		// result, so the decorator's init forward runs once per activation.
 		BehaveResult ifRslt0 = sender.TickAgent(32, init1, sender, string.Empty, 0);
 		sender.LastTickedDecorator = 32;
-		BehaveResult rslt0 = ifRslt0;
-		switch (rslt0)
+		switch (ifRslt0)
 		{
 			case BehaveResult.Success:
 			{
@@ -1832,8 +1830,7 @@ public class BTBehaviourLibraryPetsT65 : Tree
 				return BehaveResult.Success;
 			}
 		}
-		BehaveResult rslt3 = rsltTick2;
-		switch (rslt3)
+		switch (rsltTick2)
 		{
 			case BehaveResult.Success:
 			{
@@ -1877,8 +1874,7 @@ public class BTBehaviourLibraryPetsT65 : Tree
 		// The reset call in Reset3 must pass the same value.
 		BehaveResult ifRslt1 = sender.TickAgent(38, init3, sender, string.Empty, 0.3f);
 		sender.LastTickedDecorator = 38;
-		BehaveResult rslt4 = ifRslt1;
-		switch (rslt4)
+		switch (ifRslt1)
 		{
 			case BehaveResult.Success:
 			{
@@ -1941,8 +1937,7 @@ public class BTBehaviourLibraryPetsT65 : Tree
 		// The subtree runs with this tree's current agent and data. Those are valid only inside
 		// Tick, so the subtree must be ticked only from within this tree's Tick.
 		BehaveResult rslt7 = ref4.Tick(sender.ActiveAgent, sender, sender.ActiveData);
-		BehaveResult rslt8 = rslt7;
-		switch (rslt8)
+		switch (rslt7)
 		{
 			case BehaveResult.Success:
 			{
@@ -1978,8 +1973,7 @@ public class BTBehaviourLibraryPetsT65 : Tree
 		// other makes the two guards test different values.
 		BehaveResult ifRslt2 = sender.TickAgent(40, init5, sender, string.Empty, 0.3f);
 		sender.LastTickedDecorator = 40;
-		BehaveResult rslt9 = ifRslt2;
-		switch (rslt9)
+		switch (ifRslt2)
 		{
 			case BehaveResult.Success:
 			{
@@ -2037,8 +2031,7 @@ public class BTBehaviourLibraryPetsT65 : Tree
 		rst6 = true;
 		SetActiveComponent(6);
 		BehaveResult rslt12 = ref6.Tick(sender.ActiveAgent, sender, sender.ActiveData);
-		BehaveResult rslt13 = rslt12;
-		switch (rslt13)
+		switch (rslt12)
 		{
 			case BehaveResult.Success:
 			{
@@ -2074,8 +2067,7 @@ public class BTBehaviourLibraryPetsT65 : Tree
 		SetActiveComponent(7);
 		BehaveResult ifRslt3 = sender.TickAgent(30, init7, sender, string.Empty, 0);
 		sender.LastTickedDecorator = 30;
-		BehaveResult rslt14 = ifRslt3;
-		switch (rslt14)
+		switch (ifRslt3)
 		{
 			case BehaveResult.Success:
 			{
@@ -2155,8 +2147,7 @@ public class BTBehaviourLibraryPetsT65 : Tree
 				return BehaveResult.Success;
 			}
 		}
-		BehaveResult rslt17 = rsltTick8;
-		switch (rslt17)
+		switch (rsltTick8)
 		{
 			case BehaveResult.Success:
 			{
@@ -2198,8 +2189,7 @@ public class BTBehaviourLibraryPetsT65 : Tree
 		SetActiveComponent(9);
 		BehaveResult ifRslt4 = sender.TickAgent(38, init9, sender, string.Empty, 0.3f);
 		sender.LastTickedDecorator = 38;
-		BehaveResult rslt18 = ifRslt4;
-		switch (rslt18)
+		switch (ifRslt4)
 		{
 			case BehaveResult.Success:
 			{
@@ -2257,8 +2247,7 @@ public class BTBehaviourLibraryPetsT65 : Tree
 		rst10 = true;
 		SetActiveComponent(10);
 		BehaveResult rslt21 = ref10.Tick(sender.ActiveAgent, sender, sender.ActiveData);
-		BehaveResult rslt22 = rslt21;
-		switch (rslt22)
+		switch (rslt21)
 		{
 			case BehaveResult.Success:
 			{
@@ -2290,8 +2279,7 @@ public class BTBehaviourLibraryPetsT65 : Tree
 		SetActiveComponent(11);
 		BehaveResult ifRslt5 = sender.TickAgent(40, init11, sender, string.Empty, 0.3f);
 		sender.LastTickedDecorator = 40;
-		BehaveResult rslt23 = ifRslt5;
-		switch (rslt23)
+		switch (ifRslt5)
 		{
 			case BehaveResult.Success:
 			{
@@ -2349,8 +2337,7 @@ public class BTBehaviourLibraryPetsT65 : Tree
 		rst12 = true;
 		SetActiveComponent(12);
 		BehaveResult rslt26 = ref12.Tick(sender.ActiveAgent, sender, sender.ActiveData);
-		BehaveResult rslt27 = rslt26;
-		switch (rslt27)
+		switch (rslt26)
 		{
 			case BehaveResult.Success:
 			{
@@ -2403,8 +2390,7 @@ public class BTBehaviourLibraryPetsT65 : Tree
 				return BehaveResult.Success;
 			}
 		}
-		BehaveResult rslt28 = rsltTick13;
-		switch (rslt28)
+		switch (rsltTick13)
 		{
 			case BehaveResult.Success:
 			{
@@ -2449,8 +2435,7 @@ public class BTBehaviourLibraryPetsT65 : Tree
 		// sequence.
 		BehaveResult ifRslt6 = sender.TickAgent(47, init14, sender, string.Empty, 5f);
 		sender.LastTickedDecorator = 47;
-		BehaveResult rslt29 = ifRslt6;
-		switch (rslt29)
+		switch (ifRslt6)
 		{
 			case BehaveResult.Success:
 			{
@@ -2510,8 +2495,7 @@ public class BTBehaviourLibraryPetsT65 : Tree
 		rst15 = true;
 		SetActiveComponent(15);
 		BehaveResult rslt32 = ref15.Tick(sender.ActiveAgent, sender, sender.ActiveData);
-		BehaveResult rslt33 = rslt32;
-		switch (rslt33)
+		switch (rslt32)
 		{
 			case BehaveResult.Success:
 			{
@@ -2563,8 +2547,7 @@ public class BTBehaviourLibraryPetsT65 : Tree
 				return BehaveResult.Success;
 			}
 		}
-		BehaveResult rslt34 = rsltTick16;
-		switch (rslt34)
+		switch (rsltTick16)
 		{
 			case BehaveResult.Success:
 			{
@@ -2608,8 +2591,7 @@ public class BTBehaviourLibraryPetsT65 : Tree
 		// change the other.
 		BehaveResult ifRslt7 = sender.TickAgent(47, init17, sender, string.Empty, 5f);
 		sender.LastTickedDecorator = 47;
-		BehaveResult rslt35 = ifRslt7;
-		switch (rslt35)
+		switch (ifRslt7)
 		{
 			case BehaveResult.Success:
 			{
@@ -2667,8 +2649,7 @@ public class BTBehaviourLibraryPetsT65 : Tree
 		rst18 = true;
 		SetActiveComponent(18);
 		BehaveResult rslt38 = ref18.Tick(sender.ActiveAgent, sender, sender.ActiveData);
-		BehaveResult rslt39 = rslt38;
-		switch (rslt39)
+		switch (rslt38)
 		{
 			case BehaveResult.Success:
 			{

@@ -436,8 +436,7 @@ public class BTBehaviourLibraryPetsT98 : Tree
 			Reset0(sender);
 			return Behave.Runtime.BehaveResult.Success;
 		}
-		Behave.Runtime.BehaveResult t = r;
-		switch (t)
+		switch (r)
 		{
 			case Behave.Runtime.BehaveResult.Success:
 			idx0++;

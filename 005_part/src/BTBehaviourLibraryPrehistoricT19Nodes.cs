@@ -482,8 +482,7 @@ public partial class BTBehaviourLibraryPrehistoricT19 : Behave.Runtime.Tree
 		rst11 = true;
 		SetActiveComponent(11);
 		BehaveResult result = ref11.Tick(sender.ActiveAgent, sender, (Object)sender.ActiveData);
-		BehaveResult tmp8 = result;
-		switch (tmp8)
+		switch (result)
 		{
 			case BehaveResult.Success:
 				Reset11(sender);

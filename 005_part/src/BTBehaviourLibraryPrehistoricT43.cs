@@ -267,8 +267,7 @@ public class BTBehaviourLibraryPrehistoricT43 : Behave.Runtime.Tree
       this.activeStringParameter = stringParameter;
       this.activeFloatParameter = floatParameter;
             
-      var e1 = id;
-      switch( e1 )
+      switch( id )
       {      
          // With init set, a Running result from the init forward is returned without calling the
          // tick forward; otherwise the tick forward runs, and with no forward bound the agent's
@@ -300,8 +299,7 @@ public class BTBehaviourLibraryPrehistoricT43 : Behave.Runtime.Tree
       this.activeStringParameter = stringParameter;
       this.activeFloatParameter = floatParameter;
       
-      var e1 = id;
-      switch( e1 )
+      switch( id )
       {     
          // A bound reset forward replaces the agent's Reset; the early return also skips clearing
          // the string and float parameters.
@@ -323,8 +321,7 @@ public class BTBehaviourLibraryPrehistoricT43 : Behave.Runtime.Tree
       
    public override bool SetInitForward(int id, Behave.Runtime.TickForward init)
    {   
-      var e1 = id;
-      switch( e1 )
+      switch( id )
       {     	
          case 20: AIFStop = init; break;
          case 19: AIFStartAnimation = init; break;
@@ -344,8 +341,7 @@ public class BTBehaviourLibraryPrehistoricT43 : Behave.Runtime.Tree
    
    public override bool SetTickForward(int id, Behave.Runtime.TickForward tick)
    {    
-      var e1 = id;
-      switch( e1 )
+      switch( id )
       {     
          case 20: ATFStop = tick; break;
          case 19: ATFStartAnimation = tick; break;
@@ -365,8 +361,7 @@ public class BTBehaviourLibraryPrehistoricT43 : Behave.Runtime.Tree
    
    public override bool SetResetForward(int id, Behave.Runtime.ResetForward reset)
    {    
-      var e1 = id;
-      switch( e1 )
+      switch( id )
       {     
          case 20: ARFStop = reset; break;
          case 19: ARFStartAnimation = reset; break;
