@@ -43,9 +43,7 @@ namespace UnityEngine
         public static AsyncOperation LoadLevelAsync(string name)
         {
             LoadLevel(name);
-            var op = new AsyncOperation();
-            op.isDone = true;
-            return op;
+            return new AsyncOperation { isDone = true };
         }
 
         public static void RegisterLogCallback(LogCallback handler) { registered = handler; }

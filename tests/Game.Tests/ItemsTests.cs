@@ -251,9 +251,8 @@ public class ItemsTests : GameTest
         var fill = Make<UITimedFill>("Fill");
         var speedUp = Make<PurchaseSpeedUp>("SpeedUp", p => { p.displayTime = new GameObject("Time").AddComponent<UIDisplayTime>(); p.labelCost = p.displayTime.gameObject.AddComponent<UILabel>(); });
         speedUp.enabled = false;
-        CraftingOutputSlotSpeedUp output = null;
         var master = Make<MasterDatabase>("Master", m => m.terrain = terrain);
-        output = Make<CraftingOutputSlotSpeedUp>("Output", o =>
+        CraftingOutputSlotSpeedUp output = Make<CraftingOutputSlotSpeedUp>("Output", o =>
         {
             master.furnaceOutput = o;
             o.recipeManager = manager;
