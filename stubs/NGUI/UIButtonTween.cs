@@ -25,7 +25,7 @@ public class UIButtonTween : MonoBehaviour
         }
         if (playDirection == Direction.Reverse) forward = !forward;
         else if (playDirection == Direction.Toggle) forward = mForward = !mForward;
-        if (tweenTarget != null && (int)disableWhenFinished == (forward ? 1 : -1)) tweenTarget.SetActive(false);
+        if (tweenTarget != null && disableWhenFinished == (forward ? DisableCondition.DisableAfterForward : DisableCondition.DisableAfterReverse)) tweenTarget.SetActive(false);
     }
 }
 
