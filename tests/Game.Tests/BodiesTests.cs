@@ -365,7 +365,7 @@ public class BodiesTests : GameTest, System.IDisposable
             }
             Assert.Equal(new Vector3(3, 70, 5), playerObject.transform.position);
             Assert.Equal(new Vector3(0.1f, 0.2f, 0.3f), tilt.calibrate);
-            Assert.Equal(1.5f / 1200f, save.time.dayStart, 5);
+            Assert.Equal(1.5f / save.time.dayLength, save.time.dayStart, 5);
         }
     }
 }

@@ -38,8 +38,8 @@ public class MeshingTests : GameTest
     static Block[,,] Air()
     {
         var blocks = new Block[Chunk.SizeX, Chunk.SizeY, Chunk.SizeZ];
-        foreach (int i in Enumerable.Range(0, 32 * 32 * 32))
-            blocks[i / 1024, i / 32 % 32, i % 32] = new Block(BlockTypes.None, 0, new BlockLight(0, 0, 0, BlockLight.MAX));
+        foreach (int i in Enumerable.Range(0, Chunk.SizeX * Chunk.SizeY * Chunk.SizeZ))
+            blocks[i / (Chunk.SizeY * Chunk.SizeZ), i / Chunk.SizeZ % Chunk.SizeY, i % Chunk.SizeZ] = new Block(BlockTypes.None, 0, new BlockLight(0, 0, 0, BlockLight.MAX));
         return blocks;
     }
 
@@ -73,7 +73,7 @@ public class MeshingTests : GameTest
             Assert.All(corners, v => Assert.Equal((c.r & 3, c.g & 3, c.b & 3, c.a), (v.r & 3, v.g & 3, v.b & 3, v.a)));
             // low bits: the face normal plus one; alpha: four corner sun lights times four
             bool east = (c.r & 3) == 2;
-            Assert.Equal(east ? 3 * 15 * 4 : 4 * 15 * 4, c.a);
+            Assert.Equal(east ? 3 * BlockLight.MAX * 4 : 4 * BlockLight.MAX * 4, c.a);
         }
         Assert.Equal(new[] { 10f, 12f }, quads.Take(4).Select(v => mesh.vertices[v].x).Distinct().OrderBy(x => x));
     }
