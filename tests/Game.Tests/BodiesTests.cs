@@ -226,7 +226,7 @@ public class BodiesTests : GameTest, System.IDisposable
     }
 
     [Fact]
-    public void ADeadPlayerStandsUpWithARevieAmuletAndGetsTheDroppedLootBack()
+    public void ADeadPlayerStandsUpWithAReviveAmuletAndGetsTheDroppedLootBack()
     {
         Application.LoadLevel("PlayingMobile");
         Host.Step(0.05f);
