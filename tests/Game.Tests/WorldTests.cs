@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Runtime.Serialization;
 using System.Threading;
 using Syravia.MathLib;
 using Syravia.Terrain;
@@ -74,6 +75,7 @@ public class WorldTests : GameTest
         world.AddBed(new Bed(at, "home"));
         world.SetChestContent(at, new List<LootItem> { new LootItem { name = "Stone", count = 5 } });
         world.SetData(at, new List<LootItem> { new LootItem { name = "Plank", count = 2 } });
+        world.SetData(at + Up, new List<string> { "Plank" });
         world.Stop();
 
         var manager = new GameObject("Terrain").AddComponent<WorldManager>();
@@ -88,6 +90,7 @@ public class WorldTests : GameTest
         Assert.Equal("home", again.GetBeds().Single().name);
         Assert.Equal(5, again.GetChestContent(at).Single().count);
         Assert.Equal("Plank", ((List<LootItem>)again.GetData(at)).Single().name);
+        Assert.Throws<SerializationException>(() => again.GetData(at + Up));
         again.Stop();
     }
 

@@ -372,7 +372,7 @@ namespace Syravia.Terrain.chunk
             if (!File.Exists(filePath))
                 return null;
 
-            IFormatter formatter = new BinaryFormatter();
+            IFormatter formatter = new BinaryFormatter { Binder = new WorldDataBinder() };
             using (Stream stream = new FileStream(filePath, FileMode.Open, FileAccess.Read, FileShare.Read))
             {
                 object obj = null;
@@ -427,7 +427,7 @@ namespace Syravia.Terrain.chunk
             if (!File.Exists(filePath))
                 return null;
 
-            IFormatter formatter = new BinaryFormatter();
+            IFormatter formatter = new BinaryFormatter { Binder = new WorldDataBinder() };
             using (Stream stream = new FileStream(filePath, FileMode.Open, FileAccess.Read, FileShare.Read))
             {
                 return formatter.Deserialize(stream);

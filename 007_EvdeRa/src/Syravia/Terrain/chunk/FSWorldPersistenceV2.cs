@@ -195,7 +195,7 @@ namespace Syravia.Terrain.chunk
                 return null;
             }
 
-            IFormatter formatter = new BinaryFormatter();
+            IFormatter formatter = new BinaryFormatter { Binder = new WorldDataBinder() };
             using (Stream stream = new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.Read))
             {
                 return (formatter.Deserialize(stream));
@@ -251,7 +251,7 @@ namespace Syravia.Terrain.chunk
                 return null;
             }
 
-            IFormatter formatter = new BinaryFormatter();
+            IFormatter formatter = new BinaryFormatter { Binder = new WorldDataBinder() };
             using (Stream stream = new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.Read))
             {
                 return (formatter.Deserialize(stream));
