@@ -77,6 +77,7 @@ public class AccountModel
 		password = newKey;
 		string url = URLs.ChangeAccountSecret + "?";
 		url = url + "accountId=" + accountID;
+		url = url + "&oldPwd=" + Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes(oldKey));
 		url = url + "&pwd=" + Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes(newKey));
 
 		LoginView._inst.NetResquest(url, ChangeSecretDone, GameCommon.TIMEOUT);
