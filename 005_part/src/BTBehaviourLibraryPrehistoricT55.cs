@@ -788,16 +788,15 @@ public class BTBehaviourLibraryPrehistoricT55 : Behave.Runtime.Tree
 		Behave.Runtime.BehaveResult behaveResult = sender.TickAgent(19, init5, sender, "Breath Fire 2", 0f);
 		sender.LastTickedAction = 19;
 		init5 = (behaveResult != Behave.Runtime.BehaveResult.Running);
-		// This branch reports the opposite outcome to the one TickAgent returned.
 		if (behaveResult == Behave.Runtime.BehaveResult.Success)
 		{
 			Reset5(sender);
-			return Behave.Runtime.BehaveResult.Failure;
+			return Behave.Runtime.BehaveResult.Success;
 		}
 		if (behaveResult == Behave.Runtime.BehaveResult.Failure)
 		{
 			Reset5(sender);
-			return Behave.Runtime.BehaveResult.Success;
+			return Behave.Runtime.BehaveResult.Failure;
 		}
 		return Behave.Runtime.BehaveResult.Running;
 	}

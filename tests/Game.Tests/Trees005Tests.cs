@@ -21,4 +21,12 @@ public class Trees005Tests : GameTest
         agent.Alive = false;
         RecordingAgent.InOrder(agent.Run(tree, 8), "Stop", "DieEffect", "NotifyDeath", "AdjustExperience", "Destroy");
     }
+
+    [Fact]
+    public void HydraAttacksAfterEachOfItsAnimations()
+    {
+        RecordingAgent agent = RecordingAgent.Create();
+        Tree tree = Lib.InstantiateTree(Lib.TreeType.PREHISTORIC_HydraAttack, agent);
+        RecordingAgent.InOrder(agent.Run(tree, 10), "StartAnimation:Breath Fire 1", "Attack", "StartAnimation:Breath Fire 2", "Attack", "StartAnimation:Breath Fire 3", "Attack");
+    }
 }
