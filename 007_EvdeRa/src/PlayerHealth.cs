@@ -125,9 +125,7 @@ public class PlayerHealth : HealthBase
 			// A successful shield block consumes the whole hit, so no armour, slowdown or health
 			// change happens.
 			if(equippedShield != null && equippedShield.Protect()){
-				// from is dereferenced here even when null; the earlier null check only guarded
-				// the pet test.
-				if(!from.CompareTag("Player") && GameSettings.ThirdPersonView) {
+				if((from == null || !from.CompareTag("Player")) && GameSettings.ThirdPersonView) {
 					GameSettings.instance.thirdAnimator.SetTrigger ("shield");
 					GameSettings.instance.thirdAnimator.ResetTrigger ("sword");
 					GameSettings.instance.thirdAnimator.ResetTrigger ("sword0");

@@ -132,6 +132,7 @@ public class BodiesTests : GameTest, System.IDisposable
         scene.armor.Refresh();
 
         scene.player.Attacked(-50, scene.player, null);
+        scene.player.Attacked(-50, null, null);
         Assert.Equal(100f, scene.health.value);
         shield.blockChance = 0f;
         scene.player.Attacked(-50, scene.player, null);
