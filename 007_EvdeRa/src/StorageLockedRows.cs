@@ -66,8 +66,8 @@ public class StorageLockedRows : MonoBehaviour
 				// twice.
 				xp.LvlUpAction -= OnLevelUpPlayer;
 				xp.LvlUpAction += OnLevelUpPlayer;
+				OnLevelUpPlayer();
 			}
-			OnLevelUpPlayer();
 		}
 	}
 	

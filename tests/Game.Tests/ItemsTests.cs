@@ -165,6 +165,8 @@ public class ItemsTests : GameTest
         var rows = new GameObject("Rows").AddComponent<StorageLockedRows>();
         rows.storage = player.bag;
         rows.storageRows = new[] { new StorageLockedRows.StorageRow { unlockSize = 14, unlockLevel = 5 } };
+        rows.Init(null);
+        Assert.Equal(14, player.bag.unlocked);
         rows.CheckUnlock(xp);
         Assert.Equal(19, player.bag.unlocked);
         player.bag.gameObject.BroadcastMessage("SaveCharacterData");
