@@ -211,11 +211,11 @@ public class Synchronize : MonoBehaviour {
 				retryCount--;
 				IEnumerator syncYield = client.SyncFile(ROOT.sandbox, f.FullName, null, 
 				(DateTime dateTime) => {
-					retry = true;						
+					retry = false;						
 				}, 
 				(string error) => {
 					Debug.Log(error);
-					retry = false;
+					retry = true;
 				});
 				while(syncYield.MoveNext()) yield return syncYield.Current;
 			}
