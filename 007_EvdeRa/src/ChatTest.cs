@@ -47,8 +47,7 @@ public class ChatTest : MonoBehaviour {
 				long msglongTime = down2.MsgDetail_crm_array[i].time;
 				DateTime dtime = TimeZone.CurrentTimeZone.ToLocalTime(new System.DateTime(1970, 1, 1)); // 当地时区
 
-				// The long is used as DateTime ticks directly.
-				DateTime msgdTime = new DateTime(msglongTime);
+				DateTime msgdTime = dtime.AddMilliseconds(msglongTime);
 				MessageText.text += msgdTime.ToString()+"  ";
 				MessageText.text += down2.MsgDetail_crm_array[i].fromUserNickname + " : ";
 				MessageText.text += down2.MsgDetail_crm_array[i].content;

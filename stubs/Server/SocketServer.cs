@@ -118,7 +118,7 @@ namespace Server
             {
                 case 1: // chat: send
                 {
-                    var c = new Chat { FromUserId = req.Int(), MsgType = req.Int(), Time = DateTime.Now.Ticks };
+                    var c = new Chat { FromUserId = req.Int(), MsgType = req.Int(), Time = ServerData.Millis(DateTime.Now) };
                     if (c.MsgType == 2) c.ToUserId = req.Int();
                     c.Content = req.Utf();
                     c.Id = Data.Chats.Count + 1;

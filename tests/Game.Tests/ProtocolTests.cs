@@ -129,6 +129,7 @@ public class ProtocolTests : GameTest, IDisposable
         chat.MessageInput.text = "hello miners";
         chat.sendMessage();
         StepUntil(() => chat.MessageText.text.Contains("14265988 : hello miners"));
+        Assert.Contains(DateTime.Now.Year.ToString(), chat.MessageText.text);
     }
 
     [Fact]
