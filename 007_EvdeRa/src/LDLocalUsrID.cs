@@ -119,6 +119,7 @@ public class LDLocalUsrID : MonoBehaviour
 				catch (IOException e)
 				{
 					Dbg.WARNING_MSG(e);
+					return true;
 				}
 				finally
 				{

@@ -119,6 +119,10 @@ public class AccountsTests : GameTest, IDisposable
         File.WriteAllText(Path.Combine(own, "characters/config.dat"), "");
         File.WriteAllText(Path.Combine(own, "worlds/1.bin"), "another device");
         UserDataPrefs.GetInstance().SetWorldDataName("owner");
+        File.WriteAllBytes(Path.Combine(own, "worlds/owner.dat"), new byte[2]);
+        Make<LDLocalUsrID>();
+        Host.Step(0.05f);
+        Assert.True(Directory.Exists(Path.Combine(own, "worlds/home")));
         File.WriteAllBytes(Path.Combine(own, "worlds/owner.dat"), BitConverter.GetBytes(100002));
 
         Make<LDLocalUsrID>();
